@@ -1,0 +1,6 @@
+internal abstract class LicenseStub : ValueNode
+{
+    #region Constructor
+    protected LicenseStub() { }
+    #endregion
+}

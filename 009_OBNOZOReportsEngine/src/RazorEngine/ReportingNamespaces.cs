@@ -1,0 +1,6 @@
+namespace OBNOZO.Reports.Engine.RazorEngine
+{
+    public class ReportingNamespaces
+    {
+    }
+}

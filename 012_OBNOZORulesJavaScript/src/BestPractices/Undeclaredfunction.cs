@@ -1,0 +1,29 @@
+/*
+ * Hands the file, the notification collection and a fixed code string to NotifyErrors from the
+ * AjaxMinJSRule base, so all matching and reporting happens there.
+ */
+using AjaxMin = OBNOZO.Sdk.JavaScript.AjaxMin;
+
+namespace OBNOZO.Rules.JavaScript.BestPractices
+{
+    using OBNOZO.Sdk;
+    using OBNOZO.Sdk.JavaScript;
+    using OBNOZO.Sdk.Rules;
+
+    [RuleMetadata(
+        typeof(BestPracticesGroup),
+        CheckId = "SPC058987",
+        DefaultSeverity = Severity.Medium,
+        DisplayName = "Function has not been declared",
+        Description = "Function has not been declared",
+        Message = "Function has not been declared: {0}",
+        SharePointVersion = new[] { "12", "14", "15" })]
+    public class Undeclaredfunction: AjaxMinJSRule
+    {
+        public override void Visit(JavaScriptFile target, NotificationCollection notifications)
+        {
+            // The code string and the metadata are all that set this rule apart from its siblings.
+            NotifyErrors(target, notifications, "1138");
+        }
+    }
+}

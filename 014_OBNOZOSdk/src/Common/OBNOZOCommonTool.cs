@@ -1,0 +1,18 @@
+/*
+ * Tools that can be resolved to an executable; the compare runner uses OBNOZOCompare.
+ */
+namespace OBNOZO.Sdk.Common
+{
+    public enum OBNOZOCommonTool
+    {
+        OBNOZO = 1,
+        SPCop = 2,
+        SPMetrics = 3,
+        SPDepend = 4,
+        SPInventory = 5,
+        SPCopCE = 6,
+        SPCopPro = 7,
+        SPCAFMA = 8,
+        OBNOZOCompare = 16
+    }
+}

@@ -1,0 +1,18 @@
+/*
+ * Class attribute telling how an element appears in a dependency tree.
+ */
+using System;
+
+namespace OBNOZO.Sdk
+{
+    [AttributeUsage(AttributeTargets.Class)]
+    public class DependencyInformation : Attribute
+    {
+        public bool OmitElementInTree { get; set; }
+
+        public bool CanContainElements { get; set; }
+
+        public bool OmitElementIfNoNotifications { get; set; }
+
+    }
+}

@@ -1,0 +1,10 @@
+/*
+ * Returns metadata for a visitor group through one parameterless call.
+ */
+namespace OBNOZO.Sdk
+{
+    public interface IVisitorGroupMetadataProvider
+    {
+        VisitorGroupMetadata GetVisitorGroupMetadata();
+    }
+}

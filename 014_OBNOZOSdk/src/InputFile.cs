@@ -1,0 +1,16 @@
+/*
+ * A plain holder for an input's three paths, like InputFolder but without any file reading or
+ * writing.
+ */
+using OBNOZO.Sdk.Helpers;
+using OBNOZO.Sdk.Model;
+
+namespace OBNOZO.Sdk
+{
+    public class InputFile : IInputData
+    {
+        public string FullSourcePath { get; set; }
+        public string FullSourceFolder { get; set; }
+        public string RootSearchFolder { get; set; }
+    }
+}

@@ -1,0 +1,5 @@
+using OBNOZO.Sdk.Model.Extensions.ControlFlowGraph.CfgNodes;
+
+namespace OBNOZO.Sdk.Model.Extensions.ControlFlowGraph
+{
+}

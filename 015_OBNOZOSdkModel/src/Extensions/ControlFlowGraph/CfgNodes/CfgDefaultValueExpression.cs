@@ -1,0 +1,12 @@
+/*
+ * Declares nothing beyond the base; only the type tells it apart.
+ */
+using System.Xml.Serialization;
+
+namespace OBNOZO.Sdk.Model.Extensions.ControlFlowGraph.CfgNodes
+{
+	public class CfgDefaultValueExpression : SimpleCfgInstruction
+	{
+
+	}
+}
