@@ -6,7 +6,7 @@ using System;
 namespace OBNOZO.Sdk
 {
     [AttributeUsage(AttributeTargets.Class)]
-    public class DependencyInformation : Attribute
+    public class DependencyInformationAttribute : Attribute
     {
         public bool OmitElementInTree { get; set; }
 

@@ -13,4 +13,11 @@ namespace OBNOZO.Sdk
     {
         IEnumerable<TTarget> Collect(object parentEntity, IServiceProvider serviceProvider, string collectionName = null);
     }
+
+    /// <summary>
+    /// Non-generic base, so collection collectors of any target type can be held alike.
+    /// </summary>
+    public interface ICollectionCollector
+    {
+    }
 }

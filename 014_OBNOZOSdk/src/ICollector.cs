@@ -12,4 +12,11 @@ namespace OBNOZO.Sdk
     {
         object Collect(TTarget target, object parentEntity, IServiceProvider serviceProvider);
     }
+
+    /// <summary>
+    /// Non-generic base, so collectors of any target type can be held alike.
+    /// </summary>
+    public interface ICollector
+    {
+    }
 }

@@ -6,6 +6,8 @@
  * InventoryNotification with the element summary and analyzer info, and adds it to the shared
  * collection.
  */
+using System;
+using System.Linq.Expressions;
 using OBNOZO.Sdk.Model;
 using OBNOZO.Sdk.Model.Extensions;
 using OBNOZO.Sdk.Utilities;
@@ -64,6 +66,15 @@ namespace OBNOZO.Sdk
         public static void Notify(this IVisitor rule, object element, string[] inventoryFields, string[] inventoryValues, string message, string propertyName, NotificationCollection collection)
         {
             rule.Notify(element, inventoryFields, inventoryValues, message, () => propertyName, collection);
+        }
+
+        /// <summary>
+        /// The property comes as an expression such as x =&gt; x.Title and is reported by its
+        /// member name.
+        /// </summary>
+        public static void Notify<TElement, TProperty>(this IVisitor rule, TElement element, string[] inventoryFields, string[] inventoryValues, string message, Expression<Func<TElement, TProperty>> propertySelector, NotificationCollection collection)
+        {
+            rule.Notify(element, inventoryFields, inventoryValues, message, propertySelector.GetMemberName(), collection);
         }
     }
 }

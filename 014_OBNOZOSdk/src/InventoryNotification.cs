@@ -15,7 +15,7 @@ namespace OBNOZO.Sdk
     [DebuggerDisplay("Severity: {Severity} Rule: {VisitorMetadata}")]
     public class InventoryNotification : Notification
     {
-        public InventoryNotification(object visitedElement, VisitorMetadata ruleMetadata, ElementSummary elementSummary, string[] inventoryFields, string[] inventoryValues, string message, AnalyzerInfo analyzer, SuppressMessageInfo suppressMessageInfo)
+        public InventoryNotification(object visitedElement, VisitorMetadata ruleMetadata, ElementSummary elementSummary, string[] inventoryFields, string[] inventoryValues, string message, AnalyzerInfo analyzer, SuppressMessageInfo suppressMessageInfo = null)
             : base(visitedElement, ruleMetadata, elementSummary, message, analyzer, suppressMessageInfo)
         {
             // Both arrays are stored by reference as passed, and nothing here checks them for null

@@ -10,6 +10,7 @@
 using System;
 using System.Diagnostics;
 using System.Linq;
+using System.Linq.Expressions;
 using System.Reflection;
 using OBNOZO.Sdk.Model;
 using OBNOZO.Sdk.Model.Extensions;
@@ -169,6 +170,15 @@ namespace OBNOZO.Sdk
                     Notify(rule, parentItem, number, () => string.Empty, collection, true);
                 }
             }
+        }
+
+        /// <summary>
+        /// The property comes as an expression such as x =&gt; x.Title and is reported by its
+        /// member name.
+        /// </summary>
+        public static void Notify<TElement, TProperty>(this IVisitor rule, TElement element, int number, Expression<Func<TElement, TProperty>> propertySelector, NotificationCollection collection)
+        {
+            rule.Notify(element, number, propertySelector.GetMemberName(), collection);
         }
 
         public static void Notify(this IVisitor rule, object element, int number, string propertyName, NotificationCollection collection)

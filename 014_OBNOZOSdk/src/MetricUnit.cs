@@ -21,5 +21,25 @@ namespace OBNOZO.Sdk
         /// The unit of this measurement is boolean.
         /// </summary>
         Boolean = 0x2,
+
+        /// <summary>
+        /// The unit of this measurement is a whole number.
+        /// </summary>
+        Integer = 0x3,
+
+        /// <summary>
+        /// The unit of this measurement is a count of elements.
+        /// </summary>
+        Count = 0x4,
+
+        /// <summary>
+        /// The unit of this measurement is bytes.
+        /// </summary>
+        Bytes = 0x5,
+
+        /// <summary>
+        /// The unit of this measurement is milliseconds.
+        /// </summary>
+        Milliseconds = 0x6,
     }
 }

@@ -10,7 +10,6 @@ using System.Diagnostics;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Xml.Serialization;
-using OBNOZO.Sdk.Resources;
 using System.Collections.Generic;
 using System;
 using OBNOZO.Sdk.Model;

@@ -14,7 +14,6 @@ using System.Linq.Expressions;
 using OBNOZO.Sdk.Helpers;
 using OBNOZO.Sdk.Model;
 using OBNOZO.Sdk.Model.Extensions;
-using OBNOZO.Sdk.Resources;
 using OBNOZO.Sdk.Utilities;
 using OBNOZO.Sdk.Engine;
 using OBNOZO.Sdk.Visitor;
@@ -280,6 +279,15 @@ namespace OBNOZO.Sdk
         {
             // Wraps the fixed property name in a selector so the selector overload does the work.
             Notify(rule, element, message, () => propertyName, collection, suppressMessageInfo);
+        }
+
+        /// <summary>
+        /// The property comes as an expression such as x =&gt; x.Title; its member name is the
+        /// property the summary locates.
+        /// </summary>
+        public static void Notify<TElement, TProperty>(this IVisitor rule, TElement element, string message, Expression<Func<TElement, TProperty>> propertySelector, NotificationCollection collection, SuppressMessageInfo suppressMessageInfo)
+        {
+            Notify(rule, element, message, propertySelector.GetMemberName(), collection, suppressMessageInfo);
         }
 
         internal static void Notify(this IVisitor rule, object element, string message, NotificationCollection collection, object childElement, string childElementProperty, SuppressMessageInfo suppressMessageInfo)

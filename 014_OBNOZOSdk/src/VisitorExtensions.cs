@@ -9,7 +9,6 @@ using System.Linq;
 using OBNOZO.Sdk.Attributes;
 using OBNOZO.Sdk.Model;
 using OBNOZO.Sdk.Utilities;
-using ExtensionMethods = OBNOZO.Sdk.Utilities.ExtensionMethods;
 
 namespace OBNOZO.Sdk
 {

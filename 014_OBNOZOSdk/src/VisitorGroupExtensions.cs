@@ -9,7 +9,6 @@ using System.Linq;
 using System.Reflection;
 using OBNOZO.Sdk.Attributes;
 using OBNOZO.Sdk.Utilities;
-using ExtensionMethods = OBNOZO.Sdk.Utilities.ExtensionMethods;
 using System.ComponentModel;
 using OBNOZO.Sdk.Model;
 

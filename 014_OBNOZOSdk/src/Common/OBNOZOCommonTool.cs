@@ -1,5 +1,6 @@
 /*
- * Tools that can be resolved to an executable; the compare runner uses OBNOZOCompare.
+ * Tools that can be resolved to an executable; the compare runner uses OBNOZOCompare. Aspose names
+ * the report converters' licence (its licence folder is the common one).
  */
 namespace OBNOZO.Sdk.Common
 {
@@ -13,6 +14,7 @@ namespace OBNOZO.Sdk.Common
         SPCopCE = 6,
         SPCopPro = 7,
         SPCAFMA = 8,
-        OBNOZOCompare = 16
+        OBNOZOCompare = 16,
+        Aspose = 32
     }
 }

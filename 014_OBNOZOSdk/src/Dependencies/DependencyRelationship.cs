@@ -33,6 +33,51 @@ namespace OBNOZO.Sdk.Dependencies
         /// <summary>
         /// The source entity uses the target entity without knowing the specific type.
         /// </summary>
-        Uses = 0x5
+        Uses = 0x5,
+
+        /// <summary>
+        /// The source entity needs the target entity to work.
+        /// </summary>
+        Needs = 0x6,
+
+        /// <summary>
+        /// The source entity names the target entity statically, for example by its path.
+        /// </summary>
+        Static = 0x7,
+
+        /// <summary>
+        /// The source entity requires the target entity to be deployed.
+        /// </summary>
+        Requires = 0x8,
+
+        /// <summary>
+        /// The source entity references a class in the target entity.
+        /// </summary>
+        ReferenceToClass = 0x9,
+
+        /// <summary>
+        /// The source entity references its base class in the target entity.
+        /// </summary>
+        ReferenceToBaseClass = 0xA,
+
+        /// <summary>
+        /// The source entity uses the target entity as a template.
+        /// </summary>
+        UsesTemplate = 0xB,
+
+        /// <summary>
+        /// The source entity may use the target entity, which need not be present.
+        /// </summary>
+        Optional = 0xC,
+
+        /// <summary>
+        /// The source entity depends on the target entity.
+        /// </summary>
+        DependsOn = 0xD,
+
+        /// <summary>
+        /// The source entity activates the target entity under a condition.
+        /// </summary>
+        ConditionalActivation = 0xE
     }
 }

@@ -11,10 +11,8 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
 using OBNOZO.Sdk.Cache;
-using OBNOZO.Sdk.Configuration;
 using OBNOZO.Sdk.Dependencies;
 using OBNOZO.Sdk.Utilities;
-using OBNOZO.Sdk.SharePointObjects.ObjectService;
 
 namespace OBNOZO.Sdk.Model.Extensions
 {
