@@ -1,16 +1,18 @@
 /*
- * Lists notification severities with implicit values, starting at zero for Unknown.
+ * Lists notification severities with implicit values, starting at zero for None. CriticalError to
+ * Informational carry the values 1 to 5 of the SDK's severities; Notification comes after them.
  */
 namespace OBNOZO.Engine.PortableSerializer
 {
     public enum SerializedNotificationSeverity
     {
-        Unknown,
+        None,
         CriticalError,
         Error,
         CriticalWarning,
         Warning,
-        Information
+        Informational,
+        Notification
     }
 
 }

@@ -1,10 +1,10 @@
 /*
- * Names the report kinds with implicit values, Unknown being zero and Visitors five.
+ * Names the report kinds with implicit values, NotDefined being zero and Settings six.
  */
 namespace OBNOZO.Engine.PortableSerializer
 {
     public enum SerializedReportType
     {
-        Unknown, Rules, Inventory, Dependencies, Metrics, Visitors
+        NotDefined, Rule, Inventory, Dependency, Metric, Visitors, Settings
     }
 }

@@ -2,7 +2,8 @@
  * Shared description of an analysis visitor: category, check ID, analyzer details, names,
  * severity, help, links, message, target type and the number of notifications it produced.
  * Subclasses pass a fixed VisitorType to the constructor. That property has a private setter and
- * is marked XmlIgnore, so its value comes from the subclass and never from the manifest.
+ * is marked XmlIgnore, so its value comes from the subclass and never from the manifest. A result
+ * lists only visitors that ran, so IsEnabled starts true.
  */
 using System.Xml.Serialization;
 
@@ -17,6 +18,7 @@ namespace OBNOZO.Engine.PortableSerializer
         public SerializedVisitor(string visitorType)
         {
             this.VisitorType = visitorType;
+            this.IsEnabled = true;
         }
 
         #region Properties
@@ -46,6 +48,8 @@ namespace OBNOZO.Engine.PortableSerializer
         public string Message { get; set; }
 
         public string VisitorTargetType { get; set; }
+
+        public bool IsEnabled { get; set; }
 
         [XmlIgnore]
         public string VisitorType { get; private set; }

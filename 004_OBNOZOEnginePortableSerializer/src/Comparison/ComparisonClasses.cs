@@ -71,7 +71,8 @@ namespace OBNOZO.Engine.PortableSerializer.Comparison
 
     /// <summary>
     /// Wraps one loaded result with the file name and path it came from, a flag for a failed load,
-    /// and a display name.
+    /// and a display name. Timestamp is when the result was created; a failed load has none and
+    /// sorts first.
     /// </summary>
     public class ComparableAnalysisResult : IEquatable<ComparableAnalysisResult>
     {
@@ -80,6 +81,14 @@ namespace OBNOZO.Engine.PortableSerializer.Comparison
         public string FilePath { get; set; }
         public bool LoadingFailed { get; set; }
         public string AnalysisName { get; set; }
+
+        public DateTime Timestamp
+        {
+            get
+            {
+                return this.AnalysisResult == null ? DateTime.MinValue : this.AnalysisResult.DateCreated;
+            }
+        }
 
         /// <summary>
         /// Defers to object equality, so two instances are equal only when they are the same
@@ -160,11 +169,13 @@ namespace OBNOZO.Engine.PortableSerializer.Comparison
 
     /// <summary>
     /// Number holds the count for one metric visitor, identified by category, names and check ID.
+    /// Description is read by the comparison report and set by nothing.
     /// </summary>
     public class OBNOZOComparisonComparedMetricResult
     {
         public int Number { get; set; }
         public string Category { get; set; }
+        public string Description { get; set; }
         public string DisplayName { get; set; }
         public string Name { get; set; }
         public string CheckId { get; set; }
