@@ -1,7 +1,8 @@
 /*
  * The file and folder work behind LongFilenameHelper, on System.IO: .NET Framework 4.8 and Mono
  * both accept paths longer than 260 characters there, so no Win32 call is needed. Path splitting
- * accepts both '\' and '/', since manifests inside packages use '\' whatever the platform.
+ * accepts both '\' and '/', since manifests inside packages use '\' whatever the platform, and on a
+ * system whose separator is '/' a '\' in a path handed to the file system is read as '/'.
  */
 using System;
 using System.ComponentModel;
@@ -15,19 +16,24 @@ namespace OBNOZO.Sdk.Helpers
     {
         private static readonly char[] separators = { '\\', '/' };
 
+        private static string Native(string path)
+        {
+            return Path.DirectorySeparatorChar == '/' ? path.Replace('\\', '/') : path;
+        }
+
         public static bool IsFile(string path)
         {
-            return File.Exists(path);
+            return File.Exists(Native(path));
         }
 
         public static string GetLongPath(string path)
         {
-            return Path.GetFullPath(path);
+            return Path.GetFullPath(Native(path));
         }
 
         public static FileStream OpenRead(string path)
         {
-            return File.OpenRead(path);
+            return File.OpenRead(Native(path));
         }
 
         /// <summary>
@@ -35,7 +41,7 @@ namespace OBNOZO.Sdk.Helpers
         /// </summary>
         public static FileStream OpenWrite(string path)
         {
-            return new FileStream(path, FileMode.Create, FileAccess.Write);
+            return new FileStream(Native(path), FileMode.Create, FileAccess.Write);
         }
 
         /// <summary>
@@ -43,59 +49,59 @@ namespace OBNOZO.Sdk.Helpers
         /// </summary>
         public static bool DeleteDirectory(string path, bool recursive)
         {
-            if (!Directory.Exists(path))
+            if (!Directory.Exists(Native(path)))
             {
                 return false;
             }
 
-            Directory.Delete(path, recursive);
+            Directory.Delete(Native(path), recursive);
             return true;
         }
 
         public static bool MoveDirectory(string source, string destination)
         {
-            if (!Directory.Exists(source))
+            if (!Directory.Exists(Native(source)))
             {
                 return false;
             }
 
-            Directory.Move(source, destination);
+            Directory.Move(Native(source), Native(destination));
             return true;
         }
 
         public static bool DirectoryExists(string path)
         {
-            return Directory.Exists(path);
+            return Directory.Exists(Native(path));
         }
 
         public static void CreateDirectory(string path)
         {
-            Directory.CreateDirectory(path);
+            Directory.CreateDirectory(Native(path));
         }
 
         public static void CreateDirectoryRecursively(string path)
         {
-            Directory.CreateDirectory(path);
+            Directory.CreateDirectory(Native(path));
         }
 
         public static string[] GetFiles(string dirName, SearchOption searchOption)
         {
-            return Directory.GetFiles(dirName, "*", searchOption);
+            return Directory.GetFiles(Native(dirName), "*", searchOption);
         }
 
         public static string[] FindFiles(string dirName, string searchPattern)
         {
-            return Directory.GetFiles(dirName, searchPattern);
+            return Directory.GetFiles(Native(dirName), searchPattern);
         }
 
         public static long GetFileLength(string path)
         {
-            return new FileInfo(path).Length;
+            return new FileInfo(Native(path)).Length;
         }
 
         public static string[] GetFilesRecursively(string dirName, string searchPattern, SearchOption searchOption)
         {
-            return Directory.GetFiles(dirName, searchPattern, searchOption);
+            return Directory.GetFiles(Native(dirName), searchPattern, searchOption);
         }
 
         /// <summary>
@@ -119,22 +125,22 @@ namespace OBNOZO.Sdk.Helpers
 
         public static string[] GetDirectories(string sourceFolder)
         {
-            return Directory.GetDirectories(sourceFolder);
+            return Directory.GetDirectories(Native(sourceFolder));
         }
 
         public static string[] GetDirectoriesRecursively(string sourceFolder, string searchPattern, SearchOption searchOption)
         {
-            return Directory.GetDirectories(sourceFolder, searchPattern, searchOption);
+            return Directory.GetDirectories(Native(sourceFolder), searchPattern, searchOption);
         }
 
         public static string[] ReadAllLines(string fileName)
         {
-            return File.ReadAllLines(fileName);
+            return File.ReadAllLines(Native(fileName));
         }
 
         public static byte[] ReadAllBytes(string fileName)
         {
-            return File.ReadAllBytes(fileName);
+            return File.ReadAllBytes(Native(fileName));
         }
 
         /// <summary>
@@ -143,7 +149,7 @@ namespace OBNOZO.Sdk.Helpers
         /// </summary>
         public static SafeFileHandle CreateFile(string path, FileAccess fileAccess, FileShare fileShare, FileMode fileMode)
         {
-            var stream = new FileStream(path, fileMode, fileAccess, fileShare);
+            var stream = new FileStream(Native(path), fileMode, fileAccess, fileShare);
             // The handle outlives this stream: its finalizer must not close it.
             GC.SuppressFinalize(stream);
             return stream.SafeFileHandle;
@@ -151,12 +157,12 @@ namespace OBNOZO.Sdk.Helpers
 
         public static string ReadAllText(string fileName)
         {
-            return File.ReadAllText(fileName);
+            return File.ReadAllText(Native(fileName));
         }
 
         public static void WriteAllText(string path, string content)
         {
-            File.WriteAllText(path, content);
+            File.WriteAllText(Native(path), content);
         }
 
         /// <summary>
@@ -164,18 +170,18 @@ namespace OBNOZO.Sdk.Helpers
         /// </summary>
         public static bool SaveCopyFile(string source, string destination, bool failonexist)
         {
-            if (failonexist && File.Exists(destination))
+            if (failonexist && File.Exists(Native(destination)))
             {
                 return false;
             }
 
-            File.Copy(source, destination, true);
+            File.Copy(Native(source), Native(destination), true);
             return true;
         }
 
         public static bool FileExists(string fullpath)
         {
-            return File.Exists(fullpath);
+            return File.Exists(Native(fullpath));
         }
 
         /// <summary>
@@ -183,12 +189,12 @@ namespace OBNOZO.Sdk.Helpers
         /// </summary>
         public static bool DeleteFile(string fullpath)
         {
-            if (!File.Exists(fullpath))
+            if (!File.Exists(Native(fullpath)))
             {
                 return false;
             }
 
-            File.Delete(fullpath);
+            File.Delete(Native(fullpath));
             return true;
         }
 
@@ -202,7 +208,7 @@ namespace OBNOZO.Sdk.Helpers
 
         public static DateTime GetLastWriteTime(string path)
         {
-            return File.GetLastWriteTime(path);
+            return File.GetLastWriteTime(Native(path));
         }
 
         /// <summary>
