@@ -138,9 +138,10 @@ namespace OBNOZO.Sdk.Web
 					// Unzip file in buffered chunks. This is just as fast as unpacking to a buffer the full size
 					// of the file, but does not waste memory.
 					// The "using" will close the stream even if an exception occurs.
-					using (FileStream streamWriter = new FileStream(LongFilenameHelper.CreateFile(fullZipToPath, FileAccess.ReadWrite, FileShare.None, FileMode.OpenOrCreate), FileAccess.ReadWrite), fs = streamWriter) {
-									// Copies in 4 KB chunks from the entry stream into the file
-									// opened with exclusive access.
+					// The stream is opened by path: Mono never closes a handle that a FileStream
+					// is built on, which would keep the file locked after extraction.
+					using (FileStream streamWriter = LongFilenameHelper.OpenWrite(fullZipToPath), fs = streamWriter) {
+									// Copies in 4 KB chunks from the entry stream into the file.
 									StreamUtils.Copy(zipStream, fs, buffer);
 					}
                 }
@@ -298,7 +299,7 @@ namespace OBNOZO.Sdk.Web
 					byte[] buffer = new byte[4096];
 					Stream R = zz.GetInputStream(entry);
 					// Each file is written to pathToFolder joined with the given entry name.
-					using (FileStream streamWriter = new FileStream(LongFilenameHelper.CreateFile(Path.Combine(pathToFolder, fileName), FileAccess.ReadWrite, FileShare.None, FileMode.OpenOrCreate), FileAccess.ReadWrite)) {
+					using (FileStream streamWriter = LongFilenameHelper.OpenWrite(Path.Combine(pathToFolder, fileName))) {
 						StreamUtils.Copy(R, streamWriter, buffer);
 					}
 				}

@@ -31,6 +31,14 @@ namespace OBNOZO.Sdk.Dependencies
             _isKnown = isKnown;
         }
 
+        /// <summary>
+        /// A target outside the application and outside what SharePoint ships.
+        /// </summary>
+        public ExternalDependency(Type elementType, string uniqueIdentifier, string shortDisplayName)
+            : this(elementType, uniqueIdentifier, shortDisplayName, false)
+        {
+        }
+
 
         /// <summary>
         /// A new empty dictionary is returned on every read, so entries a caller adds are not kept.

@@ -62,9 +62,9 @@ namespace OBNOZO.Sdk.Web.Model {
 		[XmlIgnore()]
 		public string ReadableElementName {
 			get { 
-				// Returns the text after the last backslash: C:\A\Content\site\a.aspx gives
+				// Returns the text after the last separator: C:\A\Content\site\a.aspx gives
 				// a.aspx.
-				return this.ManifestFile.Substring(this.ManifestFile.LastIndexOf('\\')+1); }
+				return LongFilenameHelper.GetFileName(this.ManifestFile); }
 		}
 		public ElementSummary GetSummary(string affectedProperty, bool withLineInfo = true ) {
 			ElementSummaryData data = new ElementSummaryData(this.ParentPackage);

@@ -1,0 +1,232 @@
+using System;
+using System.IO;
+using System.Linq;
+using OBNOZO.Sdk;
+using OBNOZO.Sdk.Dependencies;
+using OBNOZO.Sdk.Engine;
+using OBNOZO.Sdk.Helpers;
+using OBNOZO.Sdk.Inventory;
+using OBNOZO.Sdk.Metrics;
+using OBNOZO.Sdk.Model;
+using OBNOZO.Sdk.Reports;
+using OBNOZO.Sdk.Rules;
+using OBNOZO.Sdk.Web;
+using OBNOZO.Sdk.Web.Extensions;
+using OBNOZO.Sdk.Web.Model;
+using Xunit;
+
+namespace OBNOZO.Tests.Sdk
+{
+    public class TestGroup : IVisitorGroup
+    {
+    }
+
+    [RuleMetadata(typeof(TestGroup), CheckId = "TST0001", DisplayName = "Page rule", Message = "File '{0}' is checked", DefaultSeverity = Severity.High)]
+    public class FileRule : Rule<WebDeployFile>
+    {
+        public override void Visit(WebDeployFile target, NotificationCollection notifications)
+        {
+            Notify(target, string.Format(this.MessageTemplate(), target.ReadableElementName), notifications, f => f.Location, target.GetSuppressMessageInfo());
+        }
+    }
+
+    [MetricMetadata(typeof(TestGroup), CheckId = "TST0002", DisplayName = "Files", Message = "{0} has {1} files", Unit = MetricUnit.Count)]
+    public class FileCount : Metric<WebDeployPackage>
+    {
+        public override void Visit(WebDeployPackage target, NotificationCollection notifications)
+        {
+            Notify(target, target.WebDeployFiles.Count, notifications);
+        }
+    }
+
+    [InventoryMetadata(typeof(TestGroup), CheckId = "TST0003", DisplayName = "File list", Message = "File")]
+    public class FileList : Inventory<WebDeployFile>
+    {
+        public override void Visit(WebDeployFile target, NotificationCollection notifications)
+        {
+            Notify(target, new[] { "Name" }, new[] { target.ReadableElementName }, "File", notifications, f => f.Location);
+        }
+    }
+
+    [DependencyMetadata(typeof(TestGroup), CheckId = "TST0004", DisplayName = "Page assemblies", Message = "Page '{0}' registers assembly '{1}'")]
+    public class PageAssemblies : Dependency<ASPXFile>
+    {
+        public override void Visit(ASPXFile target, NotificationCollection notifications)
+        {
+            foreach (var tag in target.GetASPXRegisterTags())
+            {
+                Notify(target, DependencyRelationship.Requires, new ExternalDependency(typeof(ASPXFile), tag.Assembly, tag.AssemblyName), notifications);
+            }
+        }
+    }
+
+    public class SdkTests
+    {
+        /// <summary>
+        /// The engine's own deserializer and file system services (internal classes of the
+        /// program), as the analysis hands them to the loaders.
+        /// </summary>
+        private class EngineServices : IServiceProvider
+        {
+            private static readonly System.Reflection.Assembly engine = typeof(OBNOZO.Engine.Constants).Assembly;
+
+            public object GetService(Type serviceType)
+            {
+                string name = serviceType == typeof(IFileSystemServices) ? "FileSystemServices" : serviceType == typeof(IDeserializer) ? "XmlDocumentDeserializer" : null;
+                return name == null ? null : Activator.CreateInstance(engine.GetType(name), true);
+            }
+        }
+
+        /// <summary>
+        /// Zips the WebDeploy package under Data/Sdk and loads it into an application in a new
+        /// analysis folder.
+        /// </summary>
+        private static WebDeployPackage LoadPackage()
+        {
+            string analysis = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(analysis);
+            string zip = Path.Combine(analysis, "site.zip");
+            Zip.CreateZip(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "Sdk", "WebDeploy"), zip);
+
+            var application = new SharePointApplication(analysis);
+            return (WebDeployPackage)new ZIPWebFileLoader().LoadModelFromFile(zip, analysis, analysis, new EngineServices(), application).Single();
+        }
+
+        private static WebDeployFile File(WebDeployPackage package, string name)
+        {
+            return package.WebDeployFiles.Single(f => f.ReadableElementName == name);
+        }
+
+        private static NotificationCollection Collection()
+        {
+            return new NotificationCollection(null, 100, 100, 100, 100, 1000);
+        }
+
+        [Fact]
+        public void WebFileLoaderLoadsAPageOfAWebDeployPackageWithItsDirectives()
+        {
+            var package = LoadPackage();
+            Assert.Equal(new[] { "Default.aspx", "Welcome.ascx" }, package.WebDeployFiles.Select(f => f.ReadableElementName).OrderBy(n => n));
+
+            var page = File(package, "Default.aspx");
+            var models = new WebFileLoader().LoadModelFromFile(page.ManifestFile, package.Location, package.ParentApplication.AnalysisLocation, new EngineServices(), page);
+            var aspx = Assert.IsType<ASPXFile>(models.Single());
+
+            // The commented-out Register directive is not read.
+            var register = aspx.GetASPXRegisterTags().Single();
+            Assert.Equal(3, register.LineNumber);
+            Assert.Equal("Microsoft.SharePoint", register.AssemblyName);
+            Assert.Equal(15, register.AssemblyVersion);
+            var assembly = aspx.GetASPXAssemblyTags().Single();
+            Assert.Equal(14, assembly.AssemblyVersion);
+            var pageTag = aspx.GetASPXPageTags().Single();
+            Assert.Equal("Shop.Cart", pageTag.Class);
+            Assert.Equal("ShopWeb", pageTag.AssemblyName);
+            Assert.Equal(@"controltemplates\shop\welcome.ascx", aspx.GetASPXRegisterControlTags().Single().SrcToPath);
+            Assert.Equal(1, aspx.GetAsHtmlNode().DocumentNode.SelectNodes("//script").Count);
+            Assert.Equal(".aspx", aspx.FileExtension);
+
+            var control = File(package, "Welcome.ascx");
+            var ascx = Assert.IsType<ASCXFile>(new WebFileLoader().LoadModelFromFile(control.ManifestFile, package.Location, package.ParentApplication.AnalysisLocation, new EngineServices(), control).Single());
+            var controlTag = ascx.GetASCXControlTags().Single();
+            Assert.Equal("Shop.Welcome", controlTag.Class);
+            Assert.Equal("ShopWeb", controlTag.Assembly);
+        }
+
+        [Fact]
+        public void VisitorsOfEachKindReportIntoTheCollection()
+        {
+            var package = LoadPackage();
+            var page = File(package, "Default.aspx");
+            var aspx = (ASPXFile)new WebFileLoader().LoadModelFromFile(page.ManifestFile, package.Location, package.ParentApplication.AnalysisLocation, new EngineServices(), page).Single();
+            var notifications = Collection();
+
+            package.WebDeployFiles.ForEach(f => new FileRule().Visit(f, notifications));
+            new FileCount().Visit(package, notifications);
+            package.WebDeployFiles.ForEach(f => new FileList().Visit(f, notifications));
+            new PageAssemblies().Visit(aspx, notifications);
+
+            // Severity.High is another name of Error.
+            Assert.Equal(2, notifications.NumberOfErrors);
+            Assert.Equal(0, notifications.NumberOfWarnings);
+            // The metric also goes up to the package's parent, the application, aggregated there.
+            Assert.Equal(2, notifications.NumberOfMetrics);
+            Assert.Equal(2, notifications.NumberOfInventories);
+            Assert.Equal(1, notifications.NumberOfDependencies);
+            Assert.Equal(7, notifications.Count());
+
+            var rule = notifications.OfType<RuleNotification>().Single(n => n.VisitedElement == page);
+            Assert.Equal("File 'Default.aspx' is checked", rule.Message);
+            Assert.Equal(2, notifications.OfType<MetricNotification>().Single(n => n.VisitedElement == package).Number);
+            Assert.True(notifications.OfType<MetricNotification>().Single(n => n.VisitedElement == package.ParentApplication).IsAggregated);
+            var dependency = notifications.OfType<DependencyNotification>().Single();
+            Assert.Equal(DependencyRelationship.Requires, dependency.Relation);
+            Assert.Equal("Microsoft.SharePoint", dependency.Target.ReadableElementName);
+            Assert.Equal("Page 'Default.aspx' registers assembly 'Microsoft.SharePoint'", dependency.Message);
+        }
+
+        [Fact]
+        public void ASuppressionInTheElementCommentSuppressesItsNotification()
+        {
+            var package = LoadPackage();
+            File(package, "Welcome.ascx").OBNOZOComment = "\"SuppressMessage\": {\"rule\":\"TST0001\", \"justification\":\"generated\"}";
+            var notifications = Collection();
+
+            package.WebDeployFiles.ForEach(f => new FileRule().Visit(f, notifications));
+
+            Assert.Equal(1, notifications.NumberOfErrors);
+            Assert.Equal("Default.aspx", ((WebDeployFile)notifications.Single().VisitedElement).ReadableElementName);
+            var suppressed = notifications.SuppressedNotifications.Single();
+            Assert.True(suppressed.Suppressed);
+            Assert.Equal("generated", suppressed.SuppressedMessage);
+        }
+
+        [Fact]
+        public void TheIgnoredFilesSettingSkipsMatchingFiles()
+        {
+            var package = LoadPackage();
+            var rule = new FileRule();
+            rule.Configuration["IgnoredFiles"] = @"\.ASCX$";
+            var notifications = Collection();
+
+            package.WebDeployFiles.ForEach(f => rule.Visit(f, notifications));
+
+            Assert.Equal("Default.aspx", ((WebDeployFile)notifications.Single().VisitedElement).ReadableElementName);
+            var ignored = notifications.IgnoredFiles.Single();
+            Assert.True(ignored.IsIgnoreTaskSummary);
+            Assert.Same(rule, ignored.Visitor);
+            Assert.Contains("Welcome.ascx", ignored.IgnoreMessage);
+        }
+
+        /// <summary>
+        /// Names that stand for the same value are ordered so that ToString gives the level or
+        /// kind itself: the console output, the result file and the report file names read it.
+        /// </summary>
+        [Fact]
+        public void EnumValuesPrintTheirOwnNamesAndNotAnotherNameOfTheSameValue()
+        {
+            Assert.Equal(new[] { "CriticalError", "Error", "CriticalWarning", "Warning", "Information" },
+                new[] { Severity.Critical, Severity.High, Severity.Medium, Severity.MinorWarning, Severity.Info }.Select(s => s.ToString()));
+            Assert.Equal(new[] { "Rules", "Metrics", "Dependencies", "Inventory", "Visitors", "SummaryReport", "None" },
+                new[] { AnalysisType.Rule, AnalysisType.Metrik, AnalysisType.Depend, AnalysisType.Inventories, AnalysisType.Visitor, AnalysisType.CompositeAnalysis, AnalysisType.NoType }.Select(t => t.ToString()));
+            Assert.Equal(new[] { "XML", "CSV", "HTML", "DOCX", "PDF" },
+                new[] { ReportOutputFormat.Xml, ReportOutputFormat.Csv, ReportOutputFormat.HtmlNoLogo, ReportOutputFormat.Word, ReportOutputFormat.Pdf }.Select(f => f.ToString()));
+        }
+
+        [Fact]
+        public void LongFilenameHelperSplitsAndReadsPathsWrittenWithBackslashes()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(Path.Combine(folder, "Feature1"));
+            System.IO.File.WriteAllText(Path.Combine(folder, "Feature1", "Elements.xml"), "<Elements />");
+            string manifest = folder + @"\Feature1\Elements.xml";
+
+            Assert.Equal(folder + @"\Feature1", LongFilenameHelper.GetDirectoryName(manifest));
+            Assert.Equal("Feature1", LongFilenameHelper.GetLastPathEntry(folder + @"\Feature1\"));
+            Assert.Equal(folder, LongFilenameHelper.GetParentDirectory(folder + @"\Feature1\"));
+            Assert.True(LongFilenameHelper.FileExists(manifest));
+            Assert.Equal("<Elements />", LongFilenameHelper.ReadAllText(manifest));
+            Assert.False(LongFilenameHelper.CopyFile(manifest, manifest, true));
+        }
+    }
+}
