@@ -28,7 +28,7 @@ namespace OBNOZO.Sdk
 
         Critical = CriticalError,
 
-        ErrorShouldBeFixed = Error,
+        CRITICAL = CriticalError,
 
         /// <summary>
         /// Issues reported at Error level should not impact the solution deployment process or
@@ -39,6 +39,8 @@ namespace OBNOZO.Sdk
         /// </summary>
         [Description("Issues reported at Error level should not impact the solution deployment process or the stability of the SharePoint farm. But deployed solutions may not work as expected. Future upgrades of the solution maybe impossible or may most likely fail. WSPs or Apps with errors should only be deployed to SharePoint very carefully after the detected issues have been reviewed.")]
         Error = 0x2,
+
+        ErrorShouldBeFixed = Error,
 
         High = Error,
 

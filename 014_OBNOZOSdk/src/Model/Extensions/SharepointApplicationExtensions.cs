@@ -215,7 +215,7 @@ namespace OBNOZO.Sdk.Model.Extensions
                                                                           Type targetElementType,
                                                                           string id,
                                                                           string targetDisplayName,
-                                                                          IKnownDependenciesProvider knownDependenciesProvider)
+                                                                          IKnownDependenciesProvider knownDependenciesProvider = null)
         {
             try
             {
