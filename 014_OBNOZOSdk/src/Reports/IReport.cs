@@ -2,9 +2,12 @@
  * Report contract that produces output as strings in parts: template start and end, header,
  * content and footer. Each part is given the model, the output format, the report to generate and
  * a log callback. It also builds view models for the report or for one section, and
- * GetFilteredResult narrows a result by include and exclude notification filters.
+ * GetFilteredResult narrows a result by include and exclude notification filters. The report
+ * generator sets the output formats, lets each report prepare the analysis result
+ * (PostProcessModel) or the comparison result (BuildSummaryPages), then renders it.
  */
 using System;
+using System.Collections.Generic;
 
 namespace OBNOZO.Sdk.Reports
 {
@@ -27,5 +30,9 @@ namespace OBNOZO.Sdk.Reports
         IReportViewModel GetReportViewModel(object model, IReportToGenerate reportToGenerate, ReportOutputFormat outputFormat);
         IReportViewModel GetReportSectionViewModel(object result, IReportToGenerate reportToGenerate, IReportSection reportSection);
         object GetFilteredResult(object obnoZoAnalysisResult, string[] notificationFilter, string[] exclusionNotificationFilter);
+
+        IEnumerable<ReportOutputFormat> OutputFormats { get; set; }
+        void PostProcessModel(object analysisResult);
+        void BuildSummaryPages(object comparisonSummaryResult);
     }
 }

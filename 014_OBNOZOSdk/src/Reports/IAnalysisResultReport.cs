@@ -1,0 +1,9 @@
+/*
+ * Marker of the reports rendered from one analysis result (summary, rules, metrics, dependencies, inventory).
+ */
+namespace OBNOZO.Sdk.Reports
+{
+    public interface IAnalysisResultReport : IReport
+    {
+    }
+}

@@ -1,0 +1,9 @@
+/*
+ * Marker of the sections of the reports rendered once for each application of a comparison.
+ */
+namespace OBNOZO.Sdk.Reports
+{
+    public interface IComparisonApplicationSummaryReportSection : IReportSection
+    {
+    }
+}

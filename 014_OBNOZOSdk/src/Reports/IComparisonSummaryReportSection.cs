@@ -1,0 +1,9 @@
+/*
+ * Marker of the sections of the reports rendered from the comparison of all applications.
+ */
+namespace OBNOZO.Sdk.Reports
+{
+    public interface IComparisonSummaryReportSection : IReportSection
+    {
+    }
+}
