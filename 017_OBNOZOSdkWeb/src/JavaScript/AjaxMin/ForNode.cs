@@ -1,0 +1,15 @@
+/*
+ * A for loop (NUglify's ForStatement).
+ */
+using Syntax = NUglify.JavaScript.Syntax;
+
+namespace OBNOZO.Sdk.JavaScript.AjaxMin
+{
+	public class ForNode : AstNode
+	{
+		internal ForNode(Syntax.AstNode node, JavaScriptFile scriptFile)
+			: base(node, scriptFile)
+		{
+		}
+	}
+}
