@@ -3,7 +3,7 @@
  * node, carrying the AjaxMin names the rules use. Create picks the wrapper class for a NUglify
  * node (most derived NUglify types first); nodes without an AjaxMin name stay plain AstNodes.
  * Parent, Children and LeftHandSide are looked up in the owning JavaScriptFile, so they return the
- * file's own wrappers. Context and ToString are NUglify's; the two enums are mapped by name.
+ * file's own wrappers. Context and ToString are NUglify's; the two enums are mapped by member name.
  */
 using System;
 using System.Collections.Generic;
@@ -58,12 +58,20 @@ namespace OBNOZO.Sdk.JavaScript.AjaxMin
 		}
 
 		/// <summary>
-		/// The member of the same name, or the default (None) when the enum does not name it.
+		/// The member whose name NUglify's enum gives to the value, or the default (None). Names
+		/// are compared one by one because NUglify gives some values two names (Delete is also
+		/// FirstOperator).
 		/// </summary>
 		internal static T Map<T>(Enum value) where T : struct
 		{
-			T result;
-			return Enum.TryParse(value.ToString(), out result) ? result : default(T);
+			foreach (T member in Enum.GetValues(typeof(T)))
+			{
+				if (Enum.IsDefined(value.GetType(), member.ToString()) && Enum.Parse(value.GetType(), member.ToString()).Equals(value))
+				{
+					return member;
+				}
+			}
+			return default(T);
 		}
 
 		internal static AstNode Create(Syntax.AstNode node, JavaScriptFile scriptFile)
