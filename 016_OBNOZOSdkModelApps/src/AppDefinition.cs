@@ -201,7 +201,7 @@ namespace OBNOZO.Sdk.Model.Apps {
                     {
                         var type = node.Attributes["Type"].Value;
                         var location = node.Attributes["Url"].Value;
-                        var fullLocation = this.ManifestLocation + location.Replace('/', '\\');
+                        var fullLocation = this.ManifestLocation + location.Replace('/', '\\').Replace('\\', Path.DirectorySeparatorChar);
                         if (type == "RootSite")
                         {
                             this.ProcessAppPackage(fullLocation);
@@ -235,7 +235,7 @@ namespace OBNOZO.Sdk.Model.Apps {
                 }
             }
             
-            this.ResourceFiles.Each(PostProcessResourceFile);
+            this.ResourceFiles.Each(resourceFile => PostProcessResourceFile(resourceFile, serviceProvider));
             
             // Cleanup .elements directory after we are done.
             {
@@ -262,7 +262,7 @@ namespace OBNOZO.Sdk.Model.Apps {
             this.HostWebFeatureDefinition = packageDef;
             if (this.HostWebFeatureDefinition != null)
             {
-                this.HostWebFeatureDefinition.FileName = Path.GetFileName(location);
+                this.HostWebFeatureDefinition.SetLocation(Path.GetFileName(location));
                 this.HostWebFeatureDefinition.BuildUp(this, serviceProvider);
             }
         }
@@ -286,11 +286,9 @@ namespace OBNOZO.Sdk.Model.Apps {
             return ".app" + full;
         }
         
-        private void PostProcessResourceFile(AppResourceDefinition appResourceDefinition)
+        private void PostProcessResourceFile(AppResourceDefinition appResourceDefinition, System.IServiceProvider serviceProvider)
         {
-            appResourceDefinition.ParentApplication = this.ParentApplication;
-            appResourceDefinition.Parent = this;
-            appResourceDefinition.BuildUp(null);
+            appResourceDefinition.BuildUp(this, serviceProvider);
         }
         
         private void ProcessAppWebWebDeploy(System.IServiceProvider serviceProvider, string location)

@@ -24,7 +24,7 @@ namespace OBNOZO.Sdk.Model.Apps {
     [global::System.ComponentModel.CategoryAttribute("BDCModels")]
     [global::System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.microsoft.com/sharepoint/AppWeb")]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
-    public class AppWebBdcModelDefinition : global::OBNOZO.Sdk.Model.Apps.AppWebElementManifestChild, global::OBNOZO.Sdk.Dependencies.IDependencyInformationProvider, global::OBNOZO.Sdk.IElementSummaryProvider {
+    public class AppWebBdcModelDefinition : global::OBNOZO.Sdk.Model.Apps.AppWebElementManifestChild, global::OBNOZO.Sdk.Dependencies.IDependencyInformationProvider, global::OBNOZO.Sdk.Model.IElementSummaryProvider {
         
         private AppWebBdcModelLobSystem[] lobSystemField;
         

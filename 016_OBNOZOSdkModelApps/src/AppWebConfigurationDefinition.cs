@@ -289,7 +289,7 @@ namespace OBNOZO.Sdk.Model.Apps
         {
             this.ManifestFile = this.Parent.ManifestFile;
             this.ManifestLocation = this.Parent.ManifestLocation;
-            this.Modules.Each(module => module.BuildUp(serviceProvider));
+            this.Modules.Each(module => module.BuildUp(this, serviceProvider));
         }
 
         [XmlIgnore]

@@ -6,6 +6,8 @@ namespace OBNOZO.Sdk.Model.Apps
     using OBNOZO.Sdk.Model;
     using OBNOZO.Sdk.Model.Extensions;
     using OBNOZO.Sdk.SPAddins.Extensions;
+    using OBNOZO.Sdk.SPAddins.PackageExplorer;
+    using OBNOZO.Sdk.Properties;
     using System;
     using System.CodeDom.Compiler;
     using System.Collections.Generic;

@@ -8,7 +8,6 @@ namespace OBNOZO.Sdk.Model.Apps {
     using OBNOZO.Sdk.Engine;
     using OBNOZO.Sdk.Utilities;
     using OBNOZO.Sdk.SPAddins.PackageExplorer;
-    using OBNOZO.Sdk.Dependencies.Search;
     
     
     /// <remarks/>
@@ -136,7 +135,7 @@ namespace OBNOZO.Sdk.Model.Apps {
 
         protected override void OnBuildUp(System.IServiceProvider serviceProvider) {
             SetElementFileName(Path.Combine(Parent.FeatureName, Location).Replace('/', '\\'));
-            SetElementFile(Path.Combine(Parent.ManifestLocation, Location).Replace('/', '\\'));
+            SetElementFile(Path.Combine(Parent.ManifestLocation, Location).Replace('/', '\\').Replace('\\', Path.DirectorySeparatorChar));
             HiveRelativeFileName = string.Format("%FEATUREDIR%{0}", ElementFileName);
             if (!IsElementFile) {
                 var fileSystemService = serviceProvider.GetService<IFileSystemServices>();
@@ -156,8 +155,8 @@ namespace OBNOZO.Sdk.Model.Apps {
                 try {
                     var fileSystemService = serviceProvider.GetService<IFileSystemServices>();
                     var deserializer = serviceProvider.GetService<IDeserializer>();
-                    if (ElementFile.ToLower().EndsWith(".aspx") || ElementFile.ToLower().EndsWith(".aspx")) {
-                        SetWebPart(WebPartFile.ym(fileSystemService, deserializer, ElementFile));
+                    if (ElementFile.ToLower().EndsWith(".webpart") || ElementFile.ToLower().EndsWith(".dwp")) {
+                        SetWebPart(WebPartFile.DeserializeWebParts(fileSystemService, deserializer, ElementFile));
                     }
                 } catch (System.Xml.XmlException ex){
                     ParentApplication.AddSchemaError(this, "Unable to deserialize " + System.IO.Path.GetFileName(ElementFile) + " file specified within feature " + this.Parent.FeatureName + ". Reason: " + ex.Message, ex.LineNumber, ex.LinePosition, ElementFile);

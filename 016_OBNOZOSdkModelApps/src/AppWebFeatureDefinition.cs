@@ -519,7 +519,7 @@ namespace OBNOZO.Sdk.Model.Apps
             {
                 for (int i = 0; i < this.ElementManifests.Items.Length; i++)
                 {
-                    this.ElementManifests.Items[i].SetManifestItemType(this.ElementManifests.ItemsElementName[i]);
+                    this.ElementManifests.Items[i].SetItemsChoiceType(this.ElementManifests.ItemsElementName[i]);
                     this.ElementManifests.Items[i].BuildUp(this, serviceProvider);
                 }
                 
@@ -537,7 +537,7 @@ namespace OBNOZO.Sdk.Model.Apps
 
             // scan for all external resource files
             this.FeatureResourceFiles.Clear();
-            var xmlFileRoot = Path.Combine(this.ManifestLocation, @"XmlDocuments\1033");
+            var xmlFileRoot = Path.Combine(this.ManifestLocation, "XmlDocuments", "1033");
 
             if (LongFilenameHelper.DirectoryExists(xmlFileRoot))
             {

@@ -55,7 +55,7 @@ namespace OBNOZO.Sdk.Model.Apps
         /// <inheritdoc />
         protected override void OnBuildUp(IServiceProvider serviceProvider)
         {
-            ManifestFile = System.IO.Path.Combine(Parent.Location, Location);
+            ManifestFile = System.IO.Path.Combine(Parent.Location, Location.Replace('\\', System.IO.Path.DirectorySeparatorChar));
             ManifestLocation = Helpers.LongFilenameHelper.GetDirectoryName(ManifestFile);
             FeatureName = Helpers.LongFilenameHelper.GetLastPathEntry(ManifestLocation);
 

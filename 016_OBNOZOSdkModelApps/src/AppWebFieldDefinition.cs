@@ -2741,7 +2741,7 @@ namespace OBNOZO.Sdk.Model.Apps {
             base.OnBuildUp(serviceProvider);
             if (this.FieldRefs != null)
             {
-                this.FieldRefs.FieldRef.Each(t => t.BuildUp(serviceProvider));
+                this.FieldRefs.FieldRef.Each(t => t.BuildUp(this, serviceProvider));
             }
         }
 

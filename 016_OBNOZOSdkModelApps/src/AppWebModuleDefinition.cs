@@ -200,11 +200,7 @@ namespace OBNOZO.Sdk.Model.Apps {
                 XPathTemplate = aa.iy(-2119108931) + (this.Parent as AppWebConfigurationDefinition).ID + aa.iy(-2119108874);
             }
 
-            File.Each(fdef => {
-                fdef.ElementFile = ElementFile;
-                fdef.ElementFileName = ElementFileName;
-                fdef.SetParent(null);
-            });
+            File.Each(fdef => fdef.BuildUp(this, serviceProvider));
         }
 
         private string XPathTemplate = aa.iy(-2119109013);

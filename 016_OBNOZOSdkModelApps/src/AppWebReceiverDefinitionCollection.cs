@@ -194,7 +194,7 @@ namespace OBNOZO.Sdk.Model.Apps {
         {
             base.OnBuildUp(serviceProvider);
 
-            this.Receiver.Each(receiver => receiver.BuildUp(serviceProvider));
+            this.Receiver.Each(receiver => receiver.BuildUp(this.Parent, serviceProvider));
         }
     }
 }

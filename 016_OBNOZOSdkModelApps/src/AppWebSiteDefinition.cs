@@ -299,11 +299,11 @@ namespace OBNOZO.Sdk.Model.Apps {
         public string ManifestLocation { get; set; }
 
         protected override void OnBuildUp(IServiceProvider serviceProvider) {
-            Modules.Each(i => i.Parent = this);
-            Configurations.Each(i => i.Parent = this);
+            Modules.Each(i => i.BuildUp(this, serviceProvider));
+            Configurations.Each(i => i.BuildUp(this, serviceProvider));
 
             if (this.ListTemplates != null)
-                this.ListTemplates.ListTemplate.Each(i => i.Parent = this);
+                this.ListTemplates.ListTemplate.Each(i => i.BuildUp(this, serviceProvider));
         }
 
         public string UniqueIdentifier {

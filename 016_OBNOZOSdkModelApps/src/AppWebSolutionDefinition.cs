@@ -128,7 +128,7 @@ namespace OBNOZO.Sdk.Model.Apps {
             ManifestFile=System.IO.Path.Combine(_location, "manifest.xml");
             ManifestLocation = LongFilenameHelper.GetDirectoryName(ManifestFile);
 
-            FeatureManifests.Each(i => i.Parent = this);
+            FeatureManifests.Each(i => i.BuildUp(this, serviceProvider));
 
             this.TargetSharePointVersion = GetTargetSharePointVersion();
         }

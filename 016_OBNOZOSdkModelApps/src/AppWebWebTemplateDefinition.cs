@@ -677,7 +677,7 @@ namespace OBNOZO.Sdk.Model.Apps {
         /// <summary>
         /// Retrieve summary of the element for error lookup
         /// </summary>
-        public override OBNOZO.Sdk.Engine.ElementSummary GetSummary(string affectedProperty, bool withLineInfo = true) {
+        public override OBNOZO.Sdk.Model.ElementSummary GetSummary(string affectedProperty, bool withLineInfo = true) {
             return BuildSummary(Title, "@WebTemplate - " + Name, affectedProperty, withLineInfo);
         }
         

@@ -10,7 +10,7 @@ namespace OBNOZO.Sdk.Model.Apps
     [OBNOZO.Sdk.SchemaUrlAttribute("http://msdn.microsoft.com/en-us/library/office/jj997102.aspx")]
     [System.ComponentModel.DescriptionAttribute("CustomAction")]
     [System.ComponentModel.CategoryAttribute("CustomActions")]
-    public class HostWebCustomActionDefinition : HostWebElementManifestChild, OBNOZO.Sdk.Dependencies.IDependencyInformationProvider, OBNOZO.Sdk.IElementSummaryProvider {
+    public class HostWebCustomActionDefinition : HostWebElementManifestChild, OBNOZO.Sdk.Dependencies.IDependencyInformationProvider, OBNOZO.Sdk.Model.IElementSummaryProvider {
         
         private HostWebUrlActionDefinition urlActionField;
         

@@ -39,11 +39,11 @@ namespace OBNOZO.Sdk.Model.Apps
         protected override void OnBuildUp(System.IServiceProvider serviceProvider) {
 
             if (this.Items == null) return;
-            foreach (OBNOZO.Sdk.IChildItem<HostWebElementManifestReference> src in this.Items.OfType<OBNOZO.Sdk.IChildItem<HostWebElementManifestReference>>())
+            foreach (OBNOZO.Sdk.Model.IChildItem<HostWebElementManifestReference> src in this.Items.OfType<OBNOZO.Sdk.Model.IChildItem<HostWebElementManifestReference>>())
                 src.BuildUp(this.Parent, serviceProvider);
 
 
-            foreach (OBNOZO.Sdk.IChildItem<object> src in this.Items.OfType<OBNOZO.Sdk.IChildItem<object>>())
+            foreach (OBNOZO.Sdk.Model.IChildItem<object> src in this.Items.OfType<OBNOZO.Sdk.Model.IChildItem<object>>())
                 src.BuildUp(this.Parent, serviceProvider);
 
         }

@@ -4,7 +4,6 @@
  * from GetSummary, so build-up must come first.
  */
 using OBNOZO.Sdk.Engine;
-using OBNOZO.Sdk.Serialization;
 using System;
 using System.Xml.Serialization;
 

@@ -37,7 +37,7 @@ namespace OBNOZO.Sdk.Model.Apps
 	[XmlType(Namespace="http://schemas.microsoft.com/sharepoint/HostWeb")]
     [Category("HostWeb Feature Elements")]
     [DependencyInformation(OmitElementInTree=true, CanContainElements=true)]
-    public class HostWebElementManifestReference : ChildItem<HostWebFeatureDefinition>,  IDependencyInformationProvider, OBNOZO.Sdk.Model.Extensions.IElementSummaryProvider {
+    public class HostWebElementManifestReference : ChildItem<HostWebFeatureDefinition>,  IDependencyInformationProvider, OBNOZO.Sdk.Model.IElementSummaryProvider {
 		
 		private string locationField;
 		
@@ -158,7 +158,7 @@ namespace OBNOZO.Sdk.Model.Apps
 		
 		protected override void OnBuildUp(IServiceProvider serviceProvider) {
             this.SetElementFileName(Path.Combine(Parent.FeatureName, Location).Replace('/', '\\'));
-            this.SetElementFile(Path.Combine(Parent.ManifestLocation, Location).Replace('/', '\\'));
+            this.SetElementFile(Path.Combine(Parent.ManifestLocation, Location).Replace('/', '\\').Replace('\\', Path.DirectorySeparatorChar));
 
             HiveRelativeFileName = string.Format(@"SPCORE\Components\OBNOZOPackage\{0}", ElementFileName);
 
@@ -177,7 +177,7 @@ namespace OBNOZO.Sdk.Model.Apps
                     var fileSystemServices = serviceProvider.GetService<IFileSystemServices>();
                     var serializer = serviceProvider.GetService<IDeserializer>(); 
                     if (this.ElementFile.ToLower().EndsWith(".webpart") == true || this.ElementFile.ToLower().EndsWith(".dwp") == true)
-                        SetWebParts(WebPartFile.Parse(fileSystemServices, serializer, this.ElementFile));
+                        SetWebParts(WebPartFile.DeserializeWebParts(fileSystemServices, serializer, this.ElementFile));
                 }
                 catch (XmlException exp)
                 {

@@ -455,7 +455,7 @@ namespace OBNOZO.Sdk.Model.Apps
                 if (LongFilenameHelper.FileExists(ManifestFile))
                 {
                     var featureFileName = Path.GetFileName(ManifestFile);
-                    var upgradeActionsFile = Path.Combine(Path.Combine(ManifestLocation, @"UpgradeActions\HostWeb"), featureFileName + ".xml");
+                    var upgradeActionsFile = Path.Combine(Path.Combine(ManifestLocation, "UpgradeActions", "HostWeb"), featureFileName + ".xml");
 
                     if (LongFilenameHelper.FileExists(upgradeActionsFile))
                     {
@@ -470,7 +470,7 @@ namespace OBNOZO.Sdk.Model.Apps
 						{
 							var element = node.Attributes["ElementType"].Value;
                             var location = node.Attributes["Location"].Value;
-							var absoluteLocation = this.ManifestLocation + location.Replace('/', '\\');
+							var absoluteLocation = this.ManifestLocation + location.Replace('/', '\\').Replace('\\', Path.DirectorySeparatorChar);
 
                             if (element == "ElementManifest")
 							{

@@ -1,0 +1,28 @@
+namespace OBNOZO.Sdk.Model.Apps {
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("OBNOZO.XsdGenerator", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.microsoft.com/sharepoint/AppWeb")]
+    public enum AppWebTRUEFALSEorResource {
+        
+        /// <remarks/>
+        TRUE,
+        
+        /// <remarks/>
+        FALSE,
+        
+        /// <remarks/>
+        True,
+        
+        /// <remarks/>
+        False,
+        
+        /// <remarks/>
+        @true,
+        
+        /// <remarks/>
+        @false,
+    }
+}

@@ -1,0 +1,22 @@
+namespace OBNOZO.Sdk.Model.Apps {
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("OBNOZO.XsdGenerator", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.microsoft.com/sharepoint/HostWeb")]
+    public enum HostWebFeatureScope {
+        
+        /// <remarks/>
+        Farm,
+        
+        /// <remarks/>
+        WebApplication,
+        
+        /// <remarks/>
+        Site,
+        
+        /// <remarks/>
+        Web,
+    }
+}

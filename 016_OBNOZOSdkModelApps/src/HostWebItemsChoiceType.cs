@@ -1,0 +1,16 @@
+namespace OBNOZO.Sdk.Model.Apps {
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("OBNOZO.XsdGenerator", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.microsoft.com/sharepoint/HostWeb", IncludeInSchema=false)]
+    public enum HostWebItemsChoiceType {
+        
+        /// <remarks/>
+        ElementFile,
+        
+        /// <remarks/>
+        ElementManifest,
+    }
+}
