@@ -83,7 +83,7 @@ namespace OBNOZO.Tests.Apps
 
             Assert.Equal("TaskApp", app.Name);
             Assert.Equal("TaskApp", app.AppName);
-            Assert.Equal("~appWebUrl/Pages/Default.aspx?{StandardTokens}", app.Properties.StartPage);
+            Assert.Equal("~appWebUrl/Pages/Default.aspx?{StandardTokens}", app.Properties.StartPage.Value);
             Assert.Equal("Read", Assert.Single(app.AppPermissionRequests.AppPermissionRequest).Right);
             Assert.IsType<AppPrincipalDefinitionInternal>(app.AppPrincipal.Item);
             Assert.Equal("AppIcon.png", Path.GetFileName(app.AppIconPath));
