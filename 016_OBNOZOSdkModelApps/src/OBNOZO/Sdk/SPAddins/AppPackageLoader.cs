@@ -74,7 +74,7 @@ namespace OBNOZO.Sdk.SPAddins
         private void WriteElementList(string folder, string manifest)
         {
             var modules = new List<XElement>();
-            foreach (var file in LongFilenameHelper.GetFilesRecursively(folder, "*.*", SearchOption.AllDirectories))
+            foreach (var file in LongFilenameHelper.GetFiles(folder, SearchOption.AllDirectories))
             {
                 var type = GetModuleType(file, manifest);
                 if (type == null)
