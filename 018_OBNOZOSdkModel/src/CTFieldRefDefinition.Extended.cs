@@ -7,13 +7,9 @@ namespace OBNOZO.Sdk.Model
 	using System.Xml.Serialization;
 	using OBNOZO.Sdk;
 	using OBNOZO.Sdk.Utilities;
-	using OBNOZO.Sdk.Walkers;
 	using OBNOZO.Sdk.Model.Extensions;
 	using OBNOZO.Sdk.Engine;
-	using OBNOZO.Sdk.SchemaGenerator;
 	using OBNOZO.Sdk.Attributes;
-	using OBNOZO.Sdk.Attributes.Validation;
-	using OBNOZO.Sdk.Attributes.Advisor;
 	using System.CodeDom.Compiler;
 	using System.Diagnostics;
 

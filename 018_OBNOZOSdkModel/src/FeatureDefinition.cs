@@ -850,7 +850,7 @@ namespace OBNOZO.Sdk.Model
 
                     try
                     {
-                        var lineInfo = Location.Find(location, string.Format(XPathTemplate, this.Location));
+                        var lineInfo = Engine.Location.Find(location, string.Format(XPathTemplate, this.Location));
                         lineNumber = lineInfo.LineNumber;
                         linePosition = lineInfo.LinePosition;
                     }

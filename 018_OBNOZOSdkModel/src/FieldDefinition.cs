@@ -19,7 +19,7 @@ namespace OBNOZO.Sdk.Model {
     [XPath("/Project/BaseTypes/BaseType/MetaData/Fields/Field", Namespace="http://schemas.microsoft.com/sharepoint/")]
     [SchemaUrl("http://msdn.microsoft.com/en-us/library/bb266224.aspx", Title="Field Element (DeploymentManifest - FieldDataCollection)")]
     [SchemaUrl("http://msdn.microsoft.com/en-us/library/aa979575.aspx")]
-    public class FieldDefinition : OBNOZO.Sdk.ChildItem<object>, OBNOZO.Sdk.Dependencies.IDependencyInformationProvider, IElementSummaryProvider {
+    public class FieldDefinition : OBNOZO.Sdk.Model.ChildItem<object>, OBNOZO.Sdk.Dependencies.IDependencyInformationProvider, IElementSummaryProvider {
         
         private FieldRefDefinitions fieldRefsField;
         

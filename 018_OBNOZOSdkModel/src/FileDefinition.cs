@@ -19,7 +19,7 @@ namespace OBNOZO.Sdk.Model
 	[OBNOZO.Sdk.XPathAttribute("/Elements/Module/File", Namespace="http://schemas.microsoft.com/sharepoint/")]
 	[OBNOZO.Sdk.XPathAttribute("/Project/Configurations/Configuration/Modules/Module/File", Namespace="http://schemas.microsoft.com/sharepoint/")]
 	[OBNOZO.Sdk.XPathAttribute("/Project/Modules/Module/File", Namespace="http://schemas.microsoft.com/sharepoint/")]
-	public class FileDefinition : ChildItem<ModuleDefinition>, OBNOZO.Sdk.IElementSummaryProvider, OBNOZO.Sdk.Dependencies.IDependencyInformationProvider, OBNOZO.Sdk.Model.IModuleFileDefinition{
+	public class FileDefinition : ChildItem<ModuleDefinition>, OBNOZO.Sdk.Model.IElementSummaryProvider, OBNOZO.Sdk.Dependencies.IDependencyInformationProvider, OBNOZO.Sdk.Model.IModuleFileDefinition{
 		private object[] itemsField;
 		
 		private TRUEFALSE ignoreIfAlreadyExistsField;
@@ -88,8 +88,8 @@ namespace OBNOZO.Sdk.Model
 		
 		private const string XPathTemplateUrl = "/ns:Elements/ns:Module/ns:File[@Url='{0}']";
 		
-		public OBNOZO.Sdk.ElementSummary GetSummary(string affectedProperty, bool withLineInfo = true) {
-			OBNOZO.Sdk.ElementSummary result = this.Parent.GetSummary(affectedProperty, withLineInfo);
+		public OBNOZO.Sdk.Model.ElementSummary GetSummary(string affectedProperty, bool withLineInfo = true) {
+			OBNOZO.Sdk.Model.ElementSummary result = this.Parent.GetSummary(affectedProperty, withLineInfo);
 			try {
 				System.Xml.IXmlLineInfo info;
 				if (!string.IsNullOrEmpty(this.Path)) {
@@ -112,7 +112,7 @@ namespace OBNOZO.Sdk.Model
 			this.ElementsFileName = this.Parent.ElementFileName;
 			
 			if (this.Items != null) {
-				foreach (OBNOZO.Sdk.IChildItem<FileDefinition> i in this.Items.OfType<OBNOZO.Sdk.IChildItem<FileDefinition>>()) {
+				foreach (OBNOZO.Sdk.Model.IChildItem<FileDefinition> i in this.Items.OfType<OBNOZO.Sdk.Model.IChildItem<FileDefinition>>()) {
 					try {
 						i.BuildUp(this, serviceProvider);
 					} catch {}

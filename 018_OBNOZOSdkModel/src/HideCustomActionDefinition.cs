@@ -16,7 +16,7 @@ namespace OBNOZO.Sdk.Model
 	[OBNOZO.Sdk.SchemaUrlAttribute("http://msdn.microsoft.com/en-us/library/ms414790.aspx")]
 	[OBNOZO.Sdk.SchemaUrlAttribute("http://msdn.microsoft.com/en-us/library/ms414790.aspx", Title="HideCustomAction Element")]
 	[OBNOZO.Sdk.XPathAttribute("/Elements/HideCustomAction", Namespace="http://schemas.microsoft.com/sharepoint/")]
-	public class HideCustomActionDefinition : ElementManifestChild, OBNOZO.Sdk.Dependencies.IDependencyInformationProvider, OBNOZO.Sdk.IElementSummaryProvider{
+	public class HideCustomActionDefinition : ElementManifestChild, OBNOZO.Sdk.Dependencies.IDependencyInformationProvider, OBNOZO.Sdk.Model.IElementSummaryProvider{
 		private string hideActionIdField;
 		
 		private string idField;
@@ -52,7 +52,7 @@ namespace OBNOZO.Sdk.Model
 		
 		private const string XPathTemplate = "/ns:Elements/ns:HideCustomAction[@Id='{0}']";
 		
-		public override OBNOZO.Sdk.ElementSummary GetSummary(string affectedProperty, bool withLineInfo = true) {
+		public override OBNOZO.Sdk.Model.ElementSummary GetSummary(string affectedProperty, bool withLineInfo = true) {
 			return this.BuildSummary(this.Id, string.Format(XPathTemplate, this.Id), affectedProperty, withLineInfo);
 		}
 		

@@ -136,7 +136,7 @@ namespace OBNOZO.Sdk.Model {
             }
         }
 
-        public OBNOZO.Sdk.ElementSummary GetSummary(string affectedProperty, bool withLineInfo = true)
+        public OBNOZO.Sdk.Model.ElementSummary GetSummary(string affectedProperty, bool withLineInfo = true)
         {
             return Parent.GetSummary(affectedProperty, withLineInfo);
         }

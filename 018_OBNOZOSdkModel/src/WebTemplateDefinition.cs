@@ -1,6 +1,5 @@
 namespace OBNOZO.Sdk.Model
 {
-    using OBNOZO.Sdk.ComponentModel;
     using OBNOZO.Sdk.Dependencies;
     using OBNOZO.Sdk.Engine;
     using OBNOZO.Sdk.Helpers;

@@ -1,7 +1,6 @@
 namespace OBNOZO.Sdk.Model
 {
     using OBNOZO.Sdk.Attributes;
-    using OBNOZO.Sdk.ComponentModel;
     using OBNOZO.Sdk.Dependencies;
     using System;
     using System.CodeDom.Compiler;

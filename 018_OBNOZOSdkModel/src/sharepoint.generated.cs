@@ -731,7 +731,7 @@ namespace OBNOZO.Sdk.Model {
     [OBNOZO.Sdk.XPathAttribute("/Solution/ActivationDependencies/ActivationDependency", Namespace="http://schemas.microsoft.com/sharepoint/")]
     [System.ComponentModel.CategoryAttribute("Activation Dependencies")]
     [OBNOZO.Sdk.SchemaUrlAttribute("http://msdn.microsoft.com/en-us/library/ff512764.aspx")]
-    public class SolutionDependencyManifestReference : OBNOZO.Sdk.ChildItem<SolutionDefinition>, OBNOZO.Sdk.IElementSummaryProvider, OBNOZO.Sdk.Dependencies.IDependencyInformationProvider {
+    public class SolutionDependencyManifestReference : OBNOZO.Sdk.Model.ChildItem<SolutionDefinition>, OBNOZO.Sdk.Model.IElementSummaryProvider, OBNOZO.Sdk.Dependencies.IDependencyInformationProvider {
         
         private string solutionIdField;
         
@@ -829,7 +829,7 @@ namespace OBNOZO.Sdk.Model {
 
         /// <summary>
         /// This method is called only once to initialize a cloned object.
-        ///             If the object requires parent to be constructed properly, set <see cref="P:OBNOZO.Sdk.ChildItem`1.RequireClonedParentToInitialize" /> to true.
+        ///             If the object requires parent to be constructed properly, set <see cref="P:OBNOZO.Sdk.Model.ChildItem`1.RequireClonedParentToInitialize" /> to true.
         /// </summary>
         protected override void OnBuildUp(System.IServiceProvider serviceProvider)
         {

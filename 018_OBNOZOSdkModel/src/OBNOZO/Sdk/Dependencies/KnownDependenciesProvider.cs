@@ -9,7 +9,6 @@
  * instance.
  */
 using OBNOZO.Sdk.Model;
-using OBNOZO.Sdk.Tools;
 using OBNOZO.Sdk.WSP.Resources;
 using System;
 using System.Collections.Generic;

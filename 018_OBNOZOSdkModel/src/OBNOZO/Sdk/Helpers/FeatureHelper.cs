@@ -87,7 +87,7 @@ namespace OBNOZO.Sdk.Helpers
             return false;
         }
 
-        public static string GetSafeFeatureId(string featureId)
+        public static string GetSafeFeatureId(this string featureId)
         {
             // Null or empty input is returned unchanged.
             if (string.IsNullOrEmpty(featureId)) return featureId;
@@ -151,7 +151,7 @@ namespace OBNOZO.Sdk.Helpers
             return result;
         }
 
-        public static bool IsSameFeatureId(string id1, string id2)
+        public static bool IsSameFeatureId(this string id1, string id2)
         {
             // Returns false when either id is null or empty, even if both are. Otherwise the ids
             // are compared after removing braces, ignoring case.

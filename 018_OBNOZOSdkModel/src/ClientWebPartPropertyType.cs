@@ -1,0 +1,13 @@
+namespace OBNOZO.Sdk.Model {
+    
+    /// <summary>Type of a client web part property (values of the schema's simple type).</summary>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("OBNOZO.XsdGenerator", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.microsoft.com/sharepoint/")]
+    public enum ClientWebPartPropertyType {
+        @string,
+        @int,
+        boolean,
+        @enum,
+    }
+}

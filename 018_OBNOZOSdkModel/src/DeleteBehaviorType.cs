@@ -1,0 +1,12 @@
+namespace OBNOZO.Sdk.Model {
+    
+    /// <summary>Delete behaviour of a lookup relationship (values of the schema's simple type).</summary>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("OBNOZO.XsdGenerator", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.microsoft.com/sharepoint/")]
+    public enum DeleteBehaviorType {
+        None,
+        Cascade,
+        Restrict,
+    }
+}

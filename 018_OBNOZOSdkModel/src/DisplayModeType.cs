@@ -1,0 +1,17 @@
+namespace OBNOZO.Sdk.Model {
+    
+    /// <summary>Ribbon control display mode (values of the schema's simple type).</summary>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("OBNOZO.XsdGenerator", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.microsoft.com/sharepoint/")]
+    public enum DisplayModeType {
+        Default,
+        Large,
+        Medium,
+        Small,
+        Menu,
+        Menu16,
+        Menu32,
+        Text,
+    }
+}

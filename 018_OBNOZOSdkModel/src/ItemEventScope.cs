@@ -1,0 +1,13 @@
+namespace OBNOZO.Sdk.Model {
+    
+    /// <summary>Scope of an item event (values of the schema's simple type).</summary>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("OBNOZO.XsdGenerator", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.microsoft.com/sharepoint/")]
+    public enum ItemEventScope {
+        Item,
+        List,
+        Web,
+        Site,
+    }
+}

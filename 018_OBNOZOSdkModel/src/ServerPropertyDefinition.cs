@@ -1,0 +1,37 @@
+namespace OBNOZO.Sdk.Model
+{
+    using System.Xml.Serialization;
+    using OBNOZO.Sdk;
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("OBNOZO.XsdGenerator", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.microsoft.com/sharepoint/")]
+    [OBNOZO.Sdk.SchemaUrl("http://msdn.microsoft.com/en-us/library/ms413099.aspx", Title="ServerProperty Element (View)")]
+    public class ServerPropertyDefinition {
+
+        private QueryColumnDefinition[] columnField;
+
+        private string selectField;
+
+        [System.Xml.Serialization.XmlElementAttribute("Column")]
+        public QueryColumnDefinition[] Column {
+            get {
+                return this.columnField;
+            }
+            set {
+                this.columnField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Select {
+            get {
+                return this.selectField;
+            }
+            set {
+                this.selectField = value;
+            }
+        }
+    }
+}

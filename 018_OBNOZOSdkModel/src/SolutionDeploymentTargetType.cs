@@ -1,0 +1,11 @@
+namespace OBNOZO.Sdk.Model {
+    
+    /// <summary>Where an assembly of a solution is deployed (values of the schema's simple type).</summary>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("OBNOZO.XsdGenerator", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.microsoft.com/sharepoint/")]
+    public enum SolutionDeploymentTargetType {
+        GlobalAssemblyCache,
+        WebApplication,
+    }
+}

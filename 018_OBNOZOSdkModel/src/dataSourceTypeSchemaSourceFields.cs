@@ -1,0 +1,13 @@
+namespace OBNOZO.Sdk.Model {
+    
+    /// <summary>Fields of a workflow data source schema; the content is kept as XML.</summary>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("OBNOZO.XsdGenerator", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://schemas.microsoft.com/sharepoint/")]
+    public class dataSourceTypeSchemaSourceFields {
+        
+        [System.Xml.Serialization.XmlAnyElementAttribute()]
+        public System.Xml.XmlElement[] Any { get; set; }
+    }
+}
