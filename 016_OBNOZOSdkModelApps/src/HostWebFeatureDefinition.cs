@@ -430,7 +430,7 @@ namespace OBNOZO.Sdk.Model.Apps
                 WspRelativeSourceCodeFilename = this.ManifestFile.Substring(this.ParentApplication.AnalysisLocation.Length + 1),
                 
                 HiveRelativeFileName = string.Empty,
-                LineInfo = (withLineInfo == false) ? new NulloXmlElementInfo() : Sdk.Engine.Location.Find(ManifestFile, @"/Feature", affectedProperty)
+                LineInfo = (withLineInfo == false) ? new Sdk.Engine.NulloXmlElementInfo() : Sdk.Engine.Location.Find(ManifestFile, @"/Feature", affectedProperty)
             };
             sumData.TempFileName = this.ManifestFile;
             return new ElementSummary(sumData);
