@@ -31,6 +31,6 @@ namespace OBNOZO.Sdk.Model
 
       [System.Xml.Serialization.XmlElementAttribute("ItemsElementName")]
       [System.Xml.Serialization.XmlIgnoreAttribute()]
-      public ItemsChoiceType2[] ItemsElementName { get; set; }
+      public ItemsChoiceType6[] ItemsElementName { get; set; }
     }
 }
