@@ -1,10 +1,15 @@
 /*
- * Texts shared by the model's summaries and display properties.
+ * Texts shared by the model's summaries, display properties and id checks.
  */
 namespace OBNOZO.Sdk.Model
 {
     public static class Constants
     {
+        /// <summary>Braces around a GUID, e.g. of a field or feature id.</summary>
+        public const string CurlyBracketsOpeningTag = "{";
+
+        public const string CurlyBracketsClosingTag = "}";
+
         /// <summary>Name of the summary of a Receivers element.</summary>
         public const string Receivers_OverviewTitle = "Receivers";
 
