@@ -95,7 +95,7 @@ namespace OBNOZO.Sdk.JavaScript
 
 		public ElementSummary GetSummaryWithLineInfo(int lineNumber)
 		{
-			ElementSummary es = this.GetSummary(null);
+			ElementSummary es = this.GetSummary(null, false);
 			es.SetLineNumbers(lineNumber, 0, lineNumber, 0);
 			return es;
 		}

@@ -70,7 +70,7 @@ namespace OBNOZO.Sdk.JavaScript
 		/// </summary>
 		public ElementSummary GetSummaryWithLineNumbers(AstNode node)
 		{
-			ElementSummary es = this.GetSummary(null, true);
+			ElementSummary es = this.GetSummary(null, false);
 			es.SetLineNumbers(node.Context.StartLineNumber, node.Context.StartColumn + 1, node.Context.EndLineNumber, node.Context.EndColumn + 1);
 			return es;
 		}
