@@ -430,7 +430,7 @@ namespace OBNOZO.Sdk.Model.Apps
                 WspRelativeSourceCodeFilename = this.ManifestFile.Substring(this.ParentApplication.AnalysisLocation.Length + 1),
                 
                 HiveRelativeFileName = string.Empty,
-                LineInfo = (withLineInfo == false) ? new NulloXmlElementInfo() : Sdk.Engine.Location.Find(ManifestFile, @"/Feature", affectedProperty)
+                LineInfo = (withLineInfo == false) ? new Sdk.Engine.NulloXmlElementInfo() : Sdk.Engine.Location.Find(ManifestFile, @"/Feature", affectedProperty)
             };
             sumData.TempFileName = this.ManifestFile;
             return new ElementSummary(sumData);
@@ -455,7 +455,7 @@ namespace OBNOZO.Sdk.Model.Apps
                 if (LongFilenameHelper.FileExists(ManifestFile))
                 {
                     var featureFileName = Path.GetFileName(ManifestFile);
-                    var upgradeActionsFile = Path.Combine(Path.Combine(ManifestLocation, @"UpgradeActions\HostWeb"), featureFileName + ".xml");
+                    var upgradeActionsFile = Path.Combine(Path.Combine(ManifestLocation, "UpgradeActions", "HostWeb"), featureFileName + ".xml");
 
                     if (LongFilenameHelper.FileExists(upgradeActionsFile))
                     {
@@ -470,7 +470,7 @@ namespace OBNOZO.Sdk.Model.Apps
 						{
 							var element = node.Attributes["ElementType"].Value;
                             var location = node.Attributes["Location"].Value;
-							var absoluteLocation = this.ManifestLocation + location.Replace('/', '\\');
+							var absoluteLocation = this.ManifestLocation + location.Replace('/', '\\').Replace('\\', Path.DirectorySeparatorChar);
 
                             if (element == "ElementManifest")
 							{
