@@ -12,7 +12,7 @@ namespace OBNOZO.Rules.ManagedCSOM
     using OBNOZO.Sdk.Model.Extensions.ControlFlowGraph.CfgNodes;
     using OBNOZO.Sdk.Rules;
     using OBNOZO.Sdk;
-    using ICSharpCode.NRefactory.CSharp;
+    using ICSharpCode.Decompiler.CSharp.Syntax;
 
     /// <summary>
     /// CheckId SPC019011 with Error severity. Links is an empty array, so this rule carries no

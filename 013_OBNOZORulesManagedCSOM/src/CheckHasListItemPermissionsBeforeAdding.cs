@@ -6,7 +6,7 @@
  * up from the call finds no if branch whose condition is an accepted check. PathsA and
  * MatchingPointsA are rewritten together, so NotifyA sees only the kept calls.
  */
-using ICSharpCode.NRefactory.CSharp;
+using ICSharpCode.Decompiler.CSharp.Syntax;
 using ICSharpCode.NRefactory.TypeSystem;
 using OBNOZO.Sdk;
 using OBNOZO.Sdk.Model;

@@ -5,7 +5,7 @@
  * is dropped only when it mentions ManageLists or BasePermissions and an enclosing if, entered on
  * its passing side, tests one of three permission patterns.
  */
-using ICSharpCode.NRefactory.CSharp;
+using ICSharpCode.Decompiler.CSharp.Syntax;
 using OBNOZO.Sdk;
 using OBNOZO.Sdk.Model.Extensions;
 using OBNOZO.Sdk.Model.Extensions.ControlFlowGraph;

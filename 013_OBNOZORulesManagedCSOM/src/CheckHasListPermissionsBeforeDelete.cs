@@ -6,7 +6,7 @@
  * finds no if whose passing branch holds the call and whose condition matches a permission
  * pattern.
  */
-using ICSharpCode.NRefactory.CSharp;
+using ICSharpCode.Decompiler.CSharp.Syntax;
 using OBNOZO.Sdk;
 using OBNOZO.Sdk.Model.Extensions;
 using OBNOZO.Sdk.Model.Extensions.ControlFlowGraph;

@@ -6,7 +6,7 @@
  * call is reported straight away. Other paths are dropped only when an if on the way up guards the
  * call.
  */
-using ICSharpCode.NRefactory.CSharp;
+using ICSharpCode.Decompiler.CSharp.Syntax;
 using OBNOZO.Sdk;
 using OBNOZO.Sdk.Model.Extensions;
 using OBNOZO.Sdk.Model.Extensions.ControlFlowGraph;

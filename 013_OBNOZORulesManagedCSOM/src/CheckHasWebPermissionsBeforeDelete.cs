@@ -8,7 +8,7 @@
  * reports those. The custom action must run before NotifyA, since it is the step that removes the
  * guarded paths.
  */
-using ICSharpCode.NRefactory.CSharp;
+using ICSharpCode.Decompiler.CSharp.Syntax;
 using ICSharpCode.NRefactory.TypeSystem;
 using OBNOZO.Sdk;
 using OBNOZO.Sdk.Model;

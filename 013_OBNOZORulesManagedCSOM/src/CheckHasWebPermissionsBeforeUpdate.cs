@@ -7,7 +7,7 @@
  * notifications. A path escapes the warning only if it touches a permission check and the call
  * sits inside an if branch whose condition matches one of the accepted check expressions.
  */
-using ICSharpCode.NRefactory.CSharp;
+using ICSharpCode.Decompiler.CSharp.Syntax;
 using ICSharpCode.NRefactory.TypeSystem;
 using OBNOZO.Sdk;
 using OBNOZO.Sdk.Model;

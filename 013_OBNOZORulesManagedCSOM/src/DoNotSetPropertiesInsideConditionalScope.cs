@@ -13,7 +13,7 @@ namespace OBNOZO.Rules.ManagedCSOM
     using OBNOZO.Sdk.Model.Extensions.ControlFlowGraph.CfgNodes;
     using OBNOZO.Sdk.Rules;
     using OBNOZO.Sdk;
-    using ICSharpCode.NRefactory.CSharp;
+    using ICSharpCode.Decompiler.CSharp.Syntax;
 
     /// <summary>
     /// Message places the {0} value in quotes after the rule text and ends with a period. Links

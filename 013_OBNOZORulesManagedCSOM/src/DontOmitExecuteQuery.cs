@@ -6,7 +6,7 @@
  * invocation, and reports the remaining start points. ExecuteQuery is declared on
  * ClientRuntimeContext, the base class of ClientContext, which is why the filter names that type.
  */
-using ICSharpCode.NRefactory.CSharp;
+using ICSharpCode.Decompiler.CSharp.Syntax;
 using OBNOZO.Sdk;
 using OBNOZO.Sdk.Model;
 using OBNOZO.Sdk.Rules;

@@ -13,7 +13,7 @@ namespace OBNOZO.Rules.ManagedCSOM
     using OBNOZO.Sdk.Model.Extensions.ControlFlowGraph.CfgNodes;
     using OBNOZO.Sdk.Rules;
     using OBNOZO.Sdk;
-    using ICSharpCode.NRefactory.CSharp;
+    using ICSharpCode.Decompiler.CSharp.Syntax;
 
     [RuleMetadata(typeof(CSOMCorrectnessGroup), 
         CheckId = "SPC019025", 

@@ -11,7 +11,7 @@ namespace OBNOZO.Rules.ManagedCSOM
     using OBNOZO.Sdk.Model.Extensions.ControlFlowGraph.CfgNodes;
     using OBNOZO.Sdk.Rules;
     using OBNOZO.Sdk;
-    using ICSharpCode.NRefactory.CSharp;
+    using ICSharpCode.Decompiler.CSharp.Syntax;
 
     /// <summary>
     /// CheckId SPC019023 and Error severity. The single {0} in Message is the only placeholder, so

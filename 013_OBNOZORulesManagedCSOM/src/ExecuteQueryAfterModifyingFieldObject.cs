@@ -14,7 +14,7 @@ namespace OBNOZO.Rules.ManagedCSOM
     using OBNOZO.Sdk.Model.Extensions.ControlFlowGraph.CfgNodes;
     using OBNOZO.Sdk.Rules;
     using OBNOZO.Sdk;
-    using ICSharpCode.NRefactory.CSharp;
+    using ICSharpCode.Decompiler.CSharp.Syntax;
 
     /// <summary>
     /// CheckId SPC019021 with Error severity. Every pass below reports through this single metadata

@@ -7,7 +7,7 @@
  * Unlike the Update rules, this rule pairs two setter calls and does not look for a later
  * persisting call.
  */
-using ICSharpCode.NRefactory.CSharp;
+using ICSharpCode.Decompiler.CSharp.Syntax;
 using OBNOZO.Sdk;
 using OBNOZO.Sdk.Model;
 using OBNOZO.Sdk.Rules;

@@ -7,7 +7,7 @@
  * into the shared notifications collection. The filter always names the base Field type because
  * the derived types inherit Update from it.
  */
-using ICSharpCode.NRefactory.CSharp;
+using ICSharpCode.Decompiler.CSharp.Syntax;
 using OBNOZO.Sdk;
 using OBNOZO.Sdk.Model;
 using OBNOZO.Sdk.Rules;

@@ -5,7 +5,7 @@
  * second starts from setter invocations declared on ListItem. Both filter against
  * ListItem.Update() with the flag true and report into the same notifications collection.
  */
-using ICSharpCode.NRefactory.CSharp;
+using ICSharpCode.Decompiler.CSharp.Syntax;
 using OBNOZO.Sdk;
 using OBNOZO.Sdk.Model;
 using OBNOZO.Sdk.Rules;

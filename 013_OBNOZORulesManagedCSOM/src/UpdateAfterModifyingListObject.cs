@@ -7,7 +7,7 @@
  * and report the start points that remain. Together, the two patterns cover a property change
  * whether it appears as an assignment or as a setter call.
  */
-using ICSharpCode.NRefactory.CSharp;
+using ICSharpCode.Decompiler.CSharp.Syntax;
 using OBNOZO.Sdk;
 using OBNOZO.Sdk.Model;
 using OBNOZO.Sdk.Rules;

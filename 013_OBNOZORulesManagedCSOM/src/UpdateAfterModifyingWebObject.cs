@@ -5,7 +5,7 @@
  * the flag true and report through NotifyA into the same notifications collection. For example,
  * web.Title = "x" with no later web.Update() is the case the chains look for.
  */
-using ICSharpCode.NRefactory.CSharp;
+using ICSharpCode.Decompiler.CSharp.Syntax;
 using OBNOZO.Sdk;
 using OBNOZO.Sdk.Model;
 using OBNOZO.Sdk.Rules;

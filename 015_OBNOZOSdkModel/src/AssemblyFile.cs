@@ -16,11 +16,10 @@ using System.Linq;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Xml.Serialization;
-using ICSharpCode.NRefactory.CSharp;
+using ICSharpCode.Decompiler.CSharp.Syntax;
 using Mono.Cecil;
 using Mono.Cecil.Cil;
 using Mono.Cecil.Pdb;
-using OBNOZO.Engine.Analysis.ModelLoader.AppContext;
 using OBNOZO.Sdk.Dependencies;
 using OBNOZO.Sdk.Engine;
 using OBNOZO.Sdk.Helpers;
@@ -70,16 +69,16 @@ namespace OBNOZO.Sdk.Model
         /// Built in Initialize and replaced by an empty tree when building fails; null before
         /// initialization and after analysis.
         /// </summary>
-        private ICSharpCode.NRefactory.CSharp.SyntaxTree ast;
+        private ICSharpCode.Decompiler.CSharp.Syntax.SyntaxTree ast;
         [XmlIgnore]
         [DoNotIterate]
-        public ICSharpCode.NRefactory.CSharp.SyntaxTree Ast { get { return ast; } }
+        public ICSharpCode.Decompiler.CSharp.Syntax.SyntaxTree Ast { get { return ast; } }
 
-        private List<ControlFlowGraph<ICSharpCode.NRefactory.CSharp.AstNode>> cfg;
+        private List<ControlFlowGraph<ICSharpCode.Decompiler.CSharp.Syntax.AstNode>> cfg;
 
         [XmlIgnore]
         [DoNotIterate]
-        public List<ControlFlowGraph<ICSharpCode.NRefactory.CSharp.AstNode>> Cfg
+        public List<ControlFlowGraph<ICSharpCode.Decompiler.CSharp.Syntax.AstNode>> Cfg
         {
             get
             {
@@ -107,8 +106,8 @@ namespace OBNOZO.Sdk.Model
                         CFGCreated = true;
                         // Only NamespaceDeclaration members yield graphs, so types declared
                         // outside any namespace get none.
-                        cfg = (from ns in ast.Members.OfType<ICSharpCode.NRefactory.CSharp.NamespaceDeclaration>().AsEnumerable()
-                               select new MonoControlFlowGraph(ns) as ControlFlowGraph<ICSharpCode.NRefactory.CSharp.AstNode>).ToList();
+                        cfg = (from ns in ast.Members.OfType<ICSharpCode.Decompiler.CSharp.Syntax.NamespaceDeclaration>().AsEnumerable()
+                               select new MonoControlFlowGraph(ns) as ControlFlowGraph<ICSharpCode.Decompiler.CSharp.Syntax.AstNode>).ToList();
 
                         // Per-graph errors come back as a list and each is reported below; cfg
                         // keeps the graphs that were created.
@@ -131,7 +130,7 @@ namespace OBNOZO.Sdk.Model
                         // Any failure replaces both tree and graphs with empty ones, so later
                         // rules see empty structures instead of null.
                         ast = new SyntaxTree();
-                        cfg = new List<ControlFlowGraph<ICSharpCode.NRefactory.CSharp.AstNode>>();
+                        cfg = new List<ControlFlowGraph<ICSharpCode.Decompiler.CSharp.Syntax.AstNode>>();
                         this.ParentApplication.AddLoaderException(ex);
                     }
                 }
@@ -221,7 +220,7 @@ namespace OBNOZO.Sdk.Model
                     {
                         this.TypeDefinitions = new AssemblyTypeReference[0];
                         ast = new SyntaxTree();
-                        cfg = new List<ControlFlowGraph<ICSharpCode.NRefactory.CSharp.AstNode>>();
+                        cfg = new List<ControlFlowGraph<ICSharpCode.Decompiler.CSharp.Syntax.AstNode>>();
                         this.cfgCreated = true;
                         return;
                     }

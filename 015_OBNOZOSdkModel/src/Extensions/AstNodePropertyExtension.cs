@@ -1,7 +1,6 @@
 /*
  * Mutable record carrying a single integer identifier, with no other behavior.
  */
-using OBNOZO.Sdk.Utils;
 
 namespace OBNOZO.Sdk.Model.Extensions
 {

@@ -5,7 +5,6 @@ using System.IO;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Runtime.InteropServices;
-using OBNOZO.Sdk.CSharpToVBNetConverter;
 using OBNOZO.Sdk.Helpers;
 using OBNOZO.Sdk.Model;
 using ICSharpCode.Decompiler;

@@ -15,7 +15,8 @@ namespace OBNOZO.Sdk.Model.Extensions
     using System.Linq;
     using global::Mono.Cecil;
     using global::Mono.Cecil.Cil;
-    using ICSharpCode.NRefactory.CSharp;
+    using ICSharpCode.Decompiler.CSharp.OutputVisitor;
+    using ICSharpCode.Decompiler.CSharp.Syntax;
 
     public static class MonoAstNodeExtensions
     {

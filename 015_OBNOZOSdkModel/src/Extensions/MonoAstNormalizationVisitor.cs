@@ -5,7 +5,7 @@ using System.Linq;
 
 using ICSharpCode.Decompiler.Ast;
 
-using ICSharpCode.NRefactory.CSharp;
+using ICSharpCode.Decompiler.CSharp.Syntax;
 
 namespace OBNOZO.Sdk.Model.Extensions
 {

@@ -4,7 +4,7 @@ using System.Linq;
 using Mono.Cecil;
 using ICSharpCode.Decompiler.Ast;
 using ICSharpCode.Decompiler;
-using ICSharpCode.NRefactory.CSharp;
+using ICSharpCode.Decompiler.CSharp.Syntax;
 using Debugger = System.Diagnostics.Debugger;
 
 namespace OBNOZO.Sdk.Model.Extensions

@@ -75,6 +75,23 @@ namespace OBNOZO.Sdk.Model.Extensions.ControlFlowGraph
         }
 
         /// <summary>
+        /// The columns set in row y, in ascending order.
+        /// </summary>
+        public int[] GetValuesByRow(int y)
+        {
+            var result = new System.Collections.Generic.List<int>();
+            for (var x = 0; x < X; x++)
+            {
+                if (this[x, y])
+                {
+                    result.Add(x);
+                }
+            }
+
+            return result.ToArray();
+        }
+
+        /// <summary>
         /// Y grows by one and the new last row is a fresh zeroed array. Storage grows by fifty rows
         /// only when Y passes the allocated count.
         /// </summary>

@@ -9,7 +9,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
-using ICSharpCode.NRefactory.CSharp;
+using ICSharpCode.Decompiler.CSharp.Syntax;
 using OBNOZO.Sdk.Model.Extensions.ControlFlowGraph.CfgNodes;
 
 namespace OBNOZO.Sdk.Model.Extensions.ControlFlowGraph

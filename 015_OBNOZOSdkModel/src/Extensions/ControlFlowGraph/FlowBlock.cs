@@ -5,7 +5,7 @@
 using System;
 using System.Collections.Generic;
 using System.Web.Script.Serialization;
-using ICSharpCode.NRefactory.CSharp;
+using ICSharpCode.Decompiler.CSharp.Syntax;
 using OBNOZO.Sdk.Model.Extensions.ControlFlowGraph.CfgNodes;
 
 namespace OBNOZO.Sdk.Model.Extensions.ControlFlowGraph

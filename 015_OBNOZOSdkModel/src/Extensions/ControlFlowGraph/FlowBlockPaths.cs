@@ -10,7 +10,8 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Linq;
-using ICSharpCode.NRefactory.CSharp;
+using ICSharpCode.Decompiler.CSharp.Syntax;
+using Attribute = ICSharpCode.Decompiler.CSharp.Syntax.Attribute;
 using OBNOZO.Sdk.Model.Extensions.ControlFlowGraph.CfgNodes;
 
 namespace OBNOZO.Sdk.Model.Extensions.ControlFlowGraph

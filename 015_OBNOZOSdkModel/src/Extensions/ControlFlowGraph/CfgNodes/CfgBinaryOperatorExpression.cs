@@ -2,7 +2,7 @@
  * Adds public, serialized fields for an operator kind and the left and right operand text.
  */
 using System.Xml.Serialization;
-using OBNOZO.Sdk.Assembly.Constants.Seltabex;
+using static OBNOZO.Sdk.Assembly.Constants.Seltabex;
 
 namespace OBNOZO.Sdk.Model.Extensions.ControlFlowGraph.CfgNodes
 {

@@ -1,14 +1,14 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using OBNOZO.Sdk.Assembly.Constants.Seltabex;
+using static OBNOZO.Sdk.Assembly.Constants.Seltabex;
 using OBNOZO.Sdk.Model.Extensions.ControlFlowGraph.CfgNodes;
 using ICSharpCode.Decompiler.Ast;
 using ICSharpCode.Decompiler.ILAst;
-using ICSharpCode.NRefactory.PatternMatching;
+using ICSharpCode.Decompiler.CSharp.Syntax.PatternMatching;
 using Mono.Cecil;
-using ICSharpCode.NRefactory.CSharp;
-using Attribute = ICSharpCode.NRefactory.CSharp.Attribute;
+using ICSharpCode.Decompiler.CSharp.Syntax;
+using Attribute = ICSharpCode.Decompiler.CSharp.Syntax.Attribute;
 
 namespace OBNOZO.Sdk.Model.Extensions.ControlFlowGraph.MonoCecil
 {
@@ -286,7 +286,7 @@ namespace OBNOZO.Sdk.Model.Extensions.ControlFlowGraph.MonoCecil
                     Id = binaryOperatorExpression.GetId().Value,
                     NodeType = Enum.GetName(typeof(InstructionTypes), InstructionTypes.BinaryOperatorExpression),
                     RelatedToken = identifier,
-                    Operator = binaryOperatorExpression.Operator
+                    Operator = (OBNOZO.Sdk.Assembly.Constants.Seltabex.BinaryOperatorType)Enum.Parse(typeof(OBNOZO.Sdk.Assembly.Constants.Seltabex.BinaryOperatorType), binaryOperatorExpression.Operator.ToString())
                 }
             };
         }
@@ -641,21 +641,6 @@ namespace OBNOZO.Sdk.Model.Extensions.ControlFlowGraph.MonoCecil
                 {
                     Id = documentationReference.GetId().Value,
                     NodeType = Enum.GetName(typeof(InstructionTypes), InstructionTypes.DocumentationReference),
-                }
-            };
-        }
-
-        /// <summary>
-        /// Empty expressions give a record with only id and kind.
-        /// </summary>
-        public virtual FlowBlockLinks<AstNode> VisitEmptyExpression(EmptyExpression emptyExpression)
-        {
-            return new FlowBlockLinks<AstNode>()
-            {
-                SimpleInstruction = new CfgEmptyExpression()
-                {
-                    Id = emptyExpression.GetId().Value,
-                    NodeType = Enum.GetName(typeof(InstructionTypes), InstructionTypes.EmptyExpression),
                 }
             };
         }
@@ -1429,21 +1414,6 @@ namespace OBNOZO.Sdk.Model.Extensions.ControlFlowGraph.MonoCecil
         }
 
         /// <summary>
-        /// Line-break nodes get their own record and id like any other node.
-        /// </summary>
-        public virtual FlowBlockLinks<AstNode> VisitNewLine(NewLineNode newLineNode)
-        {
-            return new FlowBlockLinks<AstNode>()
-            {
-                SimpleInstruction = new CfgNewLineNode()
-                {
-                    Id = newLineNode.GetId().Value,
-                    NodeType = Enum.GetName(typeof(InstructionTypes), InstructionTypes.NewLineNode),
-                }
-            };
-        }
-
-        /// <summary>
         /// The null literal gets its own record kind, separate from primitive literals.
         /// </summary>
         public virtual FlowBlockLinks<AstNode> VisitNullReferenceExpression(
@@ -1629,7 +1599,7 @@ namespace OBNOZO.Sdk.Model.Extensions.ControlFlowGraph.MonoCecil
                     Id = primitiveExpression.GetId().Value,
                     NodeType = Enum.GetName(typeof(InstructionTypes), InstructionTypes.PrimitiveExpression),
                     Value = primitiveExpression.Value,
-                    LiteralValue = primitiveExpression.LiteralValue
+                    LiteralValue = primitiveExpression.ToString()
                 }
             };
         }
@@ -1923,21 +1893,6 @@ namespace OBNOZO.Sdk.Model.Extensions.ControlFlowGraph.MonoCecil
                 {
                     Id = syntaxTree.GetId().Value,
                     NodeType = Enum.GetName(typeof(InstructionTypes), InstructionTypes.SyntaxTree),
-                }
-            };
-        }
-
-        /// <summary>
-        /// Text nodes keep only id and kind.
-        /// </summary>
-        public virtual FlowBlockLinks<AstNode> VisitText(TextNode textNode)
-        {
-            return new FlowBlockLinks<AstNode>()
-            {
-                SimpleInstruction = new CfgTextNode()
-                {
-                    Id = textNode.GetId().Value,
-                    NodeType = Enum.GetName(typeof(InstructionTypes), InstructionTypes.TextNode),
                 }
             };
         }
@@ -2257,21 +2212,6 @@ namespace OBNOZO.Sdk.Model.Extensions.ControlFlowGraph.MonoCecil
         }
 
         /// <summary>
-        /// Whitespace nodes keep only id and kind.
-        /// </summary>
-        public virtual FlowBlockLinks<AstNode> VisitWhitespace(WhitespaceNode whitespaceNode)
-        {
-            return new FlowBlockLinks<AstNode>()
-            {
-                SimpleInstruction = new CfgWhitespaceNode()
-                {
-                    Id = whitespaceNode.GetId().Value,
-                    NodeType = Enum.GetName(typeof(InstructionTypes), InstructionTypes.WhitespaceNode)
-                }
-            };
-        }
-
-        /// <summary>
         /// A yield break keeps only id and kind.
         /// </summary>
         public virtual FlowBlockLinks<AstNode> VisitYieldBreakStatement(
@@ -2300,6 +2240,118 @@ namespace OBNOZO.Sdk.Model.Extensions.ControlFlowGraph.MonoCecil
                     NodeType = Enum.GetName(typeof(InstructionTypes), InstructionTypes.YieldReturnStatement)
                 }
             };
+        }
+
+        /// <summary>
+        /// Node kinds of the newer syntax tree that NRefactory did not have (tuples, patterns,
+        /// switch expressions, local functions, interpolated strings and the like) keep only id and
+        /// kind; NodeType is the node's class name.
+        /// </summary>
+        private static FlowBlockLinks<AstNode> VisitNewerNode(AstNode node)
+        {
+            return new FlowBlockLinks<AstNode>()
+            {
+                SimpleInstruction = new SimpleCfgInstruction()
+                {
+                    Id = node.GetId().Value,
+                    NodeType = node.GetType().Name
+                }
+            };
+        }
+
+        public virtual FlowBlockLinks<AstNode> VisitDeclarationExpression(DeclarationExpression declarationExpression)
+        {
+            return VisitNewerNode(declarationExpression);
+        }
+
+        public virtual FlowBlockLinks<AstNode> VisitExtensionDeclaration(ExtensionDeclaration extensionDeclaration)
+        {
+            return VisitNewerNode(extensionDeclaration);
+        }
+
+        public virtual FlowBlockLinks<AstNode> VisitFunctionPointerType(FunctionPointerAstType functionPointerAstType)
+        {
+            return VisitNewerNode(functionPointerAstType);
+        }
+
+        public virtual FlowBlockLinks<AstNode> VisitInterpolatedStringExpression(InterpolatedStringExpression interpolatedStringExpression)
+        {
+            return VisitNewerNode(interpolatedStringExpression);
+        }
+
+        public virtual FlowBlockLinks<AstNode> VisitInterpolatedStringText(InterpolatedStringText interpolatedStringText)
+        {
+            return VisitNewerNode(interpolatedStringText);
+        }
+
+        public virtual FlowBlockLinks<AstNode> VisitInterpolation(Interpolation interpolation)
+        {
+            return VisitNewerNode(interpolation);
+        }
+
+        public virtual FlowBlockLinks<AstNode> VisitInvocationType(InvocationAstType invocationAstType)
+        {
+            return VisitNewerNode(invocationAstType);
+        }
+
+        public virtual FlowBlockLinks<AstNode> VisitLocalFunctionDeclarationStatement(LocalFunctionDeclarationStatement localFunctionDeclarationStatement)
+        {
+            return VisitNewerNode(localFunctionDeclarationStatement);
+        }
+
+        public virtual FlowBlockLinks<AstNode> VisitOutVarDeclarationExpression(OutVarDeclarationExpression outVarDeclarationExpression)
+        {
+            return VisitNewerNode(outVarDeclarationExpression);
+        }
+
+        public virtual FlowBlockLinks<AstNode> VisitParenthesizedVariableDesignation(ParenthesizedVariableDesignation parenthesizedVariableDesignation)
+        {
+            return VisitNewerNode(parenthesizedVariableDesignation);
+        }
+
+        public virtual FlowBlockLinks<AstNode> VisitRecursivePatternExpression(RecursivePatternExpression recursivePatternExpression)
+        {
+            return VisitNewerNode(recursivePatternExpression);
+        }
+
+        public virtual FlowBlockLinks<AstNode> VisitSingleVariableDesignation(SingleVariableDesignation singleVariableDesignation)
+        {
+            return VisitNewerNode(singleVariableDesignation);
+        }
+
+        public virtual FlowBlockLinks<AstNode> VisitSwitchExpression(SwitchExpression switchExpression)
+        {
+            return VisitNewerNode(switchExpression);
+        }
+
+        public virtual FlowBlockLinks<AstNode> VisitSwitchExpressionSection(SwitchExpressionSection switchExpressionSection)
+        {
+            return VisitNewerNode(switchExpressionSection);
+        }
+
+        public virtual FlowBlockLinks<AstNode> VisitThrowExpression(ThrowExpression throwExpression)
+        {
+            return VisitNewerNode(throwExpression);
+        }
+
+        public virtual FlowBlockLinks<AstNode> VisitTupleExpression(TupleExpression tupleExpression)
+        {
+            return VisitNewerNode(tupleExpression);
+        }
+
+        public virtual FlowBlockLinks<AstNode> VisitTupleType(TupleAstType tupleAstType)
+        {
+            return VisitNewerNode(tupleAstType);
+        }
+
+        public virtual FlowBlockLinks<AstNode> VisitTupleTypeElement(TupleTypeElement tupleTypeElement)
+        {
+            return VisitNewerNode(tupleTypeElement);
+        }
+
+        public virtual FlowBlockLinks<AstNode> VisitWithInitializerExpression(WithInitializerExpression withInitializerExpression)
+        {
+            return VisitNewerNode(withInitializerExpression);
         }
 
         #endregion

@@ -9,7 +9,7 @@ using System.Linq;
 using Mono.Cecil;
 using OBNOZO.Sdk.Model.Extensions.ControlFlowGraph;
 using OBNOZO.Sdk.Model.Extensions.ControlFlowGraph.MonoCecil;
-using ICSharpCode.NRefactory.CSharp;
+using ICSharpCode.Decompiler.CSharp.Syntax;
 using ICSharpCode.Decompiler.Ast;
 using ICSharpCode.Decompiler;
 
