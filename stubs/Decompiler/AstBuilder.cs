@@ -205,6 +205,11 @@ namespace ICSharpCode.Decompiler.Ast
             var symbol = resolveResult is MemberResolveResult ? ((MemberResolveResult)resolveResult).Member : null;
             var variable = resolveResult is ILVariableResolveResult ? ((ILVariableResolveResult)resolveResult).Variable : null;
 
+            if (node is Expression && resolveResult != null && !(resolveResult.Type is SpecialType))
+            {
+                AddAnnotation(node, new TypeInformation(ToCecil(resolveResult.Type)));
+            }
+
             var ranges = ILRanges(node);
             if (ranges.Any())
             {
@@ -252,10 +257,6 @@ namespace ICSharpCode.Decompiler.Ast
                 node.AddAnnotation(new ICSharpCode.Decompiler.ILAst.ILVariable { Name = variable.Name, Type = ToCecil(variable.Type) });
             }
 
-            if (node is Expression && resolveResult != null && !(resolveResult.Type is SpecialType))
-            {
-                AddAnnotation(node, new TypeInformation(ToCecil(resolveResult.Type)));
-            }
         }
 
         /// <summary>
@@ -304,7 +305,7 @@ namespace ICSharpCode.Decompiler.Ast
             {
                 call.Arguments.Add(assignment.Right.Detach());
             }
-            foreach (var annotation in replaced.Annotations.Where(a => !(a is ResolveResult)))
+            foreach (var annotation in replaced.Annotations.Where(a => !(a is ResolveResult) && !(isSet && a is TypeInformation)))
             {
                 call.AddAnnotation(annotation);
             }

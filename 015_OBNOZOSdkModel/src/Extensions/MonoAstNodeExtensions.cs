@@ -84,7 +84,7 @@ namespace OBNOZO.Sdk.Model.Extensions
         {
             var summary = assembly.GetSummary(null, true);
             var source = node.GetMethodSourceCode();
-            var lines = source.Split(new[] { "\r\n" }, StringSplitOptions.None);
+            var lines = source.Split(new[] { Environment.NewLine }, StringSplitOptions.None);
             AstNode n = node;
             var instructionToReport = n.ToString(GetCSharpFormattingOptions());
             int line = lines.ToList().FindIndex(s => s.Contains(instructionToReport)) + 1;
@@ -152,7 +152,7 @@ namespace OBNOZO.Sdk.Model.Extensions
         private static int SearchForCorrectLineNumber(this AstNode node, string source)
         {
             var nodeSource = node.ToString(GetCSharpFormattingOptions());
-            var lines = source.Split(new [] { "\r\n" }, StringSplitOptions.None);
+            var lines = source.Split(new[] { Environment.NewLine }, StringSplitOptions.None);
             // Every 1-based line that contains the node's own text; the final step picks one of
             // these candidates.
             List<int> lineNumbers = lines.ToList().Select((s, i) => new {s, i}).Where(n => n.s.Contains(nodeSource)).Select(n => n.i+1).ToList();
@@ -191,7 +191,7 @@ namespace OBNOZO.Sdk.Model.Extensions
 
             var newMethodSource = nodeToInsertCommentTo.GetMethodSourceCode();
             comment.Remove();
-            var newLines = newMethodSource.Split(new[] {"\r\n"}, StringSplitOptions.None);
+            var newLines = newMethodSource.Split(new[] { Environment.NewLine }, StringSplitOptions.None);
             var lineOfComment = newLines.ToList().FindIndex(s => s.Contains("______OBNOZO_____"));
             // Picks the candidate nearest the marker's 0-based index; the stable sort sends ties
             // to the earlier line, and no candidates give 0. Candidates 3 and 9 with the marker at

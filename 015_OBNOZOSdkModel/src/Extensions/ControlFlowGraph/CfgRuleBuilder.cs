@@ -593,7 +593,7 @@ namespace OBNOZO.Sdk.Model.Extensions.ControlFlowGraph
 				var snippet = selectedNode.ToString();
 			    // Line of the snippet that contains the node's text, counted from 1; when no line
 			    // contains it, FindIndex gives -1 and the result is 0.
-			    var sourceLineNumber = snippet.Split(new[] {"\r\n"}, StringSplitOptions.None).ToList()
+			    var sourceLineNumber = snippet.Split(new[] { Environment.NewLine }, StringSplitOptions.None).ToList()
 			        .FindIndex(s => s.Contains(opNode.ToString())) + 1;
 
                 // Merge all info into an ElementSummary object (this will be serialized)
