@@ -21,6 +21,14 @@ namespace OBNOZO.Reports.Engine
             this.thickness = thickness;
         }
 
+        /// <summary>
+        /// Connects the ids of two diagram nodes with a line of thickness 1.
+        /// </summary>
+        public DiagramConnection (DiagramNode source, DiagramNode target)
+            : this(source.Id, target.Id, 1)
+        {
+        }
+
         private String source;
         public String Source
         {

@@ -8,23 +8,17 @@ using System.Collections.Generic;
 
 namespace  OBNOZO.Reports.Engine.RazorEngine
 {
-    public class MyTemplateManager : ITemplateManager
+    public class MyTemplateManager : ITemplateResolver
     {
         private ConcurrentDictionary<string, Assembly> assemblies = new ConcurrentDictionary<string, Assembly>();
 
-        public ITemplateSource Resolve(ITemplateKey key)
+        /// <summary>
+        /// Gives the text of the first manifest resource, in the registered assemblies, whose name
+        /// ends with the template name; null when none does.
+        /// </summary>
+        public string Resolve(string name)
         {
-            return new LoadedTemplateSource(FindResource(key.Name, Encoding.Default));
-        }
-
-        public ITemplateKey GetKey(string name, ResolveType resolveType, ITemplateKey context)
-        {
-            return new NameOnlyTemplateKey(name, resolveType, context);
-        }
-
-        public void AddDynamic( ITemplateKey key, ITemplateSource source)
-        {
-            // dynamic templates are not supported
+            return FindResource(name, Encoding.Default);
         }
 
         private string FindResource(string templateName, Encoding encoding)
