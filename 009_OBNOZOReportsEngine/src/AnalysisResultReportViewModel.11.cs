@@ -12,7 +12,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Dynamic;
 using System.Web.Script.Serialization;
-using OBNOZO.Common;
 
 
 namespace OBNOZO.Reports.Engine

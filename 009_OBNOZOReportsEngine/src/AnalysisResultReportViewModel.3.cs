@@ -14,7 +14,6 @@ using System.Text.RegularExpressions;
 using OBNOZO.Engine.PortableSerializer;
 using OBNOZO.Sdk;
 using OBNOZO.Sdk.Utilities;
-using OBNOZO.Reports.Engine.DependencyReporting;
 using OBNOZO.Reports.Engine.DiagramGenerator;
 
 namespace OBNOZO.Reports.Engine

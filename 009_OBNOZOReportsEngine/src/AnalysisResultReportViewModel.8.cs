@@ -14,8 +14,6 @@ using System.Text;
 using OBNOZO.Engine.PortableSerializer;
 using System.IO;
 using System.Web.Script.Serialization;
-using Microsoft.Msagl.GraphViewerGdi;
-using Microsoft.Msagl.Drawing;
 using OBNOZO.Reports.Engine.Compression;
 using System.Web;
 

@@ -199,8 +199,8 @@ namespace OBNOZO.Reports.Engine
 			get {
 				if (Notifications.First().ExternalLinks != null)
 				{
-					// ToDictionary throws ArgumentException if two links share a label.
-					return Notifications.First().ExternalLinks.ToDictionary(i => i.Label, i => i.Url);
+					// ToDictionary throws ArgumentException if two links share a title.
+					return Notifications.First().ExternalLinks.ToDictionary(i => i.Title, i => i.Url);
 				}
 				else
 				{
@@ -419,7 +419,7 @@ namespace OBNOZO.Reports.Engine
 					// With statistics present, the counts of all records are added up; otherwise
 					// only the first notification's own count is used, not the number of
 					// notifications.
-					return StatisticsData.Sum(i => i.NumberOfNotifications);
+					return StatisticsData.Sum(i => i.Count);
 				}
 				else
 				{

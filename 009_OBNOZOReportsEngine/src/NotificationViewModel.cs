@@ -76,9 +76,9 @@ namespace OBNOZO.Reports.Engine
             get { return _visitor == null ? 0 : _visitor.NumberOfNotifications; }
         }
 
-        public SerializedNotificationSeverity Severity
+        public Severity Severity
         {
-            get { return this._notification.Severity; }
+            get { return (Severity)this._notification.Severity; }
         }
 
         public string SeverityDescription

@@ -30,18 +30,18 @@ namespace OBNOZO.Reports.Engine
                 List<TableGrid> allGrids = new List<TableGrid>();
                 //Existent tables
                 allGrids.AddRange(
-                    SubSections.Select(s => s.Table).ToList());
+                    SubSections.Select(s => s.TableGrid).ToList());
 
                 //Existent table details
                 allGrids.AddRange(
-                    GetFlatGridDetails(SubSections.Select(s => s.Table).ToList())
+                    GetFlatGridDetails(SubSections.Select(s => s.TableGrid).ToList())
                 );
 
                 foreach (TableGrid grid in allGrids)
                 {
                     // Properties Title and Url give "CheckId : Title - Url"; this string is the
                     // key that decides template sharing.
-                    string name = $"CheckId : {String.Join(" - ", grid.DetailProperties.Select(p => p.PropertyName))}";
+                    string name = $"CheckId : {String.Join(" - ", grid.DetailProperties.Select(p => p.Name))}";
                     DetailTemplates d = templates.Where(e => e.Name == name).FirstOrDefault();
                     if (d == null)
                     {
@@ -65,7 +65,7 @@ namespace OBNOZO.Reports.Engine
             List<TableGrid> result = new List<TableGrid>();
             foreach (TableGrid grid in grids)
             {
-                result.AddRange(grid.Rows.Where(r => r.Table != null).Select(t => t.Table));
+                result.AddRange(grid.Rows.Where(r => r.ChildTableGrid != null).Select(t => t.ChildTableGrid));
             }
             return result;
         }

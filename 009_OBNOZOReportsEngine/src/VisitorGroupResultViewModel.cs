@@ -11,7 +11,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Web.Script.Serialization;
 using System.Text.RegularExpressions;
-using OBNOZO.Reports.Engine.ViewModels;
 
 namespace OBNOZO.Reports.Engine
 {
@@ -112,7 +111,7 @@ namespace OBNOZO.Reports.Engine
             {
                 // Keeps only rows with a positive Number, so both zero and negative values are
                 // dropped.
-                return MetricNotifications.Where(x => x.Number > 0).GroupByMany(x=>x.Name,x=>x.Severity).ToList();
+                return MetricNotifications.Where(x => x.Number > 0).GroupByMany(x=>x.VisitorDisplayName,x=>x.Severity).ToList();
             }
         }
 
@@ -120,7 +119,7 @@ namespace OBNOZO.Reports.Engine
         {
             get
             {
-                return Notifications.GroupByMany(x => x.Severity,x=>x.Number).ToList();
+                return Notifications.GroupByMany(x => x.Severity,x=>x.PackageName).ToList();
             }
         }
 
@@ -128,7 +127,7 @@ namespace OBNOZO.Reports.Engine
         {
             get
             {
-                return RuleNotifications.GroupByMany(x => x.Severity, x => x.Number).ToList();
+                return RuleNotifications.GroupByMany(x => x.Severity, x => x.PackageName).ToList();
             }
         }
 
@@ -137,11 +136,12 @@ namespace OBNOZO.Reports.Engine
         {
             get
             {
-                // Flattens the grouped metric rows into anonymous objects holding the name, count
-                // and severity text. The CSS class and colour names are built by prefixing the
-                // severity text with "style", "color" or "colorreverse". The list is materialised
-                // before serialising.
-                var metrics = MetricNotificationsPerSolutionGroupedBySubtype.SelectMany(x => x).Select(x => new { metricName = x.Key1, metricCount = x.Key2, metricSeverity = x.Severity.ToString(), severityCssClass = "style" + x.Severity.ToString(), severityColor = "color" + x.Severity.ToString(), severityColorReversed = "colorreverse" + x.Severity.ToString(), metricOrder = x.OrderBy(y => x.Key1).First().OrderBy(y => y.Severity).ThenBy(y => y.Key1).First().metricIndexOrder(x.Key1) }).ToList();
+                // Flattens the grouped metric rows, one per metric name and severity, into anonymous
+                // objects holding the name, count and severity text. The CSS class and colour
+                // names are built by prefixing the severity text with "style", "color" or
+                // "colorreverse"; the order is the metric's position among the names. The list is
+                // materialised before serialising.
+                var metrics = MetricNotificationsPerSolutionGroupedBySubtype.SelectMany((x, i) => x.SubGroups.Select(y => new { metricName = x.Key.ToString(), metricCount = y.Count, metricSeverity = y.Key.ToString(), severityCssClass = "style" + y.Key.ToString(), severityColor = "color" + y.Key.ToString(), severityColorReversed = "colorreverse" + y.Key.ToString(), metricOrder = i })).ToList();
                 // Raising MaxJsonLength to Int32.MaxValue keeps large reports from failing against
                 // the serializer's default length limit.
                 return new JavaScriptSerializer() { MaxJsonLength = Int32.MaxValue }.Serialize(metrics);
