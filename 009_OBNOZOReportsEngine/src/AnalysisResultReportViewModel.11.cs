@@ -50,26 +50,26 @@ namespace OBNOZO.Reports.Engine
                 fiCategory = new int[] { };
                 fiElement = new int[] { };
                 // Names match exactly and case-sensitively, and if several filters share a name
-                // only the first is used. For example, the input {Name = "Severity", Values = [1,
+                // only the first is used. For example, the input {Name = "severity", Values = [1,
                 // 3]} sets fiSeverity to [1, 3] and leaves the other three arrays empty.
-                var f1 = filter.Where(x => x.Name == "Package").FirstOrDefault();
+                var f1 = filter.Where(x => x.Name == "package").FirstOrDefault();
                 if (f1 != null)
                 {
                     // The Values array is stored as it is, not copied, so a matching filter whose
                     // Values is null leaves this array null.
                     fiPackage = f1.Values;
                 }
-                var f2 = filter.Where(x => x.Name == "Severity").FirstOrDefault();
+                var f2 = filter.Where(x => x.Name == "severity").FirstOrDefault();
                 if (f2 != null)
                 {
                     fiSeverity = f2.Values;
                 }
-                var f3 = filter.Where(x => x.Name == "Category").FirstOrDefault();
+                var f3 = filter.Where(x => x.Name == "category").FirstOrDefault();
                 if (f3 != null)
                 {
                     fiCategory = f3.Values;
                 }
-                var f4 = filter.Where(x => x.Name == "Element").FirstOrDefault();
+                var f4 = filter.Where(x => x.Name == "visitor").FirstOrDefault();
                 if (f4 != null)
                 {
                     fiElement = f4.Values;

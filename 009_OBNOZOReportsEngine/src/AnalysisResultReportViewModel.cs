@@ -122,10 +122,11 @@ namespace OBNOZO.Reports.Engine
                 // the notifications in that category and the visitors in that group.
                 return analysisResult.RuleVisitors
                     .GroupBy(ruleVisitor => ruleVisitor.Category)
-                    .Select(ruleVisitorGroup => new CategoryViewModel()
+                    .Select(ruleVisitorGroup => new CategoryViewModel(this.BuildAnalysisFilters(ruleVisitorGroup.Key, RuleNotifications.Where(notif => notif.VisitorCategoryName == ruleVisitorGroup.Key).ToArray(), ruleVisitorGroup.ToArray()))
                     {
-                        CategoryName = ruleVisitorGroup.Key,
-                        Filters = this.BuildAnalysisFilters(ruleVisitorGroup.Key, RuleNotifications.Where(notif => notif.Category == ruleVisitorGroup.Key).ToArray(), ruleVisitorGroup.ToArray())
+                        id = IDStorage.GetID("category", ruleVisitorGroup.Key),
+                        Title = ruleVisitorGroup.Key,
+                        desc = ruleVisitorGroup.First().CategoryDescription
                     })
                     .ToList();
             }
@@ -139,7 +140,7 @@ namespace OBNOZO.Reports.Engine
         /// </summary>
         private Filter[] BuildAnalysisFilters(string category, NotificationViewModel[] notifications, SerializedVisitor[] visitors)
         {
-            var categoryNotifications = notifications.Where(notif => notif.Category == category);
+            var categoryNotifications = notifications.Where(notif => notif.VisitorCategoryName == category);
             List<Filter> filters = new List<Filter>();
             filters.Add(new Filter()
             {
@@ -172,10 +173,10 @@ namespace OBNOZO.Reports.Engine
                 // while the filters use the RuleNotifications view models for that package.
                 return analysisResult.RuleNotifications
                     .GroupBy(ruleNotif => ruleNotif.PackageName)
-                    .Select(ruleGroup => new PackageViewModel()
+                    .Select(ruleGroup => new PackageViewModel(BuildRuleFilters(ruleGroup.Key, RuleNotifications.Where(notif => notif.PackageName == ruleGroup.Key).ToArray()))
                     {
-                        Name = ruleGroup.Key,
-                        Filters = BuildRuleFilters(ruleGroup.Key, RuleNotifications.Where(notif => notif.PackageName == ruleGroup.Key).ToArray())
+                        Id = IDStorage.GetID("package", ruleGroup.Key),
+                        Title = ruleGroup.Key
                     })
                     .ToList();
             }
@@ -203,7 +204,7 @@ namespace OBNOZO.Reports.Engine
             filters.Add(new Filter()
             {
                 Name = "category",
-                Values = packageNotifications.GroupBy(p => p.Category).Select(p => IDStorage.GetID("category", p.Key)).ToArray()
+                Values = packageNotifications.GroupBy(p => p.VisitorCategoryName).Select(p => IDStorage.GetID("category", p.Key)).ToArray()
             });
             filters.Add(new Filter()
             {
@@ -217,24 +218,22 @@ namespace OBNOZO.Reports.Engine
         {
             get
             {
-                // Projects each rule visitor with its per-severity counts. Ignored is always set
-                // to -1 because the summary does not supply an ignored count.
-                return analysisResult.RuleVisitors.Select(ruleVisitor => new VisitorViewModel()
+                // Projects each rule visitor that has notifications, keyed by its full name, with
+                // its category and texts.
+                return analysisResult.RuleVisitors.Select(ruleVisitor => new VisitorViewModel(BuildVisitorFilters(ruleVisitor, RuleNotifications.Where(ruleVisitorNotifications => ruleVisitorNotifications.FullName == ruleVisitor.FullName).ToArray()))
                 {
-                    AbstractedNoteCounts = new AbstractedNoteCount()
-                    {
-                        Ignored = -1,
-                        Info = ruleVisitor.NotificationSummary.InformationNotificationCount,
-                        Warning = ruleVisitor.NotificationSummary.WarningNotificationCount,
-                        Error = ruleVisitor.NotificationSummary.ErrorNotificationCount,
-                    },
-                    Category4 = ruleVisitor.Category,
-                    ClassName = ruleVisitor.ClassName,
-                    FullyQualifiedName = ruleVisitor.FullyQualifiedName,
-                    Guid = ruleVisitor.Guid,
-                    Key = ruleVisitor.Key,
-                    Filters = BuildVisitorFilters(ruleVisitor, RuleNotifications.Where(ruleVisitorNotifications => ruleVisitorNotifications.Key == ruleVisitor.Key).ToArray())
-                        }).Where(visitorVM => visitorVM.AbstractedNoteCounts.Info != 0 || visitorVM.AbstractedNoteCounts.Warning != 0 || visitorVM.AbstractedNoteCounts.Error != 0).ToList();
+                    id = IDStorage.GetID("visitor", ruleVisitor.FullName),
+                    Category4 = IDStorage.GetID("category", ruleVisitor.Category),
+                    Chapter = ruleVisitor.CheckId,
+                    Title = ruleVisitor.DisplayName,
+                    desc = ruleVisitor.Description,
+                    Recommendation = ruleVisitor.Resolution,
+                    Remarks = ruleVisitor.Remarks,
+                    Analysis = ruleVisitor.AnalyzerName,
+                    Author = ruleVisitor.AnalyzerAuthor,
+                    Help = ruleVisitor.Help,
+                    Links = ruleVisitor.ExternalLinks
+                        }).Where(visitorVM => visitorVM.fiSeverity.Length != 0).ToList();
             }
         }
 
@@ -279,14 +278,14 @@ namespace OBNOZO.Reports.Engine
         }
 
         /// <summary>
-        /// Narrows the notifications to those whose Key equals the visitor's Key. The category
+        /// Narrows the notifications to those whose FullName equals the visitor's FullName. The category
         /// filter always holds exactly the visitor's own category ID and is not derived from the
         /// notifications.
         /// </summary>
         private Filter[] BuildVisitorFilters(SerializedRuleVisitor ruleVisitor, RuleNotificationViewModel[] notifications)
         {
             List<Filter> filters = new List<Filter>();
-            var visitorNotifications = notifications.Where(notif => notif.Key == ruleVisitor.Key);
+            var visitorNotifications = notifications.Where(notif => notif.FullName == ruleVisitor.FullName);
             filters.Add(new Filter()
             {
                 Name = "package",
@@ -314,30 +313,23 @@ namespace OBNOZO.Reports.Engine
         {
             get
             {
-                // Maps each rule notification to the lower-camel-cased shape the page script
-                // reads. Severity is turned into its name, and the filters are built per
-                // notification.
-                return RuleNotifications.Select(notif => new NotifViewModel()
+                // Maps each rule notification to the shape the page script reads: its visitor,
+                // source file and severity as ids, and the filters built per notification.
+                return RuleNotifications.Select(notif => new NotifViewModel(BuildNotificationFilters(notif))
                 {
-                    abstractedType = notif.AbstractedType,
-                    additionalInfos = notif.AdditionalInformations,
-                    Category3 = notif.Category,
-                    columnNumber = notif.ColumnNumber,
-                    descriptionAfterSubstitution = notif.DescriptionAfterSubstitution,
-                    elementName = notif.ElementName,
-                    fileName = notif.FileName,
-                    fullyQualifiedName = notif.FullName,
-                    lineNumber = notif.LineNumber,
-                    notificationKey = notif.NotificationKey,
-                    packageName = notif.PackageName,
-                    properties = GetProperties(notif),
-                    severity = notif.Severity.ToString(),
-                    type = notif.Type,
-                    wspRelativeSourceCodeLocation = notif.WSPRelativeSourceCodeLocation,
-                    filters = BuildNotificationFilters(notif),
-                    guidForVisitor = notif.GuidForVisitor,
-                    sectionID = notif.SectionID,
-                    solutionName = notif.SolutionName
+                    Id = IDStorage.GetID("rulenotifications", notif.UniqueID),
+                    Message = notif.Message,
+                    ParentId = IDStorage.GetID("visitor", notif.FullName),
+                    Sequence = IDStorage.GetID("severity", notif.Severity.ToString()),
+                    LineNumber = notif.LineNumberInt,
+                    StartLine = notif.SourceCodeLineNumberStart,
+                    Category3 = notif.VisitorCategoryName,
+                    PackageName5 = notif.PackageName,
+                    Description = notif.HTMLSafeDescription,
+                    Title = notif.VisitorDisplayName,
+                    Label = notif.ElementName,
+                    Element = IDStorage.GetID("sourcefile", notif.WSPRelativeSourceCodeLocation),
+                    Properties = GetProperties(notif)
                 }).ToList();
             }
         }
@@ -405,7 +397,7 @@ namespace OBNOZO.Reports.Engine
 
         /// <summary>
         /// A single notification yields one ID per filter kind. The category is not read from the
-        /// notification; it is looked up through the rule visitor whose Key matches the
+        /// notification; it is looked up through the rule visitor whose FullName matches the
         /// notification's FullName.
         /// </summary>
         private Filter[] BuildNotificationFilters(RuleNotificationViewModel notification)
@@ -436,15 +428,15 @@ namespace OBNOZO.Reports.Engine
 
         private SerializedRuleVisitor FindRuleVisitor(string key)
         {
-            // Returns the first visitor with the matching key, or null when no visitor matches.
-            return analysisResult.RuleVisitors.Where(v => v.Key == key).FirstOrDefault();
+            // Returns the first visitor with the matching full name, or null when no visitor matches.
+            return analysisResult.RuleVisitors.Where(v => v.FullName == key).FirstOrDefault();
         }
 
         private List<SevViewModel> BuildSeverityViewModels()
         {
-            // Counts notifications per severity name and sorts ascending; for example, Error×2,
-            // Warning×5, Info×9 gives Error, Warning, Info in that order.
-            return RuleNotifications.GroupBy(notif => notif.Severity).Select(g => new SevViewModel() { severity = g.Key.ToString(), count = g.Count() }).OrderBy(s => s.count).ToList();
+            // One entry per severity name with its count, sorted by ascending count; for example,
+            // Error×2, Warning×5, Info×9 gives Error, Warning, Info in that order.
+            return RuleNotifications.GroupBy(notif => notif.Severity).OrderBy(g => g.Count()).Select(g => new SevViewModel() { Id = IDStorage.GetID("severity", g.Key.ToString()), Title = g.Key.ToString(), Description = g.Count().ToString() }).ToList();
         }
 
         public List<SourceFileViewModel> SourceFiles
@@ -518,7 +510,7 @@ namespace OBNOZO.Reports.Engine
                         sourceFileLineViewModel.Source = referencedLines[lineNum];
                         // Number counts the notifications reported on this exact line; context
                         // lines that have no notification get 0.
-                        sourceFileLineViewModel.Number = g.Count(obj => obj.LineNumber == lineNum);
+                        sourceFileLineViewModel.Number = g.Count(obj => obj.LineNumberInt == lineNum);
                         sourceFileLineViewModel.Line = lineNum;
 
                         // Every line gets the same extension type, which is derived from the
@@ -531,12 +523,12 @@ namespace OBNOZO.Reports.Engine
                             // Height is set to the smallest column among this line's
                             // notifications; Min would fail on an empty set, so it is only called
                             // when Number is above zero.
-                            sourceFileLineViewModel.Height = g.Where(obj => obj.LineNumber == lineNum).Min(obj => obj.ColumnNumber);
+                            sourceFileLineViewModel.Height = g.Where(obj => obj.LineNumberInt == lineNum).Min(obj => obj.ColumnNumber);
                         }
 
                         // Lists the column of every notification on this line, keeping duplicates;
                         // it is empty for context-only lines.
-                        sourceFileLineViewModel.ScopeIds = g.Where(obj => obj.LineNumber == lineNum).Select(obj => obj.ColumnNumber).ToArray();
+                        sourceFileLineViewModel.ScopeIds = g.Where(obj => obj.LineNumberInt == lineNum).Select(obj => obj.ColumnNumber).ToArray();
 
                     }
 

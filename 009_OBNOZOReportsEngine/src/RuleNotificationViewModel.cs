@@ -29,6 +29,11 @@ namespace OBNOZO.Reports.Engine
         }
 
 
+        public int ColumnNumber
+        {
+            get { return _notification.LinePosition; }
+        }
+
         public string LinePosition
         {
             get { return _notification.LinePosition.ToString(); }
