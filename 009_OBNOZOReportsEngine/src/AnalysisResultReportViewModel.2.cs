@@ -136,15 +136,15 @@ namespace OBNOZO.Reports.Engine
 							n.Kind = node.Type;
 							n.Description = node.DependencyUniqueIdentifier;
 							n.FilePath = node.WspRelativeLocation;
-							// Level holds the number of rule notifications whose
-							// DependencyUniqueIdentifier matches this element, not a depth. It
+							// Level holds the number of rule notifications whose dependency ID
+							// matches this element's DependencyUniqueIdentifier, not a depth. It
 							// scans every notification once per element.
-							n.Level = RuleNotifications.Where(e => e.Source.GetAsPropertyValue("DependencyUniqueIdentifier", "") == node.DependencyUniqueIdentifier).Count();
+							n.Level = RuleNotifications.Where(e => e.DependencyID == node.DependencyUniqueIdentifier).Count();
 
 							// The node is attached before recursion, so if building its children
 							// throws, the node stays without childs.
 							root.childs.Add(n);
-							if (node.SerializedTrees != null && node.SerializedTrees.AnySafe()) {
+							if (node.SerializedTrees != null && node.SerializedTrees.Any()) {
 								n.childs = BuildHierarchyNodes(node, level + 1);
 							}
 						} catch {
@@ -260,7 +260,7 @@ namespace OBNOZO.Reports.Engine
 		public List< string > InputFiles
 		{
 			get {
-				return analysisResult.SourceFiles.Select(file => file.Path).ToList();
+				return analysisResult.SourceFiles.Select(file => file.Filename).ToList();
 			}
 		}
 
@@ -282,7 +282,7 @@ namespace OBNOZO.Reports.Engine
 		}
 
 		public IEnumerable< Grouping > ExceptionsGroupedByVisitor {
-			get { return Exceptions.GroupBy(e => e.VisitorName).Select(items => new Grouping(items.Key, items)); }
+			get { return Exceptions.GroupBy(e => e.VisitorName).Select(items => new Grouping() { Key = items.Key, Value = items }); }
 		}
 
 		public static string AnonymizeCompanyNames(string company) {
@@ -293,10 +293,10 @@ namespace OBNOZO.Reports.Engine
 
 		public IEnumerable< IGrouping< string, string > > InputFilesGroupByFolder {
 			get {
-				// Each full path is grouped under the folder string GetFolder returns for it.
+				// Each full path is grouped under its folder.
 				return InputFiles.Select(i => new {
 					FullName = i,
-					Folder = GetFolder(i)
+					Folder = System.IO.Path.GetDirectoryName(i)
 				}).GroupBy(i => i.Folder, i => i.FullName);
 			}
 		}
@@ -346,11 +346,10 @@ namespace OBNOZO.Reports.Engine
 			get
 			{
 				// Per category, Max is the severity of the notification with the largest enum
-				// value (the first such one on ties), read again as text for output; Count is the
-				// category size.
+				// value (the first such one on ties), as text; Count is the category size.
 				var severityGroups = from r in RuleNotifications
-									 group r by r.Source.GetAsPropertyValue("RuleCategory", "") into g
-									 select new { Category = g.Key, Max = g.OrderByDescending(n => (int)n.Source.GetAsPropertyValue("Severity", SerializedNotificationSeverity.Notification)).First().Source.GetAsPropertyValue("Severity", "").ToString(), Count = g.Count() };
+									 group r by r.VisitorCategoryName into g
+									 select new { Category = g.Key, Max = g.OrderByDescending(n => (int)n.Severity).First().Severity.ToString(), Count = g.Count() };
 
 				return new JavaScriptSerializer
 				{
@@ -380,7 +379,24 @@ namespace OBNOZO.Reports.Engine
 		{
 			get
 			{
-				return DependencyNotifications.Select(d => new DependencyInspectorNotification(d)).ToList();
+				return DependencyNotifications.Select(d => new DependencyInspectorNotification()
+				{
+					DependencyType = d.VisitorDependencyType,
+					SourceCategory = d.SourceElementCategory,
+					SourceDisplayName = d.SourceElementDisplayName,
+					SourceElementType = d.SourceElementType,
+					SourcePackageName = d.SourceSolution,
+					SourceElementId = d.SourceElementId,
+					Relationsship = d.Relationsship,
+					TargetCategory = d.TargetElementCategory,
+					TargetDisplayName = d.TargetElementDisplayName,
+					TargetElementType = d.TargetElementType,
+					TargetElementId = d.TargetElementId,
+					TargetPackageName = d.TargetSolution,
+					IsSharePoint = d.IsSharePoint,
+					IsExternal = d.IsExternal,
+					IsCrossPackage = d.IsCrossPackage
+				}).ToList();
 			}
 		}
 
@@ -406,12 +422,12 @@ namespace OBNOZO.Reports.Engine
 			get
 			{
 				// Notifications without a target are dropped and the rest are sorted by target
-				// path before grouping.
+				// element before grouping.
 				return analysisResult.DependencyNotifications.
 												Where(d => d.Target != null).
-												OrderBy(d => d.TargetRelativeFilePath).
+												OrderBy(d => d.TargetElementDisplayName).
 												GroupByMany(
-													d => d.TargetRelativeFilePath
+													d => d.TargetElementDisplayName
 													).
 												ToList();
 			}
@@ -442,7 +458,7 @@ namespace OBNOZO.Reports.Engine
 		{
 			get
 			{
-				return InventoryNotifications.GroupByMany(e => e.Source.GetAsPropertyValue("Subtype", ""));
+				return InventoryNotifications.GroupByMany(e => e.VisitorDisplayName);
 			}
 		}
 
@@ -468,13 +484,13 @@ namespace OBNOZO.Reports.Engine
 		{
 			get
 			{
-				// The first call builds the filtered, path-sorted list under ruleLock; later calls
-				// return that same list.
+				// The first call builds the filtered list, sorted by target element, under ruleLock;
+				// later calls return that same list.
 				lock (ruleLock)
 				{
 					if (dependencyNotificationList == null)
 					{
-						dependencyNotificationList = DependencyNotifications.Where(d => d.IsSharePointDependency).OrderBy(d => d.TargetRelativeFilePath).ToList();
+						dependencyNotificationList = DependencyNotifications.Where(d => d.IsSharePoint).OrderBy(d => d.TargetElementDisplayName).ToList();
 					}
 					return dependencyNotificationList;
 				}
@@ -491,14 +507,14 @@ namespace OBNOZO.Reports.Engine
 				{
 					if (inventoryGroups == null)
 					{
-						// Three grouping levels: dependency category, then SourcePackageInfo, then
-						// SolutionName.
+						// Three grouping levels: target category, then source package, then
+						// target solution.
 						inventoryGroups =
 							SharePointDependencies.
 						GroupByMany(
-							d => d.DependencyCategory,
-							d => d.Source.GetAsPropertyValue("SourcePackageInfo", ""),
-							d => d.Source.GetAsPropertyValue("SolutionName", "")
+							d => d.TargetElementCategory,
+							d => d.SourceSolution,
+							d => d.TargetSolution
 						).
 						ToList();
 					}
@@ -512,10 +528,10 @@ namespace OBNOZO.Reports.Engine
 			get
 			{
 				var r = new List<DependencyContainerLink>();
-				r.AddRange(AllElements.Select(e => new DependencyContainerLink(e)).ToList());
-				// Elements whose ContainingModell ends with "Package" get a second link, so each
-				// of them appears twice in the result.
-				r.AddRange(AllElements.Where(e => e.Source.ContainingModell.EndsWith("Package")).Select(e => new DependencyContainerLink(e)).ToList());
+				r.AddRange(AllElements.Select(e => new DependencyContainerLink() { Source = e.ContainerId, Target = e.Id }).ToList());
+				// Elements whose category ends with "Package" get a second link, to their parent, so
+				// each of them appears twice in the result.
+				r.AddRange(AllElements.Where(e => e.Category != null && e.Category.EndsWith("Package")).Select(e => new DependencyContainerLink() { Source = e.ParentId, Target = e.Id }).ToList());
 				return r;
 			}
 		}
@@ -527,15 +543,14 @@ namespace OBNOZO.Reports.Engine
 				lock (externalCategoryLock)
 				{
 					// Each external grouping has its own cache field and lock; both keep only
-					// dependencies where IsSharePointDependency is false, sorted by target
-					// identifier.
+					// dependencies where IsSharePoint is false, sorted by target identifier.
 					if (externalCategoryGroupCache == null)
 					{
 						externalCategoryGroupCache =
-							DependencyNotifications.Where(d => !d.IsSharePointDependency).
-							OrderBy(d => d.TargetElementUniqueIdentifier).GroupByMany(
-								d => d.DependencyCategory,
-								d => d.DependencyType
+							DependencyNotifications.Where(d => !d.IsSharePoint).
+							OrderBy(d => d.TargetElementId).GroupByMany(
+								d => d.TargetElementCategory,
+								d => d.VisitorDependencyType
 							).
 							ToList();
 					}
@@ -553,11 +568,11 @@ namespace OBNOZO.Reports.Engine
 					if (categoryGroups == null)
 					{
 						categoryGroups =
-							DependencyNotifications.Where(d => !d.IsSharePointDependency).
-							OrderBy(d => d.TargetElementUniqueIdentifier).GroupByMany(
-								d => d.DependencyCategory,
-								d => d.SolutionName,
-								d => d.DependencyType
+							DependencyNotifications.Where(d => !d.IsSharePoint).
+							OrderBy(d => d.TargetElementId).GroupByMany(
+								d => d.TargetElementCategory,
+								d => d.TargetSolution,
+								d => d.VisitorDependencyType
 							).
 							ToList();
 					}
@@ -585,18 +600,18 @@ namespace OBNOZO.Reports.Engine
 		{
 			get
 			{
-				// One container per distinct ContainingModell value, holding that value's
+				// One container per distinct ContainerId value, labelled with the category of its
 				// elements.
-				return AllElements.GroupBy(element => element.ContainingModell).Select(group => new DependencyContainer(group)).ToList();
+				return AllElements.GroupBy(element => element.ContainerId).Select(group => new DependencyContainer() { Id = group.Key, Label = group.First().Category }).ToList();
 			}
 		}
 
 		/// <summary>
 		/// Yields only the nodes of the given node's own trees, without recursing, and skips trees
-		/// for which AnySafe finds no nodes.
+		/// that have no nodes.
 		/// </summary>
 		private IEnumerable< SerializedNode > EnumerateModelNodes(SerializedNode serializedNode) {
-			foreach (var serialized in serializedNode.SerializedTrees.Where(r => r.SerializedNodes.AnySafe()))
+			foreach (var serialized in serializedNode.SerializedTrees.Where(r => r.SerializedNodes != null && r.SerializedNodes.Any()))
 			{
 				foreach (var serializedNode1 in serialized.SerializedNodes)
 				{

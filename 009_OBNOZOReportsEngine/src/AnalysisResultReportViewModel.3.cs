@@ -27,18 +27,16 @@ namespace OBNOZO.Reports.Engine
             get
             {
                 var result = new List<string>();
-                // Every container element becomes a node, even one with no links, so a solution
-                // with no violating dependencies still appears as an isolated box.
-                var nodes = AllElements.Where(n => n.IsContainer).Select(n => new DiagramNode(n.Package, n.Element)).ToList();
-                // Only dependencies with at least one rule result that holds a violation produce
-                // links. Grouping by source and then target turns several violating notifications
-                // between the same pair into a single connection.
-                var links = DependencyNotifications.Where(d => 
-                        d.RuleExecutionResults != null && 
-                        d.RuleExecutionResults.Count > 0 && 
-                        d.RuleExecutionResults.Where(r => r.Violations.Any()).Any())
-                    .GroupByMany(d => d.Source, d => d.Target)
-                    .SelectMany(m => m.SubGroups, (d, f) => new DiagramConnection(new DiagramNode(d.Key, d.DisplayName), new DiagramNode(f.Key, f.DisplayName))).ToList();
+                // Every container element becomes a node, named by its label, even one with no
+                // links, so a solution with no dependencies to others still appears as an isolated
+                // box.
+                var nodes = AllElements.Where(n => n.CanHaveChilds).Select(n => new DiagramNode(n.Label, n.Label)).ToList();
+                // Only dependencies that cross from one package to another produce links.
+                // Grouping by source and then target solution turns several notifications between
+                // the same pair into a single connection.
+                var links = DependencyNotifications.Where(d => d.IsCrossPackage)
+                    .GroupByMany(d => d.SourceSolution, d => d.TargetSolution)
+                    .SelectMany(m => m.SubGroups, (d, f) => new DiagramConnection(new DiagramNode(d.Key.ToString(), d.DisplayName), new DiagramNode(f.Key.ToString(), f.DisplayName))).ToList();
                 // create diagram
                 int height = 0;
                 int width = 0;
@@ -81,10 +79,10 @@ namespace OBNOZO.Reports.Engine
                     int height = 250;
                     TemplateBundle chartDataSolution = new TemplateBundle();
                     chartDataSolution.Name = "Violations pro Solution";
-                    // Produces one outer group per package with one subgroup per source element.
+                    // Produces one outer group per package with one subgroup per element.
                     // Each subgroup's Count becomes a doughnut segment, so an element with 4
                     // notifications gets a segment of weight 4 inside its package's ring.
-                    var solutionRelatedResults = RuleNotifications.GroupByMany(n => n.ContentSource.Package, n => n.Source.Element).ToList();
+                    var solutionRelatedResults = RuleNotifications.GroupByMany(n => n.PackageName, n => n.ElementName).ToList();
                     foreach (var item1 in solutionRelatedResults)
                     {
                         var ds1 = new ContentGroup();
@@ -125,7 +123,7 @@ namespace OBNOZO.Reports.Engine
                     // Only critical notifications are kept, one slice per package, with the most
                     // errors first. A package without any critical notification gets no slice at
                     // all.
-                    var data = RuleNotifications.Where(d => d.Severity == Severity.CRITICAL).GroupByMany(n => n.ContentSource.Package).OrderByDescending(g => g.NumberOfErrors).ToList();
+                    var data = RuleNotifications.Where(d => d.Severity == Severity.CRITICAL).GroupByMany(n => n.PackageName).OrderByDescending(g => g.NumberOfErrors).ToList();
                     var ds1 = new ContentGroup();
                     ds1.Title = "Kritische Solutions";
                     chartDataSolution.Items.Add(ds1);
@@ -159,11 +157,9 @@ namespace OBNOZO.Reports.Engine
                     int height = 250;
                     TemplateBundle chartDataSolution = new TemplateBundle();
                     chartDataSolution.Name = "Top 5 regelwidrige Elemente";
-                    // Ordering is by Result ascending first, so Count only breaks ties within the
-                    // same Result. For example, Counts 9 and 2 with equal Result give 9 before 2,
-                    // but a lower Result always ranks ahead of a higher Count. Only the first five
-                    // survive.
-                    var data = RuleNotifications.GroupByMany(n => n.Source.Element).OrderBy(g => g.Result).ThenByDescending(g => g.Count).Take(5).ToList();
+                    // Ordering is by critical errors first, so Count only breaks ties within the
+                    // same number of critical errors. Only the first five survive.
+                    var data = RuleNotifications.GroupByMany(n => n.ElementName).OrderByDescending(g => g.CriticalErrors).ThenByDescending(g => g.Count).Take(5).ToList();
                     var ds1 = new ContentGroup();
                     ds1.Title = "Top 5 regelwidrige Elemente";
                     chartDataSolution.Items.Add(ds1);
@@ -221,9 +217,9 @@ namespace OBNOZO.Reports.Engine
 
         private SerializedRuleVisitor FindRuleVisitor(SerializedRuleNotification notification)
         {
-            // Returns the first visitor whose RuleId equals the notification's VisitorId, or null
-            // when none does.
-            return analysisResult.RuleVisitors.Where(v => v.RuleId == notification.VisitorId).FirstOrDefault<SerializedRuleVisitor>();
+            // Returns the first visitor whose full name equals the notification's, or null when
+            // none does.
+            return analysisResult.RuleVisitors.Where(v => v.FullName == notification.FullName).FirstOrDefault<SerializedRuleVisitor>();
         }
 
         public MetricNotificationViewModel[] MetricNotifications
@@ -286,7 +282,7 @@ namespace OBNOZO.Reports.Engine
         {
             // Two-level grouping, by package and then by content element, so the report can list
             // each solution with its violating elements underneath.
-            get { return RuleNotifications.GroupByMany(n => n.ContentSource.Package, n => n.ContentSource.Element).ToList(); }
+            get { return RuleNotifications.GroupByMany(n => n.PackageName, n => n.ElementName).ToList(); }
         }
 
 
@@ -304,7 +300,7 @@ namespace OBNOZO.Reports.Engine
                                                      .ToList()
                                                      .SelectMany(g => g.SubGroups)
                                                      .SelectMany(s => s.SubGroups)
-                                                     .Select(p => new SummaryChartData() { Package = p.DisplayName, Count = p.Count }).ToList();
+                                                     .Select(p => { var row = new SummaryChartData(); row.SetPackageName(p.DisplayName); row.SetCount(p.Count); return row; }).ToList();
 
                 return ToJSON(chartData);
             }
@@ -312,39 +308,38 @@ namespace OBNOZO.Reports.Engine
 
         private bool HasVisitorNamed(string visitorName)
         {
-            // The argument is compared with RuleId, not with any visitor name field. The helpers
-            // below use the same match and differ only in which field they return, giving null
-            // when nothing matches.
-            return analysisResult.RuleVisitors.Where(v => v.RuleId == visitorName)
+            // The argument is compared with the visitor's Name. The helpers below use the same
+            // match and differ only in which field they return, giving null when nothing
+            // matches.
+            return analysisResult.RuleVisitors.Where(v => v.Name == visitorName)
                                 .Any();
         }
         private string GetVisitorValue(string visitorName)
         {
-            return analysisResult.RuleVisitors.Where(v => v.RuleId == visitorName)
-                        .Select(v => v.VisitorNameSpace)
+            return analysisResult.RuleVisitors.Where(v => v.Name == visitorName)
+                        .Select(v => v.VisitorTargetType)
                         .FirstOrDefault<string>();
         }
 
         private string GetFirstSeverityName(string visitorName)
         {
-            // Falls back to SerializedNotificationSeverity.None, so a visitor with no
-            // notifications yields the name of that value rather than null.
+            // A visitor with no notifications yields an empty name rather than null.
             return RuleNotifications.Where(n => n.VisitorName == visitorName)
-                                     .Select(v => v.Severity)
-                                     .FirstOrDefault<SerializedNotificationSeverity>(SerializedNotificationSeverity.None).ToString();
+                                     .Select(v => v.Severity.ToString())
+                                     .FirstOrDefault() ?? string.Empty;
         }
 
         private string GetVisitorCategory(string visitorName)
         {
-            return analysisResult.RuleVisitors.Where(v => v.RuleId == visitorName)
-                                .Select(v => v.VisitorName)
+            return analysisResult.RuleVisitors.Where(v => v.Name == visitorName)
+                                .Select(v => v.Category)
                                 .FirstOrDefault<string>();
         }
 
         private string GetVisitorPackage(string visitorName)
         {
-            return analysisResult.RuleVisitors.Where(v => v.RuleId == visitorName)
-                                .Select(v => v.IconRelativeURL)
+            return analysisResult.RuleVisitors.Where(v => v.Name == visitorName)
+                                .Select(v => v.CheckId)
                                 .FirstOrDefault<string>();
         }
 
@@ -383,25 +378,22 @@ namespace OBNOZO.Reports.Engine
 
         private string BuildDependencyChartJson(bool external, bool sharepoint)
         {
-            // Classifies each dependency by comparing its localized usage label with the external
-            // and SharePoint labels, ignoring case. A missing label becomes empty and matches
-            // neither, so that dependency is dropped. External targets whose names start with one
-            // fixed prefix, and SharePoint targets whose names start with "Microsoft", are left
-            // out.
+            // Classifies each dependency by its external and SharePoint flags. External targets
+            // whose names start with one fixed prefix, and SharePoint targets whose names start
+            // with "Microsoft", are left out.
             var chartData = DependencyNotifications.Where(d =>
                                                   {
-                                                      var usagetype = d.UsageType.GetLocalizeDependencyLabel() ?? string.Empty;
-                                                      var isExternal = usagetype.Equals(EngineResource.Label_Dependency_ExternalDependency, StringComparison.OrdinalIgnoreCase);
-                                                      var isSP = usagetype.Equals(EngineResource.Label_Dependency_SharePointDependency, StringComparison.OrdinalIgnoreCase);
-                                                      var nameTarget = d.Target.DisplayName;
+                                                      var isExternal = d.IsExternal;
+                                                      var isSP = d.IsSharePoint;
+                                                      var nameTarget = d.TargetElementDisplayName ?? string.Empty;
                                                       // Both flags can be true at once, and then a
                                                       // dependency passes if either branch accepts it.
                                                       return
                                                           (external && isExternal && !nameTarget.StartsWith(@"IXNEZO.NORRADOR", StringComparison.OrdinalIgnoreCase)) ||
                                                           (sharepoint && isSP && !nameTarget.StartsWith(@"Microsoft", StringComparison.OrdinalIgnoreCase));
                                                   })
-                                                  .GroupByMany(d => d.Source, d => d.Target)
-                                                  .OrderByDescending(s => s.SubGroups.Count)
+                                                  .GroupByMany(d => d.SourceElementDisplayName, d => d.TargetElementDisplayName)
+                                                  .OrderByDescending(s => s.SubGroups.Count())
                                                   .Take(10)
                                                   .ToList()
                                                   .SelectMany(grD => grD.SubGroups)
@@ -439,8 +431,8 @@ namespace OBNOZO.Reports.Engine
                         // from that key, and it sets no Count.
                         missingStatistics.Add(new StatisticsDataViewModel()
                         {
-                            VisitorName = severity,
-                            VisitorCategoryName = severity,
+                            VisitorName = severity.ToString(),
+                            VisitorCategoryName = severity.ToString(),
                             PackageName = packageName,
                             Severity = IDStorage.GetID("sev_", "e72968fbfa8640a20e138d7ec3a5b1d0"),
                             ElementType = string.Empty

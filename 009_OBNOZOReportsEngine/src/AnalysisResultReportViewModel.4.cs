@@ -22,21 +22,20 @@ namespace OBNOZO.Reports.Engine
 
         /// <summary>
         /// Notifications without a source identifier are dropped first. The rest are grouped by
-        /// source and then target identifier through GroupByMany and flattened. Each group becomes
-        /// one entry whose id is the group key, whose name comes from IDStorage.GetName and whose
-        /// bar label is the group's size. AppendMissingStatistics runs on that list before
-        /// serialization. The two flags are not read here.
+        /// source and then target identifier through GroupByMany and flattened. Each target group
+        /// becomes one entry with the source as package, the target as visitor name and the
+        /// group's size as count. AppendMissingStatistics runs on that list before serialization.
+        /// The two flags are not read here.
         /// </summary>
         string BuildDependencyStatisticsJson(bool external, bool sharePoint)
         {
 
             return
                         ToJSON(AppendMissingStatistics(DependencyNotifications
-                        .Where(x => x.SourceUniqueIdentifier != null)
-                        .GroupByMany(x => x.SourceUniqueIdentifier, x => x.TargetUniqueIdentifier)
+                        .Where(x => x.SourceElementId != null)
+                        .GroupByMany(x => x.SourceElementId, x => x.TargetElementId)
                         .ToList()
-                        .SelectMany(x => x)
-                        .Select(x => new StatisticsDataViewModel() { name = IDStorage.GetName(x.Key.ToString()), id = x.Key.ToString(), data = new BarChartData() { format = x.Count().ToString(), name = x.Count().ToString() } }).ToList()));
+                        .SelectMany(x => x.SubGroups, (s, x) => new StatisticsDataViewModel() { PackageName = s.Key.ToString(), VisitorName = x.Key.ToString(), Count = x.Count }).ToList()));
         }
 
         /// <summary>
@@ -165,7 +164,7 @@ namespace OBNOZO.Reports.Engine
             // Returns the distinct codes of notifications that start at this node, in the order
             // each code first appears: codes X, Y, X give [X, Y]. Incoming notifications do not
             // contribute.
-            return DependencyNotifications.Where(x => x.SourceUniqueIdentifier == dependent).GroupBy(x => x.Code).Select(g => g.First().Code).ToList();
+            return DependencyNotifications.Where(x => x.SourceElementId == dependent).GroupBy(x => x.CheckId).Select(g => g.First().CheckId).ToList();
         }
 
 
@@ -250,12 +249,12 @@ namespace OBNOZO.Reports.Engine
         /// </summary>
         private int CountOutgoing(string id)
         {
-            return DependencyNotifications.Where(x => x.SourceUniqueIdentifier == id).Count();
+            return DependencyNotifications.Where(x => x.SourceElementId == id).Count();
         }
 
         private int CountIncoming(string id)
         {
-            return DependencyNotifications.Where(x => x.TargetUniqueIdentifier == id).Count();
+            return DependencyNotifications.Where(x => x.TargetElementId == id).Count();
         }
 
         /// <summary>
@@ -338,15 +337,15 @@ namespace OBNOZO.Reports.Engine
             }
         }
         /// <summary>
-        /// Null notifications are skipped, and the rest are grouped by Id. Two notifications with
-        /// the same Id but different captions therefore give one value, named after the first
-        /// caption seen.
+        /// Null notifications are skipped, and the rest are grouped by check ID. Two notifications
+        /// with the same check ID but different visitor names therefore give one value, named
+        /// after the first name seen.
         /// </summary>
         IEnumerable<FilterValue> BuildNotificationFilterValues(NotificationViewModel[] notifications)
         {
             return notifications.Where(x => x != null)
-                 .GroupBy(x => x.Id)
-                 .Select(g => new FilterValue() { Name = g.First().Caption, Value = IDStorage.GetID("code", g.First().Id) });
+                 .GroupBy(x => x.CheckId)
+                 .Select(g => new FilterValue() { Name = g.First().VisitorDisplayName, Value = IDStorage.GetID("code", g.First().CheckId) });
         }
 
         /// <summary>
@@ -387,23 +386,23 @@ namespace OBNOZO.Reports.Engine
             if(analysisType == OBNOZO.Sdk.Reports.AnalysisType.Dependency)
             {
                 return
-                        this.DependencyNotifications.GroupBy(x => x.SourceUniqueIdentifier)
-                        .Select(x => new FilterValue() { Name = x.First().SourceUniqueIdentifier, Value = IDStorage.GetID("caption", x.Key.ToString()) });
+                        this.DependencyNotifications.GroupBy(x => x.SourceElementId)
+                        .Select(x => new FilterValue() { Name = x.First().SourceElementId, Value = IDStorage.GetID("caption", x.Key.ToString()) });
             }
 
             return null;
         }
 
         /// <summary>
-        /// Groups by Caption rather than Id, so codes that share a caption merge into one value,
-        /// whose id is requested under 'code' using that caption. Every array element must be
-        /// non-null, since its Caption is read.
+        /// Groups by visitor name rather than check ID, so codes that share a name merge into one
+        /// value, whose id is requested under 'code' using that name. Every array element must be
+        /// non-null, since its name is read.
         /// </summary>
         IEnumerable<FilterValue> GroupNotificationFilterValues(NotificationViewModel[] notifications)
         {
             return
-                        notifications.GroupBy(x => x.Caption)
-                        .Select(x => new FilterValue() { Name = x.First().Caption, Value = IDStorage.GetID("code", x.Key.ToString()) });
+                        notifications.GroupBy(x => x.VisitorDisplayName)
+                        .Select(x => new FilterValue() { Name = x.First().VisitorDisplayName, Value = IDStorage.GetID("code", x.Key.ToString()) });
         }
 
 
@@ -454,8 +453,8 @@ namespace OBNOZO.Reports.Engine
                 case OBNOZO.Sdk.Reports.AnalysisType.Metric:
                     return null;
                 case OBNOZO.Sdk.Reports.AnalysisType.Rule:
-                    return this.RuleNotifications.GroupBy(x => x.Visitor)
-                        .Select(g => new { filter = g.Key, values = g.GroupBy(c => c.Code).Select(x => new { id = x.Key, caption = x.Key }) });
+                    return this.RuleNotifications.GroupBy(x => x.VisitorName)
+                        .Select(g => new { filter = g.Key, values = g.GroupBy(c => c.CheckId).Select(x => new { id = x.Key, caption = x.Key }) });
                 default:
                     return null;
             }

@@ -114,6 +114,17 @@ namespace OBNOZO.Reports.Engine
         /// <summary>
         /// Passed through as stored, without anonymisation.
         /// </summary>
+        /// <summary>
+        /// The kind of dependency, as the dependency visitor names it.
+        /// </summary>
+        public string VisitorDependencyType
+        {
+            get
+            {
+                return this.notification.DependencyTypeName;
+            }
+        }
+
         public string Relationsship
         {
             get

@@ -4,7 +4,9 @@
  * notification, and severity counts are totalled across the whole group. Filtering by concrete
  * notification subtype feeds the metric, inventory, rule and dependency sections, which are then
  * regrouped through GroupByMany. Metric rows are flattened into JSON for charts. Only OrderID is
- * cached, so every other property re-enumerates the group on each read.
+ * cached, so every other property re-enumerates the group on each read. A group is built from a
+ * grouping, or from its parts: the header fields and the typed lists may be set, and those left
+ * unset come from the notifications.
  */
 using System;
 using System.Collections.Generic;
@@ -16,7 +18,11 @@ namespace OBNOZO.Reports.Engine
 {
     public class VisitorGroupResultViewModel
     {
-        private readonly IGrouping<string, NotificationViewModel> _notifications;
+        private IEnumerable<NotificationViewModel> _notifications;
+        private string _checkId, _visitorDisplayName, _visitorCategoryName, _visitorCategoryDescription, _description, _help;
+        private IEnumerable<DependencyNotificationViewModel> _dependencyNotifications;
+        private IEnumerable<MetricNotificationViewModel> _metricNotifications;
+        private IEnumerable<InventoryNotificationViewModel> _inventoryNotifications;
 
         public VisitorGroupResultViewModel(IGrouping<string, NotificationViewModel> notifications)
         {
@@ -26,16 +32,55 @@ namespace OBNOZO.Reports.Engine
             this._notifications = notifications;
         }
 
+        public VisitorGroupResultViewModel()
+        {
+        }
+
+        /// <summary>
+        /// A group at position index among its siblings.
+        /// </summary>
+        public VisitorGroupResultViewModel(IEnumerable<NotificationViewModel> notifications, int index)
+        {
+            this._notifications = notifications;
+            this.Index = index;
+        }
+
+        public VisitorGroupResultViewModel(IEnumerable<NotificationViewModel> notifications, string visitorCategoryName, int index)
+            : this(notifications, index)
+        {
+            this._visitorCategoryName = visitorCategoryName;
+        }
+
+        public VisitorGroupResultViewModel(string visitorCategoryName, string visitorType, string visitorCategoryDescription, IEnumerable<NotificationViewModel> notifications)
+        {
+            this._notifications = notifications;
+            this._visitorCategoryName = visitorCategoryName;
+            this.VisitorType = visitorType;
+            this._visitorCategoryDescription = visitorCategoryDescription;
+        }
+
+        public int Index { get; set; }
+        public string SeveritiesText { get; set; }
+        public string GroupText { get; set; }
+        public int NumberOfViolations { get; set; }
+        public string Analyzer { get; set; }
+        public string LearnMoreLink { get; set; }
+        public string VisitorCategoryID { get; set; }
+        public string VisitorDependencyType { get; set; }
+        public int VisitorDependencyTypeIndex { get; set; }
+
         /// <summary>
         /// Each Replace removes every occurrence of its prefix, wherever it appears in the name.
         /// For example, "Metrics.Files" becomes "Files".
         /// </summary>
         public string ID { get { return Notifications.First().VisitorCategoryName.Replace("Inventory.", String.Empty).Replace("Metrics.", string.Empty).Replace("CoreResults.", String.Empty).Replace("Script.", string.Empty); } }
-        public string Name { get { return Notifications.First().VisitorCategoryName; } }
-        public string VisitorCategoryName { get { return Notifications.First().VisitorCategoryName; } }
-        public string VisitorType { get { return Notifications.First().VisitorType; } }
-        public string VisitorCategoryDescription { get { return Notifications.First().VisitorCategoryDescription; } }
-        public string DisplayName { get { return Notifications.First().VisitorDisplayName; } }
+        public string Name { get { return VisitorCategoryName; } }
+        public string VisitorCategoryName { get { return _visitorCategoryName ?? Notifications.First().VisitorCategoryName; } set { _visitorCategoryName = value; } }
+        private string _visitorType;
+        public string VisitorType { get { return _visitorType ?? Notifications.First().VisitorType; } set { _visitorType = value; } }
+        public string VisitorCategoryDescription { get { return _visitorCategoryDescription ?? Notifications.First().VisitorCategoryDescription; } set { _visitorCategoryDescription = value; } }
+        public string DisplayName { get { return VisitorDisplayName; } }
+        public string VisitorDisplayName { get { return _visitorDisplayName ?? Notifications.First().VisitorDisplayName; } set { _visitorDisplayName = value; } }
         /// <summary>
         /// Caches the parsed order after the first read of OrderID.
         /// </summary>
@@ -57,10 +102,10 @@ namespace OBNOZO.Reports.Engine
                 return (int)order;
             }
         }
-        public string CheckId { get { return Notifications.First().CheckId; } }
+        public string CheckId { get { return _checkId ?? Notifications.First().CheckId; } set { _checkId = value; } }
         public string Severity { get { return Notifications.First().Severity.ToString(); } }
-        public string Description { get { return Notifications.First().VisitorDescription; } }
-        public string Help { get { return Notifications.First().Help; } }
+        public string Description { get { return _description ?? Notifications.First().VisitorDescription; } set { _description = value; } }
+        public string Help { get { return _help ?? Notifications.First().Help; } set { _help = value; } }
         public string ConfigurationComment { get { return Notifications.First().ConfigurationCommentVisitor; } }
         /// <summary>
         /// Each count compares the severity's string form to an exact name, so a severity whose
@@ -85,14 +130,14 @@ namespace OBNOZO.Reports.Engine
                 }
             }
         }
-        public IEnumerable<NotificationViewModel> Notifications { get { return _notifications; } }
+        public IEnumerable<NotificationViewModel> Notifications { get { return _notifications; } set { _notifications = value; } }
         /// <summary>
         /// Where with an is test followed by Cast keeps only notifications of that subtype and
         /// drops the rest. The result is lazy and is rebuilt on every access.
         /// </summary>
-        public IEnumerable<DependencyNotificationViewModel> DependencyNotifications { get { return Notifications.Where(x => x is DependencyNotificationViewModel).Cast<DependencyNotificationViewModel>(); } }
-        public IEnumerable<MetricNotificationViewModel> MetricNotifications { get { return Notifications.Where(x => x is MetricNotificationViewModel).Cast<MetricNotificationViewModel>(); } }
-        public IEnumerable<InventoryNotificationViewModel> InventoryNotifications { get { return Notifications.Where(x => x is InventoryNotificationViewModel).Cast<InventoryNotificationViewModel>(); } }
+        public IEnumerable<DependencyNotificationViewModel> DependencyNotifications { get { return _dependencyNotifications ?? Notifications.Where(x => x is DependencyNotificationViewModel).Cast<DependencyNotificationViewModel>(); } set { _dependencyNotifications = value; } }
+        public IEnumerable<MetricNotificationViewModel> MetricNotifications { get { return _metricNotifications ?? Notifications.Where(x => x is MetricNotificationViewModel).Cast<MetricNotificationViewModel>(); } set { _metricNotifications = value; } }
+        public IEnumerable<InventoryNotificationViewModel> InventoryNotifications { get { return _inventoryNotifications ?? Notifications.Where(x => x is InventoryNotificationViewModel).Cast<InventoryNotificationViewModel>(); } set { _inventoryNotifications = value; } }
         public IEnumerable<GroupResult> InventoryNotificationsPerSolutionGroupedBySubtype { get { return InventoryNotifications.GroupByMany(x => x.Severity); } }
         public IEnumerable<RuleNotificationViewModel> RuleNotifications { get { return Notifications.Where(x => x is RuleNotificationViewModel).Cast<RuleNotificationViewModel>(); } }
         public IEnumerable<GroupResult> MetricNotificationsPerSubtypeGroupedBySolution
