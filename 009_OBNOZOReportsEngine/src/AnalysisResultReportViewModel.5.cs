@@ -1,6 +1,7 @@
 /*
  * Turns the dependency notifications of an analysis into report data. ExternalDependenciesData and
- * SharePointDependenciesData each filter DependencyNotifications to one visitor, build a grid of
+ * SharePointDependenciesData each filter DependencyNotifications to the external or the SharePoint
+ * ones, build a grid of
  * categories, targets and rows, serialize it to JSON and compress it. The two View properties
  * group the same notifications by target element type and pass them to BuildSubSection, which
  * makes a collapsed table with a detail grid per row. Suppressions and GetSuppressions read
@@ -37,7 +38,7 @@ namespace OBNOZO.Reports.Engine
                 // appearance. GroupBy never yields an empty group, so FirstOrDefault here always
                 // returns an item and never null.
                 foreach (var targetGroup in DependencyNotifications
-                    .Where(x => x.VisitorName == Constants.OBNOZO_ExternalDependenciesVisitorId)
+                    .Where(x => x.IsExternal)
                     .GroupBy(x => x.TargetElementType)
                     .ToList()
                     )
@@ -49,9 +50,8 @@ namespace OBNOZO.Reports.Engine
                     // Holds one id per distinct package in the group. For example, notifications
                     // from packages A, A and B give two ids, for A and then B.
                     category.fiPackage = targetGroup.GroupBy(y => y.PackageName).Select(y => IDStorage.GetID(Constants.OBNOZO_PackageProperty, y.First().PackageName)).ToArray();
-                    // The source is already filtered to a single visitor name, so this grouping
-                    // always yields one group and fiDependencyType holds exactly one id, taken
-                    // from the element type.
+                    // One id per visitor name in the group, each taken from the element type, which
+                    // the group shares, so all the ids are the same.
                     category.fiDependencyType = targetGroup.GroupBy(y => y.VisitorName).Select(y => IDStorage.GetID(Constants.OBNOZO_DependencyTypeProperty, y.First().TargetElementType)).ToArray();
                     grid.Categories3.Add(category);
                 }
@@ -64,7 +64,7 @@ namespace OBNOZO.Reports.Engine
                 // order. Two element types that share a display name fall into one target, whose
                 // CategoryId comes from its first notification.
                 foreach (var targetGroup in DependencyNotifications
-                    .Where(x => x.VisitorName == Constants.OBNOZO_ExternalDependenciesVisitorId)
+                    .Where(x => x.IsExternal)
                     .GroupBy(x => x.TargetElementDisplayName)
                     .OrderBy(x => x.Key)
                     .ToList()
@@ -86,11 +86,10 @@ namespace OBNOZO.Reports.Engine
                 // Makes one row per matching notification, duplicates included. TargetIndex uses
                 // the same property and display name as the target pass, which is how a row is
                 // tied to its target.
-                foreach (var row in DependencyNotifications.Where(x => x.VisitorName == Constants.OBNOZO_ExternalDependenciesVisitorId).ToList())
+                foreach (var row in DependencyNotifications.Where(x => x.IsExternal).ToList())
                 {
                     notification = new DependencyNotification();
-                    // The filter makes VisitorName the same for every row, so this id is taken
-                    // from one identical value across the whole grid.
+                    // The category id is taken from the row's visitor name.
                     notification.CategoryId = IDStorage.GetID(Constants.OBNOZO_VisitorNameProperty, row.VisitorName);
                     notification.TargetIndex = IDStorage.GetID(Constants.OBNOZO_TargetElementDisplayNameProperty, row.TargetElementDisplayName);
                     notification.SourceType = row.SourceElementType;
@@ -138,7 +137,7 @@ namespace OBNOZO.Reports.Engine
                 #region category
 
                 foreach (var targetGroup in DependencyNotifications
-                    .Where(x => x.VisitorName == Constants.OBNOZO_SharePointDependenciesVisitorId)
+                    .Where(x => x.IsSharePoint)
                     .GroupBy(x => x.TargetElementType)
                     .ToList()
                     )
@@ -157,7 +156,7 @@ namespace OBNOZO.Reports.Engine
                 #region target
 
                 foreach (var targetGroup in DependencyNotifications
-                    .Where(x => x.VisitorName == Constants.OBNOZO_SharePointDependenciesVisitorId)
+                    .Where(x => x.IsSharePoint)
                     .GroupBy(x => x.TargetElementDisplayName)
                     .OrderBy(x => x.Key)
                     .ToList()
@@ -176,7 +175,7 @@ namespace OBNOZO.Reports.Engine
 
                 #region notification
 
-                foreach (var row in DependencyNotifications.Where(x => x.VisitorName == Constants.OBNOZO_SharePointDependenciesVisitorId).ToList())
+                foreach (var row in DependencyNotifications.Where(x => x.IsSharePoint).ToList())
                 {
                     notification = new DependencyNotification();
                     notification.CategoryId = IDStorage.GetID(Constants.OBNOZO_VisitorNameProperty, row.VisitorName);
@@ -216,7 +215,7 @@ namespace OBNOZO.Reports.Engine
                 var subsections = new List<SubSectionWithTable>();
 
                 // ToList materializes the groups into the List type that BuildSubSection takes.
-                var dependencyNotifications = DependencyNotifications.Where(x => x.VisitorName == Constants.OBNOZO_SharePointDependenciesVisitorId).GroupBy(x => x.TargetElementType).ToList();
+                var dependencyNotifications = DependencyNotifications.Where(x => x.IsSharePoint).GroupBy(x => x.TargetElementType).ToList();
                 subsections.Add(BuildSubSection("Server Objects", "External Dependencies", dependencyNotifications));
 
                 report.SubSections = subsections;
@@ -235,7 +234,7 @@ namespace OBNOZO.Reports.Engine
                 ReportView report = new ReportView();
                 var subsections = new List<SubSectionWithTable>();
 
-                var dependencyNotifications = DependencyNotifications.Where(x => x.VisitorName == Constants.OBNOZO_ExternalDependenciesVisitorId).GroupBy(x => x.TargetElementType).ToList();
+                var dependencyNotifications = DependencyNotifications.Where(x => x.IsExternal).GroupBy(x => x.TargetElementType).ToList();
                 subsections.Add(BuildSubSection("SharePoint Server Dependencies", "SharePoint Server Dependencies", dependencyNotifications));
 
                 report.SubSections = subsections;
@@ -291,17 +290,17 @@ namespace OBNOZO.Reports.Engine
 
         /// <summary>
         /// Returns the suppressed notifications for the current AnalysisType as view models. Each
-        /// one is paired with its visitor's data, looked up by VisitorId.
+        /// one is paired with its visitor, looked up by full name.
         /// </summary>
         public List<NotificationViewModel> Suppressions
         {
             get
             {
                 var suppressionCollection = new List<NotificationViewModel>();
-                Dictionary<string, SerializedVisitorData> notifications = null;
+                SerializedVisitor[] notifications = null;
                 SerializedNotification[] suppressedNotifications = null;
                 // Each known analysis type selects its own pair of suppressed array and visitor
-                // dictionary. Any other value leaves suppressedNotifications null.
+                // array. Any other value leaves suppressedNotifications null.
                 switch (AnalysisType)
                 {
                     case AnalysisType.Rule:
@@ -330,10 +329,9 @@ namespace OBNOZO.Reports.Engine
                 {
                     suppressionCollection = suppressedNotifications.Select(x =>
                     {
-                        SerializedVisitorData visitorData = null;
-                        // A VisitorId that is not in the dictionary leaves visitorData null, and
-                        // the view model is still built with that null.
-                        notifications.TryGetValue(x.VisitorId, out visitorData);
+                        // A full name that no visitor has leaves visitorData null, and the view
+                        // model is still built with that null.
+                        SerializedVisitor visitorData = notifications.FirstOrDefault(v => v.FullName == x.FullName);
                         var notViewModel = new NotificationViewModel(x, visitorData);
                         // Every view model is stamped with the type that chose its source, so they
                         // all carry the same AnalysisType.

@@ -35,10 +35,10 @@ namespace OBNOZO.Reports.Engine
                 Notifications = g.ToList(),
                 VisitorDisplayName = g.FirstOrDefault().VisitorDisplayName,
                 VisitorCategoryName = g.FirstOrDefault().VisitorCategoryName,
-                Description = g.FirstOrDefault().Description,
+                Description = g.FirstOrDefault().VisitorDescription,
                 Help = g.FirstOrDefault().Help,
-                SeveritiesText = String.Join("", g.GroupBy(y => y.Severity).Select(x => $"<img src=\"{Severities.SeverityToGifPath(x.FirstOrDefault().Severity)}\"  />{x.Count()}")),
-                GroupText = string.Join("", g.GroupBy(x => x.Group).Select(x => x.Key))
+                SeveritiesText = String.Join("", g.GroupBy(y => y.Severity).Select(x => $"<img src=\"{GetIconForSeverity(x.FirstOrDefault().Severity)}\"  />{x.Count()}")),
+                GroupText = string.Join("", g.GroupBy(x => x.VisitorCategoryName).Select(x => x.Key))
             }).ToList();
 
             var subSection = new SubSectionWithTable();
@@ -79,10 +79,10 @@ namespace OBNOZO.Reports.Engine
                 row.AddRowValue("Help", g.Help + ";#slice" + g.Help);
                 row.AddRowValue("PackagesText", String.Join("", g.Notifications.GroupBy(y => y.PackageName).Select(x => x.Key)));
                 // Unlike the header text built in the grouping query, each severity here also gets
-                // a symbol span, then its count and the SeverityToText label. For example, two
+                // a symbol span, then its count and the severity's name. For example, two
                 // items of one severity give the image, the span, " 2 " and that severity's label.
-                row.AddRowValue("SeveritiesText", String.Join("", g.Notifications.GroupBy(y => y.Severity).Select(x => $"<img src=\"{Severities.SeverityToGifPath(x.FirstOrDefault().Severity)}\"  /><span class=\"obnoZoSymbol-{Severities.Symbol(x.FirstOrDefault().Severity)}\"></span> {x.Count()} {Severities.SeverityToText(x.FirstOrDefault().Severity)}")));
-                row.AddRowValue("GroupText", String.Join("", g.Notifications.GroupBy(y => y.Notification.Group).Select(x => x.Key)));
+                row.AddRowValue("SeveritiesText", String.Join("", g.Notifications.GroupBy(y => y.Severity).Select(x => $"<img src=\"{GetIconForSeverity(x.FirstOrDefault().Severity)}\"  /><span class=\"obnoZoSymbol-{x.Key}\"></span> {x.Count()} {x.Key}")));
+                row.AddRowValue("GroupText", String.Join("", g.Notifications.GroupBy(y => y.VisitorCategoryName).Select(x => x.Key)));
                 subSection.TableGrid.Rows.Add(row);
                 // Each row gets its own child grid, built only from that group's notifications.
                 row.ChildTableGrid = BuildNotificationGrid(g.Notifications);
@@ -203,7 +203,7 @@ namespace OBNOZO.Reports.Engine
                     // the suppression builder. For example, packages A, A, B give {2, 1}.
                     row.AddRowValue("PackagesText", group.GroupBy(x => x.PackageName).Select(x => x.Count()));
                     row.AddRowValue("SeveritiesText", group.GroupBy(y => y.Severity).Select(x => x.Count()));
-                    row.AddRowValue("GroupText", group.GroupBy(x => x.Notification.Group).Select(x => x.Count()));
+                    row.AddRowValue("GroupText", group.GroupBy(x => x.VisitorCategoryName).Select(x => x.Count()));
                     subSection.TableGrid.Rows.Add(row);
                     row.ChildTableGrid = BuildNotificationGrid(group);
                 }
@@ -267,7 +267,7 @@ namespace OBNOZO.Reports.Engine
                     row.AddRowValue("Notifications",FormatHiddenCount(group.Sum(x=>x.NumberOfNotifications),group.FirstOrDefault().NumberOfNotifications));
                     row.AddRowValue("PackagesText", group.GroupBy(x => x.PackageName).Select(x => x.Count()));
                     row.AddRowValue("SeveritiesText", group.GroupBy(y => y.Severity).Select(x => x.Count()));
-                    row.AddRowValue("GroupText", group.GroupBy(x => x.Notification.Group).Select(x => x.Count()));
+                    row.AddRowValue("GroupText", group.GroupBy(x => x.VisitorCategoryName).Select(x => x.Count()));
                     subSection.TableGrid.Rows.Add(row);
                     // The child grid lists every metric item under this display name through the
                     // shared instance-level builder.

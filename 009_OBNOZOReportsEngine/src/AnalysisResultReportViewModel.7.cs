@@ -35,7 +35,7 @@ namespace OBNOZO.Reports.Engine
                 Notifications = g.GroupBy(t => t.CheckId).Select((c, j) => c.FirstOrDefault()).ToList(),
                 NumberOfViolations = g.GroupBy(t => t.CheckId).Count(),
                 Analyzer = g.FirstOrDefault().Analyzer,
-                LearnMoreLink = g.FirstOrDefault().LearnMoreLink,
+                LearnMoreLink = g.FirstOrDefault().Help,
                 VisitorCategoryID = g.FirstOrDefault().VisitorDependencyType,
                 VisitorDependencyType = g.FirstOrDefault().VisitorDependencyType,
 
@@ -104,7 +104,7 @@ namespace OBNOZO.Reports.Engine
                     // These four values are unevaluated LINQ queries over g, giving group sizes by
                     // index, severity, dependency type and analyzer; they are computed only when
                     // enumerated.
-                    row.AddRowValue(ResourceStrings.GetString(-843517618), g.GroupBy(t => t.VisitorDependencyTypeIndex.ToString()).Select(tg => tg.Count()));
+                    row.AddRowValue(ResourceStrings.GetString(-843517618), g.GroupBy(t => x.VisitorDependencyTypeIndex.ToString()).Select(tg => tg.Count()));
                     row.AddRowValue(ResourceStrings.GetString(-843517634), g.GroupBy(t => t.Severity).Select(tg => tg.Count()));
                     row.AddRowValue(ResourceStrings.GetString(-843517655), g.GroupBy(t => t.VisitorDependencyType).Select(tg => tg.Count()));
                     row.AddRowValue(ResourceStrings.GetString(-843517671), g.GroupBy(t => t.Analyzer).Select(tg => tg.Count()));
@@ -131,7 +131,7 @@ namespace OBNOZO.Reports.Engine
             // GroupBy keeps first-appearance order, so sorting by dependency type first fixes the
             // row order. Targets X, Y, X give rows X with "2" and Y with "1", the count stored as
             // a string.
-            foreach (var Notes in g.OrderBy(t => t.VisitorDependencyType).GroupBy(t => t.TargetElementDisplayName).ToList())
+            foreach (var Notes in g.OrderBy(t => t.DependencyTypeName).GroupBy(t => t.TargetElementDisplayName).ToList())
             {
                 TableGridRow childrow = new TableGridRow(childtabelgrid);
                 childrow.AddRowValue("Element", Notes.FirstOrDefault().TargetElementDisplayName);
@@ -229,7 +229,7 @@ namespace OBNOZO.Reports.Engine
             List<SubSectionWithTable> results = new List<SubSectionWithTable>();
             // Rule groups get a fixed dependency-type label and index 0. The Where filter keeps
             // notifications matching the first one's category, which, given the grouping key, is
-            // every notification in g.
+            // every notification in g, and of those the dependency notifications: none.
             foreach (VisitorGroupResultViewModel x in RuleNotifications.GroupBy(t => t.VisitorCategoryName).Select((g, i) => new VisitorGroupResultViewModel
             {
                 VisitorCategoryName = g.FirstOrDefault().VisitorCategoryName,
@@ -237,11 +237,11 @@ namespace OBNOZO.Reports.Engine
 
                 NumberOfViolations = g.GroupBy(t => t.CheckId).Count(),
                 Analyzer = g.FirstOrDefault().Analyzer,
-                LearnMoreLink = g.FirstOrDefault().LearnMoreLink,
-                VisitorCategoryID = g.FirstOrDefault().VisitorCategoryID,
+                LearnMoreLink = g.FirstOrDefault().Help,
+                VisitorCategoryID = g.FirstOrDefault().VisitorCategoryName,
                 VisitorDependencyType = "No Dependency",
                 VisitorDependencyTypeIndex = 0,
-                DependencyNotifications = g.Where(tg => tg.VisitorCategoryName == g.FirstOrDefault().VisitorCategoryName).ToList()
+                DependencyNotifications = g.Where(tg => tg.VisitorCategoryName == g.FirstOrDefault().VisitorCategoryName).OfType<DependencyNotificationViewModel>().ToList()
             }).ToList())
             {
                 SubSectionWithTable subSection = new SubSectionWithTable();
@@ -313,9 +313,9 @@ namespace OBNOZO.Reports.Engine
                     // These values are joined with no separator: the first concatenates the
                     // distinct dependency-type keys and the others concatenate counts, so counts 2
                     // and 13 become "213".
-                    row.AddRowValue(ResourceStrings.GetString(-843517936), string.Join(string.Empty, g.GroupBy(t => t.VisitorDependencyType).Select(tg => tg.Key)));
+                    row.AddRowValue(ResourceStrings.GetString(-843517936), string.Join(string.Empty, g.GroupBy(t => x.VisitorDependencyType).Select(tg => tg.Key)));
                     row.AddRowValue(ResourceStrings.GetString(-843517944), string.Join(string.Empty, g.GroupBy(t => t.Severity).Select(tg => tg.Count().ToString())));
-                    row.AddRowValue(ResourceStrings.GetString(-843517721), string.Join(string.Empty, g.GroupBy(t => t.RuleName).Select(tg => tg.Count().ToString())));
+                    row.AddRowValue(ResourceStrings.GetString(-843517721), string.Join(string.Empty, g.GroupBy(t => t.VisitorName).Select(tg => tg.Count().ToString())));
 
                     subSection.TableGrid.Rows.Add(row);
                     // Attaches the child grid built from this category's per-check notifications.

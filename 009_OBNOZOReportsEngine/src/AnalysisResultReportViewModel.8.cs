@@ -29,8 +29,8 @@ namespace OBNOZO.Reports.Engine
         /// Both counts filter DependencyNotifications again on every read; nothing is stored, so
         /// code that reads them in a loop enumerates the whole list each time.
         /// </summary>
-        public int SharePointDependenciesCount { get { return DependencyNotifications.Where(m => m.IsSharePointDependency).Count(); } }
-        public int ExternalDependenciesCount { get { return DependencyNotifications.Where(m => m.IsExternalDependency).Count(); } }
+        public int SharePointDependenciesCount { get { return DependencyNotifications.Where(m => m.IsSharePoint).Count(); } }
+        public int ExternalDependenciesCount { get { return DependencyNotifications.Where(m => m.IsExternal).Count(); } }
         /// <summary>
         /// Passes two key selectors, VisitorType and then VisitorDisplayName, to GroupByMany, and
         /// materializes the result with ToList, so each read runs the grouping anew and returns a
@@ -72,9 +72,9 @@ namespace OBNOZO.Reports.Engine
                 chart.Type = visitorCategory.VisitorType;
                 chart.Description = visitorCategory.VisitorCategoryDescription;
                 // Notifications with Number 0 or less are dropped before grouping by
-                // UniqueDisplayName. A visitor whose notifications are all zero gets no values at
+                // FullName. A visitor whose notifications are all zero gets no values at
                 // all, but a visitor that is kept still gets one value for every package.
-                foreach (var visitor in visitorCategory.Notifications.OfType<MetricNotificationViewModel>().Where(n => n.Number > 0).GroupBy(n => n.UniqueDisplayName))
+                foreach (var visitor in visitorCategory.Notifications.OfType<MetricNotificationViewModel>().Where(n => n.Number > 0).GroupBy(n => n.FullName))
                 {
                     foreach (var m in uniquePackages)
                     {
@@ -114,7 +114,7 @@ namespace OBNOZO.Reports.Engine
         #endregion
 
         /// <summary>
-        /// Builds one section per category, one MetricVisitor per UniqueDisplayName inside it, and
+        /// Builds one section per category, one MetricVisitor per FullName inside it, and
         /// one MetricNotif per notification, all in flat lists on the grid. They are linked by the
         /// IDs of category name, visitor FullName and package name. Unlike the chart, notifications
         /// with Number 0 are kept here.
@@ -133,8 +133,8 @@ namespace OBNOZO.Reports.Engine
                 sect.Description = visitorCategory.VisitorCategoryDescription;
                 grid.Sections.Add(sect);
                 // Groups are built from visitorCategory.MetricNotifications and keyed by
-                // UniqueDisplayName, in first-appearance order.
-                var visGroups = visitorCategory.MetricNotifications.GroupBy(m => m.UniqueDisplayName).ToList();
+                // FullName, in first-appearance order.
+                var visGroups = visitorCategory.MetricNotifications.GroupBy(m => m.FullName).ToList();
                 // nIndex accumulates the Number totals of all visitors in the category and is
                 // written to sect.Number after the loop.
                 int nIndex = 0;

@@ -29,10 +29,10 @@ namespace OBNOZO.Reports.Engine
             {
                 var data = new InventoryGrid();
 
-                // Each CategoryName group becomes a category view model, with the index from
+                // Each VisitorCategoryName group becomes a visitor group view model, with the index from
                 // Select passed as its position, and ToList materializes all categories before the
                 // loop starts.
-                foreach (var category in InventoryNotifications.GroupBy(n => n.CategoryName).Select((g, i) => ToCategoryResultViewModel(g, i)).ToList())
+                foreach (var category in InventoryNotifications.GroupBy(n => n.VisitorCategoryName).Select((g, i) => new VisitorGroupResultViewModel(g, i)).ToList())
                 {
                     // pack collects the distinct package ids across the whole section, so the
                     // section can list every package its rows touch.
@@ -176,7 +176,7 @@ namespace OBNOZO.Reports.Engine
             get
             {
                 var data = new DependencyData();
-                foreach (var category in DependencyNotifications.GroupBy(n => n.CategoryName).Select((g, i) => ToCategoryResultViewModel(g, i)).ToList())
+                foreach (var category in DependencyNotifications.GroupBy(n => n.VisitorCategoryName).Select((g, i) => new VisitorGroupResultViewModel(g, i)).ToList())
                 {
                     var pack = new List<int>();
                     // depType collects the distinct dependency-type ids for the section, in
@@ -404,30 +404,30 @@ namespace OBNOZO.Reports.Engine
 
         private IEnumerable<SerializedStatisticDataEntry> GetStatisticEntries(SerializedStatisticData p)
         {
-            // Keeps only the entries whose VisitorName passes HasVisitorNamed; the filter runs
+            // Keeps only the entries whose FriendlyName passes HasVisitorNamed; the filter runs
             // lazily, and an empty Entries gives an empty sequence.
             return p.Entries.Where(HasKnownVisitor);
         }
 
         private bool HasKnownVisitor(SerializedStatisticDataEntry e)
         {
-            return HasVisitorNamed(e.VisitorName);
+            return HasVisitorNamed(e.FriendlyName);
         }
 
         private StatisticsDataViewModel CreateStatisticsData(SerializedStatisticData p, SerializedStatisticDataEntry k)
         {
             // PackageName comes from the package p, and every other field is looked up by
-            // k.VisitorName. CheckId is filled from GetVisitorPackage, which GetStatisticsCheckId
+            // k.FriendlyName. CheckId is filled from GetVisitorPackage, which GetStatisticsCheckId
             // later reads through ParseDigits.
             return new StatisticsDataViewModel
             {
-                VisitorName = k.VisitorName,
-                VisitorCategoryName = GetVisitorCategory(k.VisitorName),
-                Count = k.Number,
-                CheckId = GetVisitorPackage(k.VisitorName),
+                VisitorName = k.FriendlyName,
+                VisitorCategoryName = GetVisitorCategory(k.FriendlyName),
+                Count = k.NumberOfFiles,
+                CheckId = GetVisitorPackage(k.FriendlyName),
                 PackageName = p.PackageName,
-                ElementType = GetVisitorValue(k.VisitorName),
-                Severity = IDStorage.GetID("_severities",GetFirstSeverityName(k.VisitorName))
+                ElementType = GetVisitorValue(k.FriendlyName),
+                Severity = IDStorage.GetID("_severities",GetFirstSeverityName(k.FriendlyName))
             };
         }
 

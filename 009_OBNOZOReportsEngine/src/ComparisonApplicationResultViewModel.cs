@@ -305,10 +305,9 @@ namespace OBNOZO.Reports.Engine
                             var data = new QualityStatusData();
                             data.SetNumCrit(x.NumCrit);
                             data.SetNumHigh(x.NumHigh);
-                            // The fixed figure comes from NumIssFixedInverted, whereas the trend
-                            // series computes its fixed value as the negation of NumIssFixed in
-                            // GetQualityTrendsData.
-                            data.SetNumIssFixed(x.NumIssFixedInverted);
+                            // The fixed figure is the negation of NumIssFixed, as the trend series
+                            // computes it in GetQualityTrendsData.
+                            data.SetNumIssFixed(-x.NumIssFixed);
                             data.SetNumIssNew(x.NumIssNew);
                             data.SetNumLow(x.NumLow);
                             data.SetNumNormal(x.NumNormal);
@@ -350,11 +349,11 @@ namespace OBNOZO.Reports.Engine
         {
             get
             {
-                // SelectMany flattens the CriticalNew issues of every analysis into one list; each
+                // SelectMany flattens the new critical issues of every analysis into one list; each
                 // row carries the AnalysisDate and Index given by its issue, and analyses with no
                 // new critical issues contribute nothing.
                 IEnumerable<NewIssuesGridData> model = this.api.ComparedAnalysisResults.Select(
-                    (x, i) => new ComparedAnalysisResultViewModel(x)).SelectMany(z => z.CriticalNew).Select(
+                    (x, i) => new ComparedAnalysisResultViewModel(x)).SelectMany(z => z.IssNew.Where(n => n.Severity == OBNOZO.Sdk.Severity.CriticalError.ToString())).Select(
                         x =>
                         {
                             // Copying into NewIssuesGridData limits the JSON to the six fields set
@@ -385,10 +384,10 @@ namespace OBNOZO.Reports.Engine
         {
             get
             {
-                // Same flattening as the new-issues grid, but over CriticalFixed, so the array
+                // Same flattening as the new-issues grid, but over the fixed critical issues, so the array
                 // holds the fixed critical issues of all analyses in list order.
                 IEnumerable<FixedIssuesGridData> model = this.api.ComparedAnalysisResults.Select(
-                    (x, i) => new ComparedAnalysisResultViewModel(x)).SelectMany(z => z.CriticalFixed).Select(
+                    (x, i) => new ComparedAnalysisResultViewModel(x)).SelectMany(z => z.IssFixed.Where(n => n.Severity == OBNOZO.Sdk.Severity.CriticalError.ToString())).Select(
                         x =>
                         {
                             // FixedIssuesGridData has the same six fields as NewIssuesGridData, so
@@ -747,7 +746,7 @@ namespace OBNOZO.Reports.Engine
                     {
                         if (
                             this.api.ComparedAnalysisResults.SelectMany(x => x.MetricResults).Any(
-                                x => x.Description == me.Description))
+                                x => x.Name == me.Name))
                         {
                             var entry = new MetricEntry();
                             // Metrics are keyed by Name under "metric", and categories by Category

@@ -22,6 +22,11 @@ namespace OBNOZO.Reports.Engine
             this._visitor = visitor;
         }
 
+        /// <summary>
+        /// The kind of analysis whose report shows this notification.
+        /// </summary>
+        public AnalysisType AnalysisType { get; set; }
+
         public List<SerializedProperty> Properties{
             get{
                  return this._notification.Properties;
