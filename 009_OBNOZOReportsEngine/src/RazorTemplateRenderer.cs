@@ -5,11 +5,19 @@
  * template key, a section by its class name. Word and PDF documents are built from the HTML
  * templates. The view model is the template's Model; a section also gets its SectionViewModel as
  * ViewBag.Section. CSV templates are written as they are, the others HTML-encode their values.
- * Compiled templates are cached by template and model type.
+ * Compiled templates are cached by template and model type. RazorEngine fails a template on any
+ * compiler warning, and under Mono the loaded System.Memory repeats types of mscorlib (warning
+ * CS1685), so templates are compiled with that warning off.
  */
 using System;
+using System.CodeDom;
+using System.CodeDom.Compiler;
+using System.Collections.Generic;
+using Microsoft.CSharp;
 using OBNOZO.Reports.Engine.RazorEngine;
 using OBNOZO.Sdk.Reports;
+using RazorEngine.Compilation;
+using RazorEngine.Compilation.CSharp;
 using RazorEngine.Configuration;
 using RazorEngine.Templating;
 using RazorEngine.Text;
@@ -70,10 +78,44 @@ namespace OBNOZO.Reports.Engine
             TemplateServiceConfiguration configuration = new TemplateServiceConfiguration();
             configuration.Resolver = templateManager;
             configuration.EncodedStringFactory = encodedStringFactory;
+            configuration.CompilerServiceFactory = new TemplateCompilerServiceFactory();
             configuration.Namespaces.Add("System.Linq");
             configuration.Namespaces.Add("OBNOZO.Sdk.Reports");
             configuration.Namespaces.Add("OBNOZO.Reports.Engine");
             return new TemplateService(configuration);
+        }
+
+        private sealed class TemplateCompilerServiceFactory : ICompilerServiceFactory
+        {
+            public ICompilerService CreateCompilerService(global::RazorEngine.Language language)
+            {
+                return new TemplateCompilerService();
+            }
+        }
+
+        /// <summary>
+        /// RazorEngine's C# compiler service, with the code provider below.
+        /// </summary>
+        private sealed class TemplateCompilerService : DirectCompilerServiceBase
+        {
+            public TemplateCompilerService()
+                : base(new CSharpRazorCodeLanguage(true), new TemplateCodeProvider(), null)
+            {
+            }
+
+            public override IEnumerable<string> IncludeAssemblies()
+            {
+                return new[] { typeof(Microsoft.CSharp.RuntimeBinder.Binder).Assembly.Location };
+            }
+        }
+
+        private sealed class TemplateCodeProvider : CSharpCodeProvider
+        {
+            public override CompilerResults CompileAssemblyFromDom(CompilerParameters options, params CodeCompileUnit[] compilationUnits)
+            {
+                options.CompilerOptions += " /nowarn:1685";
+                return base.CompileAssemblyFromDom(options, compilationUnits);
+            }
         }
     }
 }

@@ -9,6 +9,7 @@
  * left.
  */
 using System;
+using System.Collections.Generic;
 using System.Text;
 using System.Reflection;
 using RazorEngine.Templating;
@@ -73,6 +74,28 @@ namespace OBNOZO.Reports.Engine
         public abstract IReportViewModel GetReportViewModel(object result, IReportToGenerate reportToGenerate, ReportOutputFormat outputFormat);
 
         public abstract IReportViewModel GetReportSectionViewModel(object result, IReportToGenerate reportToGenerate, IReportSection reportSection);
+
+        /// <summary>
+        /// The formats the report generator writes this report in; it sets the formats the run
+        /// asks for, and each is written only where the report's metadata supports it.
+        /// </summary>
+        public IEnumerable<ReportOutputFormat> OutputFormats { get; set; } = new ReportOutputFormat[0];
+
+        /// <summary>
+        /// Runs once with the whole analysis result before any report is rendered; the base
+        /// report needs no preparation.
+        /// </summary>
+        public virtual void PostProcessModel(object analysisResult)
+        {
+        }
+
+        /// <summary>
+        /// Runs once with the comparison of all applications before the summary reports are
+        /// rendered; the base report needs no preparation.
+        /// </summary>
+        public virtual void BuildSummaryPages(object comparisonSummaryResult)
+        {
+        }
 
         #endregion
 
