@@ -121,9 +121,9 @@ namespace OBNOZO.Reports.Engine
                     TemplateBundle chartDataSolution = new TemplateBundle();
                     chartDataSolution.Name = "Kritische Solutions";
                     // Only critical notifications are kept, one slice per package, with the most
-                    // errors first. A package without any critical notification gets no slice at
+                    // critical errors first. A package without any critical notification gets no slice at
                     // all.
-                    var data = RuleNotifications.Where(d => d.Severity == Severity.CRITICAL).GroupByMany(n => n.PackageName).OrderByDescending(g => g.NumberOfErrors).ToList();
+                    var data = RuleNotifications.Where(d => d.Severity == Severity.Critical).GroupByMany(n => n.PackageName).OrderByDescending(g => g.CriticalErrors).ToList();
                     var ds1 = new ContentGroup();
                     ds1.Title = "Kritische Solutions";
                     chartDataSolution.Items.Add(ds1);
@@ -131,7 +131,7 @@ namespace OBNOZO.Reports.Engine
                     {
                         var ds2 = new ContentItem();
                         ds2.Text = item1.DisplayName;
-                        ds2.Position = item1.NumberOfErrors;
+                        ds2.Position = item1.CriticalErrors;
                         ds1.Entries.Add(ds2);
                     }
                     byte[] imageData = ChartRenderer.RenderPieChart("Kritische Solutions", chartDataSolution, width, height, false);
@@ -183,14 +183,14 @@ namespace OBNOZO.Reports.Engine
             }
         }
         /// <summary>
-        /// Returns one entry for every Severity name, in enum order, including those with a count
-        /// of zero. Notifications are matched by comparing their severity's name with the enum
+        /// Returns one entry for every Severity value, by its name, in enum order, including those
+        /// with a count of zero; the aliases of a value add no entry. Notifications are matched by comparing their severity's name with the enum
         /// name, so if three items are CRITICAL, that key gets 3 and every other key gets 0.
         /// </summary>
         private IEnumerable<KeyValuePair<string, int>> BuildDependencyDetailGrid(IGrouping<string, SerializedRuleNotification> g)
         {
             var result = new Dictionary<string, int>();
-            var severities = Enum.GetNames(typeof(Severity));
+            var severities = Enum.GetValues(typeof(Severity)).Cast<Severity>().Distinct().Select(s => s.ToString()).ToArray();
             for (int i = 0; i < severities.Length; i++)
             {
                 var currentSeverity = severities[i];

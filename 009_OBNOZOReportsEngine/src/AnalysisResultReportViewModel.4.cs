@@ -463,8 +463,8 @@ namespace OBNOZO.Reports.Engine
         #endregion
 
         /// <summary>
-        /// Produces one entry per Severity enum name in declaration order, including severities
-        /// with no notifications. AllCount is the total of all rule notifications, and Count is
+        /// Produces one entry per Severity value, by its name, in declaration order, including
+        /// severities with no notifications; the aliases of a value add no entry. AllCount is the total of all rule notifications, and Count is
         /// those whose severity name matches. For example, 10 notifications with 3 of one severity
         /// give Count 3 and AllCount 10.
         /// </summary>
@@ -473,7 +473,7 @@ namespace OBNOZO.Reports.Engine
             get
             {
                 var result = new List<SeverityViewModel>();
-                var sev = Enum.GetNames(typeof(OBNOZO.Sdk.Severity));
+                var sev = Enum.GetValues(typeof(OBNOZO.Sdk.Severity)).Cast<OBNOZO.Sdk.Severity>().Distinct().Select(s => s.ToString()).ToArray();
                 for (int i = 0; i < sev.Length; i++)
                 {
                     var sv = sev[i];
