@@ -260,7 +260,7 @@ namespace OBNOZO.Reports.Engine
 		public List< string > InputFiles
 		{
 			get {
-				return analysisResult.SourceFiles.Select(file => file.Filename).ToList();
+				return analysisResult.SourceFiles.Select(file => file.Path).ToList();
 			}
 		}
 
@@ -422,12 +422,12 @@ namespace OBNOZO.Reports.Engine
 			get
 			{
 				// Notifications without a target are dropped and the rest are sorted by target
-				// element before grouping.
+				// path before grouping.
 				return analysisResult.DependencyNotifications.
 												Where(d => d.Target != null).
-												OrderBy(d => d.TargetElementDisplayName).
+												OrderBy(d => d.TargetRelativeFilePath).
 												GroupByMany(
-													d => d.TargetElementDisplayName
+													d => d.TargetRelativeFilePath
 													).
 												ToList();
 			}

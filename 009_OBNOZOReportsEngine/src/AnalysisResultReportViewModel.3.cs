@@ -217,9 +217,9 @@ namespace OBNOZO.Reports.Engine
 
         private SerializedRuleVisitor FindRuleVisitor(SerializedRuleNotification notification)
         {
-            // Returns the first visitor whose full name equals the notification's, or null when
-            // none does.
-            return analysisResult.RuleVisitors.Where(v => v.FullName == notification.FullName).FirstOrDefault<SerializedRuleVisitor>();
+            // Returns the first visitor whose RuleId equals the notification's VisitorId, or null
+            // when none does.
+            return analysisResult.RuleVisitors.Where(v => v.RuleId == notification.VisitorId).FirstOrDefault<SerializedRuleVisitor>();
         }
 
         public MetricNotificationViewModel[] MetricNotifications
@@ -308,15 +308,15 @@ namespace OBNOZO.Reports.Engine
 
         private bool HasVisitorNamed(string visitorName)
         {
-            // The argument is compared with the visitor's Name. The helpers below use the same
-            // match and differ only in which field they return, giving null when nothing
-            // matches.
-            return analysisResult.RuleVisitors.Where(v => v.Name == visitorName)
+            // The argument is compared with RuleId, not with any visitor name field. The helpers
+            // below use the same match and differ only in which field they return, giving null
+            // when nothing matches.
+            return analysisResult.RuleVisitors.Where(v => v.RuleId == visitorName)
                                 .Any();
         }
         private string GetVisitorValue(string visitorName)
         {
-            return analysisResult.RuleVisitors.Where(v => v.Name == visitorName)
+            return analysisResult.RuleVisitors.Where(v => v.RuleId == visitorName)
                         .Select(v => v.VisitorTargetType)
                         .FirstOrDefault<string>();
         }
@@ -331,14 +331,14 @@ namespace OBNOZO.Reports.Engine
 
         private string GetVisitorCategory(string visitorName)
         {
-            return analysisResult.RuleVisitors.Where(v => v.Name == visitorName)
+            return analysisResult.RuleVisitors.Where(v => v.RuleId == visitorName)
                                 .Select(v => v.Category)
                                 .FirstOrDefault<string>();
         }
 
         private string GetVisitorPackage(string visitorName)
         {
-            return analysisResult.RuleVisitors.Where(v => v.Name == visitorName)
+            return analysisResult.RuleVisitors.Where(v => v.RuleId == visitorName)
                                 .Select(v => v.CheckId)
                                 .FirstOrDefault<string>();
         }

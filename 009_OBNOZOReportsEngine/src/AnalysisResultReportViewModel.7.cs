@@ -131,7 +131,7 @@ namespace OBNOZO.Reports.Engine
             // GroupBy keeps first-appearance order, so sorting by dependency type first fixes the
             // row order. Targets X, Y, X give rows X with "2" and Y with "1", the count stored as
             // a string.
-            foreach (var Notes in g.OrderBy(t => t.DependencyTypeName).GroupBy(t => t.TargetElementDisplayName).ToList())
+            foreach (var Notes in g.OrderBy(t => t.VisitorDependencyType).GroupBy(t => t.TargetElementDisplayName).ToList())
             {
                 TableGridRow childrow = new TableGridRow(childtabelgrid);
                 childrow.AddRowValue("Element", Notes.FirstOrDefault().TargetElementDisplayName);

@@ -404,30 +404,30 @@ namespace OBNOZO.Reports.Engine
 
         private IEnumerable<SerializedStatisticDataEntry> GetStatisticEntries(SerializedStatisticData p)
         {
-            // Keeps only the entries whose FriendlyName passes HasVisitorNamed; the filter runs
+            // Keeps only the entries whose VisitorName passes HasVisitorNamed; the filter runs
             // lazily, and an empty Entries gives an empty sequence.
             return p.Entries.Where(HasKnownVisitor);
         }
 
         private bool HasKnownVisitor(SerializedStatisticDataEntry e)
         {
-            return HasVisitorNamed(e.FriendlyName);
+            return HasVisitorNamed(e.VisitorName);
         }
 
         private StatisticsDataViewModel CreateStatisticsData(SerializedStatisticData p, SerializedStatisticDataEntry k)
         {
             // PackageName comes from the package p, and every other field is looked up by
-            // k.FriendlyName. CheckId is filled from GetVisitorPackage, which GetStatisticsCheckId
+            // k.VisitorName. CheckId is filled from GetVisitorPackage, which GetStatisticsCheckId
             // later reads through ParseDigits.
             return new StatisticsDataViewModel
             {
-                VisitorName = k.FriendlyName,
-                VisitorCategoryName = GetVisitorCategory(k.FriendlyName),
-                Count = k.NumberOfFiles,
-                CheckId = GetVisitorPackage(k.FriendlyName),
+                VisitorName = k.VisitorName,
+                VisitorCategoryName = GetVisitorCategory(k.VisitorName),
+                Count = k.Number,
+                CheckId = GetVisitorPackage(k.VisitorName),
                 PackageName = p.PackageName,
-                ElementType = GetVisitorValue(k.FriendlyName),
-                Severity = IDStorage.GetID("_severities",GetFirstSeverityName(k.FriendlyName))
+                ElementType = GetVisitorValue(k.VisitorName),
+                Severity = IDStorage.GetID("_severities",GetFirstSeverityName(k.VisitorName))
             };
         }
 

@@ -397,7 +397,7 @@ namespace OBNOZO.Reports.Engine
 
         /// <summary>
         /// A single notification yields one ID per filter kind. The category is not read from the
-        /// notification; it is looked up through the rule visitor whose FullName matches the
+        /// notification; it is looked up through the rule visitor whose Key matches the
         /// notification's FullName.
         /// </summary>
         private Filter[] BuildNotificationFilters(RuleNotificationViewModel notification)
@@ -428,8 +428,8 @@ namespace OBNOZO.Reports.Engine
 
         private SerializedRuleVisitor FindRuleVisitor(string key)
         {
-            // Returns the first visitor with the matching full name, or null when no visitor matches.
-            return analysisResult.RuleVisitors.Where(v => v.FullName == key).FirstOrDefault();
+            // Returns the first visitor with the matching key, or null when no visitor matches.
+            return analysisResult.RuleVisitors.Where(v => v.Key == key).FirstOrDefault();
         }
 
         private List<SevViewModel> BuildSeverityViewModels()

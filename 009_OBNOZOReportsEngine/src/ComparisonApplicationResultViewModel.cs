@@ -746,7 +746,7 @@ namespace OBNOZO.Reports.Engine
                     {
                         if (
                             this.api.ComparedAnalysisResults.SelectMany(x => x.MetricResults).Any(
-                                x => x.Name == me.Name))
+                                x => x.Description == me.Description))
                         {
                             var entry = new MetricEntry();
                             // Metrics are keyed by Name under "metric", and categories by Category

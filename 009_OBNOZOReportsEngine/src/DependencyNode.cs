@@ -124,10 +124,10 @@ namespace OBNOZO.Reports.Engine
         {
             get
             {
-                // Only the properties taken from the dependency provider's display properties are kept. A fresh dictionary is built on
+                // Only properties flagged as reliable are kept. A fresh dictionary is built on
                 // every read, and two reliable properties with the same name make ToDictionary
                 // throw.
-                Dictionary<string, string> values = this.NodeProvider.SerializedProperties.Where(p => p.IsDependencyProperty).ToDictionary(v => v.Name, v => v.Value);
+                Dictionary<string, string> values = this.NodeProvider.SerializedProperties.Where(p => p.ValueIsReliable).ToDictionary(v => v.Name, v => v.Value);
                 return values;
             }
         }

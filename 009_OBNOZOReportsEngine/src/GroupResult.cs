@@ -199,8 +199,8 @@ namespace OBNOZO.Reports.Engine
 			get {
 				if (Notifications.First().ExternalLinks != null)
 				{
-					// ToDictionary throws ArgumentException if two links share a title.
-					return Notifications.First().ExternalLinks.ToDictionary(i => i.Title, i => i.Url);
+					// ToDictionary throws ArgumentException if two links share a label.
+					return Notifications.First().ExternalLinks.ToDictionary(i => i.Label, i => i.Url);
 				}
 				else
 				{

@@ -1,8 +1,9 @@
 /*
  * The report page's script. Every element with a data-lzma attribute holds a view model's JSON,
- * LZMA-compressed and base64-encoded: it is unpacked with LZMA.decompress and shown as tables,
- * an array of objects as one table with a column per property, an object as a table of its
- * properties, nested values as nested tables. A section heading shows or hides its section.
+ * LZMA-compressed and base64-encoded: it is unpacked with LZMA.decompress and shown as tables; a
+ * data-json attribute holds the JSON as it is. The data is shown as tables: an array of objects
+ * as one table with a column per property, an object as a table of its properties, nested values
+ * as nested tables. A section heading shows or hides its section.
  */
 (function () {
     function unpack(base64) {
@@ -68,6 +69,10 @@
             } catch (e) {
                 packed[i].appendChild(element('p', 'The data could not be read: ' + e));
             }
+        }
+        var plain = document.querySelectorAll('[data-json]');
+        for (i = 0; i < plain.length; i++) {
+            plain[i].appendChild(render(JSON.parse(plain[i].getAttribute('data-json') || 'null')));
         }
         var headings = document.querySelectorAll('section > h2');
         for (i = 0; i < headings.length; i++) {
