@@ -19,7 +19,7 @@ namespace OBNOZO.Reports.Engine
     public partial class AnalysisResultReportViewModel : ReportViewModel
     {
         /// <summary>
-        /// Builds the grid for the external dependencies visitor in three passes over
+        /// Builds the grid for the external dependencies in three passes over
         /// DependencyNotifications and returns it as a compressed JSON string. If nothing matches,
         /// the three lists stay empty and an empty grid is still serialized and compressed.
         /// </summary>
@@ -122,7 +122,7 @@ namespace OBNOZO.Reports.Engine
 
         /// <summary>
         /// Runs the same three passes as ExternalDependenciesData but filters to the SharePoint
-        /// dependencies visitor. Any change to one property has to be repeated in the other to keep
+        /// dependencies. Any change to one property has to be repeated in the other to keep
         /// the two grids in the same shape.
         /// </summary>
         public string SharePointDependenciesData
@@ -203,7 +203,7 @@ namespace OBNOZO.Reports.Engine
         }
 
         /// <summary>
-        /// Groups the SharePoint dependencies visitor's notifications by target element type and
+        /// Groups the notifications of SharePoint dependencies by target element type and
         /// returns a report with the single subsection that BuildSubSection makes from those
         /// groups.
         /// </summary>
@@ -224,8 +224,7 @@ namespace OBNOZO.Reports.Engine
         }
 
         /// <summary>
-        /// Does the same as SharePointDependenciesView, but filters to the external dependencies
-        /// visitor.
+        /// Does the same as SharePointDependenciesView, but filters to the external dependencies.
         /// </summary>
         public ReportView ExternalDependenciesView
         {
