@@ -1,12 +1,12 @@
 /*
  * Builds a word-processing document from report HTML and hands it to a subclass for final
- * rendering. ConvertReport loads a template document, reads the settings of the four main heading
- * styles, inserts the HTML at the end, and then writes those styles back. It then walks shapes,
- * tables, paragraphs and hyperlink fields to even out their formatting, and replaces a "TOC"
- * marker with a table of contents if one is present. The finished Document is added to the
- * caller's cache list, and TryUseCache later renders such a cached Document again without
- * repeating the conversion. RenderDocument is the only abstract step, so subclasses choose the
- * output bytes while sharing all the layout work.
+ * rendering. ConvertReport copies the template document, sets its properties, inserts the HTML
+ * at the end of its body with the template's styles left as they are, and then walks images,
+ * tables, heading paragraphs and hyperlinks to even out their formatting, and replaces a "TOC"
+ * marker with a table of contents if one is present. The finished document (an in-memory
+ * package) is added to the caller's cache list, and TryUseCache later renders such a cached
+ * document again without repeating the conversion. RenderDocument is the only abstract step, so
+ * subclasses choose the output bytes while sharing all the layout work.
  */
 using System;
 using System.IO;
@@ -14,19 +14,19 @@ using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using System.Linq;
 using System.Reflection;
-using Aspose.Words;
-using Aspose.Words.Drawing;
-using Aspose.Words.Reporting;
-using Aspose.Words.Fonts;
-using Aspose.Words.Tables;
-using Aspose.Words.Fields;
+using DocumentFormat.OpenXml;
+using DocumentFormat.OpenXml.Packaging;
+using DocumentFormat.OpenXml.Wordprocessing;
 using OBNOZO.Sdk.Utilities;
+using OpenXmlPowerTools;
+using A = DocumentFormat.OpenXml.Drawing;
+using DW = DocumentFormat.OpenXml.Drawing.Wordprocessing;
 
 namespace OBNOZO.Engine.ReportEngine
 {
     /// <summary>
-    /// Shared conversion pipeline for converters whose output comes from an Aspose.Words Document;
-    /// derived classes implement only RenderDocument.
+    /// Shared conversion pipeline for converters whose output comes from a word-processing
+    /// document built with the Open XML SDK; derived classes implement only RenderDocument.
     /// </summary>
     public abstract class BaseDOCXPDFConverter : IReportConverter
     {
@@ -51,13 +51,13 @@ namespace OBNOZO.Engine.ReportEngine
         }
 
         /// <summary>
-        /// Renders the first Document found in the list, ignoring items of other types. Returns
-        /// null when the list holds no Document, in which case the caller has to run ConvertReport
+        /// Renders the first document found in the list, ignoring items of other types. Returns
+        /// null when the list holds no document, in which case the caller has to run ConvertReport
         /// instead.
         /// </summary>
         public byte[] TryUseCache(List<object> cachedreports)
         {
-            var chReport = (cachedreports.FirstOrDefault(r => r is Document) as Document);
+            var chReport = (cachedreports.FirstOrDefault(r => r is WmlDocument) as WmlDocument);
             if (chReport!=null)
                 return RenderDocument(chReport);
 
@@ -75,7 +75,7 @@ namespace OBNOZO.Engine.ReportEngine
         #endregion
 
         /// <summary>
-        /// Runs the whole pipeline on every call and adds the resulting Document to cache for
+        /// Runs the whole pipeline on every call and adds the resulting document to cache for
         /// TryUseCache. footer becomes the document's Comments property, and the HTML's title and
         /// meta title become Title and Subject.
         /// </summary>
@@ -83,258 +83,196 @@ namespace OBNOZO.Engine.ReportEngine
         {
             WriteToLog("Task beginning.");
 
-            // The license is applied on every conversion, before any Document is created, from a
-            // resource embedded in this assembly.
-            var bli = new License();
-            using (var zajson = Assembly
-                .GetExecutingAssembly()
-                .GetManifestResourceStream("OBNOZO.Engine.ReportEngine.licence_2200chars_21123.xml"))
-                bli.SetLicense(zajson);
-
-            // The template's styles, headers and footers form the base that the report HTML is
-            // appended to; GetSourceDocument decides which template is used.
-            var doc = new Document(GetSourceDocument());
-            
-            doc.BuiltInDocumentProperties.Title = GetTitleFromHtml(html);
-            doc.BuiltInDocumentProperties.Subject = GetSubjectFromHtml(html);
-            doc.BuiltInDocumentProperties.Comments = footer;
-            doc.BuiltInDocumentProperties.Category = "Portable Document Format";
-
-            // DefaultFontName is static, so it affects every document rendered in the process, not
-            // only this one. The builder's own font is set separately for the text it inserts.
-            FontSettings.DefaultFontName = "Calibri";
-            var builder = new DocumentBuilder(doc);
-            builder.Font.Size = 8.5f;
-            builder.Font.Name = "Calibri";
-
-            var currentsection = builder.CurrentSection;
-            
-
-            #region Caches styles
-            // Heading 1 to 4 settings are captured before InsertHtml because importing HTML can
-            // change these built-in styles. The block after the insertion writes the same values
-            // back so headings keep the template's look. Heading 5 is not captured.
-            var header1Size = doc.Styles[StyleIdentifier.Heading1].Font.Size;
-            var header1bold = doc.Styles[StyleIdentifier.Heading1].Font.Bold;
-            var header1Spacing = doc.Styles[StyleIdentifier.Heading1].Font.Spacing;
-            var header1Space1 = doc.Styles[StyleIdentifier.Heading1].ParagraphFormat.SpaceAfter;
-            var header1Space2 = doc.Styles[StyleIdentifier.Heading1].ParagraphFormat.SpaceBefore;
-
-            var header2Size = doc.Styles[StyleIdentifier.Heading2].Font.Size;
-            var header2bold = doc.Styles[StyleIdentifier.Heading2].Font.Bold;
-            var header2Spacing = doc.Styles[StyleIdentifier.Heading2].Font.Spacing;
-            var header2Space1 = doc.Styles[StyleIdentifier.Heading2].ParagraphFormat.SpaceAfter;
-            var header2Space2 = doc.Styles[StyleIdentifier.Heading2].ParagraphFormat.SpaceBefore;
-
-            var header3Size = doc.Styles[StyleIdentifier.Heading3].Font.Size;
-            var header3bold = doc.Styles[StyleIdentifier.Heading3].Font.Bold;
-            var header3Spacing = doc.Styles[StyleIdentifier.Heading3].Font.Spacing;
-            var header3Space1 = doc.Styles[StyleIdentifier.Heading3].ParagraphFormat.SpaceAfter;
-            var header3Space2 = doc.Styles[StyleIdentifier.Heading3].ParagraphFormat.SpaceBefore;
-
-            var header4Size = doc.Styles[StyleIdentifier.Heading4].Font.Size;
-            var header4bold = doc.Styles[StyleIdentifier.Heading4].Font.Bold;
-            var header4Spacing = doc.Styles[StyleIdentifier.Heading4].Font.Spacing;
-            var header4Space1 = doc.Styles[StyleIdentifier.Heading4].ParagraphFormat.SpaceAfter;
-            var header4Space2 = doc.Styles[StyleIdentifier.Heading4].ParagraphFormat.SpaceBefore;
-            #endregion
-
-            WriteToLog("Inserting Html..." + html.Length + EncodedStringLoader.DecryptString(2070527665));
-            // Moving to the end keeps the template's existing content ahead of the report.
-            builder.MoveToDocumentEnd();
-            builder.InsertHtml(html); //Inserts content to the document
-
-            WriteToLog("Restoring Styles");
-            #region Restoring Styles
-            // Must run after InsertHtml; running it earlier would let the styles brought in by the
-            // imported HTML win.
-            doc.Styles[StyleIdentifier.Heading1].Font.Size = header1Size;
-            doc.Styles[StyleIdentifier.Heading1].Font.Bold = header1bold;
-            doc.Styles[StyleIdentifier.Heading1].Font.Spacing = header1Spacing;
-            doc.Styles[StyleIdentifier.Heading1].ParagraphFormat.SpaceAfter = header1Space1;
-            doc.Styles[StyleIdentifier.Heading1].ParagraphFormat.SpaceBefore = header1Space2;
-
-            doc.Styles[StyleIdentifier.Heading2].Font.Size = header2Size;
-            doc.Styles[StyleIdentifier.Heading2].Font.Bold = header2bold;
-            doc.Styles[StyleIdentifier.Heading2].Font.Spacing = header2Spacing;
-            doc.Styles[StyleIdentifier.Heading2].ParagraphFormat.SpaceAfter = header2Space1;
-            doc.Styles[StyleIdentifier.Heading2].ParagraphFormat.SpaceBefore = header2Space2;
-
-            doc.Styles[StyleIdentifier.Heading3].Font.Size = header3Size;
-            doc.Styles[StyleIdentifier.Heading3].Font.Bold = header3bold;
-            doc.Styles[StyleIdentifier.Heading3].Font.Spacing = header3Spacing;
-            doc.Styles[StyleIdentifier.Heading3].ParagraphFormat.SpaceAfter = header3Space1;
-            doc.Styles[StyleIdentifier.Heading3].ParagraphFormat.SpaceBefore = header3Space2;
-
-            doc.Styles[StyleIdentifier.Heading4].Font.Size = header4Size;
-            doc.Styles[StyleIdentifier.Heading4].Font.Bold = header4bold;
-            doc.Styles[StyleIdentifier.Heading4].Font.Spacing = header4Spacing;
-            doc.Styles[StyleIdentifier.Heading4].ParagraphFormat.SpaceAfter = header4Space1;
-            doc.Styles[StyleIdentifier.Heading4].ParagraphFormat.SpaceBefore = header4Space2;
-            #endregion
-
-
-            WriteToLog("Clearing Format...");
-            #region Clears Formating
-
-            // Images wider than 160 points whose paragraph sits directly in a table cell are
-            // scaled to the cell width minus 10, and their height is scaled by the same factor to
-            // keep the aspect ratio. Example: a cell width of 200 and a 400 x 300 image give newW
-            // 190, factor 0.475 and height 142.5. An image between 160 points and the cell width
-            // is enlarged the same way, so width 170 in a 300-wide cell becomes 290.
-            foreach (Shape shape in doc.GetChildNodes(NodeType.Shape, true))
+            // The template's styles, page setup, headers and footers form the base that the report
+            // HTML is appended to; GetSourceDocument decides which template is used. The template
+            // is copied into memory, so the file it came from is never changed.
+            var stream = new MemoryStream();
+            using (var source = GetSourceDocument())
+                source.CopyTo(stream);
+            using (var doc = WordprocessingDocument.Open(stream, true))
             {
-                if (shape.ShapeType == ShapeType.Image)
+                doc.PackageProperties.Title = GetTitleFromHtml(html);
+                doc.PackageProperties.Subject = GetSubjectFromHtml(html);
+                doc.PackageProperties.Description = footer;
+                doc.PackageProperties.Category = "Portable Document Format";
+
+                // The default font (Calibri, 8.5 points) and the Heading 1 to 5 styles come from
+                // the template's styles part; inserting the HTML adds no styles and changes none,
+                // so the headings keep the template's look without being saved and restored.
+                var body = doc.MainDocumentPart.Document.Body;
+                var section = body.Elements<SectionProperties>().LastOrDefault();
+
+                WriteToLog("Inserting Html..." + html.Length + EncodedStringLoader.DecryptString(2070527665));
+                // The content goes after whatever the template's body already holds.
+                new HtmlToOpenXmlConverter(doc.MainDocumentPart).Convert(html, body, UsableWidth(section) / 20);
+
+                WriteToLog("Clearing Format...");
+                #region Clears Formating
+
+                // Images wider than 160 points whose paragraph sits directly in a table cell are
+                // scaled to the cell width minus 10, and their height is scaled by the same factor to
+                // keep the aspect ratio. Example: a cell width of 200 and a 400 x 300 image give newW
+                // 190, factor 0.475 and height 142.5. An image between 160 points and the cell width
+                // is enlarged the same way, so width 170 in a 300-wide cell becomes 290.
+                foreach (var extent in body.Descendants<DW.Extent>().ToList())
                 {
-                    // The image's parent is a paragraph, so the grandparent is the cell when the
-                    // image is inside a table.
-                    var container = shape.ParentNode.ParentNode;
-                    if (shape.Width > 160 && container is Cell)
+                    // The image's run sits in a paragraph, so the paragraph's parent is the cell
+                    // when the image is inside a table.
+                    var container = extent.Ancestors<Paragraph>().FirstOrDefault()?.Parent;
+                    var i1 = extent.Cx.Value / 12700.0;
+                    if (i1 > 160 && container is TableCell)
                     {
-                        var c = container as Cell;
-                        var i1 = shape.Width;
-                        var newW = c.CellFormat.Width - 10;
+                        var c = container as TableCell;
+                        var newW = CellWidth(c) - 10;
                         var factor = newW / i1;
-                        var newH = shape.Height * factor;
-                        shape.Width = newW;
-                        shape.Height = newH;
+                        var extents = extent.Parent.Descendants<A.Extents>().First();
+                        extent.Cx = extents.Cx = (long)(extent.Cx * factor);
+                        extent.Cy = extents.Cy = (long)(extent.Cy * factor);
                     }
                 }
-            }
 
-            // Tables whose direct parent is a header or footer keep the template's formatting.
-            // Tables nested in a cell get their own style, top alignment and no left padding. All
-            // other tables get the top-level style and 3/3/2/2 point padding.
-            foreach (Aspose.Words.Tables.Table table in doc.GetChildNodes(NodeType.Table, true))
-            {
-                if (table.ParentNode is HeaderFooter)
+                // Headers and footers are parts of their own, so the tables met here are all in
+                // the body and the template's header and footer tables keep their formatting.
+                // Tables nested in a cell get their own style, top alignment and no left padding.
+                // All other tables get the top-level style and 3/3/2/2 point padding.
+                foreach (Table table in body.Descendants<Table>().ToList())
                 {
-                    continue;
-                }
-                if (table.ParentNode is Cell)
-                {
-                    table.StyleName = EncodedStringLoader.DecryptString(2070482688);
-                    foreach (var row in table.Rows)
+                    var properties = table.GetFirstChild<TableProperties>();
+                    if (table.Parent is TableCell)
                     {
-                        foreach (Cell c in ((Aspose.Words.Tables.Row)row).Cells)
+                        properties.TableStyle = new TableStyle { Val = EncodedStringLoader.DecryptString(2070482688) };
+                        foreach (var c in table.Elements<TableRow>().SelectMany(row => row.Elements<TableCell>()))
                         {
-                            c.CellFormat.VerticalAlignment = CellVerticalAlignment.Top;
-                            c.CellFormat.LeftPadding = 0;
-                            c.CellFormat.RightPadding = 3;
-                            c.CellFormat.TopPadding = 2;
-                            c.CellFormat.BottomPadding = 2;
+                            c.TableCellProperties.TableCellVerticalAlignment = new TableCellVerticalAlignment { Val = TableVerticalAlignmentValues.Top };
+                            SetCellPadding(c, 0, 3, 2, 2);
                         }
+                        // Nested tables skip the top-level padding loop below.
+                        continue;
                     }
-                    // Nested tables skip the top-level padding loop below.
-                    continue;
-                }
 
-                else
-                {
-                    table.StyleName = EncodedStringLoader.DecryptString(2070527821);
-                }
-
-                foreach (var row in table.Rows)
-                {
-                    foreach (Cell c in ((Aspose.Words.Tables.Row)row).Cells)
+                    else
                     {
-                        c.CellFormat.LeftPadding = 3;
-                        c.CellFormat.RightPadding = 3;
-                        c.CellFormat.TopPadding = 2;
-                        c.CellFormat.BottomPadding = 2;
+                        properties.TableStyle = new TableStyle { Val = EncodedStringLoader.DecryptString(2070527821) };
+                    }
+
+                    foreach (var c in table.Elements<TableRow>().SelectMany(row => row.Elements<TableCell>()))
+                    {
+                        SetCellPadding(c, 3, 3, 2, 2);
                     }
                 }
-            }
 
-            // ClearFormatting on a paragraph also resets its style to Normal, so each heading's
-            // identifier is assigned again right after the reset, leaving only the style's own
-            // formatting. Because the identifier comes back unchanged, at most one of the five
-            // checks matches per paragraph.
-            foreach (Paragraph par in doc.GetChildNodes(NodeType.Paragraph, true))
-            {
-                if (par.ParagraphFormat.StyleIdentifier == StyleIdentifier.Heading1)
+                // Resetting a heading paragraph clears its direct paragraph and run formatting,
+                // and the heading's style is assigned again right after the reset, leaving only the
+                // style's own formatting.
+                foreach (Paragraph par in body.Descendants<Paragraph>().ToList())
                 {
-                    ResetParagraphFormating(par);
-                    par.ParagraphFormat.StyleIdentifier = StyleIdentifier.Heading1;
-                }
-
-                if (par.ParagraphFormat.StyleIdentifier == StyleIdentifier.Heading2)
-                {
-                    ResetParagraphFormating(par);
-                    par.ParagraphFormat.StyleIdentifier = StyleIdentifier.Heading2;
-                }
-
-                if (par.ParagraphFormat.StyleIdentifier == StyleIdentifier.Heading3)
-                {
-                    ResetParagraphFormating(par);
-                    par.ParagraphFormat.StyleIdentifier = StyleIdentifier.Heading3;
-                }
-
-                if (par.ParagraphFormat.StyleIdentifier == StyleIdentifier.Heading4)
-                {
-                    ResetParagraphFormating(par);
-                    par.ParagraphFormat.StyleIdentifier =   StyleIdentifier.Heading4;
-                }
-
-                if (par.ParagraphFormat.StyleIdentifier == StyleIdentifier.Heading5)
-                {
-                    ResetParagraphFormating(par);
-                    par.ParagraphFormat.StyleIdentifier = StyleIdentifier.Heading5;
-                }
-            }
-
-            // For every hyperlink field, all runs in the whole paragraph that holds the field
-            // start lose their direct font formatting and take the Hyperlink character style, so
-            // plain text in that paragraph is restyled too.
-            foreach (FieldStart fieldStart in doc.SelectNodes("//FieldStart"))
-            {
-                if (fieldStart.FieldType.Equals(FieldType.FieldHyperlink))
-                {
-                    foreach (var n in fieldStart.ParentParagraph.ChildNodes)
+                    var styleId = par.ParagraphProperties?.ParagraphStyleId?.Val?.Value;
+                    if (styleId == "Heading1" || styleId == "Heading2" || styleId == "Heading3" || styleId == "Heading4" || styleId == "Heading5")
                     {
-                        if (n is Run)
+                        ResetParagraphFormating(par);
+                        par.ParagraphProperties = new ParagraphProperties(new ParagraphStyleId { Val = styleId });
+                    }
+                }
+
+                // For every hyperlink, all runs in the whole paragraph that holds it lose their
+                // direct font formatting and take the Hyperlink character style, so plain text in
+                // that paragraph is restyled too.
+                foreach (Hyperlink hyperlink in body.Descendants<Hyperlink>().ToList())
+                {
+                    foreach (var n in hyperlink.Ancestors<Paragraph>().First().Descendants<Run>())
+                    {
+                        n.RunProperties = new RunProperties(new RunStyle { Val = "Hyperlink" });
+                    }
+                }
+
+                #endregion
+
+                WriteToLog("Setting TOC");
+                bool containsTOC = false;
+                {
+                    // Only a run whose whole text is "TOC" in any letter case counts. The first
+                    // match is removed and the loop stops at once, so the run collection is not
+                    // enumerated after the removal.
+                    Paragraph tocParagraph = null;
+                    foreach (Run run in body.Descendants<Run>())
+                        if (run.InnerText.Equals("TOC", StringComparison.InvariantCultureIgnoreCase))
                         {
-                            (n as Run).Font.ClearFormatting();
-                            (n as Run).Font.StyleIdentifier = StyleIdentifier.Hyperlink;
+                            containsTOC = true;
+                            tocParagraph = run.Ancestors<Paragraph>().First();
+                            run.Remove();
+                            break;
                         }
-                    }
-                }
-            }
 
-            #endregion
-
-            WriteToLog("Setting TOC");
-            bool containsTOC = false;
-            {
-                // Only the first section is searched, and only a run whose whole text is "TOC" in
-                // any letter case counts. The first match is removed and the loop stops at once,
-                // so the run collection is not enumerated after the removal.
-                foreach (Run run in doc.FirstSection.GetChildNodes(NodeType.Run, true))
-                    if (run.GetText().Equals("TOC", StringComparison.InvariantCultureIgnoreCase))
+                    if (containsTOC)
                     {
-                        containsTOC = true;
-                        builder.MoveTo(run.ParentParagraph);
-                        run.Remove();
-                        break;
+                        // The switches select outline levels 1 to 3, make entries hyperlinks, hide
+                        // page numbers in web view, and use the paragraphs' outline levels. The
+                        // field's result lists the headings; the field is marked dirty, so a word
+                        // processor updates it, page numbers included, when it opens the document.
+                        InsertTableOfContents(body, tocParagraph, "\\o \"1-3\" \\h \\z \\u");
                     }
-
-                if (containsTOC)
-                {
-                    // The switches select outline levels 1 to 3, make entries hyperlinks, hide
-                    // page numbers in web view, and use the paragraphs' outline levels.
-                    // UpdateFields fills in the entries; without it the field would stay empty
-                    // until updated in a word processor.
-                    builder.InsertTableOfContents("\\o \"1-3\" \\h \\z \\u");
-                    doc.UpdateFields();
+                    WriteToLog("Done.");
                 }
-                WriteToLog("Done.");
-                // The Document is cached before rendering, so it stays in the list even if
-                // RenderDocument throws.
-                cache.Add(doc);
-
-
-                return RenderDocument(doc);
             }
+
+            var document = new WmlDocument(stream.ToArray());
+            // The document is cached before rendering, so it stays in the list even if
+            // RenderDocument throws.
+            cache.Add(document);
+
+            return RenderDocument(document);
+        }
+
+        /// <summary>
+        /// Page width less the left and right margins, in twentieths of a point; an A4 page with
+        /// 2 cm margins where the template sets none.
+        /// </summary>
+        internal static double UsableWidth(SectionProperties section)
+        {
+            var size = section?.GetFirstChild<PageSize>();
+            var margin = section?.GetFirstChild<PageMargin>();
+            return (size?.Width?.Value ?? 11906) - (margin?.Left?.Value ?? 1134) - (margin?.Right?.Value ?? 1134);
+        }
+
+        /// <summary>
+        /// The cell's width in points, from its width property in twentieths of a point.
+        /// </summary>
+        internal static double CellWidth(TableCell cell)
+        {
+            return double.Parse(cell.TableCellProperties?.TableCellWidth?.Width?.Value ?? "0") / 20;
+        }
+
+        static void SetCellPadding(TableCell cell, int left, int right, int top, int bottom)
+        {
+            cell.TableCellProperties.TableCellMargin = new TableCellMargin(
+                new TopMargin { Width = (top * 20).ToString(), Type = TableWidthUnitValues.Dxa },
+                new LeftMargin { Width = (left * 20).ToString(), Type = TableWidthUnitValues.Dxa },
+                new BottomMargin { Width = (bottom * 20).ToString(), Type = TableWidthUnitValues.Dxa },
+                new RightMargin { Width = (right * 20).ToString(), Type = TableWidthUnitValues.Dxa });
+        }
+
+        /// <summary>
+        /// Puts a TOC field with the given switches at the start of the paragraph. Its result holds
+        /// one paragraph per heading of levels 1 to 3, in the TOC1 to TOC3 styles, and ends in the
+        /// last of them.
+        /// </summary>
+        static void InsertTableOfContents(Body body, Paragraph paragraph, string switches)
+        {
+            var entries = body.Descendants<Paragraph>()
+                .Select(p => new { Style = p.ParagraphProperties?.ParagraphStyleId?.Val?.Value, Text = p.InnerText })
+                .Where(p => p.Style == "Heading1" || p.Style == "Heading2" || p.Style == "Heading3")
+                .ToList();
+            var index = paragraph.ParagraphProperties != null ? 1 : 0;
+            paragraph.InsertAt(new Run(new FieldChar { FieldCharType = FieldCharValues.Begin, Dirty = true }), index);
+            paragraph.InsertAt(new Run(new FieldCode(" TOC " + switches + " ") { Space = SpaceProcessingModeValues.Preserve }), index + 1);
+            paragraph.InsertAt(new Run(new FieldChar { FieldCharType = FieldCharValues.Separate }), index + 2);
+            var last = paragraph;
+            foreach (var entry in entries)
+            {
+                var entryParagraph = new Paragraph(new ParagraphProperties(new ParagraphStyleId { Val = "TOC" + entry.Style.Substring(7) }), new Run(new Text(entry.Text)));
+                last = last.InsertAfterSelf(entryParagraph);
+            }
+            last.Append(new Run(new FieldChar { FieldCharType = FieldCharValues.End }));
         }
 
         /// <summary>
@@ -365,10 +303,9 @@ namespace OBNOZO.Engine.ReportEngine
         /// </summary>
         void ResetParagraphFormating(Paragraph para)
         {
-            para.ParagraphFormat.ClearFormatting();
-            foreach (var n in para.Runs)
-                if (n is Run)
-                    (n as Run).Font.ClearFormatting();
+            para.ParagraphProperties = null;
+            foreach (var n in para.Elements<Run>())
+                n.RunProperties = null;
         }
 
         /// <summary>
@@ -425,10 +362,10 @@ namespace OBNOZO.Engine.ReportEngine
 
 
         /// <summary>
-        /// Produces the output bytes for a finished Document; it is called both for fresh
-        /// conversions and for cached Documents in TryUseCache.
+        /// Produces the output bytes for a finished document; it is called both for fresh
+        /// conversions and for cached documents in TryUseCache.
         /// </summary>
-        internal abstract byte[] RenderDocument(Document doc);
+        internal abstract byte[] RenderDocument(WmlDocument doc);
         #endregion
     }
 }
