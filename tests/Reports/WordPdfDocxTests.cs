@@ -52,13 +52,14 @@ namespace OBNOZO.Tests.Reports
                 Assert.Single(mainPart.ImageParts);
                 Assert.Equal(120 * 12700, body.Descendants<DW.Extent>().Single().Cx.Value);
 
+                // The two table styles are named by their hidden-string tokens, as in Template1.docx.
                 var table = body.Elements<Table>().Single();
-                Assert.Equal(EncodedStringLoader.DecryptString(2070527821), table.GetFirstChild<TableProperties>().TableStyle.Val.Value);
+                Assert.Equal("S2070527821", table.GetFirstChild<TableProperties>().TableStyle.Val.Value);
                 var rows = table.Elements<TableRow>().ToList();
                 Assert.Equal(new[] { "Rule", "Severity", "Message" }, rows[0].Elements<TableCell>().Select(c => c.InnerText));
                 Assert.Equal("FFCCCC", rows[1].Elements<TableCell>().ElementAt(1).TableCellProperties.Shading.Fill.Value);
                 var nested = rows[2].Descendants<Table>().Single();
-                Assert.Equal(EncodedStringLoader.DecryptString(2070482688), nested.GetFirstChild<TableProperties>().TableStyle.Val.Value);
+                Assert.Equal("S2070482688", nested.GetFirstChild<TableProperties>().TableStyle.Val.Value);
                 Assert.Equal("FileFeature.xml", nested.InnerText);
                 Assert.Equal(2, rows[3].Elements<TableCell>().First().TableCellProperties.GridSpan.Val.Value);
 
