@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using OBNOZO.Sdk;
+using OBNOZO.Sdk.CSS;
 using OBNOZO.Sdk.Dependencies;
 using OBNOZO.Sdk.Engine;
 using OBNOZO.Sdk.Helpers;
@@ -131,6 +132,23 @@ namespace OBNOZO.Tests.Sdk
             var controlTag = ascx.GetASCXControlTags().Single();
             Assert.Equal("Shop.Welcome", controlTag.Class);
             Assert.Equal("ShopWeb", controlTag.Assembly);
+        }
+
+        [Fact]
+        public void CSSFileLoaderLoadsAStylesheetGivenOnItsOwn()
+        {
+            string analysis = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(analysis);
+            string css = Path.Combine(analysis, "site.css");
+            System.IO.File.WriteAllLines(css, new[] { ".menu {", "  background: url(\"/_layouts/images/icon.png\");", "}" });
+
+            var file = Assert.IsType<CSSFile>(new CSSFileLoader().LoadModelFromFile(css, analysis, analysis, new EngineServices(), new SharePointApplication(analysis)).Single());
+
+            Assert.Equal("site.css", file.ReadableElementName);
+            Assert.Contains("/_layouts/images/", file.FileContentLines[1]);
+            var summary = file.GetSummaryWithLineInfo(2);
+            Assert.Equal(2, summary.LineNumber);
+            Assert.Equal("site.css", summary.WspRelativeSourceCodeFilename);
         }
 
         [Fact]
