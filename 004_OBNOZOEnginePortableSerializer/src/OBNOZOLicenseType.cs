@@ -18,6 +18,10 @@ namespace OBNOZO.Engine.PortableSerializer
         TRIAL = 8,
         SPCOPv2 = 9,
         FARM = 10,
+        Messenger = 11,
+        OEM = 12,
+        SharePointApps = 13,
+        OfficeAutomation = 14,
 
     }
 }
