@@ -22,5 +22,10 @@ namespace OBNOZO.Sdk
         /// Absolute path to the folder that is search for any solution type. This path will be searched recursively.
         ///  </summary>
         string RootSearchFolder { get; set; }
+
+        /// <summary>
+        /// Kind of object the input holds, inferred from its file extension.
+        /// </summary>
+        ObjectType InferredType { get; }
     }
 }

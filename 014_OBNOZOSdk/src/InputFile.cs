@@ -12,5 +12,14 @@ namespace OBNOZO.Sdk
         public string FullSourcePath { get; set; }
         public string FullSourceFolder { get; set; }
         public string RootSearchFolder { get; set; }
+
+        public ObjectType InferredType
+        {
+            get
+            {
+                string extension = System.IO.Path.GetExtension(FullSourcePath ?? string.Empty).ToLowerInvariant();
+                return extension == ".eml" || extension == ".msg" ? ObjectType.Email : ObjectType.Unknown;
+            }
+        }
     }
 }

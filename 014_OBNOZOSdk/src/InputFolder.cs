@@ -22,6 +22,11 @@ namespace OBNOZO.Sdk
         public string FullSourceFolder { get; set; }
         public string RootSearchFolder { get; set; }
 
+        public ObjectType InferredType
+        {
+            get { return ObjectType.Unknown; }
+        }
+
         /// <summary>
         /// Writes a special file with a reference to the input directory, for it to be easily referenced from explorer or dropped onto the GUI.
         /// </summary>
