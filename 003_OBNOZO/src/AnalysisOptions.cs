@@ -10,17 +10,17 @@ using OBNOZO.Sdk;
 
 internal sealed class AnalysisOptions
 {
-    private List<IInputData> _InputData;
+    private List<IInputData> _InputFiles;
     private string _TempDirectory;
-    private IEnumerable<OBNOZO.Sdk.Reports.ReportOutputFormat> _OutputFormats;
-    private string _OutputPath;
-    private string _ConfigurationPath;
-    private string _ProfileName;
-    private List<string> _ExcludedItems;
-    private bool _Verbose;
-    private bool _FailOnError;
-    private bool _SkipValidation;
-    private OBNOZOFeature _Feature;
+    private IEnumerable<OBNOZO.Sdk.Reports.ReportOutputFormat> _GeneratorTypes;
+    private string _OutputFile;
+    private string _FolderWithVisitors;
+    private string _SettingsFile;
+    private List<string> _Licenses;
+    private bool _SkipProjectCreation;
+    private bool _Recursive;
+    private bool _CopyApplicationToOutputFolder;
+    private OBNOZOFeature _RequiredFeature;
     private string _Reference;
 
     public AnalysisOptions()
@@ -32,10 +32,10 @@ internal sealed class AnalysisOptions
     /// The list is exposed by reference, so a caller that adds to it changes these options
     /// directly.
     /// </summary>
-    internal List<IInputData> InputData
+    internal List<IInputData> InputFiles
     {
-        get { return _InputData; }
-        set { _InputData = value; }
+        get { return _InputFiles; }
+        set { _InputFiles = value; }
     }
 
     internal string TempDirectory
@@ -48,64 +48,64 @@ internal sealed class AnalysisOptions
     /// Held as IEnumerable, so a lazy sequence assigned here is evaluated again each time it is
     /// enumerated.
     /// </summary>
-    internal IEnumerable<OBNOZO.Sdk.Reports.ReportOutputFormat> OutputFormats
+    internal IEnumerable<OBNOZO.Sdk.Reports.ReportOutputFormat> GeneratorTypes
     {
-        get { return _OutputFormats; }
-        set { _OutputFormats = value; }
+        get { return _GeneratorTypes; }
+        set { _GeneratorTypes = value; }
     }
 
-    internal string OutputPath
+    internal string OutputFile
     {
-        get { return _OutputPath; }
-        set { _OutputPath = value; }
+        get { return _OutputFile; }
+        set { _OutputFile = value; }
     }
 
-    internal string ConfigurationPath
+    internal string FolderWithVisitors
     {
-        get { return _ConfigurationPath; }
-        set { _ConfigurationPath = value; }
+        get { return _FolderWithVisitors; }
+        set { _FolderWithVisitors = value; }
     }
 
-    internal string ProfileName
+    internal string SettingsFile
     {
-        get { return _ProfileName; }
-        set { _ProfileName = value; }
+        get { return _SettingsFile; }
+        set { _SettingsFile = value; }
     }
 
     /// <summary>
-    /// Like InputData, this list is shared by reference rather than copied.
+    /// Like InputFiles, this list is shared by reference rather than copied.
     /// </summary>
-    internal List<string> ExcludedItems
+    internal List<string> Licenses
     {
-        get { return _ExcludedItems; }
-        set { _ExcludedItems = value; }
+        get { return _Licenses; }
+        set { _Licenses = value; }
     }
 
-    internal bool Verbose
+    internal bool SkipProjectCreation
     {
-        get { return _Verbose; }
-        set { _Verbose = value; }
+        get { return _SkipProjectCreation; }
+        set { _SkipProjectCreation = value; }
     }
 
-    internal bool FailOnError
+    internal bool Recursive
     {
-        get { return _FailOnError; }
-        set { _FailOnError = value; }
+        get { return _Recursive; }
+        set { _Recursive = value; }
     }
 
-    internal bool SkipValidation
+    internal bool CopyApplicationToOutputFolder
     {
-        get { return _SkipValidation; }
-        set { _SkipValidation = value; }
+        get { return _CopyApplicationToOutputFolder; }
+        set { _CopyApplicationToOutputFolder = value; }
     }
 
     /// <summary>
     /// Holds the default OBNOZOFeature value until it is set.
     /// </summary>
-    internal OBNOZOFeature Feature
+    internal OBNOZOFeature RequiredFeature
     {
-        get { return _Feature; }
-        set { _Feature = value; }
+        get { return _RequiredFeature; }
+        set { _RequiredFeature = value; }
     }
 
     internal string Reference

@@ -28,8 +28,8 @@ internal sealed partial class AnalysisProgressTracker2 : EventSourceBase<IAnalys
 	private const int WEIGHT_OVERALL_AnalysisProgresser = 88;
 
 	private readonly IEventHub<AnalysisContextBase, IAnalysisReport, Notification> analysisProgresser;
-	private readonly Observable<IAnalysisRequest, IEnumerable<IVisitor>, AnalyzerSelection> visitorRuleGroupsProgresser;
-	private readonly IStatusChannel<AnalyzerSelection, IEnumerable<IVisitor>> analyzerAnalyzingProgresser;
+	private readonly Observable<IAnalysisRequest, IEnumerable<IVisitor>, IVisitorRequest> visitorRuleGroupsProgresser;
+	private readonly IStatusChannel<IVisitorRequest, IEnumerable<IVisitor>> analyzerAnalyzingProgresser;
 	private readonly IStatusChannel<IAnalysisRequest, ISharePointApplication> sharePointApplicationProgresser;
 	private readonly IStatusChannel<IAnalysisRequest, IEnumerable<IVisitor>> visitorsProgresser;
 	private readonly ResultBroadcaster<IAnalysisRequest, ISharePointApplication, IEnumerable<IVisitor>, AnalysisContextBase> analysingprogresser;
@@ -43,13 +43,13 @@ internal sealed partial class AnalysisProgressTracker2 : EventSourceBase<IAnalys
 
 	internal AnalysisProgressTracker2(IStatusChannel<IAnalysisRequest, ISharePointApplication> fnGetsharePointApplication,
 			IStatusChannel<IAnalysisRequest, IEnumerable<IVisitor>> fnGetVisitors,
-			IStatusChannel<AnalyzerSelection, IEnumerable<IVisitor>> fnGetvisitorsofanalyzer,
+			IStatusChannel<IVisitorRequest, IEnumerable<IVisitor>> fnGetvisitorsofanalyzer,
 			IEventHub<AnalysisContextBase, IAnalysisReport, Notification> progresser)
 	{
 
 		// The two joiners combine their inputs through CreateAnalyzerSelection and
 		// CreateAnalysisContext before passing the result to their handlers.
-		visitorRuleGroupsProgresser = new Observable<IAnalysisRequest, IEnumerable<IVisitor>, AnalyzerSelection>(CreateAnalyzerSelection);
+		visitorRuleGroupsProgresser = new Observable<IAnalysisRequest, IEnumerable<IVisitor>, IVisitorRequest>(CreateAnalyzerSelection);
 		analysingprogresser = new ResultBroadcaster<IAnalysisRequest, ISharePointApplication, IEnumerable<IVisitor>, AnalysisContextBase>(CreateAnalysisContext);
 		// All four projections return the request unchanged, so each of the four subscribers below
 		// receives the same request object.
@@ -82,7 +82,7 @@ internal sealed partial class AnalysisProgressTracker2 : EventSourceBase<IAnalys
 		// context, and the visitors complete the selection that drives the analyzer stage.
 		sharePointApplicationProgresser.Subscribe(new Action<ISharePointApplication>(analysingprogresser.SetSecondInput));
 		visitorsProgresser.Subscribe(new Action<IEnumerable<IVisitor>>(visitorRuleGroupsProgresser.SetSecond));
-		visitorRuleGroupsProgresser.AddHandler(new Action<AnalyzerSelection>(analyzerAnalyzingProgresser.Publish));
+		visitorRuleGroupsProgresser.AddHandler(new Action<IVisitorRequest>(analyzerAnalyzingProgresser.Publish));
 		analyzerAnalyzingProgresser.Subscribe(new Action<IEnumerable<IVisitor>>(analysingprogresser.SetThirdInput));
 		analysingprogresser.AddHandler(new Action<AnalysisContextBase>(analysisProgresser.Publish));
 		analysisProgresser.Subscribe(new Action<IAnalysisReport>(RaiseItem));
@@ -140,5 +140,24 @@ internal sealed partial class AnalysisProgressTracker2 : EventSourceBase<IAnalys
 	{
 		// Entry point: finishing the fan-out with the request starts every stage.
 		this.toExportprogresser.Finish(request);
+	}
+
+	private IVisitorRequest CreateAnalyzerSelection(IAnalysisRequest request, IEnumerable<IVisitor> visitors)
+	{
+		return new AnalysisVisitorSet(request, visitors);
+	}
+
+	private AnalysisContextBase CreateAnalysisContext(IAnalysisRequest request, ISharePointApplication application, IEnumerable<IVisitor> visitors)
+	{
+		return new AnalysisContextBase(request, application, visitors);
+	}
+
+	/// <summary>
+	/// Tells the subscribers of the text channel that the application is loaded; the engine then
+	/// backs up the extracted files of the request's temp directory.
+	/// </summary>
+	private void RaiseEmptyMessage(ISharePointApplication application)
+	{
+		RaiseMessage(string.Empty);
 	}
 }

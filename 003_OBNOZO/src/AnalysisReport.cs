@@ -378,7 +378,7 @@ internal sealed class AnalysisReport : IEnumerable<Notification>, IEnumerable, I
     {
         // Called from FillResultCategories, so these project-level fields are written from that
         // task.
-        result.SourceFiles = Request.InputFiles.Select(x => new SerializedSourceFileViewModel(x)).ToArray();
+        result.SourceFiles = Request.InputFiles.Select(x => new SerializedSourceFileViewModel(x.FullSourcePath)).ToArray();
 
         // Convert.ToInt32 rounds a double to the nearest integer, with halves going to the even
         // number: 12.4 s gives 12, 12.5 s gives 12, 13.5 s gives 14.
@@ -412,9 +412,9 @@ internal sealed class AnalysisReport : IEnumerable<Notification>, IEnumerable, I
         result.Identifier = footPrintString;
         result.GeneratedWith = OBNOZOInfoProvider.AssemblyString;
 
-        // Counts distinct element names among the active notifications and leaves out the null
+        // Counts distinct package names among the active notifications and leaves out the null
         // group: names A, A, B and null give three groups, of which two count.
-        result.NumberOfPackages = notificationCollection.GroupBy(x => x.ElementName).Count(g => g.Key != null);
+        result.NumberOfPackages = notificationCollection.GroupBy(x => x.ElementSummary.PackageName).Count(g => g.Key != null);
 
         result.AnalyzedElements = AnalyzedElements;
         // Counts only visitors that implement IRule; the other visitor kinds are listed per kind
@@ -760,7 +760,7 @@ internal sealed class AnalysisReport : IEnumerable<Notification>, IEnumerable, I
         serializedRuleVisitor.SchemaUrl = arg.VisitorMetadata.SchemaUrl;
         // A visitor without external links gets an empty array rather than null.
         serializedRuleVisitor.ExternalLinks = arg.VisitorMetadata.ExternalLinks != null
-            ? arg.VisitorMetadata.ExternalLinks.Select(x => new SerializedExternalLink { LinkText = x.LinkText, Url = x.Url }).ToArray()
+            ? arg.VisitorMetadata.ExternalLinks.Select(x => new SerializedExternalLink { LinkText = x.Title, Url = x.Url }).ToArray()
             : new SerializedExternalLink[0];
         serializedRuleVisitor.Remarks = arg.VisitorMetadata.Remarks;
         serializedRuleVisitor.Category = arg.VisitorMetadata.VisitorGroup.GetVisitorGroupMetadata().Category;

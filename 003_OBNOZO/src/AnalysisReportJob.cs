@@ -87,7 +87,7 @@ internal sealed class AnalysisReportJob : EventSourceBase<AnalysisContextBase, I
 		var visitorMaxMemory = ConfigurationHelper.GetValueAsInt(EncodedStringLoader.DecryptString(2070539545), int.MaxValue);
 
 		executionSummaries = new List<ExecutionSummary>();
-		notifications = new NotificationCollection(new Anonymizer(context.GetParentFiles()), maxEnumerations, maxDepth, visitorTimeOut, visitorMaxAllocs, visitorMaxMemory);
+		notifications = new NotificationCollection(new Anonymizer(context.GetRequest()), maxEnumerations, maxDepth, visitorTimeOut, visitorMaxAllocs, visitorMaxMemory);
 		// RaiseResult stays subscribed for the whole run and is removed in the finally block, so
 		// results added during visits are forwarded as they arrive.
 		notifications.NotificationAdded += RaiseResult;
@@ -207,10 +207,10 @@ internal sealed class AnalysisReportJob : EventSourceBase<AnalysisContextBase, I
 			// Errors gathered while loading inputs are sent as telemetry and logged together with
 			// their inner exception text. Each is also added as a failed summary with no item, so
 			// the report includes it.
-			if (context.GetRequest().LoaderErrors.Any())
+			if (context.GetInputCollection().LoaderErrors.Any())
 			{
 				Logger.Error(EncodedStringLoader.DecryptString(2070536302));
-				foreach (var exception in context.GetRequest().LoaderErrors)
+				foreach (var exception in context.GetInputCollection().LoaderErrors)
 				{
 					TrackException(exception);
 
@@ -237,7 +237,7 @@ internal sealed class AnalysisReportJob : EventSourceBase<AnalysisContextBase, I
 
 			// The request object is passed in three argument positions, and visitedFilesCounter
 			// supplies the unfiltered input count.
-			var analysisReport = new AnalysisReport(context.GetRequest(), executionSummaries, notifications, context.GetRequest(), context.GetRequest(), visitedFilesCounter);
+			var analysisReport = new AnalysisReport(context.GetRequest(), executionSummaries, notifications, context.GetInputCollection(), context.GetVisitors(), visitedFilesCounter);
 			TrackAnalysisRequest(EncodedStringLoader.DecryptString(2070536219), context.GetRequest(), context.GetVisitors(), visitedFilesCounter);
 			RaiseLog(this, 100, EncodedStringLoader.DecryptString(2070536419));
 
@@ -346,7 +346,7 @@ internal sealed class AnalysisReportJob : EventSourceBase<AnalysisContextBase, I
 	{
 		// A null path counts as no match, and the comparison ignores case, so "A.WSP" counts as a
 		// .wsp input.
-		return input.FilePath != null && input.FilePath.EndsWith(extension, StringComparison.OrdinalIgnoreCase);
+		return input.FullSourcePath != null && input.FullSourcePath.EndsWith(extension, StringComparison.OrdinalIgnoreCase);
 	}
 
 	void TrackException(Exception exception)
@@ -462,6 +462,6 @@ internal sealed class AnalysisReportJob : EventSourceBase<AnalysisContextBase, I
 	IEnumerable<ExecutionSummary> RunVisitors(IAnalysisRequest request, IEnumerable<IVisitor> visitors, object source, NotificationCollection notifications, Action actionToPerform)
 	{
 		actionToPerform();
-		return new AnalysisVisitorDispatcher(request, visitors, notifications).VisitFile(source);
+		return new AnalysisVisitorDispatcher(request, visitors, notifications).VisitCurrentItem(source);
 	}
 }

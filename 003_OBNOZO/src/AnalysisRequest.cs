@@ -36,24 +36,22 @@ internal sealed class AnalysisRequest : OBNOZO.Engine.IAnalysisRequest
 		// The null check comes first, so no option is read from a null object.
 		OBNOZO.Sdk.Utilities.Contract.RequiresArgumentNonNull<AnalysisOptions>(() => options, options);
 		// The fallback is passed as a delegate, so TempPathHelper.CreateTempPath runs only if
-		// OrDefault invokes it instead of using the profile name.
-		string basePath = OBNOZO.Sdk.Utilities.StringExtensions.OrDefault(options.ProfileName(), new System.Func<string>(TempPathHelper.CreateTempPath));
+		// OrDefault invokes it instead of using the given temp directory.
+		string basePath = OBNOZO.Sdk.Utilities.StringExtensions.OrDefault(options.TempDirectory, new System.Func<string>(TempPathHelper.CreateTempPath));
 		// The working folder is a fixed subfolder under that base path, named by a string from
 		// EncodedStringLoader.
 		this.tempDirectory = System.IO.Path.Combine(basePath, EncodedStringLoader.DecryptString(2070535334));
-		this.SetInputFiles(options.InputData());
-		this.SetGeneratorTypes(OBNOZO.Sdk.Utilities.EnumerableExtensions.OrEmptyCollection<OBNOZO.Sdk.Reports.ReportOutputFormat>(options.OutputFormats()));
-		// OutputFile is filled from the options' TempDirectory value. The settings file comes from
-		// OutputPath, with a null path stored as an empty string.
-		this.outputFile = options.TempDirectory();
-		this.SetSettingsFile(OBNOZO.Sdk.Utilities.StringExtensions.OrEmptyStringIfNull(options.OutputPath()));
-		this.folderWithVisitors = options.ConfigurationPath();
-		this.licenses = options.ExcludedItems();
-		// The next three flags come from Verbose, FailOnError and SkipValidation, in that order.
-		this.skipProjectCreation = options.Verbose();
-		this.SetIsRestricted(options.FailOnError());
-		this.copyApplicationToOutputFolder = options.SkipValidation();
-		this.requiredFeature = options.Feature();
+		this.SetInputFiles(options.InputFiles);
+		this.SetGeneratorTypes(OBNOZO.Sdk.Utilities.EnumerableExtensions.OrEmptyCollection<OBNOZO.Sdk.Reports.ReportOutputFormat>(options.GeneratorTypes));
+		// A null settings path is stored as an empty string.
+		this.outputFile = options.OutputFile;
+		this.SetSettingsFile(OBNOZO.Sdk.Utilities.StringExtensions.OrEmptyStringIfNull(options.SettingsFile));
+		this.folderWithVisitors = options.FolderWithVisitors;
+		this.licenses = options.Licenses;
+		this.skipProjectCreation = options.SkipProjectCreation;
+		this.SetIsRestricted(options.Recursive);
+		this.copyApplicationToOutputFolder = options.CopyApplicationToOutputFolder;
+		this.requiredFeature = options.RequiredFeature;
 		// Runs on every construction and creates missing parent folders too, so later steps can
 		// rely on TempDirectory existing.
 		if (!OBNOZO.Engine.LongFilenameHelper.DirectoryExists(this.TempDirectory))
@@ -296,5 +294,20 @@ internal sealed class AnalysisRequest : OBNOZO.Engine.IAnalysisRequest
 	private void SetDoFullAnonymization(bool value)
 	{
 		this.doFullAnonymization = value;
+	}
+	/// <summary>
+	/// The services the model loaders ask the request for: file access and XML deserialization.
+	/// </summary>
+	public object GetService(System.Type serviceType)
+	{
+		if (serviceType == typeof(OBNOZO.Sdk.Engine.IFileSystemServices))
+		{
+			return new FileSystemServices();
+		}
+		if (serviceType == typeof(OBNOZO.Sdk.Engine.IDeserializer))
+		{
+			return new XmlDocumentDeserializer();
+		}
+		return null;
 	}
 }

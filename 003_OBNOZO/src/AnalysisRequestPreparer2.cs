@@ -8,7 +8,6 @@
 using log4net;
 using OBNOZO.Engine;
 using OBNOZO.Sdk;
-using OBNOZO.Sdk.Helpers;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -85,5 +84,23 @@ internal sealed partial class AnalysisRequestPreparer2
         { 
             ReportOutputFormat.HtmlNoLogo 
         });
+    }
+
+    /// <summary>
+    /// Prepares the restricted analysis and records why it is restricted, e.g. the licence check's
+    /// message.
+    /// </summary>
+    internal static void PrepareRequest(IAnalysisRequest request, string reason)
+    {
+        PrepareRequest(request);
+        request.OverwriteIsFreeAnalysis(true, reason);
+    }
+
+    /// <summary>
+    /// A restricted analysis takes single input files that exist, no folders.
+    /// </summary>
+    private static bool IsSupportedInput(IInputData input)
+    {
+        return input is InputFile && LongFilenameHelper.FileExists(input.FullSourcePath);
     }
 }

@@ -3,7 +3,7 @@
  * element's runtime type, and collects one ExecutionSummary per visitor. For each element type,
  * CreateCacheEntry builds the closed IVisitor<T> type and a delegate that calls its visit method
  * by reflection. The cache keeps that work to once per type. VisitCurrentItem filters visitors
- * with HasImplementation, skips child items marked not analyzable, and tells analysed child items
+ * by the visit interface they implement, skips child items marked not analyzable, and tells analysed child items
  * when their analysis is finished.
  */
 using System;
@@ -112,9 +112,9 @@ internal sealed class AnalysisVisitorDispatcher
             if (_SummaryProvider != null)
                 fileName = _SummaryProvider.GetSummary(null, true).WspRelativeFilename;
 
-            // Where is lazy: Any, FirstOrDefault and the Select below each run HasImplementation
-            // over the array again.
-            var visitors = this.visitors.Where(v => v.HasImplementation(CachedType.VisitorType));
+            // Where is lazy: Any, FirstOrDefault and the Select below each run the type test over
+            // the array again.
+            var visitors = this.visitors.Where(v => CachedType.GetTargetType().IsInstanceOfType(v));
 
             if (visitors.Any())
             {

@@ -56,7 +56,7 @@ internal sealed class AnalyzerRunner : AnalysisNotifierBase<AnalysisContext4, IE
         // The request is pruned in place before RaiseResult, so anything that handles the result
         // sees the reduced file list.
         this.CollectAndModifyPreAnalyzeInputFiles(
-            message.GetAnalysisRequest(),
+            message.GetRequest(),
             settings);
 
         this.RaiseLog(this, 100, "Collected input files...");
@@ -80,7 +80,7 @@ internal sealed class AnalyzerRunner : AnalysisNotifierBase<AnalysisContext4, IE
 
         // The first property with the matching name wins, and a null Value counts as no pattern.
         var pattern = settings.Properties.FirstOrDefault(
-            property => property.Name ==
+            property => property.Key ==
                         OBNOZOSettings.SkipInputFilesRegexPattern)
             ?.Value;
         if (pattern == null)
@@ -168,7 +168,7 @@ internal sealed class AnalyzerRunner : AnalysisNotifierBase<AnalysisContext4, IE
                 OBNOZOSettingsAnalyzer analyzerConfiguration =
                     settings.Analyzers.FirstOrDefault(
                         configurationAnalyzer =>
-                            configurationAnalyzer.Name == analyzer.Name);
+                            configurationAnalyzer.Name == analyzer.AnalyzerName);
                 if (analyzerConfiguration != null &&
                     !analyzerConfiguration.Disabled)
                 {
@@ -184,7 +184,7 @@ internal sealed class AnalyzerRunner : AnalysisNotifierBase<AnalysisContext4, IE
             OBNOZOSettingsAnalyzer analyzerConfiguration =
                 settings.Analyzers?.FirstOrDefault(
                     configurationAnalyzer =>
-                        configurationAnalyzer.Name == analyzer.Name);
+                        configurationAnalyzer.Name == analyzer.AnalyzerName);
 
             if (analyzerConfiguration != null)
             {

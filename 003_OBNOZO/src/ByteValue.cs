@@ -140,22 +140,22 @@ internal sealed class ByteValue : ValueNode
         switch (other.Kind())
         {
             // True becomes 1 and false becomes 0.
-            case 0: this.Value(Convert.ToByte(((BooleanValue)other).Flag())); break;
+            case 0: this.Value(Convert.ToByte(((BooleanValue)other).Flag)); break;
             case 15: this.Value(((ByteValue)other).Value()); break;
             case 14: this.Value((byte)((Int16Variant)other).GetValue()); break;
-            case 17: this.Value((byte)((IntValue)other).Value()); break;
+            case 17: this.Value((byte)((IntValue)other).Value); break;
             case 11: this.Value((byte)((LongVariant)other).GetValue()); break;
-            case 23: this.Value((byte)((SByteValue)other).acx()); break;
+            case 23: this.Value((byte)((SByteValue)other).GetValue()); break;
             // The date value is boxed and passed to Convert.ToByte, so it is converted and checked
             // rather than cast.
-            case 16: this.Value(Convert.ToByte((object)((DateTimeValue)other).acq())); break;
+            case 16: this.Value(Convert.ToByte((object)((DateTimeValue)other).GetValue())); break;
             case 13: this.Value((byte)((DoubleValue2)other).GetValue()); break;
-            case 20: this.Value((byte)((DoubleValue)other).atl()); break;
+            case 20: this.Value((byte)((DoubleValue)other).GetValue()); break;
             // The native value is narrowed to int first and then to byte.
-            case 4: this.Value((byte)(int)((IntPtrValue)other).Value()); break;
+            case 4: this.Value((byte)(int)((IntPtrValue)other).Value); break;
             case 8: this.Value((byte)(uint)((NativeUIntValue)other).GetValue()); break;
             case 10: this.Value((byte)((UShortValue)other).GetValue()); break;
-            case 5: this.Value((byte)((Int32Value)other).atp()); break;
+            case 5: this.Value((byte)((Int32Value)other).GetValue()); break;
             case 3: this.Value((byte)((UInt64Value)other).Value()); break;
             // The wrapped inner value goes through Convert.ToByte and is therefore range-checked.
             case 22: this.Value(Convert.ToByte(((ValueWrapper)other).GetInnerValue())); break;

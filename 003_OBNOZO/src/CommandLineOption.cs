@@ -50,13 +50,13 @@ internal abstract class CommandLineOption
         // so a b -x yields a and b.
         while (cursor.MoveNext())
         {
-            if (!IsValueArgument(cursor.Current()))
+            if (!IsValueArgument(cursor.Current))
             {
                 break;
             }
-            values.Add(cursor.Current());
+            values.Add(cursor.Current);
         }
-        if (!cursor.IsValid())
+        if (!cursor.MovePrevious())
         {
             throw new CommandLineParserException();
         }

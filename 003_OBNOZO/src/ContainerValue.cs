@@ -15,17 +15,25 @@ internal sealed class ContainerValue : LicenseStub {
         set { m_inner = value; }
     }
 
-    public override int GetKind() {
+    public override object BoxedValue() {
+        return Inner;
+    }
+
+    public override void BoxedValue(object value) {
+        Inner = (ValueNode)value;
+    }
+
+    public override int Kind() {
         return 2;
     }
 
     /// <summary>
     /// Only the reference is copied, so both containers then share one inner node.
     /// </summary>
-    public override ValueNode CopyFrom(ValueNode other) {
-        this.SetTag(other.GetTag());
+    public override ValueNode ConvertFrom(ValueNode other) {
+        this.DeclaredType(other.DeclaredType());
 
-        if (other.GetKind() == 2) {
+        if (other.Kind() == 2) {
             this.Inner = ((ContainerValue)other).Inner;
         } else {
             throw new ArgumentOutOfRangeException();
@@ -40,7 +48,7 @@ internal sealed class ContainerValue : LicenseStub {
     public override ValueNode Clone() {
         ContainerValue deepCopy = new ContainerValue();
         deepCopy.Inner = Inner;
-        deepCopy.SetTag(GetTag());
+        deepCopy.DeclaredType(DeclaredType());
         return deepCopy;
     }
 }

@@ -13,7 +13,7 @@ internal sealed class DependencyTypeProvider : ServiceBinding
     /// <summary>
     /// Gets the dependency type behind this binding
     /// </summary>
-    internal override Type GetDependencyType()
+    internal override Type GetVisitorType()
     {
         return typeof(IDependency);
     }

@@ -781,5 +781,14 @@ internal sealed partial class DescriptorTable
         /// order of the cached array.
         /// </summary>
         public static readonly ComparerCache Instance = new ComparerCache();
+
+        /// <summary>
+        /// Orders descriptors by value, then by group.
+        /// </summary>
+        public int Compare(IntKey x, IntKey y)
+        {
+            int byValue = x.GetValue().CompareTo(y.GetValue());
+            return byValue != 0 ? byValue : x.GetGroup().CompareTo(y.GetGroup());
+        }
     }
 }

@@ -67,7 +67,7 @@ internal sealed class FileSystemServices : IFileSystemServices
                 // The stream is opened inside the path overload's try block, so open errors are
                 // reported as schema errors too. The stream is disposed as soon as invoke returns,
                 // so the returned value must not read from the stream afterwards.
-                using (var fileStream = DirectoryHelper.GetFileStream(file))
+                using (var fileStream = DirectoryHelper.OpenRead(file))
                 {
                     return invoke(fileStream);
                 }
@@ -92,7 +92,7 @@ internal sealed class FileSystemServices : IFileSystemServices
         // file both return None; only the recorded schema error tells them apart.
         try
         {
-            if (DirectoryHelper.FileExist(filePath))
+            if (DirectoryHelper.FileExists(filePath))
             {
                 return Option.Some<T>(invoke(filePath));
             }
@@ -176,7 +176,7 @@ internal sealed class FileSystemServices : IFileSystemServices
         Contract.RequiresArgumentNonNull(() => invoke, invoke);
         // Unlike IfFileExistsDo, this takes no provider and has no try block, so exceptions from
         // invoke reach the caller unchanged.
-        if (!DirectoryHelper.FileExist(filePath))
+        if (!DirectoryHelper.FileExists(filePath))
         {
             return Option.None<T>();
         }

@@ -1,8 +1,8 @@
 /*
  * Holds two small value types: an immutable generic pair with value-based equality, and a boolean
  * node in the ValueNode family that can take its value from other kinds of node. Each ValueNode
- * reports its kind as an integer from GetKind. CopyFrom switches on the source's kind, casts the
- * source to the matching concrete class and converts its value. The tag is copied before the
+ * reports its kind as an integer from Kind. ConvertFrom switches on the source's kind, casts the
+ * source to the matching concrete class and converts its value. The declared type is copied before the
  * switch, so it is carried over even when the conversion then throws.
  */
 using System;
@@ -70,28 +70,28 @@ internal sealed class BooleanValue : ValueNode {
         set { m_value = value; }
     }
 
-    public override object GetBoxedValue() {
+    public override object BoxedValue() {
         return (object)Flag;
     }
 
-    public override void SetBoxedValue(object value) {
+    public override void BoxedValue(object value) {
         Flag = Convert.ToBoolean(value);
     }
 
-    public override int GetKind() {
+    public override int Kind() {
         return 0;
     }
 
     /// <summary>
     /// Kinds not listed here, including kinds 20 and 13 that IntValue accepts, throw
-    /// ArgumentOutOfRangeException, and the tag set above stays in place.
+    /// ArgumentOutOfRangeException, and the declared type set above stays in place.
     /// </summary>
-    public override ValueNode CopyFrom(ValueNode other) {
-        this.SetTag(other.GetTag());
+    public override ValueNode ConvertFrom(ValueNode other) {
+        this.DeclaredType(other.DeclaredType());
 
         // Numeric sources go through Convert.ToBoolean, so any non-zero value gives true and zero
         // gives false; kind 0 is another BooleanValue and is copied directly.
-        switch (other.GetKind()) {
+        switch (other.Kind()) {
             case 0:
                 this.Flag = ((BooleanValue)other).Flag;
                 break;
@@ -105,10 +105,10 @@ internal sealed class BooleanValue : ValueNode {
                 this.Flag = Convert.ToBoolean(((Int16Variant)other).GetValue());
                 break;
             case 5:
-                this.Flag = Convert.ToBoolean(((Int32Value)other).Value);
+                this.Flag = Convert.ToBoolean(((Int32Value)other).GetValue());
                 break;
             case 3:
-                this.Flag = Convert.ToBoolean(((UInt64Value)other).Value);
+                this.Flag = Convert.ToBoolean(((UInt64Value)other).Value());
                 break;
             case 10:
                 this.Flag = Convert.ToBoolean(((UShortValue)other).GetValue());
@@ -125,13 +125,13 @@ internal sealed class BooleanValue : ValueNode {
                 this.Flag = Convert.ToBoolean(((ValueWrapper)other).GetInnerValue());
                 break;
             case 23:
-                this.Flag = Convert.ToBoolean(((SByteValue)other).Value);
+                this.Flag = Convert.ToBoolean(((SByteValue)other).GetValue());
                 break;
             case 15:
-                this.Flag = Convert.ToBoolean(((ByteValue)other).Value);
+                this.Flag = Convert.ToBoolean(((ByteValue)other).Value());
                 break;
             case 16:
-                this.Flag = Convert.ToBoolean((object)((DateTimeValue)other).Value);
+                this.Flag = Convert.ToBoolean((object)((DateTimeValue)other).GetValue());
                 break;
             default:
                 throw new ArgumentOutOfRangeException();
@@ -141,12 +141,12 @@ internal sealed class BooleanValue : ValueNode {
     }
 
     /// <summary>
-    /// The new node gets this flag and tag, and the source is left unchanged.
+    /// The new node gets this flag and declared type, and the source is left unchanged.
     /// </summary>
     public override ValueNode Clone() {
         BooleanValue deepCopy = new BooleanValue();
         deepCopy.Flag = m_value;
-        deepCopy.SetTag(GetTag());
+        deepCopy.DeclaredType(DeclaredType());
         return deepCopy;
     }
 }

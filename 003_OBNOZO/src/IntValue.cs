@@ -1,7 +1,7 @@
 /*
  * Holds a 32-bit integer node of kind 17 in the ValueNode family, with conversions from boxed
  * values and from other node kinds. SetBoxedValue casts the common numeric types explicitly and
- * leaves every other type to Convert.ToInt32. CopyFrom switches on the source's kind and casts the
+ * leaves every other type to Convert.ToInt32. ConvertFrom switches on the source's kind and casts the
  * source to its concrete class before reading it.
  */
 using System;
@@ -17,7 +17,7 @@ internal sealed class IntValue : ValueNode {
         set { m_value = value; }
     }
 
-    public override object GetBoxedValue() {
+    public override object BoxedValue() {
         return (object)Value;
     }
 
@@ -27,7 +27,7 @@ internal sealed class IntValue : ValueNode {
     /// type, including int and string, goes through Convert.ToInt32, which checks range, and a null
     /// value gives 0.
     /// </summary>
-    public override void SetBoxedValue(object value) {
+    public override void BoxedValue(object value) {
         if (value is long) {
             Value = (int)(long)value;
             return;
@@ -58,27 +58,27 @@ internal sealed class IntValue : ValueNode {
     public override ValueNode Clone() {
         IntValue deepCopy = new IntValue();
         deepCopy.Value = m_value;
-        deepCopy.SetTag(GetTag());
+        deepCopy.DeclaredType(DeclaredType());
         return deepCopy;
     }
 
-    public override int GetKind() {
+    public override int Kind() {
         return 17;
     }
 
-    public override ValueNode CopyFrom(ValueNode other) {
-        this.SetTag(other.GetTag());
+    public override ValueNode ConvertFrom(ValueNode other) {
+        this.DeclaredType(other.DeclaredType());
 
         // Most sources are converted with explicit casts, which drop fractional parts and do not
         // check range. Kinds 11, 16 and 22 use Convert.ToInt32 instead, which checks range and
         // throws OverflowException.
-        switch (other.GetKind()) {
+        switch (other.Kind()) {
             case 0:
                 // Convert.ToByte turns true into 1 and false into 0.
                 this.Value = (int)Convert.ToByte(((BooleanValue)other).Flag);
                 break;
             case 15:
-                this.Value = (int)((ByteValue)other).Value;
+                this.Value = (int)((ByteValue)other).Value();
                 break;
             case 14:
                 this.Value = (int)((Int16Variant)other).GetValue();
@@ -87,7 +87,7 @@ internal sealed class IntValue : ValueNode {
                 this.Value = ((IntValue)other).Value;
                 break;
             case 23:
-                this.Value = (int)((SByteValue)other).Value;
+                this.Value = (int)((SByteValue)other).GetValue();
                 break;
             case 10:
                 this.Value = (int)((UShortValue)other).GetValue();
@@ -96,7 +96,7 @@ internal sealed class IntValue : ValueNode {
                 this.Value = Convert.ToInt32(((LongVariant)other).GetValue());
                 break;
             case 16:
-                this.Value = Convert.ToInt32((object)((DateTimeValue)other).Value);
+                this.Value = Convert.ToInt32((object)((DateTimeValue)other).GetValue());
                 break;
             case 22:
                 this.Value = Convert.ToInt32(((ValueWrapper)other).GetInnerValue());
@@ -108,16 +108,16 @@ internal sealed class IntValue : ValueNode {
                 this.Value = (int)(uint)((NativeUIntValue)other).GetValue();
                 break;
             case 20:
-                this.Value = (int)((DoubleValue)other).Value;
+                this.Value = (int)((DoubleValue)other).GetValue();
                 break;
             case 13:
                 this.Value = (int)((DoubleValue2)other).GetValue();
                 break;
             case 3:
-                this.Value = (int)((UInt64Value)other).Value;
+                this.Value = (int)((UInt64Value)other).Value();
                 break;
             case 5:
-                this.Value = (int)((Int32Value)other).Value;
+                this.Value = (int)((Int32Value)other).GetValue();
                 break;
             default:
                 throw new ArgumentOutOfRangeException();

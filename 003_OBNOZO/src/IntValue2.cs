@@ -17,16 +17,24 @@ internal sealed class IntValue2 : LicenseStub
     {
         this.__value = value;
     }
-    public override int GetValueKind()
+    public override object BoxedValue()
+    {
+        return this.GetValue();
+    }
+    public override void BoxedValue(object value)
+    {
+        this.SetValue(Convert.ToInt32(value));
+    }
+    public override int Kind()
     {
         return 19;
     }
-    public override ValueNode Assign(ValueNode source)
+    public override ValueNode ConvertFrom(ValueNode source)
     {
-        this.SetTag(source.GetTag());
-        int kind = source.GetValueKind();
+        this.DeclaredType(source.DeclaredType());
+        int kind = source.Kind();
         // Only another kind-19 node can be assigned. Any other kind throws
-        // ArgumentOutOfRangeException after the tag has already been copied.
+        // ArgumentOutOfRangeException after the declared type has already been copied.
         if (kind == 19)
         {
             this.SetValue(((IntValue2)source).GetValue());
@@ -41,7 +49,7 @@ internal sealed class IntValue2 : LicenseStub
     {
         IntValue2 duplicate = new IntValue2();
         duplicate.SetValue(this.__value);
-        duplicate.SetTag(this.GetTag());
+        duplicate.DeclaredType(this.DeclaredType());
         return duplicate;
     }
 }

@@ -57,7 +57,7 @@ internal sealed class LicenseActivationHandler : AnalysisNotifierBase<IAnalysisR
                 // stopping the pipeline.
                 request.HasActivationIssue = true;
                 request.ActivationString = OBNOZO.Engine.Tillstand.ActivationService.ActivationString(request.Licenses);
-                AnalysisRequestPreparer.PrepareRequest(request, activationException.Title);
+                AnalysisRequestPreparer2.PrepareRequest(request, activationException.Title);
                 RaiseStatusText(activationException.Title);
                 RaiseStatusText(EncodedStringLoader.DecryptString(2070533532));
             }
@@ -71,7 +71,7 @@ internal sealed class LicenseActivationHandler : AnalysisNotifierBase<IAnalysisR
                     throw;
                 }
 
-                AnalysisRequestPreparer.PrepareRequest(request, exception.Message);
+                AnalysisRequestPreparer2.PrepareRequest(request, exception.Message);
                 RaiseStatusText(exception.Message);
                 RaiseStatusText(EncodedStringLoader.DecryptString(2070533532));
             }

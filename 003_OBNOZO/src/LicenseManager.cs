@@ -194,7 +194,7 @@ internal static class LicenseManager
         {
             switch (gracePeriod)
             {
-                case OBNOZOLicenseType.Enterprise:
+                case OBNOZOLicenseType.ENTERPRISE:
                 case OBNOZOLicenseType.SharePointApps:
                     gracePeriodValue = 1825;
                     break;

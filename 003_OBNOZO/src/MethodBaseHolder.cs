@@ -1,5 +1,5 @@
 /*
- * Holds a MethodBase as a value node of kind 1. Clone and Merge carry the call chain along with
+ * Holds a MethodBase as a value node of kind 1. Clone and ConvertFrom carry the declared type along with
  * the method. GetFunctionPointer needs a method to have been set first.
  */
 using System.Reflection;
@@ -23,26 +23,30 @@ internal sealed class MethodBaseHolder : ValueNode
     }
 
 
-    public override object Value
+    public override object BoxedValue()
     {
-        get { return Method(); }
-        set { Method((MethodBase)value); }
+        return Method();
     }
 
-    public override int Kind
+    public override void BoxedValue(object value)
     {
-        get { return 1; }
+        Method((MethodBase)value);
+    }
+
+    public override int Kind()
+    {
+        return 1;
     }
 
     /// <summary>
-    /// Merge changes this node and returns it, rather than a new node. It copies the other node's
-    /// call chain before checking the kind, so a node that is not of kind 1 throws after the call
-    /// chain has already been replaced.
+    /// ConvertFrom changes this node and returns it, rather than a new node. It copies the other node's
+    /// declared type before checking the kind, so a node that is not of kind 1 throws after the
+    /// declared type has already been replaced.
     /// </summary>
-    public override ValueNode Merge(ValueNode other)
+    public override ValueNode ConvertFrom(ValueNode other)
     {
-        SetCallChain(other.GetCallChain());
-        int Number = other.Kind;
+        DeclaredType(other.DeclaredType());
+        int Number = other.Kind();
         if (Number == 1)
         {
             Method((other as MethodBaseHolder).Method());
@@ -59,7 +63,7 @@ internal sealed class MethodBaseHolder : ValueNode
     {
         MethodBaseHolder Clone = new MethodBaseHolder();
         Clone.Method(_MethodBase);
-        Clone.SetCallChain(GetCallChain());
+        Clone.DeclaredType(DeclaredType());
         return Clone;
     }
 }

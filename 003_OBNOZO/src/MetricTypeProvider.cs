@@ -6,7 +6,7 @@ internal sealed class MetricTypeProvider : ServiceBinding
 {
     public MetricTypeProvider() {}
 
-    internal override System.Type AnalysisCheck() {
+    internal override System.Type GetVisitorType() {
         return typeof(OBNOZO.Sdk.Metrics.IMetric);
     }
 }

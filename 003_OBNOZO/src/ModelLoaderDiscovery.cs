@@ -1,7 +1,7 @@
 /*
  * Loads a SharePoint application model from the analysis input after finding loader plug-ins in
  * the engine's own directory. Publish calls LoadModelLoaders, which scans that directory with a
- * VisitorLoader and orders the loaders by LoaderPriority. It then passes them, with the configured
+ * VisitorLoader and orders the loaders by ExecutionOrder. It then passes them, with the configured
  * temp directory and input files, to ModelPipeline.LoadApplication and raises the result to
  * subscribers. During each scan an AssemblyResolve handler looks for dependencies beside the
  * assembly that requests them, and a finally block always detaches it again.
@@ -45,11 +45,11 @@ internal sealed class ModelLoaderDiscovery : AnalysisNotifierBase<AnalysisResult
             // Order loaders by priority.
             var visitorLoader = new VisitorLoader<IModelLoader>();
 
-            // Loaders with the lowest LoaderPriority come first. OrderBy is stable, so loaders
+            // Loaders with the lowest ExecutionOrder come first. OrderBy is stable, so loaders
             // with equal priority keep the order in which GetVisitors returned them.
             loaders = visitorLoader
                 .GetVisitors(typeof(IModelLoader), path)
-                .OrderBy(loader => loader.LoaderPriority)
+                .OrderBy(loader => loader.ExecutionOrder)
                 .ToList();
 
             Logger.InfoFormat(EncodedStringLoader.DecryptString(2070539880), path);

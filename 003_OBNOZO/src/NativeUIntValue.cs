@@ -1,7 +1,7 @@
 /*
- * A ValueNode with value kind 8 that holds a UIntPtr. Assign reads the source's kind number, casts
+ * A ValueNode with value kind 8 that holds a UIntPtr. ConvertFrom reads the source's kind number, casts
  * the source to the matching class and converts its value to UIntPtr. Clone builds a new node with
- * the same value and tag.
+ * the same value and declared type.
  */
 using System;
 
@@ -23,27 +23,27 @@ internal sealed class NativeUIntValue : ValueNode
     {
         NativeUIntValue duplicate = new NativeUIntValue();
         duplicate.SetValue(this.__value);
-        duplicate.SetTag(this.GetTag());
+        duplicate.DeclaredType(this.DeclaredType());
         return duplicate;
     }
-    public override object GetBoxedValue()
+    public override object BoxedValue()
     {
         return this.GetValue();
     }
-    public override void SetBoxedValue(object value)
+    public override void BoxedValue(object value)
     {
         this.SetValue((UIntPtr)value);
     }
-    public override int GetValueKind()
+    public override int Kind()
     {
         return 8;
     }
-    public override ValueNode Assign(ValueNode source)
+    public override ValueNode ConvertFrom(ValueNode source)
     {
-        // The tag is copied before the switch, so a source of an unlisted kind still changes this
-        // node's tag before the exception is thrown.
-        this.SetTag(source.GetTag());
-        switch (source.GetValueKind())
+        // The declared type is copied before the switch, so a source of an unlisted kind still changes this
+        // node's declared type before the exception is thrown.
+        this.DeclaredType(source.DeclaredType());
+        switch (source.Kind())
         {
             case 8:
                 this.SetValue(((NativeUIntValue)source).GetValue());
@@ -54,7 +54,7 @@ internal sealed class NativeUIntValue : ValueNode
             case 17:
                 // In a 32-bit process, converting a ulong above uint.MaxValue to UIntPtr throws
                 // OverflowException, and this applies to every case here that goes through ulong.
-                this.SetValue((System.UIntPtr)(ulong)((IntValue)source).Value());
+                this.SetValue((System.UIntPtr)(ulong)((IntValue)source).Value);
                 break;
             case 10:
                 this.SetValue((System.UIntPtr)(uint)((UShortValue)source).GetValue());

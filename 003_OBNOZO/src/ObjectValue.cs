@@ -1,6 +1,6 @@
 /*
  * Holds a boxed value-type value as the node of kind 12 in the ValueNode family. The constructor
- * and the setter both accept only null or a value type. CopyFrom either copies fields into the
+ * and the setter both accept only null or a value type. ConvertFrom either copies fields into the
  * existing box, replaces the boxed value, or takes the source's boxed value.
  */
 using System;
@@ -25,22 +25,22 @@ internal sealed class ObjectValue : ValueNode {
         }
     }
 
-    public override object GetBoxedValue() {
+    public override object BoxedValue() {
         return Value;
     }
 
-    public override void SetBoxedValue(object value) {
+    public override void BoxedValue(object value) {
         Value = value;
     }
 
-    public override int GetKind() {
+    public override int Kind() {
         return 12;
     }
 
-    public override ValueNode CopyFrom(ValueNode other) {
-        this.SetTag(other.GetTag());
+    public override ValueNode ConvertFrom(ValueNode other) {
+        this.DeclaredType(other.DeclaredType());
 
-        switch (other.GetKind()) {
+        switch (other.Kind()) {
             case 12:
                 if (this.Value != null) {
                     object originalInrow = ((ObjectValue)other).Value;
@@ -79,7 +79,7 @@ internal sealed class ObjectValue : ValueNode {
             default:
                 // Every other kind is taken through its boxed value instead of being rejected,
                 // unlike the numeric nodes.
-                this.Value = other.GetBoxedValue();
+                this.Value = other.BoxedValue();
                 break;
         }
 
@@ -87,10 +87,10 @@ internal sealed class ObjectValue : ValueNode {
     }
 
     public override ValueNode Clone() {
-        // The clone shares the same boxed object, so field copies that CopyFrom makes on one node
+        // The clone shares the same boxed object, so field copies that ConvertFrom makes on one node
         // are visible through the other.
         ObjectValue deepCopy = new ObjectValue(m_value);
-        deepCopy.SetTag(GetTag());
+        deepCopy.DeclaredType(DeclaredType());
         return deepCopy;
     }
 }

@@ -14,11 +14,11 @@ internal sealed class ReferencePathResolver : CommandLineOption
 
     public override ParserState Execute(ArgumentCursor navigation, CommandLineOptions objectModel, object callerInfo)
     {
-        ArgumentCursor nav = new StringCharReader(navigation.CurrentIdentifier.Substring(1));
+        ArgumentCursor nav = new StringCharReader(navigation.Current.Substring(1));
 
-        while (nav.GoNext())
+        while (nav.MoveNext())
         {
-            OptionBinding node = objectModel[nav.CurrentIdentifier];
+            OptionBinding node = objectModel[nav.Current];
 
             if (node == null)
                 return ParserState.Failure;
@@ -26,28 +26,28 @@ internal sealed class ReferencePathResolver : CommandLineOption
             node.MarkSpecified(true);
             RequireNoValue(node);
 
-            if (!node.IsBoolean)
+            if (!node.IsBoolean())
             {
                 if (navigation.IsLast && nav.IsLast)
                     return ParserState.Failure;
 
                 if (!nav.IsLast)
                 {
-                    if (!node.IsArray)
-                        return ToResult(node.SetOptionValue(nav.RemainingButFirst, callerInfo));
+                    if (!node.IsArray())
+                        return ToResult(node.SetOptionValue(nav.Remainder(), callerInfo));
 
                     RequireValue(node);
 
                     var remainingIdentifiers = ReadValues(navigation);
-                    remainingIdentifiers.Insert(0, nav.RemainingButFirst);
+                    remainingIdentifiers.Insert(0, nav.Remainder());
                     return ResolveResult(node.SetSequenceValue(remainingIdentifiers, callerInfo), true);
                 }
 
-                if (!navigation.IsLast && !IsValueArgument(navigation.NextIdentifier))
+                if (!navigation.IsLast && !IsValueArgument(navigation.Next))
                     return ParserState.Failure;
 
-                if (!node.IsArray)
-                    return ResolveResult(node.SetOptionValue(navigation.NextIdentifier, callerInfo), true);
+                if (!node.IsArray())
+                    return ResolveResult(node.SetOptionValue(navigation.Next, callerInfo), true);
 
                 RequireValue(node);
 
@@ -55,7 +55,7 @@ internal sealed class ReferencePathResolver : CommandLineOption
                 return ToResult(node.SetSequenceValue(_remainingIdentifiers, callerInfo));
             }
 
-            if (!nav.IsLast && objectModel[nav.NextIdentifier] == null)
+            if (!nav.IsLast && objectModel[nav.Next] == null)
                 return ParserState.Failure;
             
             if (!node.SetBooleanValue(true, callerInfo))

@@ -56,7 +56,7 @@ internal sealed class ReportConfigurator
 
         foreach (var report in reportsToGenerate)
         {
-            var reportConfiguration = configuration.Reports.FirstOrDefault(x => x.Name == report.Name);
+            var reportConfiguration = configuration.Reports.FirstOrDefault(x => x.Name == report.DisplayName);
             // Reports not named in the configuration are dropped here, unlike on the unconfigured
             // path.
             if (reportConfiguration == null || reportConfiguration.Disabled)
@@ -69,7 +69,7 @@ internal sealed class ReportConfigurator
                 if (reportConfiguration.ReportSections != null)
                 {
                     var configSection =
-                        reportConfiguration.ReportSections.FirstOrDefault(x => x.Name == section.Name);
+                        reportConfiguration.ReportSections.FirstOrDefault(x => x.Name == section.GetID());
                     if (configSection != null)
                     {
                         // A negative Order keeps the existing order: -1 leaves OrderOverwrite

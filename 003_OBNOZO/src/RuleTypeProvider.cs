@@ -9,7 +9,7 @@ internal sealed class RuleTypeProvider : ServiceBinding
     public RuleTypeProvider()
     {
     }
-    internal override Type GetRuleInterfaceType()
+    internal override Type GetVisitorType()
     {
         return typeof(IRule);
     }

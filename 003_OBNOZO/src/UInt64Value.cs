@@ -125,23 +125,23 @@ internal sealed class UInt64Value : ValueNode
         switch (other.Kind())
         {
             // The bool first becomes the byte 1 or 0, which then widens to ulong implicitly.
-            case 0: this.Value(Convert.ToByte(((BooleanValue)other).Flag())); break;
+            case 0: this.Value(Convert.ToByte(((BooleanValue)other).Flag)); break;
             // Byte and ushort sources widen without a cast, since every value fits.
             case 15: this.Value(((ByteValue)other).Value()); break;
             case 14: this.Value((ulong)((Int16Variant)other).GetValue()); break;
-            case 17: this.Value((ulong)((IntValue)other).Value()); break;
-            case 23: this.Value((ulong)((SByteValue)other).acx()); break;
+            case 17: this.Value((ulong)((IntValue)other).Value); break;
+            case 23: this.Value((ulong)((SByteValue)other).GetValue()); break;
             case 10: this.Value(((UShortValue)other).GetValue()); break;
-            case 5: this.Value((ulong)((Int32Value)other).atp()); break;
+            case 5: this.Value((ulong)((Int32Value)other).GetValue()); break;
             case 11: this.Value((ulong)((LongVariant)other).GetValue()); break;
             case 3: this.Value(((UInt64Value)other).Value()); break;
-            case 16: this.Value(Convert.ToUInt64((object)((DateTimeValue)other).acq())); break;
+            case 16: this.Value(Convert.ToUInt64((object)((DateTimeValue)other).GetValue())); break;
             case 22: this.Value(Convert.ToUInt64(((ValueWrapper)other).GetInnerValue())); break;
             // The native value is taken as long and then read as unsigned, so a negative value
             // wraps.
-            case 4: this.Value((ulong)(long)((IntPtrValue)other).Value()); break;
+            case 4: this.Value((ulong)(long)((IntPtrValue)other).Value); break;
             case 8: this.Value((ulong)((NativeUIntValue)other).GetValue()); break;
-            case 20: this.Value((ulong)((DoubleValue)other).atl()); break;
+            case 20: this.Value((ulong)((DoubleValue)other).GetValue()); break;
             case 13: this.Value((ulong)((DoubleValue2)other).GetValue()); break;
             // Kind codes without a case throw ArgumentOutOfRangeException.
             default: throw new ArgumentOutOfRangeException();

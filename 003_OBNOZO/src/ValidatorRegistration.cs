@@ -25,4 +25,13 @@ internal sealed class ValidatorRegistration
     {
         return targetType;
     }
+
+    /// <summary>
+    /// Runs the handler for one visitor and element; an exception from the visitor passes on.
+    /// </summary>
+    public ExecutionSummary Invoke(IVisitor visitor, object element, NotificationCollection notifications)
+    {
+        handler(visitor, element, notifications);
+        return ExecutionSummary.Succeeded(visitor);
+    }
 }

@@ -1,8 +1,8 @@
 /*
  * Builds the configuration for one visitor by matching it against the settings at analyzer, group
  * and rule level. The lookup runs top-down. A disabled level, or a level missing while the
- * allow-only flags are set, returns VisitorConfiguration.CreateEnabled() early. Otherwise a new
- * configuration takes its name and severity from the metadata. Options are then layered global,
+ * allow-only flags are set, returns the disabled VisitorConfiguration.CreateDefault() early.
+ * Otherwise a new enabled configuration takes its name and severity from the metadata. Options are then layered global,
  * analyzer, group and rule, so a later level overwrites a key set by an earlier one. Each matched
  * level's Comment is stored as the reference, description or category.
  */
@@ -33,11 +33,11 @@ internal static partial class VisitorConfigurationFactory
 
         var vAnalyzer = visitor.GetAnalyzer();
         
-        // In demo mode, every analyzer except one returns here without any settings applied.
+        // In demo mode, every analyzer except one returns here disabled.
         if (LicenseValidator.IsDemoMode() && vAnalyzer.AnalyzerFullName != EncodedStringLoader.DecryptString(2070541136))
         {
             logger.Debug(string.Format(EncodedStringLoader.DecryptString(2070541090), visitorMetadata.CheckId, visitorMetadata.Name, EncodedStringLoader.DecryptString(2070541057)));
-            return VisitorConfiguration.CreateEnabled();
+            return VisitorConfiguration.CreateDefault();
         }
 
         var vGroupname = visitorMetadata.VisitorGroup.GetVisitorGroupMetadata().Name;
@@ -51,7 +51,7 @@ internal static partial class VisitorConfigurationFactory
             if (sAnalyzer.Disabled)
             {
                 logger.Debug(string.Format(EncodedStringLoader.DecryptString(2070541090), visitorMetadata.CheckId, visitorMetadata.Name, EncodedStringLoader.DecryptString(2070541309)));
-                return VisitorConfiguration.CreateEnabled();
+                return VisitorConfiguration.CreateDefault();
             }
         }
         else if (allowOnlyEnabledAnalyzers)
@@ -59,7 +59,7 @@ internal static partial class VisitorConfigurationFactory
             // Without a matching analyzer entry, the method returns early only when
             // allowOnlyEnabledAnalyzers is set; otherwise it continues with sAnalyzer null.
             logger.Debug(string.Format(EncodedStringLoader.DecryptString(2070541090), visitorMetadata.CheckId, visitorMetadata.Name, EncodedStringLoader.DecryptString(2070541309)));
-            return VisitorConfiguration.CreateEnabled();
+            return VisitorConfiguration.CreateDefault();
         }
             
             
@@ -81,20 +81,20 @@ internal static partial class VisitorConfigurationFactory
             if (sGroup.DisabledSpecified && sGroup.Disabled)
             {
                 logger.Debug(string.Format(EncodedStringLoader.DecryptString(2070541090), visitorMetadata.CheckId, visitorMetadata.Name, EncodedStringLoader.DecryptString(2070541221)));
-                return VisitorConfiguration.CreateEnabled();
+                return VisitorConfiguration.CreateDefault();
             }
 
             // When Rules is null, sRule stays null and allowOnlyEnabledRules is not consulted.
             if (sGroup.Rules != null)
             {
-                sRule = sGroup.Rules.FirstOrDefault(_ => _.IsMatch(vAnalyzer, vGroupname));
+                sRule = sGroup.Rules.FirstOrDefault(_ => _.IsMatch(vAnalyzer, visitorMetadata.CheckId));
 
                 if (sRule == null)
                 {
                     if (allowOnlyEnabledRules)
                     {
                         logger.Debug(string.Format(EncodedStringLoader.DecryptString(2070541090), visitorMetadata.CheckId, visitorMetadata.Name, EncodedStringLoader.DecryptString(2070541215)));
-                        return VisitorConfiguration.CreateEnabled();
+                        return VisitorConfiguration.CreateDefault();
                     }
 
                     logger.Debug(string.Format(EncodedStringLoader.DecryptString(2070541090), visitorMetadata.CheckId, visitorMetadata.Name, EncodedStringLoader.DecryptString(2070540298)));
@@ -104,7 +104,7 @@ internal static partial class VisitorConfigurationFactory
                     if (sRule.DisabledSpecified && sRule.Disabled)
                     {
                         logger.Debug(string.Format(EncodedStringLoader.DecryptString(2070541090), visitorMetadata.CheckId, visitorMetadata.Name, EncodedStringLoader.DecryptString(2070540460)));
-                        return VisitorConfiguration.CreateEnabled();
+                        return VisitorConfiguration.CreateDefault();
                     }
                     logger.Debug(string.Format(EncodedStringLoader.DecryptString(2070541090), visitorMetadata.CheckId, visitorMetadata.Name, EncodedStringLoader.DecryptString(2070540460)));
 
@@ -121,6 +121,7 @@ internal static partial class VisitorConfigurationFactory
 
         var configuration = new VisitorConfiguration();
 
+        configuration.SetEnabled(true);
         configuration.SetName(visitorMetadata.FullName);
         configuration.SetSeverityFromMetadata(visitorMetadata);
 
@@ -146,6 +147,14 @@ internal static partial class VisitorConfigurationFactory
         }
 
         return configuration;
+    }
+
+    /// <summary>
+    /// Groups are looked up only in analyzers that are not disabled.
+    /// </summary>
+    private static bool IsAnalyzerApplicable(OBNOZOSettingsAnalyzer analyzer)
+    {
+        return !analyzer.Disabled;
     }
 
     private static void UpdateConfiguration(VisitorConfiguration configuration, OBNOZOSettingsAnalyzerRuleProperty[] properties)

@@ -59,7 +59,7 @@ try
 {
 AnalysisNotifierBase<OBNOZO.Engine.IAnalysisReport, OBNOZO.Engine.IAnalysisReport>.Logger.InfoFormat(EncodedStringLoader.DecryptString(2070530332), path);
 DirectoryHelper.PrepareForDeletion(path, true);
-if(DirectoryHelper.Exists(path))
+if(DirectoryHelper.PathExists(path))
 {
 System.IO.Directory.Delete(path, true);
 }
@@ -396,40 +396,34 @@ public void SetValue(char newValue)
 {
 value=newValue;
 }
-public override object BoxedValue
-{
-get
+public override object BoxedValue()
 {
 return GetValue();
 }
-set
+public override void BoxedValue(object value)
 {
 SetValue(System.Convert.ToChar(value));
 }
-}
-public override int ValueKind
-{
-get
+public override int Kind()
 {
 return 9;
 }
-}
 /// <summary>
-/// Copies the source's name, then picks the conversion from the source's ValueKind. Integer and
+/// Copies the source's declared type, then picks the conversion from the source's Kind. Integer and
 /// native kinds are cast to char, while BooleanValue, ValueWrapper and DateTimeValue go through
 /// Convert.ToChar. Any other kind, including the floating ones, throws ArgumentOutOfRangeException.
 /// Returns this, so an IntValue of 65 yields 'A' and the call can be chained.
 /// </summary>
 public override ValueNode ConvertFrom(ValueNode source)
 {
-SetName(source.GetName());
-switch(source.ValueKind)
+DeclaredType(source.DeclaredType());
+switch(source.Kind())
 {
 case 0:
-SetValue(System.Convert.ToChar(((BooleanValue)source).Flag()));
+SetValue(System.Convert.ToChar(((BooleanValue)source).Flag));
 break;
 case 17:
-SetValue((char)((IntValue)source).Value());
+SetValue((char)((IntValue)source).Value);
 break;
 case 11:
 SetValue((char)((LongVariant)source).GetValue());
@@ -447,7 +441,7 @@ case 10:
 SetValue((char)((UShortValue)source).GetValue());
 break;
 case 4:
-SetValue((char)(int)((IntPtrValue)source).Value());
+SetValue((char)(int)((IntPtrValue)source).Value);
 break;
 case 8:
 SetValue((char)(uint)((NativeUIntValue)source).GetValue());
@@ -476,7 +470,7 @@ public override ValueNode Clone()
 {
 CharVariant copy=new CharVariant();
 copy.SetValue(value);
-copy.SetName(GetName());
+copy.DeclaredType(DeclaredType());
 return copy;
 }
 }
@@ -541,16 +535,14 @@ public void SetValue(long newValue)
 {
 value=newValue;
 }
-public override object BoxedValue
-{
-get
+public override object BoxedValue()
 {
 return GetValue();
 }
 // ulong, float and double are cast directly instead of going through Convert.ToInt64. Floating
 // values are truncated toward zero (2.7 gives 2, where Convert.ToInt64 gives 3). A ulong above
 // long.MaxValue is reinterpreted in an unchecked context instead of raising OverflowException.
-set
+public override void BoxedValue(object value)
 {
 if(value is ulong)
 {
@@ -569,33 +561,29 @@ return;
 }
 SetValue(System.Convert.ToInt64(value));
 }
-}
 public override ValueNode Clone()
 {
 LongVariant copy=new LongVariant();
 copy.SetValue(value);
-copy.SetName(GetName());
+copy.DeclaredType(DeclaredType());
 return copy;
 }
-public override int ValueKind
-{
-get
+public override int Kind()
 {
 return 11;
 }
-}
 /// <summary>
-/// Copies the source's name and converts by ValueKind. A BooleanValue becomes 0 or 1, and integer,
+/// Copies the source's declared type and converts by Kind. A BooleanValue becomes 0 or 1, and integer,
 /// native, DoubleValue and DoubleValue2 values are cast. ValueWrapper and DateTimeValue go through
 /// Convert.ToInt64, and unknown kinds throw ArgumentOutOfRangeException.
 /// </summary>
 public override ValueNode ConvertFrom(ValueNode source)
 {
-SetName(source.GetName());
-switch(source.ValueKind)
+DeclaredType(source.DeclaredType());
+switch(source.Kind())
 {
 case 0:
-SetValue((long)System.Convert.ToByte(((BooleanValue)source).Flag()));
+SetValue((long)System.Convert.ToByte(((BooleanValue)source).Flag));
 break;
 case 15:
 SetValue((long)((ByteValue)source).Value());
@@ -604,7 +592,7 @@ case 14:
 SetValue((long)((Int16Variant)source).GetValue());
 break;
 case 17:
-SetValue((long)((IntValue)source).Value());
+SetValue((long)((IntValue)source).Value);
 break;
 case 23:
 SetValue((long)((SByteValue)source).GetValue());
@@ -628,7 +616,7 @@ case 22:
 SetValue(System.Convert.ToInt64(((ValueWrapper)source).GetInnerValue()));
 break;
 case 4:
-SetValue((long)((IntPtrValue)source).Value());
+SetValue((long)((IntPtrValue)source).Value);
 break;
 case 8:
 SetValue((long)(ulong)((NativeUIntValue)source).GetValue());

@@ -319,9 +319,9 @@ namespace OBNOZO.Engine
                 state = (ActivationState)result;
                 SetLastActivationState(state);
 
-                // Example: OK gives IsFreeVersion false and no warning. InvalidActivationCode
+                // Example: Activated gives IsFreeVersion false and no warning. InvalidActivationCode
                 // stores the state, sets a warning and keeps the free version.
-                if (state == ActivationState.OK)
+                if (state == ActivationState.Activated)
                 {
                     SetIsFreeVersion(false);
                 }

@@ -16,7 +16,6 @@ using System.Reflection;
 using log4net;
 using log4net.Repository.Hierarchy;
 using OBNOZO.Engine.Ebc;
-using OBNOZO.Engine.SourceFilesCollection;
 using OBNOZO.Engine.Tillstand;
 using OBNOZO.Engine.VersionCheck;
 using OBNOZO.Sdk;
@@ -247,26 +246,26 @@ namespace OBNOZO.Engine
 			// One pass over the report per severity level, followed by the duration in the general
 			// short TimeSpan format and the number of exceptions.
 			ConsoleLogger.LogSummary(
-                analysisReport.Count<Notification>(n => n.Severity == NotificationSeverity.Error), 
-                analysisReport.Count<Notification>(n => n.Severity == NotificationSeverity.Warning), 
-                analysisReport.Count<Notification>(n => n.Severity == NotificationSeverity.Information),
-                analysisReport.Count<Notification>(n => n.Severity == NotificationSeverity.Suppressed),
-                analysisReport.Count<Notification>(n => n.Severity == NotificationSeverity.Nuclear),
+                analysisReport.Count<Notification>(n => n.Severity == Severity.CriticalError), 
+                analysisReport.Count<Notification>(n => n.Severity == Severity.Error), 
+                analysisReport.Count<Notification>(n => n.Severity == Severity.CriticalWarning),
+                analysisReport.Count<Notification>(n => n.Severity == Severity.Warning),
+                analysisReport.Count<Notification>(n => n.Severity == Severity.Information),
                 analysisReport.ExecutionDuration.ToString("g"),
                 analysisReport.Exceptions.Count()); 
 			// Passes eight further counts to the loaded format string: suppressed notifications,
-			// unknown affected elements, Suncritical ones, those with and without line
-			// information, those whose snippet is not "<Empty>", those with no affected file, and
-			// the number of ignored files.
+			// those without a visited element, the non-critical ones, those without line
+			// information, those with a source location, those with no affected file, those with
+			// line information, and the number of ignored files.
 			this.LogInfoMessage(string.Format(
                 EncodedStringLoader.DecryptString(2070535493),
                 analysisReport.Count<Notification>(n => n.Suppressed), 
-                analysisReport.Count<Notification>(n => n.AffectedElement == Interoperability.UNKNOWN_AFFECTED_ELEMENT), 
-                analysisReport.Count<Notification>(n => n.Suncritical), 
-                analysisReport.Count<Notification>(n => n.ExecutorInfo == Interoperability.NO_LINE_CODE_INFO), 
-                analysisReport.Count<Notification>(n => n.SnippetValue != "<Empty>"), 
-                analysisReport.Count<Notification>(n => n.AffectedFileName == Interoperability.NO_AFFECTED_FILE),
-                analysisReport.Count<Notification>(n => n.ExecutorInfo != Interoperability.NO_LINE_CODE_INFO),
+                analysisReport.Count<Notification>(n => n.VisitedElement == null), 
+                analysisReport.Count<Notification>(n => n.Severity != Severity.CriticalError && n.Severity != Severity.CriticalWarning), 
+                analysisReport.Count<Notification>(n => n.ElementSummary.LineNumber == 0), 
+                analysisReport.Count<Notification>(n => !string.IsNullOrEmpty(n.ElementSummary.SourceCodeLocation)), 
+                analysisReport.Count<Notification>(n => string.IsNullOrEmpty(n.ElementSummary.WspRelativeFilename)),
+                analysisReport.Count<Notification>(n => n.ElementSummary.LineNumber != 0),
                 analysisReport.IgnoredFiles.Count()), true);
 			
 			this.LogInfoMessage(Environment.NewLine, false);
@@ -362,7 +361,7 @@ namespace OBNOZO.Engine
                 else
 				{
                     // folder
-					list.AddRange(this.ValidateAndExpandPaths(text, "SourceFiles", recursive));
+					list.AddRange(this.ValidateAndExpandPaths(text, "*", recursive));
                     this.Logger.DebugFormat("Directory {0} was added recursively to the list of input files", text);
 
                     // The folder entry goes after the files found in it, and its root search
@@ -382,8 +381,8 @@ namespace OBNOZO.Engine
                 // Duplicates are judged by the last path entry only, and the first entry wins:
                 // "C:\a\x.wsp" followed by "C:\b\x.wsp" keeps only the first, and a folder whose
                 // last entry matches an earlier file's name is dropped too.
-                string currentFileName = inputElement.FullSourcePath.GetLastPathEntry();
-                bool hasDuplicate = listWithoutDuplicates.Any(e => e.FullSourcePath.GetLastPathEntry() == currentFileName);
+                string currentFileName = LongFilenameHelper.GetLastPathEntry(inputElement.FullSourcePath);
+                bool hasDuplicate = listWithoutDuplicates.Any(e => LongFilenameHelper.GetLastPathEntry(e.FullSourcePath) == currentFileName);
                 if(!hasDuplicate)
                 {
                     listWithoutDuplicates.Add(inputElement);
@@ -413,7 +412,7 @@ namespace OBNOZO.Engine
                     // A file is kept when at least one pattern matches its last path entry; with
                     // "\.wsp$;\.dll$", "a.wsp" is kept and "a.txt" is dropped. Every non-file
                     // entry passes untouched.
-                    string currentFileName = inputElement.FullSourcePath.GetLastPathEntry();
+                    string currentFileName = LongFilenameHelper.GetLastPathEntry(inputElement.FullSourcePath);
                     foreach (var oneRegex in regEx)
                     {
                         if (oneRegex.IsMatch(currentFileName))
@@ -550,17 +549,17 @@ namespace OBNOZO.Engine
                 }
 
                 var options = new AnalysisOptions();
-                options.OutputPath(SettingsFile);
-                options.TempDirectory(OutputFile);
-                options.ExcludedItems(files);
-                options.ProfileName(TempDirectory);
-                options.ExcludedItems(LicenseKeys);
-                options.Feature(RequiredFeature);
-                options.OutputFormats(ReportGeneratorTypes);
-                options.ConfigurationPath(FolderWithVisitors);
-                options.Verbose(SkipProjectCreation);
-                options.FailOnError(Recursive);
-                options.SkipValidation(CopyApplicationToOutputFolder);
+                options.SettingsFile = SettingsFile;
+                options.OutputFile = OutputFile;
+                options.InputFiles = files;
+                options.TempDirectory = TempDirectory;
+                options.Licenses = LicenseKeys;
+                options.RequiredFeature = RequiredFeature;
+                options.GeneratorTypes = ReportGeneratorTypes;
+                options.FolderWithVisitors = FolderWithVisitors;
+                options.SkipProjectCreation = SkipProjectCreation;
+                options.Recursive = Recursive;
+                options.CopyApplicationToOutputFolder = CopyApplicationToOutputFolder;
                 // The request is stored in the field before Submit, so Cancel and the
                 // application-found callback can reach it while the runner works.
                 this.analysisRequest = new AnalysisRequest(options);

@@ -139,5 +139,20 @@ namespace OBNOZO.Engine
             get { return this.InternalVerbosity; }
             set { this.InternalVerbosity = value; }
         }
+
+        /// <summary>
+        /// The help that CommandLineParser writes for a help switch or for arguments that do not
+        /// parse: one line per option with its short and long name and its help text.
+        /// </summary>
+        [HelpOption]
+        public string GetUsage()
+        {
+            var usage = new System.Text.StringBuilder();
+            foreach (OptionAttribute option in AttributeReflectionHelpers.GetPropertyAttributes<OptionAttribute>(this))
+            {
+                usage.AppendLine(string.Format("  -{0}, --{1}: {2}", option.ShortName, option.LongName, option.HelpText));
+            }
+            return usage.ToString();
+        }
     }
 }

@@ -23,6 +23,15 @@ namespace OBNOZO.Engine
         {
             get { return exitCode; }
         }
+
+        /// <summary>
+        /// The exit code of this instance's domain, so that a caller in another domain can read it
+        /// through the instance.
+        /// </summary>
+        public int DomainExitCode
+        {
+            get { return exitCode; }
+        }
         
         #region private static functions
 
@@ -52,14 +61,14 @@ namespace OBNOZO.Engine
             }
 
             //result is 1 if 1 or more notifications are errors/exceptions
-            SetExitCode(report.Any(notification => notification.Type == NotificationType.Error || notification.Type == NotificationType.Exception) ? 1 : 0);
+            SetExitCode(report.Any(notification => notification.Severity == Severity.CriticalError || notification.Severity == Severity.Error) ? 1 : 0);
         }
 
         internal static void ReportValidationErrors(ValidationErrorCollection validationErrorCollection)
         {
             // All messages go out as one line joined with HTML line breaks; for example, two
             // errors give "a<br />b".
-            ConsoleLogger.LogMessage("Invalid Arguments", String.Join("<br />", validationErrorCollection.Select(n => n.ErrorMessage)));
+            ConsoleLogger.LogMessage("Invalid Arguments", String.Join("<br />", validationErrorCollection.Select(n => n.Message)));
             SetExitCode(2);
         }
 

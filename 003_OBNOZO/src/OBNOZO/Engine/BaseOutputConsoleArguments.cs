@@ -14,8 +14,8 @@ namespace OBNOZO.Engine
     public class BaseOutputConsoleArguments : BaseConsoleArguments
     {
         /// <summary>
-        /// Public and carrying no option attribute, unlike OutputFile. The constructor makes it an
-        /// empty list, so it is never null at the start.
+        /// Filled by the -r option (ReportGeneratorTypes). The constructor makes it an empty list,
+        /// so it is never null at the start.
         /// </summary>
         public List<string> InternalReportGeneratorTypesStrings;
 
@@ -35,6 +35,17 @@ namespace OBNOZO.Engine
         {
             get { return this.InternalOutputFile; }
             set { this.InternalOutputFile = value; }
+        }
+
+        [OptionList("r", "reports", Separator = ';',
+             HelpText = @"Report formats to generate, separated with a semicolon ; ie. XML;PDF")]
+        ///<summary>
+        /// Report formats to generate, separated with a semicolon.
+        ///</summary>
+        public List<string> ReportGeneratorTypes
+        {
+            get { return this.InternalReportGeneratorTypesStrings; }
+            set { this.InternalReportGeneratorTypesStrings = value; }
         }
     }
 }

@@ -115,7 +115,7 @@ namespace OBNOZO.Engine
             // Null or empty entries are skipped without error.
             while (argumentEnumerator.MoveNext())
             {
-                current = argumentEnumerator.GetCurrent();
+                current = argumentEnumerator.Current;
                 if (!string.IsNullOrEmpty(current))
                 {
                     // A null result means the argument is not an option and is handled as a free

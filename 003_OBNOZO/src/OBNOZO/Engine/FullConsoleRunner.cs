@@ -11,7 +11,6 @@ using System.Linq;
 using System.Reflection;
 using OBNOZO.Engine.Tillstand;
 using OBNOZO.Sdk;
-using OBNOZO.Sdk.FilterSystem;
 using System.Threading;
 
 namespace OBNOZO.Engine
@@ -39,6 +38,22 @@ namespace OBNOZO.Engine
                 var runnerFullFilePath = new FileInfo(runnerFilename).FullName;
                 throw new Exception(String.Format("The full path to the runner must be provided. The DOS path using '~' is not supported, given the URL '{0}' this would be '{1}' for example.", runnerFilename,runnerFullFilePath));     
             }
+        }
+
+        /// <summary>
+        /// Program start: parses the arguments (the parser writes the help when they do not parse),
+        /// runs the default analyzer container in its own domain and returns the run's exit code.
+        /// </summary>
+        public static int Main(string[] args)
+        {
+            CheckForDOSPathInCommand();
+            var arguments = new BaseOutputConsoleArguments();
+            if (!new CommandLineParser(new CommandLineParserSettings(Console.Out)).ParseArguments(args, arguments))
+            {
+                return ExitCodes.ValidationError;
+            }
+            RunAnalyzer(typeof(AnalyzerContainer).FullName, arguments);
+            return ExitCode;
         }
 
         /// <summary>
@@ -85,13 +100,16 @@ namespace OBNOZO.Engine
                 // pass parameters
                 var parameters = new Object[] { type, arguments };
                 // create instance
-                domain.CreateInstanceAndUnwrap(typeof(OBNOZOWorker).Assembly.FullName,
+                var worker = (BaseConsoleRunner)domain.CreateInstanceAndUnwrap(typeof(OBNOZOWorker).Assembly.FullName,
                     "OBNOZO.Engine.OBNOZOWorker",
                     false,
                     BindingFlags.Default,
                     null,
                     parameters,
                     null, null);
+                // The run set its exit code in the worker's domain; it is carried over before the
+                // domain is unloaded.
+                SetExitCode(worker.DomainExitCode);
 
                 // CreateInstanceAndUnwrap returns only after the worker's constructor finishes, so
                 // the unload follows it; an unload failure is logged as OUT-2 and cleanup still

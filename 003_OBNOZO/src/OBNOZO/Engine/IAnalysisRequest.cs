@@ -13,7 +13,7 @@ using OBNOZO.Sdk.Reports;
 
 namespace OBNOZO.Engine
 {
-    public interface IAnalysisRequest
+    public interface IAnalysisRequest : IServiceProvider
     {
         IEnumerable<ReportOutputFormat> GeneratorTypes { get; }
         List<IInputData> InputFiles { get; }

@@ -62,8 +62,7 @@ namespace OBNOZO.Engine
                 // no report otherwise, whatever formats were requested.
                 if (!string.IsNullOrEmpty(arguments.InternalOutputFile))
                 {
-                    analyzerContainer.ReportGeneratorTypes = new List<ReportOutputFormat>();
-                    analyzerContainer.ReportGeneratorTypes.Add(ReportOutputFormat.Docx);
+                    analyzerContainer.ReportGeneratorTypes = new List<ReportOutputFormat>() { ReportOutputFormat.Docx };
                 }
                 else
                 {
@@ -149,6 +148,12 @@ namespace OBNOZO.Engine
             // Setup container
             this.ConfigureContainer(analyzerContainer, arguments, communityEdition);
 
+            // Unknown report formats were reported as invalid arguments: nothing is run.
+            if (BaseConsoleRunner.ExitCode == ExitCodes.ValidationError)
+            {
+                return;
+            }
+
             // Run analyzer
             analyzerContainer.Run();
         }
@@ -197,6 +202,11 @@ namespace OBNOZO.Engine
                     }
                 }
                 errors.Add(string.Format(EncodedStringLoader.DecryptString(2070523160), str));
+            }
+
+            if (errors.Any())
+            {
+                BaseConsoleRunner.ReportValidationErrors(errors);
             }
 
             return list;

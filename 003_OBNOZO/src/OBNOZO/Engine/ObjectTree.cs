@@ -12,7 +12,6 @@ using OBNOZO.Sdk.Dependencies;
 using System.Collections;
 using OBNOZO.Sdk.Model;
 using System.Xml.Serialization;
-using OBNOZO.Sdk.Utilities.Cache;
 using OBNOZO.Sdk.Utilities;
 
 namespace OBNOZO.Engine

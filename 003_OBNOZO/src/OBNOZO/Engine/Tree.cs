@@ -1,4 +1,3 @@
-using OBNOZO.Engine.PayloadProcessing;
 using System.Collections.Generic;
 
 namespace OBNOZO.Engine

@@ -59,7 +59,7 @@ namespace OBNOZO.Engine
             {
                 throw new InvalidOperationException();
             }
-            return properties[0].GetSecond();
+            return properties[0].GetRight();
         }
         private static PropertyInfo GetProperty(object o, out Type concreteType)
         {
@@ -74,9 +74,9 @@ namespace OBNOZO.Engine
             }
 
             var pair = properties[0];
-            concreteType = pair.GetSecond().GetConcreteType();
+            concreteType = pair.GetRight().GetConcreteType();
 
-            return pair.GetFirst();
+            return pair.GetLeft();
         }
     }
 }

@@ -15,7 +15,7 @@ namespace OBNOZO.Engine.ArgumentValidation
 		{
 			// The lambda hands the message parameter to Contract as an expression, so the check
 			// can refer to the argument by name.
-			Contract.RequiresArgumentNonNullAndNonEmptyString( () => message );
+			Contract.RequiresArgumentNonNullAndNonEmptyString( () => message, message );
 			Message = message;
 		}
 

@@ -12,10 +12,8 @@ using System.Linq;
 using System.Reflection;
 using OBNOZO.Engine.Tillstand;
 using System;
-using OBNOZO.Sdk.Models;
 using OBNOZO.Sdk.Utilities;
 using System.Resources;
-using OBNOZO.Sdk.Runtime;
 
 namespace OBNOZO.Engine.Compare
 {

@@ -269,7 +269,7 @@ namespace OBNOZO.Engine.ReportEngine
             var last = paragraph;
             foreach (var entry in entries)
             {
-                var entryParagraph = new Paragraph(new ParagraphProperties(new ParagraphStyleId { Val = "TOC" + entry.Style.Substring(7) }), new Run(new Text(entry.Text)));
+                var entryParagraph = new Paragraph(new ParagraphProperties(new ParagraphStyleId { Val = "TOC" + entry.Style.Substring(7) }), new Run(new DocumentFormat.OpenXml.Wordprocessing.Text(entry.Text)));
                 last = last.InsertAfterSelf(entryParagraph);
             }
             last.Append(new Run(new FieldChar { FieldCharType = FieldCharValues.End }));

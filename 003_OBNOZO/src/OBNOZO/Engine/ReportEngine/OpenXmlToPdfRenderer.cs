@@ -264,7 +264,7 @@ namespace OBNOZO.Engine.ReportEngine
             {
                 switch (element)
                 {
-                    case Text t:
+                    case DocumentFormat.OpenXml.Wordprocessing.Text t:
                         text.AddText(t.Text);
                         break;
                     case Break _:

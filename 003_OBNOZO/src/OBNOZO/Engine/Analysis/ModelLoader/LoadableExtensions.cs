@@ -35,7 +35,7 @@ namespace OBNOZO.Engine.Analysis.ModelLoader
                 var orderedTypelist = loader.LoadModelLoaders().OfType<IModelPartLoader>();
 
                 // merge lists
-                cachedValues = orderedTypelist.SelectMany(p => p.ExtensionList).ToList();
+                cachedValues = orderedTypelist.SelectMany(p => p.LoadableExtensions()).ToList();
                 cachedValues = cachedValues.Select(p => p.ToString()).ToList();
 
                 return cachedValues.ToArray();

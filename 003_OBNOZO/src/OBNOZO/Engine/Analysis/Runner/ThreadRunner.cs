@@ -99,7 +99,7 @@ namespace OBNOZO.Engine.Analysis.Runner
             visitors = allVisitors as IVisitor[] ?? allVisitors.ToArray();
             var localchunkSize = (int)Math.Ceiling((double)visitors.Count() / chunkSize);
 
-            var divider = this.ChunkBy(visitors.OrderBy(k => k.Metadata.Name), localchunkSize);
+            var divider = this.ChunkBy(visitors.OrderBy(k => k.GetVisitorMetadata().Name), localchunkSize);
 
             var arrays = divider as IEnumerable<IVisitor>[] ?? divider.ToArray();
             // WaitAll blocks until every chunk task ends, and rethrows task failures as an
@@ -108,6 +108,22 @@ namespace OBNOZO.Engine.Analysis.Runner
                 arrays.Select(item => new TaskFactory().StartNew(() => this.Executor(item, func))).ToArray());
 
             return this.finalResults.ToList();
+        }
+
+        /// <summary>
+        /// Runs the function for each visitor of one chunk and adds the summaries to the shared
+        /// results under a lock.
+        /// </summary>
+        private void Executor(IEnumerable<IVisitor> chunk, Func<IVisitor, IEnumerable<ExecutionSummary>> func)
+        {
+            foreach (var visitor in chunk)
+            {
+                var summaries = func(visitor).ToList();
+                lock (this.finalResults)
+                {
+                    this.finalResults.AddRange(summaries);
+                }
+            }
         }
 
         #endregion

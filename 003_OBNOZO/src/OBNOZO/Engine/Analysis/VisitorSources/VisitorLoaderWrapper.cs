@@ -1,5 +1,5 @@
 /*
- * Loads visitors from a folder by passing the path to a new VisitorTypeProvider on every call and
+ * Loads visitors from a folder by passing the path to a new ServiceBinding on every call and
  * returning what its GetVisitorsInFolder gives back, with no caching.
  */
 namespace OBNOZO.Engine.Analysis.VisitorSources
@@ -28,7 +28,7 @@ namespace OBNOZO.Engine.Analysis.VisitorSources
         /// </returns>
         public static IEnumerable<IVisitor> LoadVisitors(string FolderWithVisitors)
         {
-            var loader = new VisitorTypeProvider();
+            var loader = new ServiceBinding();
             return loader.GetVisitorsInFolder(FolderWithVisitors);
         }
     }

@@ -1,0 +1,13 @@
+/*
+ * The settings of a run together with its visitors and request, as AnalyzerRunner reads them.
+ */
+using System.Collections.Generic;
+using OBNOZO.Engine;
+using OBNOZO.Sdk;
+
+internal interface AnalysisContext4
+{
+    IEnumerable<IVisitor> GetVisitors();
+    OBNOZOSettings GetSettings();
+    IAnalysisRequest GetRequest();
+}

@@ -1,0 +1,7 @@
+/*
+ * How RuntimeCodeCompiler prepares a request text for the activation server.
+ */
+internal enum LicenseKind
+{
+    Default
+}
