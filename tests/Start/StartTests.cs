@@ -1,0 +1,153 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using OBNOZO.Engine;
+using OBNOZO.Engine.ArgumentValidation;
+using OBNOZO.Engine.Ebc;
+using OBNOZO.Sdk;
+using OBNOZO.Sdk.Reports;
+using Xunit;
+
+namespace OBNOZO.Tests.Start
+{
+    /// <summary>
+    /// The program's start: OBNOZO.exe run as a process, as a user or OBNOZORunner starts it.
+    /// </summary>
+    public class StartTests : IDisposable
+    {
+        private readonly string folder = Path.Combine(Path.GetTempPath(), "obnozo-start-" + Guid.NewGuid().ToString("N").Substring(0, 8));
+        private readonly string package;
+
+        public StartTests()
+        {
+            Directory.CreateDirectory(folder);
+            package = Path.Combine(folder, "package.wsp");
+            File.WriteAllText(package, "not a cabinet");
+        }
+
+        public void Dispose()
+        {
+            Directory.Delete(folder, true);
+        }
+
+        private static Tuple<int, string> RunProgram(params string[] arguments)
+        {
+            string program = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "OBNOZO.exe");
+            string quoted = string.Join(" ", arguments.Select(a => "\"" + a + "\""));
+            bool onMono = Type.GetType("Mono.Runtime") != null;
+            var start = new ProcessStartInfo(onMono ? "mono" : program, onMono ? "\"" + program + "\" " + quoted : quoted)
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true
+            };
+            using (var process = Process.Start(start))
+            {
+                string output = process.StandardOutput.ReadToEnd();
+                process.WaitForExit();
+                return Tuple.Create(process.ExitCode, output);
+            }
+        }
+
+        [Fact]
+        public void WithoutArgumentsTheHelpIsPrintedAndTheExitCodeIs2()
+        {
+            var run = RunProgram();
+
+            Assert.Equal(ExitCodes.ValidationError, run.Item1);
+            Assert.Contains("-i, --inputfiles", run.Item2);
+        }
+
+        [Fact]
+        public void ArgumentsFailingValidationGiveExitCode2AndTheValidationMessage()
+        {
+            var run = RunProgram("-i", package, "-o", "relative.xml", "-t", folder);
+
+            Assert.Equal(ExitCodes.ValidationError, run.Item1);
+            Assert.Contains("relative.xml", run.Item2);
+            Assert.Contains("must be absolute", run.Item2);
+        }
+
+        [Fact]
+        public void ReportFormatsComeFromTheROptionAndAnUnknownOneIsAValidationError()
+        {
+            string output = Path.Combine(folder, "out", "result.xml");
+
+            var unknown = RunProgram("-i", package, "-o", output, "-t", folder, "-r", "HTML");
+            // The error text and the format names are hidden strings: their tokens (README).
+            Assert.Equal(ExitCodes.ValidationError, unknown.Item1);
+            Assert.Contains("S2070523160", unknown.Item2);
+
+            var known = RunProgram("-i", package, "-o", output, "-t", folder, "-p", "-r", "S2070528295;S2070523141");
+            Assert.Equal(ExitCodes.NoError, known.Item1);
+            Assert.Contains("Reports format: after processingXML PDF", known.Item2);
+            Assert.Contains("\"Type\":\"SUMMARY\"", known.Item2);
+        }
+
+        [Fact]
+        public void OptionsReachTheAnalysisRequestUnderTheirOwnNames()
+        {
+            string library = Path.Combine(folder, "library.dll");
+            File.WriteAllText(library, "not an assembly");
+            string output = Path.Combine(folder, "out", "result.xml");
+            string settings = Path.Combine(folder, "rules.xml");
+            var arguments = new BaseOutputConsoleArguments();
+            Assert.True(new CommandLineParser().ParseArguments(new[] { "-i", package + ";" + library, "-o", output, "-s", settings, "-t", folder, "-p", "-r", "S2070528295" }, arguments));
+            var container = new SubmittingContainer
+            {
+                SourceFiles = arguments.InputFiles,
+                OutputFile = arguments.OutputFile,
+                SettingsFile = arguments.SettingsFile,
+                TempDirectory = arguments.TempDirectory,
+                SkipProjectCreation = arguments.SkipProjectCreation,
+                LicenseKeys = new List<string> { "customer.lic" },
+                ReportGeneratorTypes = new[] { ReportOutputFormat.XML }
+            };
+
+            container.Run();
+
+            IAnalysisRequest request = container.Runner.Request;
+            Assert.Equal(new[] { package, library }, request.InputFiles.Select(input => input.FullSourcePath));
+            Assert.Equal(output, request.OutputFile);
+            Assert.Equal(settings, request.SettingsFile);
+            Assert.StartsWith(folder, request.TempDirectory);
+            Assert.True(request.SkipProjectCreation);
+            Assert.Equal(new[] { "customer.lic" }, request.Licenses);
+            Assert.Equal(new[] { ReportOutputFormat.XML }, request.GeneratorTypes);
+        }
+
+        private sealed class SubmittingContainer : AnalyzerContainer
+        {
+            internal readonly RecordingRunner Runner = new RecordingRunner();
+
+            internal override IReportEvents CreateRunner()
+            {
+                return Runner;
+            }
+        }
+
+        /// <summary>
+        /// Keeps the request the container submits instead of analysing it.
+        /// </summary>
+        private sealed class RecordingRunner : IReportEvents
+        {
+            internal IAnalysisRequest Request;
+
+            public void Submit(IAnalysisRequest request) { Request = request; }
+            public string GetSessionId() { return "session"; }
+            public void Subscribe(Action<IAnalysisReport> handler) { }
+            public void Unsubscribe(Action<IAnalysisReport> handler) { }
+            public void Subscribe(Action<ValidationErrorCollection> handler) { }
+            public void Unsubscribe(Action<ValidationErrorCollection> handler) { }
+            public void Subscribe(Action<ProcessingException> handler) { }
+            public void Unsubscribe(Action<ProcessingException> handler) { }
+            public void Subscribe(Action<Notification> handler) { }
+            public void Unsubscribe(Action<Notification> handler) { }
+            public void Subscribe(Action<ExecutionStatusMessage> handler) { }
+            public void Unsubscribe(Action<ExecutionStatusMessage> handler) { }
+            public void Subscribe(Action<string> handler) { }
+            public void Unsubscribe(Action<string> handler) { }
+        }
+    }
+}
