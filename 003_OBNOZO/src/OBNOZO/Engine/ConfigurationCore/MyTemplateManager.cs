@@ -2,8 +2,7 @@
  * Supplies Razor template source text read from manifest resources of registered assemblies.
  * RegisterAssembly must be called before Resolve can find a template stored in that assembly.
  * Resolve turns the template name into a resource-name suffix, scans each registered assembly's
- * resource names, and wraps the first match's text in a LoadedTemplateSource. Keys carry only
- * name, resolve type and context, and AddDynamic keeps nothing.
+ * resource names, and returns the first match's text.
  */
 namespace OBNOZO.Engine.ConfigurationCore
 {
@@ -13,11 +12,9 @@ namespace OBNOZO.Engine.ConfigurationCore
     using System.IO;
     using System.Reflection;
     using System.Text;
-    using RazorEngine.Compilation;
-    using RazorEngine.Configuration;
     using RazorEngine.Templating;
 
-    public class MyTemplateManager : ITemplateManager
+    public class MyTemplateManager : ITemplateResolver
     {
         #region Fields
         /// <summary>
@@ -33,24 +30,10 @@ namespace OBNOZO.Engine.ConfigurationCore
         }
         #endregion
 
-        #region ITemplateManager Members
-        public ITemplateSource Resolve(ITemplateKey key)
+        #region ITemplateResolver Members
+        public string Resolve(string name)
         {
-            string text = GetTemplateSource(key.Name, System.Text.Encoding.Default);
-
-            ITemplateSource templateSource = new LoadedTemplateSource(text);
-            return templateSource;
-        }
-
-        public ITemplateKey GetKey(string name, ResolveType resolveType, ITemplateKey context)
-        {
-            ITemplateKey key = new NameOnlyTemplateKey(name, resolveType, context);
-
-            return key;
-        }
-
-        public void AddDynamic(ITemplateKey key, ITemplateSource source)
-        {
+            return GetTemplateSource(name, System.Text.Encoding.Default);
         }
 
         #endregion
@@ -59,7 +42,8 @@ namespace OBNOZO.Engine.ConfigurationCore
         private string GetTemplateSource(string name, Encoding encoding)
         {
             // RazorEngine is trying to find the file with path that has "/", but resource keys have "."
-            string key = name.Replace('/', '.');
+            // A leading "~" (the application root of a path) is dropped.
+            string key = name.TrimStart('~').Replace('/', '.');
 
             foreach (Assembly dll in _dllList.Values)
             {
@@ -78,8 +62,7 @@ namespace OBNOZO.Engine.ConfigurationCore
                 }
             }
 
-            // A name that no registered assembly holds yields null, which Resolve passes into
-            // LoadedTemplateSource unchanged.
+            // A name that no registered assembly holds yields null.
             return null; // file not found!
         }
 

@@ -1,5 +1,6 @@
 /*
- * Export depth choices with implicit values 0 to 2, so minimal is the default.
+ * Export depth choices with implicit values 0 to 3, so minimal is the default; differential lists
+ * only what the settings file configures.
  */
 namespace OBNOZO.Engine.ConfigurationCore
 {
@@ -7,6 +8,7 @@ namespace OBNOZO.Engine.ConfigurationCore
     {
         minimal,
         typical,
-        full
+        full,
+        differential
     }
 }

@@ -159,7 +159,7 @@ namespace OBNOZO.Engine.ConfigurationCore
             // model.
             if (settings.Properties != null && settings.Properties.Count() > 0)
             {
-                viewModel.SetConfiguration(settings.Properties.ToDictionary(p => p.key, p => p.value));
+                viewModel.SetConfiguration(settings.Properties.ToDictionary(p => p.Key, p => p.Value));
             }
 
             // Each analyzer has its own try block. A failure before the Add below leaves the
@@ -184,21 +184,21 @@ namespace OBNOZO.Engine.ConfigurationCore
                     analyzer.SetUrl(analyzerInfo.AnalyzerUrl ?? "Not defined");
                     analyzer.SetAuthor(analyzerInfo.AnalyzerAuthor ?? "Not defined");
                     analyzer.SetComment(visitorGroup.FirstOrDefault().ConfigurationCommentAnalyzer ?? string.Empty);
-                    // Settings match when the analyzer id equals AnalyzerName exactly, case
+                    // Settings match when the analyzer Name equals AnalyzerName exactly, case
                     // included; without a match the analyzer gets no configuration and nothing is
                     // looked up for its categories or rules.
-                    var sptAnalyzer = settings.Analyzers.Where(a => a.id == analyzerInfo.AnalyzerName).FirstOrDefault();
+                    var sptAnalyzer = settings.Analyzers.Where(a => a.Name == analyzerInfo.AnalyzerName).FirstOrDefault();
                     if (sptAnalyzer != null && sptAnalyzer.Properties != null)
                     {
                         // Properties whose value is null or only whitespace are skipped; a
                         // duplicate key among the rest throws, and this analyzer is dropped.
-                        analyzer.SetConfiguration(sptAnalyzer.Properties.Where(p => p.value != null).Where(p => p.value.ToString().Trim().Length > 0).ToDictionary(p => p.key, p => p.value));
+                        analyzer.SetConfiguration(sptAnalyzer.Properties.Where(p => p.Value != null).Where(p => p.Value.ToString().Trim().Length > 0).ToDictionary(p => p.Key, p => p.Value));
                     }
 
 
                     viewModel.Analyzers.Add(analyzer);
 
-                    foreach (var v_g in visitorGroup.GroupBy(v => v.GetAnalyzer().AnalyzerName))
+                    foreach (var v_g in visitorGroup.GroupBy(v => v.GetVisitorMetadata().VisitorGroup.GetVisitorGroupMetadata().Name))
                     {
                         var category = "";
                         try
@@ -217,16 +217,17 @@ namespace OBNOZO.Engine.ConfigurationCore
                             analyzer.Categories.Add(category_visitor);
 
                             OBNOZOSettingsAnalyzerRuleGroup selectedGroup = null;
-                            if (sptAnalyzer != null && sptAnalyzer.RuleGroups != null)
+                            if (sptAnalyzer != null && sptAnalyzer.Groups != null)
                             {
-                                // The rule group is found by comparing its id with the category
-                                // name; selectedGroup stays null when there are no analyzer
-                                // settings or no match, and that skips per-rule configuration.
-                                selectedGroup = sptAnalyzer.RuleGroups.Where(rg => rg.id == visitorGroupInfo.Category).FirstOrDefault();
+                                // The rule group is found by comparing its Name with the group
+                                // name, as the analysis does; selectedGroup stays null when there
+                                // are no analyzer settings or no match, and that skips per-rule
+                                // configuration.
+                                selectedGroup = sptAnalyzer.Groups.Where(rg => rg.Name == visitorGroupInfo.Name).FirstOrDefault();
 
                                 if (selectedGroup != null && selectedGroup.Properties != null)
                                 {
-                                    category_visitor.SetConfiguration(selectedGroup.Properties.Where(p => p.value != null).Where(p => p.value.ToString().Trim().Length > 0).ToDictionary(p => p.key, p => p.value));
+                                    category_visitor.SetConfiguration(selectedGroup.Properties.Where(p => p.Value != null).Where(p => p.Value.ToString().Trim().Length > 0).ToDictionary(p => p.Key, p => p.Value));
                                 }
                             }
 
@@ -257,14 +258,15 @@ namespace OBNOZO.Engine.ConfigurationCore
                                     visitor.SetRemarks(instance.Remarks ?? string.Empty);
                                     visitor.SetComment(instance.ConfigurationCommentVisitor ?? string.Empty);
 
-                                    // Links with a null or blank key are dropped; if building the
-                                    // dictionary throws, for example on a duplicate key, the rule
-                                    // keeps an empty link set instead of being lost.
+                                    // Links with a null or blank title are dropped; if building
+                                    // the dictionary (title to URL) throws, for example on a
+                                    // duplicate title, the rule keeps an empty link set instead of
+                                    // being lost.
                                     if (instance.ExternalLinks != null)
                                     {
                                         try
                                         {
-                                            visitor.SetLinks(instance.ExternalLinks.Where(r => r.Key != null).Where(r => r.Key.ToString().Trim().Length > 0).ToDictionary(q => q.Key, q => q.Value));
+                                            visitor.SetLinks(instance.ExternalLinks.Where(r => r.Title != null).Where(r => r.Title.ToString().Trim().Length > 0).ToDictionary(q => q.Title, q => q.Url));
                                         }
                                         catch
                                         {
@@ -277,10 +279,10 @@ namespace OBNOZO.Engine.ConfigurationCore
                                         // Rule settings match on CheckId. Here entries are
                                         // filtered by blank key rather than blank value, so
                                         // properties with null values are kept.
-                                        var selectedRule = selectedGroup.Rules.Where(rg => rg.id == instance.CheckId).FirstOrDefault();
+                                        var selectedRule = selectedGroup.Rules.Where(rg => rg.Name == instance.CheckId).FirstOrDefault();
                                         if (selectedRule != null && selectedRule.Properties != null)
                                         {
-                                            visitor.SetConfiguration(selectedRule.Properties.Where(r => r.key != null).Where(r => r.key.ToString().Trim().Length > 0).ToDictionary(q => q.key, q => q.value));
+                                            visitor.SetConfiguration(selectedRule.Properties.Where(r => r.Key != null).Where(r => r.Key.ToString().Trim().Length > 0).ToDictionary(q => q.Key, q => q.Value));
                                         }
                                     }
 
