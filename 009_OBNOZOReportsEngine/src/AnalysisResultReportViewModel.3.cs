@@ -14,7 +14,6 @@ using System.Text.RegularExpressions;
 using OBNOZO.Engine.PortableSerializer;
 using OBNOZO.Sdk;
 using OBNOZO.Sdk.Utilities;
-using OBNOZO.Reports.Engine.DependencyReporting;
 using OBNOZO.Reports.Engine.DiagramGenerator;
 
 namespace OBNOZO.Reports.Engine
@@ -28,18 +27,16 @@ namespace OBNOZO.Reports.Engine
             get
             {
                 var result = new List<string>();
-                // Every container element becomes a node, even one with no links, so a solution
-                // with no violating dependencies still appears as an isolated box.
-                var nodes = AllElements.Where(n => n.IsContainer).Select(n => new DiagramNode(n.Package, n.Element)).ToList();
-                // Only dependencies with at least one rule result that holds a violation produce
-                // links. Grouping by source and then target turns several violating notifications
-                // between the same pair into a single connection.
-                var links = DependencyNotifications.Where(d => 
-                        d.RuleExecutionResults != null && 
-                        d.RuleExecutionResults.Count > 0 && 
-                        d.RuleExecutionResults.Where(r => r.Violations.Any()).Any())
-                    .GroupByMany(d => d.Source, d => d.Target)
-                    .SelectMany(m => m.SubGroups, (d, f) => new DiagramConnection(new DiagramNode(d.Key, d.DisplayName), new DiagramNode(f.Key, f.DisplayName))).ToList();
+                // Every container element becomes a node, named by its label, even one with no
+                // links, so a solution with no dependencies to others still appears as an isolated
+                // box.
+                var nodes = AllElements.Where(n => n.CanHaveChilds).Select(n => new DiagramNode(n.Label, n.Label)).ToList();
+                // Only dependencies that cross from one package to another produce links.
+                // Grouping by source and then target solution turns several notifications between
+                // the same pair into a single connection.
+                var links = DependencyNotifications.Where(d => d.IsCrossPackage)
+                    .GroupByMany(d => d.SourceSolution, d => d.TargetSolution)
+                    .SelectMany(m => m.SubGroups, (d, f) => new DiagramConnection(new DiagramNode(d.Key.ToString(), d.DisplayName), new DiagramNode(f.Key.ToString(), f.DisplayName))).ToList();
                 // create diagram
                 int height = 0;
                 int width = 0;
@@ -82,10 +79,10 @@ namespace OBNOZO.Reports.Engine
                     int height = 250;
                     TemplateBundle chartDataSolution = new TemplateBundle();
                     chartDataSolution.Name = "Violations pro Solution";
-                    // Produces one outer group per package with one subgroup per source element.
+                    // Produces one outer group per package with one subgroup per element.
                     // Each subgroup's Count becomes a doughnut segment, so an element with 4
                     // notifications gets a segment of weight 4 inside its package's ring.
-                    var solutionRelatedResults = RuleNotifications.GroupByMany(n => n.ContentSource.Package, n => n.Source.Element).ToList();
+                    var solutionRelatedResults = RuleNotifications.GroupByMany(n => n.PackageName, n => n.ElementName).ToList();
                     foreach (var item1 in solutionRelatedResults)
                     {
                         var ds1 = new ContentGroup();
@@ -124,9 +121,9 @@ namespace OBNOZO.Reports.Engine
                     TemplateBundle chartDataSolution = new TemplateBundle();
                     chartDataSolution.Name = "Kritische Solutions";
                     // Only critical notifications are kept, one slice per package, with the most
-                    // errors first. A package without any critical notification gets no slice at
+                    // critical errors first. A package without any critical notification gets no slice at
                     // all.
-                    var data = RuleNotifications.Where(d => d.Severity == Severity.CRITICAL).GroupByMany(n => n.ContentSource.Package).OrderByDescending(g => g.NumberOfErrors).ToList();
+                    var data = RuleNotifications.Where(d => d.Severity == Severity.Critical).GroupByMany(n => n.PackageName).OrderByDescending(g => g.CriticalErrors).ToList();
                     var ds1 = new ContentGroup();
                     ds1.Title = "Kritische Solutions";
                     chartDataSolution.Items.Add(ds1);
@@ -134,7 +131,7 @@ namespace OBNOZO.Reports.Engine
                     {
                         var ds2 = new ContentItem();
                         ds2.Text = item1.DisplayName;
-                        ds2.Position = item1.NumberOfErrors;
+                        ds2.Position = item1.CriticalErrors;
                         ds1.Entries.Add(ds2);
                     }
                     byte[] imageData = ChartRenderer.RenderPieChart("Kritische Solutions", chartDataSolution, width, height, false);
@@ -160,11 +157,9 @@ namespace OBNOZO.Reports.Engine
                     int height = 250;
                     TemplateBundle chartDataSolution = new TemplateBundle();
                     chartDataSolution.Name = "Top 5 regelwidrige Elemente";
-                    // Ordering is by Result ascending first, so Count only breaks ties within the
-                    // same Result. For example, Counts 9 and 2 with equal Result give 9 before 2,
-                    // but a lower Result always ranks ahead of a higher Count. Only the first five
-                    // survive.
-                    var data = RuleNotifications.GroupByMany(n => n.Source.Element).OrderBy(g => g.Result).ThenByDescending(g => g.Count).Take(5).ToList();
+                    // Ordering is by critical errors first, so Count only breaks ties within the
+                    // same number of critical errors. Only the first five survive.
+                    var data = RuleNotifications.GroupByMany(n => n.ElementName).OrderByDescending(g => g.CriticalErrors).ThenByDescending(g => g.Count).Take(5).ToList();
                     var ds1 = new ContentGroup();
                     ds1.Title = "Top 5 regelwidrige Elemente";
                     chartDataSolution.Items.Add(ds1);
@@ -188,14 +183,14 @@ namespace OBNOZO.Reports.Engine
             }
         }
         /// <summary>
-        /// Returns one entry for every Severity name, in enum order, including those with a count
-        /// of zero. Notifications are matched by comparing their severity's name with the enum
+        /// Returns one entry for every Severity value, by its name, in enum order, including those
+        /// with a count of zero; the aliases of a value add no entry. Notifications are matched by comparing their severity's name with the enum
         /// name, so if three items are CRITICAL, that key gets 3 and every other key gets 0.
         /// </summary>
         private IEnumerable<KeyValuePair<string, int>> BuildDependencyDetailGrid(IGrouping<string, SerializedRuleNotification> g)
         {
             var result = new Dictionary<string, int>();
-            var severities = Enum.GetNames(typeof(Severity));
+            var severities = Enum.GetValues(typeof(Severity)).Cast<Severity>().Distinct().Select(s => s.ToString()).ToArray();
             for (int i = 0; i < severities.Length; i++)
             {
                 var currentSeverity = severities[i];
@@ -287,7 +282,7 @@ namespace OBNOZO.Reports.Engine
         {
             // Two-level grouping, by package and then by content element, so the report can list
             // each solution with its violating elements underneath.
-            get { return RuleNotifications.GroupByMany(n => n.ContentSource.Package, n => n.ContentSource.Element).ToList(); }
+            get { return RuleNotifications.GroupByMany(n => n.PackageName, n => n.ElementName).ToList(); }
         }
 
 
@@ -305,7 +300,7 @@ namespace OBNOZO.Reports.Engine
                                                      .ToList()
                                                      .SelectMany(g => g.SubGroups)
                                                      .SelectMany(s => s.SubGroups)
-                                                     .Select(p => new SummaryChartData() { Package = p.DisplayName, Count = p.Count }).ToList();
+                                                     .Select(p => { var row = new SummaryChartData(); row.SetPackageName(p.DisplayName); row.SetCount(p.Count); return row; }).ToList();
 
                 return ToJSON(chartData);
             }
@@ -322,30 +317,29 @@ namespace OBNOZO.Reports.Engine
         private string GetVisitorValue(string visitorName)
         {
             return analysisResult.RuleVisitors.Where(v => v.RuleId == visitorName)
-                        .Select(v => v.VisitorNameSpace)
+                        .Select(v => v.VisitorTargetType)
                         .FirstOrDefault<string>();
         }
 
         private string GetFirstSeverityName(string visitorName)
         {
-            // Falls back to SerializedNotificationSeverity.None, so a visitor with no
-            // notifications yields the name of that value rather than null.
+            // A visitor with no notifications yields an empty name rather than null.
             return RuleNotifications.Where(n => n.VisitorName == visitorName)
-                                     .Select(v => v.Severity)
-                                     .FirstOrDefault<SerializedNotificationSeverity>(SerializedNotificationSeverity.None).ToString();
+                                     .Select(v => v.Severity.ToString())
+                                     .FirstOrDefault() ?? string.Empty;
         }
 
         private string GetVisitorCategory(string visitorName)
         {
             return analysisResult.RuleVisitors.Where(v => v.RuleId == visitorName)
-                                .Select(v => v.VisitorName)
+                                .Select(v => v.Category)
                                 .FirstOrDefault<string>();
         }
 
         private string GetVisitorPackage(string visitorName)
         {
             return analysisResult.RuleVisitors.Where(v => v.RuleId == visitorName)
-                                .Select(v => v.IconRelativeURL)
+                                .Select(v => v.CheckId)
                                 .FirstOrDefault<string>();
         }
 
@@ -384,25 +378,22 @@ namespace OBNOZO.Reports.Engine
 
         private string BuildDependencyChartJson(bool external, bool sharepoint)
         {
-            // Classifies each dependency by comparing its localized usage label with the external
-            // and SharePoint labels, ignoring case. A missing label becomes empty and matches
-            // neither, so that dependency is dropped. External targets whose names start with one
-            // fixed prefix, and SharePoint targets whose names start with "Microsoft", are left
-            // out.
+            // Classifies each dependency by its external and SharePoint flags. External targets
+            // whose names start with one fixed prefix, and SharePoint targets whose names start
+            // with "Microsoft", are left out.
             var chartData = DependencyNotifications.Where(d =>
                                                   {
-                                                      var usagetype = d.UsageType.GetLocalizeDependencyLabel() ?? string.Empty;
-                                                      var isExternal = usagetype.Equals(EngineResource.Label_Dependency_ExternalDependency, StringComparison.OrdinalIgnoreCase);
-                                                      var isSP = usagetype.Equals(EngineResource.Label_Dependency_SharePointDependency, StringComparison.OrdinalIgnoreCase);
-                                                      var nameTarget = d.Target.DisplayName;
+                                                      var isExternal = d.IsExternal;
+                                                      var isSP = d.IsSharePoint;
+                                                      var nameTarget = d.TargetElementDisplayName ?? string.Empty;
                                                       // Both flags can be true at once, and then a
                                                       // dependency passes if either branch accepts it.
                                                       return
                                                           (external && isExternal && !nameTarget.StartsWith(@"IXNEZO.NORRADOR", StringComparison.OrdinalIgnoreCase)) ||
                                                           (sharepoint && isSP && !nameTarget.StartsWith(@"Microsoft", StringComparison.OrdinalIgnoreCase));
                                                   })
-                                                  .GroupByMany(d => d.Source, d => d.Target)
-                                                  .OrderByDescending(s => s.SubGroups.Count)
+                                                  .GroupByMany(d => d.SourceElementDisplayName, d => d.TargetElementDisplayName)
+                                                  .OrderByDescending(s => s.SubGroups.Count())
                                                   .Take(10)
                                                   .ToList()
                                                   .SelectMany(grD => grD.SubGroups)
@@ -440,8 +431,8 @@ namespace OBNOZO.Reports.Engine
                         // from that key, and it sets no Count.
                         missingStatistics.Add(new StatisticsDataViewModel()
                         {
-                            VisitorName = severity,
-                            VisitorCategoryName = severity,
+                            VisitorName = severity.ToString(),
+                            VisitorCategoryName = severity.ToString(),
                             PackageName = packageName,
                             Severity = IDStorage.GetID("sev_", "e72968fbfa8640a20e138d7ec3a5b1d0"),
                             ElementType = string.Empty

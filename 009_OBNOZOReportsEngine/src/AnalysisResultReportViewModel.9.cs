@@ -29,10 +29,10 @@ namespace OBNOZO.Reports.Engine
             {
                 var data = new InventoryGrid();
 
-                // Each CategoryName group becomes a category view model, with the index from
+                // Each VisitorCategoryName group becomes a visitor group view model, with the index from
                 // Select passed as its position, and ToList materializes all categories before the
                 // loop starts.
-                foreach (var category in InventoryNotifications.GroupBy(n => n.CategoryName).Select((g, i) => ToCategoryResultViewModel(g, i)).ToList())
+                foreach (var category in InventoryNotifications.GroupBy(n => n.VisitorCategoryName).Select((g, i) => new VisitorGroupResultViewModel(g, i)).ToList())
                 {
                     // pack collects the distinct package ids across the whole section, so the
                     // section can list every package its rows touch.
@@ -176,7 +176,7 @@ namespace OBNOZO.Reports.Engine
             get
             {
                 var data = new DependencyData();
-                foreach (var category in DependencyNotifications.GroupBy(n => n.CategoryName).Select((g, i) => ToCategoryResultViewModel(g, i)).ToList())
+                foreach (var category in DependencyNotifications.GroupBy(n => n.VisitorCategoryName).Select((g, i) => new VisitorGroupResultViewModel(g, i)).ToList())
                 {
                     var pack = new List<int>();
                     // depType collects the distinct dependency-type ids for the section, in

@@ -4,20 +4,25 @@
  * notification, and severity counts are totalled across the whole group. Filtering by concrete
  * notification subtype feeds the metric, inventory, rule and dependency sections, which are then
  * regrouped through GroupByMany. Metric rows are flattened into JSON for charts. Only OrderID is
- * cached, so every other property re-enumerates the group on each read.
+ * cached, so every other property re-enumerates the group on each read. A group is built from a
+ * grouping, or from its parts: the header fields and the typed lists may be set, and those left
+ * unset come from the notifications.
  */
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Web.Script.Serialization;
 using System.Text.RegularExpressions;
-using OBNOZO.Reports.Engine.ViewModels;
 
 namespace OBNOZO.Reports.Engine
 {
     public class VisitorGroupResultViewModel
     {
-        private readonly IGrouping<string, NotificationViewModel> _notifications;
+        private IEnumerable<NotificationViewModel> _notifications;
+        private string _checkId, _visitorDisplayName, _visitorCategoryName, _visitorCategoryDescription, _description, _help;
+        private IEnumerable<DependencyNotificationViewModel> _dependencyNotifications;
+        private IEnumerable<MetricNotificationViewModel> _metricNotifications;
+        private IEnumerable<InventoryNotificationViewModel> _inventoryNotifications;
 
         public VisitorGroupResultViewModel(IGrouping<string, NotificationViewModel> notifications)
         {
@@ -27,16 +32,55 @@ namespace OBNOZO.Reports.Engine
             this._notifications = notifications;
         }
 
+        public VisitorGroupResultViewModel()
+        {
+        }
+
+        /// <summary>
+        /// A group at position index among its siblings.
+        /// </summary>
+        public VisitorGroupResultViewModel(IEnumerable<NotificationViewModel> notifications, int index)
+        {
+            this._notifications = notifications;
+            this.Index = index;
+        }
+
+        public VisitorGroupResultViewModel(IEnumerable<NotificationViewModel> notifications, string visitorCategoryName, int index)
+            : this(notifications, index)
+        {
+            this._visitorCategoryName = visitorCategoryName;
+        }
+
+        public VisitorGroupResultViewModel(string visitorCategoryName, string visitorType, string visitorCategoryDescription, IEnumerable<NotificationViewModel> notifications)
+        {
+            this._notifications = notifications;
+            this._visitorCategoryName = visitorCategoryName;
+            this.VisitorType = visitorType;
+            this._visitorCategoryDescription = visitorCategoryDescription;
+        }
+
+        public int Index { get; set; }
+        public string SeveritiesText { get; set; }
+        public string GroupText { get; set; }
+        public int NumberOfViolations { get; set; }
+        public string Analyzer { get; set; }
+        public string LearnMoreLink { get; set; }
+        public string VisitorCategoryID { get; set; }
+        public string VisitorDependencyType { get; set; }
+        public int VisitorDependencyTypeIndex { get; set; }
+
         /// <summary>
         /// Each Replace removes every occurrence of its prefix, wherever it appears in the name.
         /// For example, "Metrics.Files" becomes "Files".
         /// </summary>
         public string ID { get { return Notifications.First().VisitorCategoryName.Replace("Inventory.", String.Empty).Replace("Metrics.", string.Empty).Replace("CoreResults.", String.Empty).Replace("Script.", string.Empty); } }
-        public string Name { get { return Notifications.First().VisitorCategoryName; } }
-        public string VisitorCategoryName { get { return Notifications.First().VisitorCategoryName; } }
-        public string VisitorType { get { return Notifications.First().VisitorType; } }
-        public string VisitorCategoryDescription { get { return Notifications.First().VisitorCategoryDescription; } }
-        public string DisplayName { get { return Notifications.First().VisitorDisplayName; } }
+        public string Name { get { return VisitorCategoryName; } }
+        public string VisitorCategoryName { get { return _visitorCategoryName ?? Notifications.First().VisitorCategoryName; } set { _visitorCategoryName = value; } }
+        private string _visitorType;
+        public string VisitorType { get { return _visitorType ?? Notifications.First().VisitorType; } set { _visitorType = value; } }
+        public string VisitorCategoryDescription { get { return _visitorCategoryDescription ?? Notifications.First().VisitorCategoryDescription; } set { _visitorCategoryDescription = value; } }
+        public string DisplayName { get { return VisitorDisplayName; } }
+        public string VisitorDisplayName { get { return _visitorDisplayName ?? Notifications.First().VisitorDisplayName; } set { _visitorDisplayName = value; } }
         /// <summary>
         /// Caches the parsed order after the first read of OrderID.
         /// </summary>
@@ -58,10 +102,10 @@ namespace OBNOZO.Reports.Engine
                 return (int)order;
             }
         }
-        public string CheckId { get { return Notifications.First().CheckId; } }
+        public string CheckId { get { return _checkId ?? Notifications.First().CheckId; } set { _checkId = value; } }
         public string Severity { get { return Notifications.First().Severity.ToString(); } }
-        public string Description { get { return Notifications.First().VisitorDescription; } }
-        public string Help { get { return Notifications.First().Help; } }
+        public string Description { get { return _description ?? Notifications.First().VisitorDescription; } set { _description = value; } }
+        public string Help { get { return _help ?? Notifications.First().Help; } set { _help = value; } }
         public string ConfigurationComment { get { return Notifications.First().ConfigurationCommentVisitor; } }
         /// <summary>
         /// Each count compares the severity's string form to an exact name, so a severity whose
@@ -86,14 +130,14 @@ namespace OBNOZO.Reports.Engine
                 }
             }
         }
-        public IEnumerable<NotificationViewModel> Notifications { get { return _notifications; } }
+        public IEnumerable<NotificationViewModel> Notifications { get { return _notifications; } set { _notifications = value; } }
         /// <summary>
         /// Where with an is test followed by Cast keeps only notifications of that subtype and
         /// drops the rest. The result is lazy and is rebuilt on every access.
         /// </summary>
-        public IEnumerable<DependencyNotificationViewModel> DependencyNotifications { get { return Notifications.Where(x => x is DependencyNotificationViewModel).Cast<DependencyNotificationViewModel>(); } }
-        public IEnumerable<MetricNotificationViewModel> MetricNotifications { get { return Notifications.Where(x => x is MetricNotificationViewModel).Cast<MetricNotificationViewModel>(); } }
-        public IEnumerable<InventoryNotificationViewModel> InventoryNotifications { get { return Notifications.Where(x => x is InventoryNotificationViewModel).Cast<InventoryNotificationViewModel>(); } }
+        public IEnumerable<DependencyNotificationViewModel> DependencyNotifications { get { return _dependencyNotifications ?? Notifications.Where(x => x is DependencyNotificationViewModel).Cast<DependencyNotificationViewModel>(); } set { _dependencyNotifications = value; } }
+        public IEnumerable<MetricNotificationViewModel> MetricNotifications { get { return _metricNotifications ?? Notifications.Where(x => x is MetricNotificationViewModel).Cast<MetricNotificationViewModel>(); } set { _metricNotifications = value; } }
+        public IEnumerable<InventoryNotificationViewModel> InventoryNotifications { get { return _inventoryNotifications ?? Notifications.Where(x => x is InventoryNotificationViewModel).Cast<InventoryNotificationViewModel>(); } set { _inventoryNotifications = value; } }
         public IEnumerable<GroupResult> InventoryNotificationsPerSolutionGroupedBySubtype { get { return InventoryNotifications.GroupByMany(x => x.Severity); } }
         public IEnumerable<RuleNotificationViewModel> RuleNotifications { get { return Notifications.Where(x => x is RuleNotificationViewModel).Cast<RuleNotificationViewModel>(); } }
         public IEnumerable<GroupResult> MetricNotificationsPerSubtypeGroupedBySolution
@@ -112,7 +156,7 @@ namespace OBNOZO.Reports.Engine
             {
                 // Keeps only rows with a positive Number, so both zero and negative values are
                 // dropped.
-                return MetricNotifications.Where(x => x.Number > 0).GroupByMany(x=>x.Name,x=>x.Severity).ToList();
+                return MetricNotifications.Where(x => x.Number > 0).GroupByMany(x=>x.VisitorDisplayName,x=>x.Severity).ToList();
             }
         }
 
@@ -120,7 +164,7 @@ namespace OBNOZO.Reports.Engine
         {
             get
             {
-                return Notifications.GroupByMany(x => x.Severity,x=>x.Number).ToList();
+                return Notifications.GroupByMany(x => x.Severity,x=>x.PackageName).ToList();
             }
         }
 
@@ -128,7 +172,7 @@ namespace OBNOZO.Reports.Engine
         {
             get
             {
-                return RuleNotifications.GroupByMany(x => x.Severity, x => x.Number).ToList();
+                return RuleNotifications.GroupByMany(x => x.Severity, x => x.PackageName).ToList();
             }
         }
 
@@ -137,11 +181,12 @@ namespace OBNOZO.Reports.Engine
         {
             get
             {
-                // Flattens the grouped metric rows into anonymous objects holding the name, count
-                // and severity text. The CSS class and colour names are built by prefixing the
-                // severity text with "style", "color" or "colorreverse". The list is materialised
-                // before serialising.
-                var metrics = MetricNotificationsPerSolutionGroupedBySubtype.SelectMany(x => x).Select(x => new { metricName = x.Key1, metricCount = x.Key2, metricSeverity = x.Severity.ToString(), severityCssClass = "style" + x.Severity.ToString(), severityColor = "color" + x.Severity.ToString(), severityColorReversed = "colorreverse" + x.Severity.ToString(), metricOrder = x.OrderBy(y => x.Key1).First().OrderBy(y => y.Severity).ThenBy(y => y.Key1).First().metricIndexOrder(x.Key1) }).ToList();
+                // Flattens the grouped metric rows, one per metric name and severity, into anonymous
+                // objects holding the name, count and severity text. The CSS class and colour
+                // names are built by prefixing the severity text with "style", "color" or
+                // "colorreverse"; the order is the metric's position among the names. The list is
+                // materialised before serialising.
+                var metrics = MetricNotificationsPerSolutionGroupedBySubtype.SelectMany((x, i) => x.SubGroups.Select(y => new { metricName = x.Key.ToString(), metricCount = y.Count, metricSeverity = y.Key.ToString(), severityCssClass = "style" + y.Key.ToString(), severityColor = "color" + y.Key.ToString(), severityColorReversed = "colorreverse" + y.Key.ToString(), metricOrder = i })).ToList();
                 // Raising MaxJsonLength to Int32.MaxValue keeps large reports from failing against
                 // the serializer's default length limit.
                 return new JavaScriptSerializer() { MaxJsonLength = Int32.MaxValue }.Serialize(metrics);
