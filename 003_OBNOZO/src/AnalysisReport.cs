@@ -44,8 +44,8 @@ internal sealed class AnalysisReport : IEnumerable<Notification>, IEnumerable, I
     private static readonly log4net.ILog log = log4net.LogManager.GetLogger("AnalysisReport.log");
 
     /// <summary>
-    /// Holds both failed-visitor summaries and ignored-file summaries; the Exceptions and
-    /// IgnoredFiles properties split them by IsIgnoreTaskSummary.
+    /// Holds the summaries of every visitor run: successes, failures and ignored files; the
+    /// Exceptions and IgnoredFiles properties pick the failures and the ignored files.
     /// </summary>
     IEnumerable<ExecutionSummary> executionSummaries;
     /// <summary>
@@ -86,9 +86,9 @@ internal sealed class AnalysisReport : IEnumerable<Notification>, IEnumerable, I
     /// </summary>
     public IEnumerable<ExecutionSummary> Exceptions
     {
-        // Evaluated again on every enumeration; summaries not flagged as ignore summaries count as
-        // failures, and together with IgnoredFiles they cover every summary exactly once.
-        get { return from executionSummary in executionSummaries where !executionSummary.IsIgnoreTaskSummary select executionSummary; }
+        // Evaluated again on every enumeration; the summaries that carry an exception are the
+        // failures (a visitor that ran through has a summary without one).
+        get { return from executionSummary in executionSummaries where !executionSummary.IsIgnoreTaskSummary && executionSummary.Exception != null select executionSummary; }
     }
     #endregion
 

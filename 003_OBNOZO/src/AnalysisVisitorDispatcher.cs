@@ -165,9 +165,12 @@ internal sealed class AnalysisVisitorDispatcher
         // For an element of type Foo this builds IVisitor<Foo> and looks up, by name, its method
         // taking (Foo, NotificationCollection).
         Type visitorType = typeof(IVisitor<>).MakeGenericType(type);
+        // The method name is a hidden string, whose token names no method (README); IVisitor<T>
+        // declares this one method, so it is taken by its parameters then.
         System.Reflection.MethodInfo methodInfo = visitorType.GetMethod(
             EncodedStringLoader.DecryptString(2070538195), 
-            new Type[] { type, typeof(NotificationCollection) });
+            new Type[] { type, typeof(NotificationCollection) })
+            ?? visitorType.GetMethods().Single(method => method.GetParameters().Length == 2);
 
         // The delegate calls the method by reflection, so an exception thrown inside a visitor
         // arrives wrapped in TargetInvocationException.

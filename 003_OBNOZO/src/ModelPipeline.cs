@@ -70,7 +70,7 @@ internal static class ModelPipeline
     {
         using (MD5 md5 = MD5.Create())
         {
-            using (FileStream stream = File.OpenRead(input))
+            using (FileStream stream = DirectoryHelper.OpenRead(input))
             {
                 return Convert.ToBase64String(md5.ComputeHash(stream));
             }

@@ -35,8 +35,11 @@ public class OBNOZOSettings
     [XmlArrayItem("Property")]
     public OBNOZOSettingsAnalyzerRuleProperty[] Properties { get; set; }
 
+    /// <summary>
+    /// Empty, not null, when the file lists no analyzers.
+    /// </summary>
     [XmlArrayItem("Analyzer")]
-    public OBNOZOSettingsAnalyzer[] Analyzers { get; set; }
+    public OBNOZOSettingsAnalyzer[] Analyzers { get; set; } = new OBNOZOSettingsAnalyzer[0];
 
     [XmlArrayItem("Report")]
     public OBNOZOSettingsReport[] Reports { get; set; }
