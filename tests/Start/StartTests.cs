@@ -7,11 +7,30 @@ using OBNOZO.Engine;
 using OBNOZO.Engine.ArgumentValidation;
 using OBNOZO.Engine.Ebc;
 using OBNOZO.Sdk;
+using OBNOZO.Sdk.Model;
 using OBNOZO.Sdk.Reports;
+using OBNOZO.Sdk.Rules;
+using OBNOZO.Tests.Wsp;
 using Xunit;
 
 namespace OBNOZO.Tests.Start
 {
+    public class StartCheckGroup : IVisitorGroup
+    {
+    }
+
+    /// <summary>
+    /// A rule in an assembly beside the program (the test assembly): the engine loads and runs it.
+    /// </summary>
+    [RuleMetadata(typeof(StartCheckGroup), CheckId = "STA0001", DisplayName = "Feature found", Message = "Feature {0} found", DefaultSeverity = Severity.Error)]
+    public class FeatureFoundRule : Rule<FeatureDefinition>
+    {
+        public override void Visit(FeatureDefinition target, NotificationCollection notifications)
+        {
+            Notify(target, string.Format(this.MessageTemplate(), target.GetType().Name), notifications);
+        }
+    }
+
     /// <summary>
     /// The program's start: OBNOZO.exe run as a process, as a user or OBNOZORunner starts it.
     /// </summary>
@@ -83,6 +102,22 @@ namespace OBNOZO.Tests.Start
             Assert.Equal(ExitCodes.NoError, known.Item1);
             Assert.Contains("Reports format: after processingXML PDF", known.Item2);
             Assert.Contains("\"Type\":\"SUMMARY\"", known.Item2);
+        }
+
+        [Fact]
+        public void AFindingOfSeverityErrorGivesExitCode1AndTheProjectFile()
+        {
+            string data = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "Wsp");
+            string solution = Path.Combine(folder, "solution.wsp");
+            CabWriter.Write(solution, new[] { "manifest.xml", @"Feature1\Feature.xml", @"Feature1\Elements.xml" }
+                .Select(name => new KeyValuePair<string, byte[]>(name, File.ReadAllBytes(Path.Combine(data, name.Replace('\\', Path.DirectorySeparatorChar)))))
+                .ToList(), false);
+
+            var run = RunProgram("-i", solution, "-o", Path.Combine(folder, "out", "result.xml"), "-t", folder);
+
+            Assert.Equal(ExitCodes.DefectsWhereFound, run.Item1);
+            Assert.Contains("\"CheckId\":\"STA0001\"", run.Item2);
+            Assert.True(File.Exists(Path.Combine(folder, "out", "result.obnozo")));
         }
 
         [Fact]
