@@ -21,13 +21,17 @@ namespace OBNOZO.Tests.Start
 
     /// <summary>
     /// A rule in an assembly beside the program (the test assembly): the engine loads and runs it.
+    /// It reports only the features of this test's package, so runs of other tests stay clean.
     /// </summary>
     [RuleMetadata(typeof(StartCheckGroup), CheckId = "STA0001", DisplayName = "Feature found", Message = "Feature {0} found", DefaultSeverity = Severity.Error)]
     public class FeatureFoundRule : Rule<FeatureDefinition>
     {
         public override void Visit(FeatureDefinition target, NotificationCollection notifications)
         {
-            Notify(target, string.Format(this.MessageTemplate(), target.GetType().Name), notifications);
+            if (target.GetSummary(null).PackageName == "start-check.wsp")
+            {
+                Notify(target, string.Format(this.MessageTemplate(), target.GetType().Name), notifications);
+            }
         }
     }
 
@@ -108,7 +112,7 @@ namespace OBNOZO.Tests.Start
         public void AFindingOfSeverityErrorGivesExitCode1AndTheProjectFile()
         {
             string data = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "Wsp");
-            string solution = Path.Combine(folder, "solution.wsp");
+            string solution = Path.Combine(folder, "start-check.wsp");
             CabWriter.Write(solution, new[] { "manifest.xml", @"Feature1\Feature.xml", @"Feature1\Elements.xml" }
                 .Select(name => new KeyValuePair<string, byte[]>(name, File.ReadAllBytes(Path.Combine(data, name.Replace('\\', Path.DirectorySeparatorChar)))))
                 .ToList(), false);
