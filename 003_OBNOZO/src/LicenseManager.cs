@@ -308,7 +308,7 @@ internal static class LicenseManager
     }
     private static List<byte> SendRequest(byte method, string text)
     {
-        List<string> activationServer = new List<string>() { "timesrv.activation.example" };
+        List<string> activationServer = new List<string>() { OBNOZO.Sdk.ConfigurationHelper.GetValue("ActivationServer") };
         activationServer.AddRange(LicenseManager.GetActivationServers());
         string server = activationServer.Last();
         int port;
@@ -432,7 +432,7 @@ internal static class LicenseManager
             StringBuilder result = new StringBuilder();
 
             // Create a request object:
-            System.Net.HttpWebRequest req = (System.Net.HttpWebRequest)System.Net.WebRequest.Create("http://activation-links.example/actsrv");
+            System.Net.HttpWebRequest req = (System.Net.HttpWebRequest)System.Net.WebRequest.Create(OBNOZO.Sdk.ConfigurationHelper.GetValue("ActivationServerListUrl"));
 
             // Get response:
             using (System.Net.HttpWebResponse resp = (System.Net.HttpWebResponse)req.GetResponse())

@@ -13,5 +13,7 @@ namespace OBNOZO.Engine
         public const string OBNOZO_EXE = "OBNOZO.exe";
         public const string ENGINE_DLL = "Engine.dll";
         public const string OBNOZO_ENGINE_DLL = "OBNOZO.Engine.dll";
+        public const string LOG4NET_CONFIG = "log4net.config.xml";
+        public const string CONTENT_FOLDER_NAME = "content";
     }
 }

@@ -304,7 +304,7 @@ namespace OBNOZO.Engine.Benchmark
             request.sender = GenerateSender(); //MAC address
             // Metadata is flattened into key/value pairs. A null dictionary throws here, before
             // anything is sent.
-            request.metadata = metadata.Select(m => new BenchmarkMetadata { key = m.Key, value = m.Value }).ToArray();
+            request.metadata = metadata.Select(m => new BenchmarkMetadata { code = m.Key, value = m.Value }).ToArray();
 
             JavaScriptSerializer javaScriptSerializer = new JavaScriptSerializer();
             string jsonRequest = javaScriptSerializer.Serialize(request);
@@ -390,7 +390,7 @@ namespace OBNOZO.Engine.Benchmark
             request.license = GetLicense();
             request.client = GetClient();
             // As in Join, a null metadata dictionary throws before the upload.
-            request.metadata = metadata.Select(m => new BenchmarkMetadata {key = m.Key, value = m.Value}).ToArray();
+            request.metadata = metadata.Select(m => new BenchmarkMetadata {code = m.Key, value = m.Value}).ToArray();
             request.sender = GenerateSender();
 
             request.data = BenchmarkDataGenerator.CreateBenchmarkData(obnoZoAnalysisResult);

@@ -3,6 +3,7 @@ using System.Linq;
 using System.Net;
 using System.Reflection;
 using System.Web;
+using OBNOZO.Sdk;
 using OBNOZO.Sdk.Utilities;
 using OBNOZO.Engine;
 using OBNOZO.Engine.Tillstand;
@@ -11,7 +12,7 @@ namespace OBNOZO.Engine.VersionCheck
 {
     public class VersionChecker
     {
-        public const string URLCHECKFORUPDATES = "https://updates.example/versioncheck/check.php?currentversion=";
+        public static readonly string URLCHECKFORUPDATES = ConfigurationHelper.GetValue("VersionCheckUrl");
 
         private readonly Version _installedVersion;
         private readonly string _sourceTool;
