@@ -251,9 +251,10 @@ internal sealed class AnalysisReportJob : EventSourceBase<AnalysisContextBase, I
 		}
 		catch (Exception exception)
 		{
-			// Any failure, including the cancellation above, is logged and swallowed, so the
-			// caller gets neither a report nor an exception.
+			// Any failure, including the cancellation above, is logged and raised as a failure,
+			// which the engine reports as an error (exit code 3).
 			Logger.ErrorFormat(EncodedStringLoader.DecryptString(2070536403), exception);
+			RaisePayload(new ExceptionWrapper(exception));
 			return;
 		}
 		finally

@@ -23,7 +23,7 @@ namespace OBNOZO.Engine.Analysis.Configuration.Loader
     {
         public static OBNOZOSettings LoadConfiguration(string fileName)
         {
-            var stream = new FileStream(fileName, FileMode.Open, FileAccess.Read);
+            var stream = DirectoryHelper.OpenRead(fileName);
             try
             {
                 var serializer = new XmlSerializer(typeof(OBNOZOSettings));
