@@ -57,7 +57,15 @@ internal class ReportPaths : AnalysisNotifierBase<IAnalysisReport, IAnalysisRepo
         generator.DebugMessage += new Action<string>(message => Logger.Debug(message));
         try
         {
-            report.GeneratedReports.AddRange(generator.GenerateReportsFromIAnalysisReport(report, GetOutputDirectory(request.OutputFile), GetOutputFileName(request.OutputFile), LoadReports()));
+            var reports = LoadReports();
+            // Each report renders the requested formats that it supports, into files named after
+            // the output file (<name>-<report prefix>.<format>).
+            reports.ForEach(toGenerate =>
+            {
+                toGenerate.Report.OutputFormats = request.GeneratorTypes;
+                toGenerate.OutputFileNamePrefix = GetOutputFileName(request.OutputFile);
+            });
+            report.GeneratedReports.AddRange(generator.GenerateReportsFromIAnalysisReport(report, GetOutputDirectory(request.OutputFile), GetOutputFileName(request.OutputFile), reports));
         }
         catch (Exception ex)
         {

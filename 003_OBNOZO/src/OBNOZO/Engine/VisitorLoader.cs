@@ -248,6 +248,11 @@ namespace OBNOZO.Engine
             {
                 return false;
             }
+            // Mono overflows its stack testing some of this compression library's structs.
+            if(filename.StartsWith("ZstdSharp", StringComparison.InvariantCultureIgnoreCase))
+            {
+                return false;
+            }
 
             return true;
         }

@@ -322,6 +322,11 @@ namespace OBNOZO.Engine.ReportEngine
             // rendering below starts.
             reportsActive.ForEach(x => x.Report.PostProcessModel(analysisResult));
 
+            // A report with filters renders the filtered model computed above for its key; any
+            // other report renders the whole result.
+            object filteredModelForReport;
+            reportsActive.ForEach(x => x.Model = filteredResults.TryGetValue(GetReportKey(x.Report.NotificationFilter, x.Report.ExclusionNotificationFilter), out filteredModelForReport) ? filteredModelForReport : analysisResult);
+
             sw.Restart();
             var generatedReports = new List<GeneratedReport>();
             generatedReports.AddRange(reportsActive.AsParallel()

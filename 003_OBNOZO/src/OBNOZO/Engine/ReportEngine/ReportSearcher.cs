@@ -200,6 +200,9 @@ namespace OBNOZO.Engine.ReportEngine
                 return true;
             if (assemblyName.StartsWith("AngleSharp", StringComparison.InvariantCultureIgnoreCase) == true)
                 return true;
+            // Mono overflows its stack testing some of this compression library's structs.
+            if (assemblyName.StartsWith("ZstdSharp", StringComparison.InvariantCultureIgnoreCase) == true)
+                return true;
             if (assemblyName.StartsWith("RtfPipe", StringComparison.InvariantCultureIgnoreCase) == true)
                 return true;
             if (assemblyName.StartsWith("Microsoft.Office.Interop.Excel", StringComparison.InvariantCultureIgnoreCase) == true)
