@@ -415,9 +415,9 @@ namespace OBNOZO.CodeAnalyzer
                 // reset the standard console trace
                 _commandLineInvocation = string.Empty;
                 OBNOZOCommonAnalysisResult result = null;
-                // _tempDirectory is the caller-supplied value, not the staging folder created
-                // above; the two are independent.
-                result = _runner.Run(fullInputDir, OBNOZOCommonTool.OBNOZO, inputFiles, _settingsFile, reportFiles, _tempDirectory, _outputFile, _verbosity, _logFile, _skipProjectCreation, this.TimeOut, _recurse, filterExpression, licenseFiles);
+                // The program found through Registration runs with the staging folder as its temp
+                // directory; -f takes the caller's file-name filters.
+                result = _runner.Run(Registration.GetPathToExe(OBNOZOCommonTool.OBNOZO), OBNOZOCommonTool.OBNOZO, inputFiles, _settingsFile, reportFiles, tempDir, _outputFile, _verbosity, _logFile, _skipProjectCreation, this.TimeOut, _recurse, _filters);
 
                 if (result != null)
                 {

@@ -1,7 +1,8 @@
 /*
  * Plain data shapes for tool messages. Every message has a Message and a Type string, and
  * subclasses add fields for notifications, package progress, status progress and run summaries.
- * The constants give Type values, but no subclass sets Type itself, so the producer must set it.
+ * The constants give the Type values that OBNOZORunner reads; no subclass sets Type itself, so the
+ * producer (the program's ConsoleLogger) sets it from them.
  */
 using System;
 
@@ -13,6 +14,7 @@ namespace OBNOZO.Sdk.Common
         public const string ERROR = "Error";
         public const string NOTIFICATION = "Notification";
         public const string STAGE = "Stage";
+        public const string PACKAGESTATUS = "PackageStatus";
 
         public string Message { get; set; }
         public string Type { get; set; }

@@ -91,10 +91,10 @@ namespace OBNOZO.Sdk.Common
             if (this.FatalErrorOccured != null)
                 this.FatalErrorOccured(message);
         }
-        private void OnNotification(string visitorType, string severity, string message, string checkId, string name)
+        private void OnNotification(string visitorType, string message, string severity, string category, string location)
         {
             if (this.NotificationAdded != null)
-                this.NotificationAdded(visitorType, severity, message, checkId, name);
+                this.NotificationAdded(visitorType, message, severity, category, location);
         }
 
         #region Methods
@@ -663,7 +663,7 @@ namespace OBNOZO.Sdk.Common
                                 }
                                 // This is raised for every notification, including kinds that are
                                 // not counted above.
-                                this.OnNotification(notification.Kind, notification.Severity, notification.Message, notification.CheckId, notification.Name);
+                                this.OnNotification(notification.Kind, notification.Message, notification.Severity, notification.Category, notification.WSPRelativeLocation);
 
                                 break;
                             }
