@@ -1,8 +1,8 @@
 /*
  * Writes status, progress, summary, notification and package records to standard output as
  * single-line JSON objects, one per WriteLine call, so a reading process can parse the stream line
- * by line. Each method fills one of the JSON record types, sets its Type discriminator and
- * serializes it through ToJSON.
+ * by line. Each method fills one of the JSON record types, sets its Type discriminator (the
+ * JSONOutput names that OBNOZORunner reads) and serializes it through ToJSON.
  */
 using System;
 using OBNOZO.Sdk;
@@ -26,7 +26,7 @@ namespace OBNOZO.Engine
         internal static void LogException(Exception error)
         {
             var status = new JSONStatus();
-            status.Type = "EXCEPTION";
+            status.Type = JSONOutput.FATALERROR;
             status.Message = error.Message;
             System.Console.WriteLine(ToJSON(status));
         }
@@ -34,7 +34,7 @@ namespace OBNOZO.Engine
         internal static void LogMessage(string type, string message)
         {
             var status = new JSONStatus();
-            status.Type = "STATUS";
+            status.Type = JSONOutput.STAGE;
             status.Message = message;
             System.Console.WriteLine(ToJSON(status));
         }
@@ -61,14 +61,14 @@ namespace OBNOZO.Engine
         /// <summary>
         /// A positive progress produces a record with a Progress field. Zero or a negative value
         /// produces a plain status record without one, so progress 0 with "Loading" yields only
-        /// Type STATUS and Message "Loading".
+        /// Type Stage and Message "Loading".
         /// </summary>
         internal static void LogProgress(string type, string message, int progress)
         {
             if (progress > 0)
             {
                 var status = new JSONStatusProgress();
-                status.Type = "STATUS";
+                status.Type = JSONOutput.STAGE;
                 status.Message = message;
                 status.Progress = progress;
 
@@ -77,7 +77,7 @@ namespace OBNOZO.Engine
             else
             {
                 var status = new JSONStatus();
-                status.Type = "STATUS";
+                status.Type = JSONOutput.STAGE;
                 status.Message = message;
 
                 System.Console.WriteLine(ToJSON(status));
@@ -102,12 +102,12 @@ namespace OBNOZO.Engine
         /// </summary>
         internal static void LogNotification(Notification notification)
         {
-			// Removes every "Debug" from the runtime type name, so a notification type named
-			// DebugWarning reports Kind "Warning". VisitorMetadata and ElementSummary are
-			// dereferenced without checks, so both must be set.
-			string notificationType = notification.GetType().Name.Replace("Debug", string.Empty);
+			// The kind is the runtime type name without "Notification", so a RuleNotification
+			// reports Kind "Rule". VisitorMetadata and ElementSummary are dereferenced without
+			// checks, so both must be set.
+			string notificationType = notification.GetType().Name.Replace("Notification", string.Empty);
             var status = new JSONNotification();
-            status.Type = "NOTIFICATION";
+            status.Type = JSONOutput.NOTIFICATION;
             status.Kind = notificationType;
             status.Message = notification.Message;
             status.Name = notification.VisitorMetadata.Name;
@@ -139,7 +139,7 @@ namespace OBNOZO.Engine
         internal static void LogPackageStatus(string packageType, string packageName, string packageRootUrl, int progress)
         {
             var status = new JSONPackageStatus();
-            status.Type = "PACKAGE";
+            status.Type = JSONOutput.PACKAGESTATUS;
             status.Kind = packageType;
             status.PackageName = packageName;
             status.PackageType = packageRootUrl;
