@@ -4,4 +4,6 @@ internal interface IByteBuffer : IDisposable
 {
     void ReadByte(int index, out byte value);
     void ModifyByte(int index, ref byte value);
+    int GetCount();
+    void Clear();
 }
