@@ -1,0 +1,7 @@
+/*
+ * Namespaces that dependency files import but from which they use no type. Declaring them lets
+ * those using directives resolve.
+ */
+namespace OBNOZO.Sdk.Config { }
+namespace OBNOZO.Sdk.Dependencies.Categories { }
+namespace OBNOZO.Dependencies.Ribbon { }
