@@ -16,7 +16,7 @@ namespace OBNOZO.Rules.SP15Compatibility
         DisplayName = "Reference 15 hive within all Masterpages (.master)",
         Description = "Paths in Masterpages to '/_controltemplates/', '/_layouts/' and '/_layouts/images/' should point to 15 hive.",
         DefaultSeverity = Severity.ErrorShouldBeFixed,
-        SharePointVersion = SP15andSP16,
+        SharePointVersion = new[] { AllVersions.v15, AllVersions.v16 },
         Message = "The path '{0}' in file '{1}' should point to 15 hive. Replace '{2}' with '{3}'",
         Resolution =
             "Replace all paths which contain '/_controltemplates/', '/_layouts/' or '/_layouts/images/' with the paths to 15 hive ('/_controltemplates/15/', '/_layouts/15/' and '/_layouts/15/images/'." +
