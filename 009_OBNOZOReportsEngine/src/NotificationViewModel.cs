@@ -22,6 +22,11 @@ namespace OBNOZO.Reports.Engine
             this._visitor = visitor;
         }
 
+        /// <summary>
+        /// The kind of analysis whose report shows this notification.
+        /// </summary>
+        public AnalysisType AnalysisType { get; set; }
+
         public List<SerializedProperty> Properties{
             get{
                  return this._notification.Properties;
@@ -76,9 +81,9 @@ namespace OBNOZO.Reports.Engine
             get { return _visitor == null ? 0 : _visitor.NumberOfNotifications; }
         }
 
-        public SerializedNotificationSeverity Severity
+        public Severity Severity
         {
-            get { return this._notification.Severity; }
+            get { return (Severity)this._notification.Severity; }
         }
 
         public string SeverityDescription
