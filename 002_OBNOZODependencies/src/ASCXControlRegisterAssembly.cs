@@ -7,6 +7,7 @@ using System.ComponentModel;
 using OBNOZO.Sdk;
 using OBNOZO.Sdk.Assembly;
 using OBNOZO.Sdk.Dependencies;
+using OBNOZO.Sdk.Model;
 using OBNOZO.Sdk.Model.Extensions;
 using OBNOZO.Sdk.Web;
 using OBNOZO.Sdk.Web.Extensions;

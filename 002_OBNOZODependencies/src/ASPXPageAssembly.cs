@@ -5,6 +5,7 @@
  */
 using OBNOZO.Sdk;
 using OBNOZO.Sdk.Dependencies;
+using OBNOZO.Sdk.Model;
 using OBNOZO.Sdk.Model.Extensions;
 using OBNOZO.Sdk.Web;
 using OBNOZO.Sdk.Web.Extensions;

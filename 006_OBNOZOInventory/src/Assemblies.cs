@@ -12,6 +12,7 @@ using System.Linq;
 using System.Text;
 using OBNOZO.Inventory;
 using Mono.Cecil;
+using ModuleDefinition = Mono.Cecil.ModuleDefinition;
 using OBNOZO.Sdk;
 using OBNOZO.Sdk.Model;
 using OBNOZO.Sdk.Model.Extensions;

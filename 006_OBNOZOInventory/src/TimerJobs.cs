@@ -25,7 +25,7 @@ namespace OBNOZO.Inventory
             foreach (var typedefinition in types)
             {
                 var content = new[] { assembly.ParentPackage.PackageName, assembly.ReadableElementName, typedefinition.Name, typedefinition.FullName };
-                var message = string.Format(MessageTemplate(), typedefinition.Name);
+                var message = string.Format(this.MessageTemplate(), typedefinition.Name);
                 Notify(assembly, headers, content, message, notifications);
             }
         }

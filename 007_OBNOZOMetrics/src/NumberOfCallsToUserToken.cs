@@ -104,7 +104,7 @@ namespace OBNOZO.Metrics
         {
             // Keeps only the assemblies whose deployment target is GAC and skips every other
             // target; for example, three assemblies with two marked GAC give 2.
-            var count = solution.Assemblies.Enum().Where(t => t.DeploymentTarget == SolutionDeploymentTargetType.GAC).Count();
+            var count = solution.Assemblies.Enum().Where(t => t.DeploymentTarget == SolutionDeploymentTargetType.GlobalAssemblyCache).Count();
 
             // Unlike the assembly metrics, also passes Notify a selector that returns the
             // solution's Name along with the count.

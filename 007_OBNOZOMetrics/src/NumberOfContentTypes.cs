@@ -18,7 +18,7 @@ namespace OBNOZO.Metrics
             // The type argument chooses which element manifests
             // CountElementManifestOfTypeInFeature counts; passing another definition type would
             // count a different element kind.
-            int value = feature.CountElementManifestOfTypeInFeature(typeof(ContentTypeDefinition));
+            int value = Utilities.CountElementManifestOfTypeInFeature(feature, typeof(ContentTypeDefinition));
 
             Notify<FeatureDefinition, string>(feature, value, notifications, t => t.FeatureName);
         }

@@ -53,7 +53,7 @@ SPContentType cType = web.ContentTypes[matchId];
                 // The template has a single {0} placeholder, filled with the instruction's
                 // formatted description. The string overload is reported with no further test,
                 // unlike the SPContentTypeId overload below.
-                var message = string.Format(MessageTemplate(), c.FormattedForMessage);
+                var message = string.Format(this.MessageTemplate(), c.FormattedForMessage);
 
                 // Suppression information comes from the instruction, so each hit carries its own
                 // rather than one shared by the whole assembly.
@@ -76,7 +76,7 @@ SPContentType cType = web.ContentTypes[matchId];
                         "Microsoft.SharePoint.SPContentTypeCollection",
                         "BestMatch"))
                 {
-                    var message = string.Format(MessageTemplate(), c.FormattedForMessage);
+                    var message = string.Format(this.MessageTemplate(), c.FormattedForMessage);
 
                     Notify(assembly,
                            message,

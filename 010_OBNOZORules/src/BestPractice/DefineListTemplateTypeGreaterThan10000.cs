@@ -29,7 +29,7 @@ namespace OBNOZO.Rules.BestPractice
             // too.
             if (target.Type < 10000)
             {
-                var message = String.Format(MessageTemplate(), target.ReadableElementName, target.Type.ToString());
+                var message = String.Format(this.MessageTemplate(), target.ReadableElementName, target.Type.ToString());
                 // Unlike the assembly rules, this Notify overload gets the definition itself plus
                 // a selector for its Type member, instead of an instruction summary.
                 Notify(target, message, notifications, p => p.Type, target.GetSuppressMessageInfo());

@@ -58,7 +58,7 @@ namespace OBNOZO.Rules.BestPractice
                     {
                         // Both placeholders are used here: {0} gets the call site and {1} the
                         // simple name of the receiver class.
-                        var message = string.Format(MessageTemplate(), c.FormattedForMessage, td.Name);
+                        var message = string.Format(this.MessageTemplate(), c.FormattedForMessage, td.Name);
 
                         Notify(assembly,
                                message,

@@ -55,7 +55,7 @@ namespace OBNOZO.Rules.BestPractice
                     {
                         // The message template has only {0}. string.Format ignores the extra
                         // td.Name argument, so the class name does not appear in the text.
-                        var message = string.Format(MessageTemplate(), c.FormattedForMessage, td.Name);
+                        var message = string.Format(this.MessageTemplate(), c.FormattedForMessage, td.Name);
                         Notify(assembly,
                                message,
                                c.ImproveSummary(assembly.GetSummary()),

@@ -82,7 +82,7 @@ namespace OBNOZO.Rules.BestPractice
                     {
                         // Only {0} exists in this template. td.Name is passed but string.Format
                         // drops it, so the message names the call site alone.
-                        var message = string.Format(MessageTemplate(), c.FormattedForMessage, td.Name);
+                        var message = string.Format(this.MessageTemplate(), c.FormattedForMessage, td.Name);
 
                         Notify(assembly,
                                message,

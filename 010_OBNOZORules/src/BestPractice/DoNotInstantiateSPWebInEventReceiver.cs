@@ -59,7 +59,7 @@ namespace OBNOZO.Rules.BestPractice
                     {
                         // td.Name is supplied as a second argument, but the template uses {0}
                         // only, so the class name is left out of the message.
-                        var message = string.Format(MessageTemplate(), c.FormattedForMessage, td.Name);
+                        var message = string.Format(this.MessageTemplate(), c.FormattedForMessage, td.Name);
 
                         Notify(assembly,
                                message,

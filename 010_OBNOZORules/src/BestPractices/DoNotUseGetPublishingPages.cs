@@ -60,7 +60,7 @@ using (SPSite site = new SPSite(""http://moss""))
             {
                 // Each call site is formatted on its own, so two calls in one method produce two
                 // notifications that differ only in the {0} location text.
-                var message = string.Format(MessageTemplate(), c.FormattedForMessage);
+                var message = string.Format(this.MessageTemplate(), c.FormattedForMessage);
 
                 // Suppression information is read per instruction, so each hit carries its own
                 // rather than one shared for the whole assembly.

@@ -93,7 +93,7 @@ void GoodExampleOfUsage()
             // One notification per collected setter instruction.
             foreach (var ci in codeInstructions)
             {
-                var message = string.Format(MessageTemplate(), ci.FormattedForMessage);
+                var message = string.Format(this.MessageTemplate(), ci.FormattedForMessage);
 
                 Notify(assembly,
                        message,

@@ -80,14 +80,14 @@ namespace OBNOZO.Rules.Correctness
                                 int[] languageId = null;
                                 // Files that ship with SharePoint itself are never reported,
                                 // whatever the solution contains.
-                                if (KnownDependenciesProvider.IsSharePointTemplateFile(filenameAsManifestFile, ref languageId))
+                                if (KnownDependenciesProvider.IsSharePointTemplateFile(filenameAsManifestFile, out languageId))
                                     continue;
 
                                 // Otherwise the combined path must be a template file packaged in
                                 // the solution that owns this Module.
                                 if (!TemplateFileHelper.IsTemplateFileInSolution(target.ParentApplication, filenameAsManifestFile))
                                 {
-                                    var message = string.Format(MessageTemplate(), target.ReadableElementName, usedPath, feature.ReadableElementName);
+                                    var message = string.Format(this.MessageTemplate(), target.ReadableElementName, usedPath, feature.ReadableElementName);
                                     Notify(fileReference, message, notifications, t => usedPath, target.GetSuppressMessageInfo());
                                 }  
                             }
@@ -159,7 +159,7 @@ namespace OBNOZO.Rules.Correctness
 
                             // The notification is placed on the File entry itself and carries the
                             // normalised path, while suppression still follows the Module.
-                            var message = string.Format(MessageTemplate(), target.ReadableElementName, usedPath, feature.ReadableElementName);
+                            var message = string.Format(this.MessageTemplate(), target.ReadableElementName, usedPath, feature.ReadableElementName);
                             Notify(fileReference, message, notifications, t => usedPath, target.GetSuppressMessageInfo());
 
                         }

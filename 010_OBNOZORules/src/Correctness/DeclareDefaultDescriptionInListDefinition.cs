@@ -54,7 +54,7 @@ Important: A value for this element must be specified in custom list definitions
             // undeclared, while a value of only spaces passes because IsNullOrEmpty does not trim.
             if (target.MetaData == null || String.IsNullOrEmpty(target.MetaData.DefaultDescription))
             {
-                var message = String.Format(MessageTemplate(), target.ReadableElementName);
+                var message = String.Format(this.MessageTemplate(), target.ReadableElementName);
                 // The target's suppress-message info goes along with the notification, as it does
                 // in every rule here.
                 Notify(target, message, notifications, target.GetSuppressMessageInfo());

@@ -36,7 +36,7 @@ namespace OBNOZO.Rules.Correctness
             // public key token.
             if (!target.FieldTypeClassSpecified)
             {
-                var message = string.Format(MessageTemplate(), target.ReadableElementName);
+                var message = string.Format(this.MessageTemplate(), target.ReadableElementName);
                 Notify(target, message, notifications, target.GetSuppressMessageInfo());
             }
         }

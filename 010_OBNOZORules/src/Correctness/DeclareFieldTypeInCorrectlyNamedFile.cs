@@ -40,7 +40,7 @@ namespace OBNOZO.Rules.Correctness
             // "FLDTYPES_My_Fields.xml" is flagged.
             if (!fileName.StartsWith(expectedPrefix))
             {
-                string message = String.Format(MessageTemplate(), fileName, expectedPrefix, target.ReadableElementName);
+                string message = String.Format(this.MessageTemplate(), fileName, expectedPrefix, target.ReadableElementName);
 
                 Notify(target, message, notifications, target.GetSuppressMessageInfo());
             }

@@ -34,7 +34,7 @@ namespace OBNOZO.Rules.Correctness
             if (reference != null)
                 if (target.File == null)
                 {
-                    var message = string.Format(MessageTemplate(), target.ReadableElementName);
+                    var message = string.Format(this.MessageTemplate(), target.ReadableElementName);
                     Notify(target, message, notifications, target.GetSuppressMessageInfo());
                 }
         }

@@ -32,7 +32,7 @@ namespace OBNOZO.Rules.Correctness
             // format is not checked here, so any non-empty text passes.
             if (String.IsNullOrEmpty(target.FeatureId))
             {
-                var message = string.Format(MessageTemplate(), target.Parent.ReadableElementName);
+                var message = string.Format(this.MessageTemplate(), target.Parent.ReadableElementName);
                 Notify(target, message, notifications, target.GetSuppressMessageInfo());
             }
         }

@@ -48,18 +48,18 @@ See sample below:
             // fields are known, every nameless FieldRef is flagged.
             if (String.IsNullOrEmpty(target.Name) && knownFields.All(known => known.ID != target.ID))
             {
-                string message = String.Format(MessageTemplate(), "Name", target.ReadableElementName);
+                string message = String.Format(this.MessageTemplate(), "Name", target.ReadableElementName);
 
-                Notify(target, t => t.ID, message, notifications, target.GetSuppressMessageInfo());
+                Notify(target, message, notifications, t => t.ID, target.GetSuppressMessageInfo());
             }
 
             // The ID check runs independently of the Name check, so a FieldRef lacking both under
             // an ElementManifestReference gets two notifications.
             if (target.Parent.Parent is ElementManifestReference && String.IsNullOrEmpty(target.ID))
             {
-                string message = String.Format(MessageTemplate(), "ID", target.ReadableElementName);
+                string message = String.Format(this.MessageTemplate(), "ID", target.ReadableElementName);
 
-                Notify(target, t => t.ID, message, notifications, target.GetSuppressMessageInfo());
+                Notify(target, message, notifications, t => t.ID, target.GetSuppressMessageInfo());
             }
 
         }

@@ -41,29 +41,29 @@ namespace OBNOZO.Rules.Correctness
             // five gets none.
             if (!target.FilterableSpecified)
             {
-                var message = string.Format(MessageTemplate(), "Filterable", target.ReadableElementName);
+                var message = string.Format(this.MessageTemplate(), "Filterable", target.ReadableElementName);
                 Notify(target, message, notifications, target.GetSuppressMessageInfo());
             }
             if (!target.ParentTypeSpecified)
             {
-                var message = string.Format(MessageTemplate(), "ParentType", target.ReadableElementName);
+                var message = string.Format(this.MessageTemplate(), "ParentType", target.ReadableElementName);
                 Notify(target, message, notifications, target.GetSuppressMessageInfo());
             }
             if (!target.SortableSpecified)
             {
-                var message = string.Format(MessageTemplate(), "Sortable", target.ReadableElementName);
+                var message = string.Format(this.MessageTemplate(), "Sortable", target.ReadableElementName);
                 Notify(target, message, notifications, target.GetSuppressMessageInfo());
             }
             if (!target.TypeDisplayNameSpecified)
             {
-                var message = string.Format(MessageTemplate(), "TypeDisplayName", target.ReadableElementName);
+                var message = string.Format(this.MessageTemplate(), "TypeDisplayName", target.ReadableElementName);
                 Notify(target, message, notifications, target.GetSuppressMessageInfo());
             }
             // Only presence is checked. The values of the fields, such as whether Sortable holds
             // TRUE or FALSE, are not inspected here.
             if (!target.TypeNameSpecified)
             {
-                var message = string.Format(MessageTemplate(), "TypeName", target.ReadableElementName);
+                var message = string.Format(this.MessageTemplate(), "TypeName", target.ReadableElementName);
                 Notify(target, message, notifications, target.GetSuppressMessageInfo());
             }
         }

@@ -38,7 +38,7 @@ namespace OBNOZO.Rules.Correctness
             {
                 // The first placeholder takes the attribute name and the second takes the instance
                 // name, following the Message template.
-                var message = string.Format(MessageTemplate(), "TemplateType", target.ReadableElementName);
+                var message = string.Format(this.MessageTemplate(), "TemplateType", target.ReadableElementName);
                 Notify(target, message, notifications, f => f.Title, target.GetSuppressMessageInfo());
             }
 
@@ -46,14 +46,14 @@ namespace OBNOZO.Rules.Correctness
             // passes.
             if (string.IsNullOrEmpty(target.Title))
             {
-                var message = string.Format(MessageTemplate(), "Title", target.ReadableElementName);
+                var message = string.Format(this.MessageTemplate(), "Title", target.ReadableElementName);
                 Notify(target, message, notifications, f => f.TemplateType, target.GetSuppressMessageInfo());
             }
 
             // Url follows the same null-or-empty test as Title.
             if (string.IsNullOrEmpty(target.Url))
             {
-                var message = string.Format(MessageTemplate(), "Url", target.ReadableElementName);
+                var message = string.Format(this.MessageTemplate(), "Url", target.ReadableElementName);
                 Notify(target, message, notifications, f => f.TemplateType, target.GetSuppressMessageInfo());
             }
         }

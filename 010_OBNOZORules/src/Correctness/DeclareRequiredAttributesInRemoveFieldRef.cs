@@ -34,9 +34,9 @@ namespace OBNOZO.Rules.Correctness
             // Only emptiness is tested: an ID that is present but not a well-formed GUID passes.
             if (String.IsNullOrEmpty(target.ID))
             {
-                string message = String.Format(MessageTemplate(), "ID", target.ReadableElementName);
+                string message = String.Format(this.MessageTemplate(), "ID", target.ReadableElementName);
 
-                Notify(target, t => t.ID, message, notifications, target.GetSuppressMessageInfo());
+                Notify(target, message, notifications, t => t.ID, target.GetSuppressMessageInfo());
             }
         }
     }

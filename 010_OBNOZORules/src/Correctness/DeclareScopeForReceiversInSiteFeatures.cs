@@ -53,7 +53,7 @@ namespace OBNOZO.Rules.Correctness
                 // without Scope inside a Web feature raises nothing.
                 if (parent.Scope.Equals(FeatureScope.Site))
                 {
-                    string message = String.Format(MessageTemplate(), parent.ReadableElementName);
+                    string message = String.Format(this.MessageTemplate(), parent.ReadableElementName);
                     
                     // One notification covers the whole collection however many Receiver children
                     // it holds, and the collection's own suppression info travels with it.

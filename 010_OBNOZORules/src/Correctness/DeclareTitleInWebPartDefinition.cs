@@ -48,7 +48,7 @@ namespace OBNOZO.Rules.Correctness
             // made only of spaces is not empty and passes.
             if (String.IsNullOrEmpty(target.Title))
             {
-                string message = String.Format(MessageTemplate(), target.ReadableElementName);
+                string message = String.Format(this.MessageTemplate(), target.ReadableElementName);
 
                 // The notification is attached to the whole web part file, with no property
                 // selector.

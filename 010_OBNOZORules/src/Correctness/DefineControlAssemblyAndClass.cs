@@ -51,7 +51,7 @@ namespace OBNOZO.Rules.Correctness
         // notifies against the whole control element.
         private void AddNotification(DelegateControlDefinition target, string attribute, NotificationCollection notifications)
         {
-            string message = String.Format(MessageTemplate(), target.ReadableElementName, attribute);
+            string message = String.Format(this.MessageTemplate(), target.ReadableElementName, attribute);
 
             Notify(target, message, notifications, target.GetSuppressMessageInfo());
         }

@@ -29,7 +29,7 @@ namespace OBNOZO.Rules.Correctness
             Version v;
             if (!String.IsNullOrEmpty(target.Version) && !Version.TryParse(target.Version, out v))
             {
-                var message = string.Format(MessageTemplate(), target.ReadableElementName, target.Version);
+                var message = string.Format(this.MessageTemplate(), target.ReadableElementName, target.Version);
                 Notify<FeatureDefinition, string>(target, message, notifications, t=>t.ReceiverAssembly, target.GetSuppressMessageInfo());
             }
         }

@@ -31,7 +31,7 @@ namespace OBNOZO.Rules.Correctness
             // a value such as 'MyField' fails and is reported at the ID attribute.
             if (!System.Guid.TryParse(field.ID, out guid))
             {
-                var message = string.Format(MessageTemplate(), field.ReadableElementName, field.ID);
+                var message = string.Format(this.MessageTemplate(), field.ReadableElementName, field.ID);
                 Notify(field, message, notifications, f => f.ID, field.GetSuppressMessageInfo());
             }
         }

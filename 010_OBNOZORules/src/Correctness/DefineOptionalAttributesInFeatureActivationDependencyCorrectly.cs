@@ -43,31 +43,31 @@ namespace OBNOZO.Rules.Correctness
                 // against a Feature titled "orders".
                 if (!String.IsNullOrEmpty(target.FeatureTitle) && target.FeatureTitle != targetFeature.Title)
                 {
-                    var message = string.Format(MessageTemplate(), "FeatureTitle", target.Parent.ReadableElementName, target.FeatureTitle, targetFeature.Title);
+                    var message = string.Format(this.MessageTemplate(), "FeatureTitle", target.Parent.ReadableElementName, target.FeatureTitle, targetFeature.Title);
                     Notify(target, message, notifications, target.GetSuppressMessageInfo());
                 }
                 if (!String.IsNullOrEmpty(target.FeatureDescription) && target.FeatureDescription != targetFeature.Description)
                 {
-                    var message = string.Format(MessageTemplate(), "FeatureDescription", target.Parent.ReadableElementName, target.FeatureDescription, targetFeature.Description);
+                    var message = string.Format(this.MessageTemplate(), "FeatureDescription", target.Parent.ReadableElementName, target.FeatureDescription, targetFeature.Description);
                     Notify(target, message, notifications, target.GetSuppressMessageInfo());
                 }
                 // SolutionId is compared as text, not as a Guid, so the same id written with
                 // braces or in another letter case still counts as a mismatch.
                 if (!String.IsNullOrEmpty(target.SolutionId) && target.SolutionId != targetFeature.Parent.Parent.SolutionId)
                 {
-                    var message = string.Format(MessageTemplate(), "SolutionId", target.Parent.ReadableElementName, target.SolutionId, targetFeature.Parent.Parent.SolutionId);
+                    var message = string.Format(this.MessageTemplate(), "SolutionId", target.Parent.ReadableElementName, target.SolutionId, targetFeature.Parent.Parent.SolutionId);
                     Notify(target, message, notifications, target.GetSuppressMessageInfo());
                 }
                 // The expected value has no file extension, so a declared SolutionName of
                 // "Orders.wsp" against a solution named "Orders" is reported.
                 if (!String.IsNullOrEmpty(target.SolutionName) && target.SolutionName != targetFeature.Parent.Parent.SolutionNameWithoutExtension)
                 {
-                    var message = string.Format(MessageTemplate(), "SolutionName", target.Parent.ReadableElementName, target.SolutionName, targetFeature.Parent.Parent.SolutionNameWithoutExtension);
+                    var message = string.Format(this.MessageTemplate(), "SolutionName", target.Parent.ReadableElementName, target.SolutionName, targetFeature.Parent.Parent.SolutionNameWithoutExtension);
                     Notify(target, message, notifications, target.GetSuppressMessageInfo());
                 }
                 if (!String.IsNullOrEmpty(target.SolutionTitle) && target.SolutionTitle != targetFeature.Parent.Parent.Title)
                 {
-                    var message = string.Format(MessageTemplate(), "SolutionTitle", target.Parent.ReadableElementName, target.SolutionTitle, targetFeature.Parent.Parent.Title);
+                    var message = string.Format(this.MessageTemplate(), "SolutionTitle", target.Parent.ReadableElementName, target.SolutionTitle, targetFeature.Parent.Parent.Title);
                     Notify(target, message, notifications, target.GetSuppressMessageInfo());
                 }
             }

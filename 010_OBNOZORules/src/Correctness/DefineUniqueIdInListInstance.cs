@@ -52,7 +52,7 @@ namespace OBNOZO.Rules.Correctness
                 where ((ListInstanceDefinition)elem).Id.Equals(target.Id)
                 select ((ListInstanceDefinition)elem)).Any())
             {
-                var message = string.Format(MessageTemplate(), target.ReadableElementName, target.Id);
+                var message = string.Format(this.MessageTemplate(), target.ReadableElementName, target.Id);
                 Notify(target, message, notifications, f => f.Id, target.GetSuppressMessageInfo());
             }
 

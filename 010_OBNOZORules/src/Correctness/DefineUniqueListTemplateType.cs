@@ -57,7 +57,7 @@ namespace OBNOZO.Rules.Correctness
                     where ((ListTemplateDefinition)elem).Type.Equals(target.Type)
                     select ((ListTemplateDefinition)elem)).Any())
                 {
-                    var message = string.Format(MessageTemplate(), target.ReadableElementName, feature.ReadableElementName, target.Type);
+                    var message = string.Format(this.MessageTemplate(), target.ReadableElementName, feature.ReadableElementName, target.Type);
                     Notify(target, message, notifications, f => f.Type, target.GetSuppressMessageInfo());
                 }
             }

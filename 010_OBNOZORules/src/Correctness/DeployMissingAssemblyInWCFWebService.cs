@@ -35,7 +35,7 @@ namespace OBNOZO.Rules.Correctness
             // not.
             if (target.Location.EndsWith(".svc", StringComparison.InvariantCultureIgnoreCase))
             {
-                var attributeValue = WebServiceHelper.GetValueOfAttributeService(target.ManifestFile.ReadAllLines());
+                var attributeValue = WebServiceHelper.GetValueOfAttributeService(LongFilenameHelper.ReadAllLines(target.ManifestFile));
                 if (!string.IsNullOrEmpty(attributeValue))
                 {
                     string classFullName = "";

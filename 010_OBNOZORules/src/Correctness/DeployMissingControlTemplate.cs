@@ -62,7 +62,7 @@ namespace OBNOZO.Rules.Correctness
                 int[] cultureInfos = null;
                 // A match against the built-in SharePoint templates ends the check without a
                 // finding.
-                if (KnownDependenciesProvider.IsSharePointTemplateFile(controlPath, ref cultureInfos))
+                if (KnownDependenciesProvider.IsSharePointTemplateFile(controlPath, out cultureInfos))
                 {
                     return;
                 }

@@ -7,6 +7,7 @@
 using OBNOZO.Sdk.Rules;
 using OBNOZO.Sdk;
 using OBNOZO.Sdk.Model;
+using OBNOZO.Sdk.Model.Extensions;
 using OBNOZO.Sdk.Helpers;
 
 namespace OBNOZO.Rules.Correctness
@@ -41,7 +42,7 @@ namespace OBNOZO.Rules.Correctness
                     // The cross-scope hidden-Feature rule returns early on exactly this condition,
                     // so only this rule reports these pairs. The message gives both scopes and
                     // names the target by its Id.
-                    var message = string.Format(MessageTemplate(), target.Parent.ReadableElementName, target.Parent.Scope, targetFeature.Id, targetFeature.Scope);
+                    var message = string.Format(this.MessageTemplate(), target.Parent.ReadableElementName, target.Parent.Scope, targetFeature.Id, targetFeature.Scope);
                     Notify(target, message, notifications, target.GetSuppressMessageInfo());
                 }
             }

@@ -50,7 +50,7 @@ namespace OBNOZO.Rules.Correctness
                     // Dependencies within one scope never reach this branch, and a target without
                     // a Hidden attribute counts as visible. The message names the target by its Id
                     // rather than its readable name.
-                    var message = string.Format(MessageTemplate(), target.Parent.ReadableElementName, target.Parent.Scope, targetFeature.Id, targetFeature.Scope);
+                    var message = string.Format(this.MessageTemplate(), target.Parent.ReadableElementName, target.Parent.Scope, targetFeature.Id, targetFeature.Scope);
                     Notify(target, message, notifications, target.GetSuppressMessageInfo());
                 }
             }

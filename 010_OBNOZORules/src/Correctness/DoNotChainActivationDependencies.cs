@@ -46,7 +46,7 @@ namespace OBNOZO.Rules.Correctness
                         // One with no Hidden attribute counts as visible and is reported.
                         if (!(chain.Last().HiddenSpecified && chain.Last().Hidden.IsTrue()))
                         {
-                            var message = string.Format(MessageTemplate(), target.Parent.ReadableElementName, chain.Last().ReadableElementName);
+                            var message = string.Format(this.MessageTemplate(), target.Parent.ReadableElementName, chain.Last().ReadableElementName);
                             Notify(target, message, notifications, target.GetSuppressMessageInfo());
                         }
                     }

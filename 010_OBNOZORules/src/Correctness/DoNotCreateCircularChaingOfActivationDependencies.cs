@@ -39,7 +39,7 @@ namespace OBNOZO.Rules.Correctness
                 // The message names the owning Feature by its readable name and the referenced
                 // Feature by its raw FeatureId. Each dependency that leads into the cycle raises
                 // at most one notification.
-                var message = string.Format(MessageTemplate(), target.Parent.ReadableElementName, target.FeatureId);
+                var message = string.Format(this.MessageTemplate(), target.Parent.ReadableElementName, target.FeatureId);
                 Notify(target, message, notifications, target.GetSuppressMessageInfo());
                 return;
             }

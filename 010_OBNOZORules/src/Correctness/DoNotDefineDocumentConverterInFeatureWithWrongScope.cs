@@ -30,11 +30,11 @@ namespace OBNOZO.Rules.Correctness
             // notification.
             if (!parent.Scope.Equals(FeatureScope.WebApplication))
             {
-                string message = String.Format(MessageTemplate(), parent.ReadableElementName, target.ReadableElementName, parent.Scope);
+                string message = String.Format(this.MessageTemplate(), parent.ReadableElementName, target.ReadableElementName, parent.Scope);
 
                 // The selector anchors the notification on the converter's Name, and the
                 // suppression info comes from the converter itself.
-                Notify(target, t => t.Name, message, notifications, target.GetSuppressMessageInfo());
+                Notify(target, message, notifications, t => t.Name, target.GetSuppressMessageInfo());
             }
         }
     }

@@ -38,13 +38,13 @@ namespace OBNOZO.Rules.Correctness
                     {
                         if (receiver.Type == EventReceiverType.EmailReceived)
                         {
-                            string message = String.Format(MessageTemplate(), parent.ReadableElementName);
+                            string message = String.Format(this.MessageTemplate(), parent.ReadableElementName);
 
                             // Each matching receiver gets its own notification, so two
                             // EmailReceived entries in one collection yield two. The selector
                             // marks the Type value as the location, while the suppression info
                             // still comes from the parent collection.
-                            Notify(receiver, r => r.Type, message, notifications, target.GetSuppressMessageInfo());
+                            Notify(receiver, message, notifications, r => r.Type, target.GetSuppressMessageInfo());
                         }
                     }
                 }

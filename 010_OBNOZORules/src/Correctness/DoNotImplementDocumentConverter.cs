@@ -31,7 +31,7 @@ namespace OBNOZO.Rules.Correctness
             string message = string.Format(this.MessageTemplate(), target.ReadableElementName, target.ParentFeature.ReadableElementName);
 
             // The typed lambda selects the converter's Name as the location of the notification.
-            this.Notify(target, (DocumentConverterDefinition t) => t.Name, message, notifications, target.GetSuppressMessageInfo());
+            this.Notify(target, message, notifications, (DocumentConverterDefinition t) => t.Name, target.GetSuppressMessageInfo());
         }
     }
 }

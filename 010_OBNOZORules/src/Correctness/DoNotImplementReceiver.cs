@@ -31,7 +31,7 @@ namespace OBNOZO.Rules.Correctness
         {
             string message = string.Format(this.MessageTemplate(), target.ReadableElementName, target.ParentFeature.ReadableElementName);
 
-            this.Notify(target, (ReceiverDefinition r) => r.Type, message, notifications, target.GetSuppressMessageInfo());
+            this.Notify(target, message, notifications, (ReceiverDefinition r) => r.Type, target.GetSuppressMessageInfo());
         }
     }
 }

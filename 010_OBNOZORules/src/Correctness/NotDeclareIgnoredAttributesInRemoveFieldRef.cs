@@ -78,9 +78,9 @@ namespace OBNOZO.Rules.Correctness
                         // {0} takes the attribute name from the list and {1} the element's
                         // readable name, so three stray attributes give three separate
                         // notifications.
-                        string message = String.Format(MessageTemplate(), att, target.ReadableElementName);
+                        string message = String.Format(this.MessageTemplate(), att, target.ReadableElementName);
 
-                        Notify(target, t => t.ID, message, notifications, target.GetSuppressMessageInfo());
+                        Notify(target, message, notifications, t => t.ID, target.GetSuppressMessageInfo());
                     }
                 }
                 catch (Exception)

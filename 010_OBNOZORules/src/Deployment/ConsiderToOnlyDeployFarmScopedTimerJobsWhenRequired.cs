@@ -1,4 +1,6 @@
+using System.Linq;
 using ICSharpCode.NRefactory.CSharp;
+using Mono.Cecil;
 using OBNOZO.Sdk;
 using OBNOZO.Sdk.Model;
 using OBNOZO.Sdk.Model.Extensions;
@@ -23,5 +25,22 @@ namespace OBNOZO.Rules.Deployment
     , SharePointVersion = new string[] { "12", "14", "15", "16" })]
     public class ConsiderToOnlyDeployFarmScopedTimerJobsWhenRequired : Rule<AssemblyFile>
     {
+        public override void Visit(AssemblyFile assembly, NotificationCollection notifications)
+        {
+            if (!assembly.AssemblyReferencesSharePointAssembly())
+                return;
+
+            foreach (var td in assembly.TypesThatDerivesFromType("Microsoft.SharePoint.Administration.SPJobDefinition").ToList())
+            {
+                // A timer job is farm scoped when it hands an SPService, not an SPWebApplication,
+                // to the SPJobDefinition constructor.
+                foreach (var c in td.MethodInvocationInstructions("Microsoft.SharePoint.Administration.SPJobDefinition", ".ctor")
+                    .Where(c => ((MethodReference)c.Instruction.Operand).Parameters.Any(p => p.ParameterType.FullName == "Microsoft.SharePoint.Administration.SPService")))
+                {
+                    var message = string.Format(this.MessageTemplate(), td.FullName);
+                    Notify(assembly, message, c.ImproveSummary(assembly.GetSummary()), notifications, c.GetSuppressMessageInfo());
+                }
+            }
+        }
     }
 }

@@ -7,6 +7,7 @@
  */
 using System;
 using OBNOZO.Sdk.Model;
+using OBNOZO.Sdk.Model.Extensions;
 using OBNOZO.Sdk.Rules;
 using OBNOZO.Sdk;
 using Mono.Cecil;

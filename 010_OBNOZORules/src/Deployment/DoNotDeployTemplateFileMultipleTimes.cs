@@ -116,7 +116,7 @@ namespace OBNOZO.Rules.Deployment
             int[] versions = null;
             // A path that matches a known SharePoint template file needs no deployment, so nothing
             // is reported.
-            if (Sdk.Dependencies.KnownDependenciesProvider.IsSharePointTemplateFile(path, ref versions))
+            if (Sdk.Dependencies.KnownDependenciesProvider.IsSharePointTemplateFile(path, out versions))
                 return;
             // The image also counts as present if any solution in the application deploys it as a
             // template file.

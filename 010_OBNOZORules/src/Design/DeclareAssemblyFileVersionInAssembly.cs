@@ -42,7 +42,7 @@ namespace OBNOZO.Rules.Design
 
             if (!HasFileVersion(assembly.AssemblyDefinition))
             {
-                string message = string.Format(MessageTemplate(), assembly.ReadableElementName);
+                string message = string.Format(this.MessageTemplate(), assembly.ReadableElementName);
 
                 // Suppression info is read from the AssemblyDefinition rather than the
                 // AssemblyFile, and the message goes out together with the file's summary.

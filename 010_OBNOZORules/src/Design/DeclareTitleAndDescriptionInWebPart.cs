@@ -48,7 +48,7 @@ namespace OBNOZO.Rules.Design
             {
                 // {0} is the web part's readable name and {1} is the missing property name, giving
                 // for example "Webpart 'X' should contain property 'Title'."
-                string message = string.Format(MessageTemplate(), webPart.ReadableElementName, "Title");
+                string message = string.Format(this.MessageTemplate(), webPart.ReadableElementName, "Title");
 
                 Notify(webPart, message, notifications, webPart.GetSuppressMessageInfo());
             }
@@ -57,7 +57,7 @@ namespace OBNOZO.Rules.Design
             // already failed.
             if (webPart.Properties == null || !webPart.Properties.ContainsKey("Description") || string.IsNullOrEmpty(webPart.Properties["Description"]))
             {
-                string message = string.Format(MessageTemplate(), webPart.ReadableElementName, "Description");
+                string message = string.Format(this.MessageTemplate(), webPart.ReadableElementName, "Description");
 
                 Notify(webPart, message, notifications, webPart.GetSuppressMessageInfo());
             }

@@ -12,6 +12,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Mono.Cecil;
+using ParameterDefinition = Mono.Cecil.ParameterDefinition;
 using OBNOZO.Sdk.Model.Extensions;
 using Mono.Cecil.Cil;
 

@@ -45,7 +45,7 @@ namespace OBNOZO.Rules.Performance
             // form. ToList materializes all matches before the first notification is raised.
             foreach (CodeInstruction partSJ in assembly.MethodInvocationInstructions("Microsoft.SharePoint.SPField Microsoft.SharePoint.SPFieldCollection::get_Item(System.String)").ToList<CodeInstruction>())
             {
-                // Fills the {0} slot of the template returned by MessageTemplate() with the call's
+                // Fills the {0} slot of the template returned by this.MessageTemplate() with the call's
                 // formatted location.
                 var strMessage = string.Format(((IVisitor)this).MessageTemplate(), partSJ.FormattedForMessage);
                 // There is one notification per call instruction, so two lookups in one method

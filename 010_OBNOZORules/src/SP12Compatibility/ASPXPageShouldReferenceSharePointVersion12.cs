@@ -63,7 +63,7 @@ namespace OBNOZO.Rules.SP12Compatibility
                                                            RegexOptions.RightToLeft);
                             Match namespaceMatch = namespaceRegex.Match(match.Value);
 
-                            var message = string.Format(MessageTemplate(), file.ReadableElementName,
+                            var message = string.Format(this.MessageTemplate(), file.ReadableElementName,
                                                         versionGroup.Value, match.Groups["assembly"].Value,
                                                         namespaceMatch.Groups["namespace"].Value);
                             // The notification is located at the current line.

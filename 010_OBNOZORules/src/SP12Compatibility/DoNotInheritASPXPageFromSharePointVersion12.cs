@@ -57,7 +57,7 @@ namespace OBNOZO.Rules.SP12Compatibility
                                                            RegexOptions.RightToLeft);
                             Match namespaceMatch = namespaceRegex.Match(match.Value);
 
-                            var message = string.Format(MessageTemplate(), file.ReadableElementName, versionGroup.Value,
+                            var message = string.Format(this.MessageTemplate(), file.ReadableElementName, versionGroup.Value,
                                                         match.Groups["assembly"].Value,
                                                         namespaceMatch.Groups["class"].Value);
                             // Each hit is reported at the current line, with the page's

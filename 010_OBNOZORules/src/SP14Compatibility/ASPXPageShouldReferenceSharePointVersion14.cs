@@ -56,7 +56,7 @@ namespace OBNOZO.Rules.SP14Compatibility
                                                        RegexOptions.RightToLeft);
                         Match namespaceMatch = namespaceRegex.Match(match.Value);
 
-                        var message = string.Format(MessageTemplate(), file.ReadableElementName,
+                        var message = string.Format(this.MessageTemplate(), file.ReadableElementName,
                                                     versionGroup.Value, match.Groups["assembly"].Value,
                                                     namespaceMatch.Groups["namespace"].Value);
                         // This overload takes no summary, so the notification has no line info.

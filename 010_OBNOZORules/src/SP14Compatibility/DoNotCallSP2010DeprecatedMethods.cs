@@ -48,7 +48,7 @@ namespace OBNOZO.Rules.SP14Compatibility
                 string sp2012alternative = "";
                 if (RuleResources.IsMethodDeprecatedIn2010(method, out sp2012alternative))
                 {
-                    var message = string.Format(MessageTemplate(), method.GetReadableName(), assembly.ReadableElementName,
+                    var message = string.Format(this.MessageTemplate(), method.GetReadableName(), assembly.ReadableElementName,
                                                 sp2012alternative);
 
                     // Location and suppression come from the individual instruction reference. Two

@@ -42,7 +42,7 @@ namespace OBNOZO.Rules.SP14Compatibility
                         // The arguments are assembly, interface, type and replacement. The
                         // template uses indexes 1 to 3, so the assembly name never appears in the
                         // text.
-                        var message = string.Format(MessageTemplate(), assembly.ReadableElementName, interf.FullName, type.FullName, replacement);
+                        var message = string.Format(this.MessageTemplate(), assembly.ReadableElementName, interf.FullName, type.FullName, replacement);
 
                         // The summary and suppression come from the implementing type, so a
                         // suppression on that type silences all its interface hits.

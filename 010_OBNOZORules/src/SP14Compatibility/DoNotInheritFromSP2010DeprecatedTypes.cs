@@ -39,7 +39,7 @@ namespace OBNOZO.Rules.SP14Compatibility
 				{
 					// The arguments are assembly, base type, derived type and alternative. The
 					// template uses indexes 1 to 3.
-					var message = string.Format(MessageTemplate(), assembly.ReadableElementName,
+					var message = string.Format(this.MessageTemplate(), assembly.ReadableElementName,
                                                 currentType.BaseType.FullName, currentType.FullName, sp2012alternative);
 					
                     // The notification is anchored on the derived type, so its suppression info

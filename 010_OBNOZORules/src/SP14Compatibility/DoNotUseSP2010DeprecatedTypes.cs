@@ -41,7 +41,7 @@ namespace OBNOZO.Rules.SP14Compatibility
 	                    // The arguments are assembly, type, method name, declaring type and
 	                    // replacement. The template reads 1, 3 and 4, so the text names the
 	                    // declaring type but not the method.
-	                    var message = string.Format(MessageTemplate(), assembly.ReadableElementName, type.FullName,
+	                    var message = string.Format(this.MessageTemplate(), assembly.ReadableElementName, type.FullName,
 	                                                method.Name, method.DeclaringType.FullName, replacement);
 
 	                    // The location is narrowed from the assembly summary to the method, and

@@ -35,7 +35,7 @@ namespace OBNOZO.Rules.SP15Compatibility
             if (target.TemplateName.Equals("STS#2"))
             {
                 // The template is fixed in the message text, so only the feature name is passed.
-                string message = string.Format(MessageTemplate, target.ParentFeature.ReadableElementName);
+                string message = string.Format(this.MessageTemplate(), target.ParentFeature.ReadableElementName);
                 Notify(target, message, notifications, target.GetSuppressMessageInfo());
             }
         }

@@ -39,7 +39,7 @@ namespace OBNOZO.Rules.SP15Compatibility
             {
                 // The message names the parent feature rather than the association, and it repeats
                 // the full template name so the user sees which configuration was found.
-                string message = string.Format(MessageTemplate, target.ParentFeature.ReadableElementName, target.TemplateName);
+                string message = string.Format(this.MessageTemplate(), target.ParentFeature.ReadableElementName, target.TemplateName);
                 Notify(target, message, notifications, target.GetSuppressMessageInfo());
             }
         }

@@ -45,7 +45,7 @@ namespace OBNOZO.Rules.SP15Compatibility
             {
                 // Two placeholders are filled: the parent feature's readable name, and the
                 // template name exactly as written in the association.
-                string message = string.Format(MessageTemplate, target.ParentFeature.ReadableElementName, target.TemplateName);
+                string message = string.Format(this.MessageTemplate(), target.ParentFeature.ReadableElementName, target.TemplateName);
                 Notify(target, message, notifications, target.GetSuppressMessageInfo());
             }
         }

@@ -38,7 +38,7 @@ namespace OBNOZO.Rules.SP15Compatibility
             {
                 // Only the feature name is formatted in, because the message text already spells
                 // out the single template this rule checks.
-                string message = string.Format(MessageTemplate, target.ParentFeature.ReadableElementName);
+                string message = string.Format(this.MessageTemplate(), target.ParentFeature.ReadableElementName);
                 Notify(target, message, notifications, target.GetSuppressMessageInfo());
             }
         }

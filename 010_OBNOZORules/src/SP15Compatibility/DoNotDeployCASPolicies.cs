@@ -49,7 +49,7 @@ namespace OBNOZO.Rules.SP15Compatibility
         {
             // The policy item's readable name fills the single placeholder, so the user sees which
             // policy item to remove.
-            string message = string.Format(MessageTemplate, target.ReadableElementName);
+            string message = string.Format(this.MessageTemplate(), target.ReadableElementName);
             // The notification is attached to the policy item, and the suppression info is read
             // from that same item.
             Notify(target, message, notifications, target.GetSuppressMessageInfo());

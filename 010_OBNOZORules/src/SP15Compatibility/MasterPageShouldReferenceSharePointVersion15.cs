@@ -40,7 +40,7 @@ namespace OBNOZO.Rules.SP15Compatibility
                 foreach (var tag in assemblyTagsThatViolate)
                 {
                     // Notify the error
-                    string message = string.Format(MessageTemplate, target.ReadableElementName, tag.AssemblyVersion, tag.AssemblyName);
+                    string message = string.Format(this.MessageTemplate(), target.ReadableElementName, tag.AssemblyVersion, tag.AssemblyName);
                     // Unlike the Register-tag rule, this notification is attached to the visited
                     // file itself. The line number comes from the tag, and the format arguments
                     // fill the template as file name, current version, then assembly name.

@@ -41,7 +41,7 @@ namespace OBNOZO.Rules.SP15Compatibility
                 foreach (var tag in registerTagsThatViolate)
                 {
                     // Notify the error
-                    string message = string.Format(MessageTemplate, tag.HTMLParsableFile.ReadableElementName, tag.AssemblyVersion, tag.AssemblyName);
+                    string message = string.Format(this.MessageTemplate(), tag.HTMLParsableFile.ReadableElementName, tag.AssemblyVersion, tag.AssemblyName);
                     // The notification is attached to the file the tag reports and points at the
                     // tag's own line. Two outdated Register tags in one master page therefore
                     // produce two notifications on their own lines. The message reads file name,

@@ -46,7 +46,7 @@ namespace OBNOZO.Rules.SP15Compatibility
                     if (line.ToLower().Contains(key) &&
                         !line.ToLower().Contains(SP15CompatibilityHelper.searchStringAndExpectedString[key]))
                     {
-                        string message = string.Format(MessageTemplate, key, file.ReadableElementName, key, SP15CompatibilityHelper.searchStringAndExpectedString[key]);
+                        string message = string.Format(this.MessageTemplate(), key, file.ReadableElementName, key, SP15CompatibilityHelper.searchStringAndExpectedString[key]);
                         Notify(file, message, file.GetSummaryWithLineInfo(l), notifications, file.GetSuppressMessageInfo());
                         // Stop at the first matching key, so each line is reported once.
                         break;

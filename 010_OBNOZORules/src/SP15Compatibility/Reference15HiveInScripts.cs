@@ -40,7 +40,7 @@ namespace OBNOZO.Rules.SP15Compatibility
                         if (line.ToLower().Contains(key) &&
                             !line.ToLower().Contains(SP15CompatibilityHelper.searchStringAndExpectedString[key]))
                         {
-                            string message = string.Format(MessageTemplate, key, file.ReadableElementName, key, SP15CompatibilityHelper.searchStringAndExpectedString[key]);
+                            string message = string.Format(this.MessageTemplate(), key, file.ReadableElementName, key, SP15CompatibilityHelper.searchStringAndExpectedString[key]);
                             Notify(file, message, file.GetSummaryWithLineInfo(l), notifications, file.GetSuppressMessageInfo());
                             // Breaking after the first hit caps the output at one notification per
                             // line.

@@ -54,7 +54,7 @@ namespace OBNOZO.Rules.SP15Compatibility
                         if (line.ToLower().Contains(key) &&
                             !line.ToLower().Contains(SP15CompatibilityHelper.searchStringAndExpectedString[key]))
                         {
-                            string message = string.Format(MessageTemplate, key, file.ReadableElementName, key, SP15CompatibilityHelper.searchStringAndExpectedString[key]);
+                            string message = string.Format(this.MessageTemplate(), key, file.ReadableElementName, key, SP15CompatibilityHelper.searchStringAndExpectedString[key]);
                             Notify(file, message, file.GetSummaryWithLineInfo(l), notifications, file.GetSuppressMessageInfo());
                             // This keeps one notification per line; later keys on the same line
                             // are not checked.

@@ -59,7 +59,7 @@ namespace OBNOZO.Rules.SP15Compatibility
                             // also holds '/_layouts/15/' elsewhere is not.
                             if (line.ToLower().Contains(key) && !line.ToLower().Contains(SP15CompatibilityHelper.searchStringAndExpectedString[key]))
                             {
-                                string message = string.Format(MessageTemplate, key, file.ReadableElementName, key, SP15CompatibilityHelper.searchStringAndExpectedString[key]);
+                                string message = string.Format(this.MessageTemplate(), key, file.ReadableElementName, key, SP15CompatibilityHelper.searchStringAndExpectedString[key]);
                                 var summary = file.GetSummary(true);
                                 // Both LineNumber and SourceCodeLineNumber are set to the current
                                 // line, so the notification points at the offending line of the

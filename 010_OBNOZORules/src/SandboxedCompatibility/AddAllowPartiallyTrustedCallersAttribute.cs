@@ -34,7 +34,7 @@ namespace OBNOZO.Rules.SandboxedCompatibility
             {
                 // The assembly's readable name fills {0}. The notification has no summary and uses
                 // the assembly's suppression info.
-                var message = string.Format(MessageTemplate(), target.ReadableElementName);
+                var message = string.Format(this.MessageTemplate(), target.ReadableElementName);
                 Notify(target, message, notifications, target.GetSuppressMessageInfo());
             }
         }

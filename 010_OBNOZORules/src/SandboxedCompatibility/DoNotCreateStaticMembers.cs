@@ -10,6 +10,8 @@ namespace OBNOZO.Rules.SandboxedCompatibility
     using System.Linq;
 
     using Mono.Cecil;
+    using FieldDefinition = Mono.Cecil.FieldDefinition;
+    using PropertyDefinition = Mono.Cecil.PropertyDefinition;
 
     using OBNOZO.Sdk;
     using OBNOZO.Sdk.Model;

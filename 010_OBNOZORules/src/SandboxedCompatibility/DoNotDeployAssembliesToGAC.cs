@@ -31,7 +31,7 @@ namespace OBNOZO.Rules.SandboxedCompatibility
                 // Only GlobalAssemblyCache is reported. A WebApplication target passes.
                 if (target.DeploymentTarget == SolutionDeploymentTargetType.GlobalAssemblyCache)
                 {
-                    var message = string.Format(MessageTemplate(), target.ReadableElementName);
+                    var message = string.Format(this.MessageTemplate(), target.ReadableElementName);
                     // Unlike the other sandbox rules, this call passes a selector lambda that
                     // picks the reference's Location. The message itself uses ReadableElementName.
                     Notify(target, message, notifications, t => t.Location,

@@ -25,7 +25,7 @@ namespace OBNOZO.Rules.SandboxedCompatibility
         {
 						// Location fills the message. No summary is passed, so there is no line
 						// info, and the definition's own suppression info applies.
-						var message = string.Format(MessageTemplate(), target.Location);
+						var message = string.Format(this.MessageTemplate(), target.Location);
 						Notify(target, message, notifications, target.GetSuppressMessageInfo());
         }
     }

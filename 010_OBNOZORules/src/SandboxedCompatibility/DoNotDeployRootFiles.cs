@@ -25,7 +25,7 @@ namespace OBNOZO.Rules.SandboxedCompatibility
         {
             // Location becomes {0}. The call passes no summary, so the notification has no line
             // info, and suppression is taken from the reference itself.
-            var message = string.Format(MessageTemplate(), target.Location);
+            var message = string.Format(this.MessageTemplate(), target.Location);
             Notify(target, message, notifications, target.GetSuppressMessageInfo());
         }
     }

@@ -25,7 +25,7 @@ namespace OBNOZO.Rules.SandboxedCompatibility
         {
             // Location becomes {0}. The notification is located at the reference without line
             // info, and the reference's suppression info decides whether it is silenced.
-            var message = string.Format(MessageTemplate(), target.Location);
+            var message = string.Format(this.MessageTemplate(), target.Location);
             Notify(target, message, notifications, target.GetSuppressMessageInfo());
         }
     }

@@ -37,7 +37,7 @@ namespace OBNOZO.Rules.Security
 
                 if (formDigestRegEx.IsMatch(content) == false)
                 {
-                    var message = string.Format(MessageTemplate(), file.ReadableElementName);
+                    var message = string.Format(this.MessageTemplate(), file.ReadableElementName);
                     Notify(file, message,
                         file.GetSummaryWithLineInfo(1), notifications,
                         file.GetSuppressMessageInfo()

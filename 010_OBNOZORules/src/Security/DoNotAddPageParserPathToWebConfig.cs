@@ -59,7 +59,7 @@ namespace OBNOZO.Rules.Security
                         // with two such strings also gives two.
                         if (str.Contains("PageParserPaths"))
                         {
-                            var message = string.Format(MessageTemplate(), ctor.FormattedForMessage);
+                            var message = string.Format(this.MessageTemplate(), ctor.FormattedForMessage);
                             Notify(ctor, message, ctor.ImproveSummary(target.GetSummary(true)), notifications,
                                 ctor.GetSuppressMessageInfo());
                         }

@@ -35,7 +35,7 @@ namespace OBNOZO.Rules.Security
                     // Only the definition's readable name fills the template, so several matching
                     // sets in one definition produce several identical messages. For example, two
                     // matching sets give two notifications, both naming the same definition.
-                    var message = string.Format(MessageTemplate(), target.ReadableElementName);
+                    var message = string.Format(this.MessageTemplate(), target.ReadableElementName);
                     Notify(target, message, notifications,
                         target.GetSuppressMessageInfo()
                             );

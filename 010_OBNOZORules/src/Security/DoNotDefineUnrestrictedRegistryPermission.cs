@@ -33,7 +33,7 @@ namespace OBNOZO.Rules.Security
                 // another class.
                 if (pset.ContainsPermission("Unrestricted", "true") && pset.ContainsClass("System.Security.Permissions.RegistryPermission"))
                 {
-                    var message = string.Format(MessageTemplate(), target.ReadableElementName);
+                    var message = string.Format(this.MessageTemplate(), target.ReadableElementName);
                     // There is one notification per matching set, so two matching sets in one
                     // definition give two notifications with the same message.
                     Notify(target, message, notifications,

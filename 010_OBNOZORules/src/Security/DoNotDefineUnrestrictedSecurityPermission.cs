@@ -38,7 +38,7 @@ namespace OBNOZO.Rules.Security
                 {
                     // The message names the definition, not the individual set. Two matching sets
                     // inside one definition therefore yield two notifications with the same text.
-                    var message = string.Format(MessageTemplate(), target.ReadableElementName);
+                    var message = string.Format(this.MessageTemplate(), target.ReadableElementName);
                     Notify(target, message, notifications,
                         target.GetSuppressMessageInfo());
                 }

@@ -27,7 +27,7 @@ namespace OBNOZO.Rules.Security
             // as true is decided by IsTrue.
             if (target.AllowEveryoneViewItemsSpecified && target.AllowEveryoneViewItems.IsTrue())
             {
-                var message = string.Format(MessageTemplate(), target.ReadableElementName);
+                var message = string.Format(this.MessageTemplate(), target.ReadableElementName);
                 Notify(target, message, notifications, t => t.AllowEveryoneViewItems, target.GetSuppressMessageInfo());
             }
         }

@@ -44,7 +44,7 @@ namespace OBNOZO.Rules.Security
                 if (!assembly.MethodInvocations("Microsoft.SharePoint.Administration.SPPersistedObject", "Update").Any())
                     continue;
 
-                var message = string.Format(MessageTemplate(), instruction.FormattedForMessage);
+                var message = string.Format(this.MessageTemplate(), instruction.FormattedForMessage);
                 Notify(assembly, message,
                     instruction.ImproveSummary(assembly.GetSummary(true)), notifications,
                     instruction.GetSuppressMessageInfo());

@@ -58,7 +58,7 @@ namespace OBNOZO.Rules.Security
                     var scriptMatches = scriptRegEx.IsMatch(line);
                     if (scriptMatches)
                     {
-                        var message = string.Format(MessageTemplate(), file.ReadableElementName);
+                        var message = string.Format(this.MessageTemplate(), file.ReadableElementName);
                         Notify(file, message,
                             file.GetSummaryWithLineInfo(lineNumber), notifications,
                             file.GetSuppressMessageInfo()
@@ -74,7 +74,7 @@ namespace OBNOZO.Rules.Security
                         // reported.
                         if (!match.Value.Replace(" ", "").StartsWith("<%$") && !match.Value.StartsWith("<%--"))
                         {
-                            var message = string.Format(MessageTemplate(), file.ReadableElementName);
+                            var message = string.Format(this.MessageTemplate(), file.ReadableElementName);
                             Notify(file, message, file.GetSummaryWithLineInfo(lineNumber), notifications,
                                 file.GetSuppressMessageInfo());
                         }

@@ -57,7 +57,7 @@ namespace OBNOZO.Rules.Security
                     var scriptMatches = scriptRegEx.Matches(line);
                     foreach (Match scriptMatch in scriptMatches)
                     {
-                        var message = string.Format(MessageTemplate(), file.ReadableElementName, scriptMatch.Value);
+                        var message = string.Format(this.MessageTemplate(), file.ReadableElementName, scriptMatch.Value);
                         Notify(file, message,
                             file.GetSummaryWithLineInfo(lineNumber), notifications,
                             file.GetSuppressMessageInfo()
@@ -73,7 +73,7 @@ namespace OBNOZO.Rules.Security
                         // is skipped. Everything else, including <%= and <%# blocks, is reported.
                         if (!match.Value.Replace(" ", "").StartsWith("<%$") && !match.Value.StartsWith("<%--"))
                         {
-                            var message = string.Format(MessageTemplate(), file.ReadableElementName, match.Value);
+                            var message = string.Format(this.MessageTemplate(), file.ReadableElementName, match.Value);
                             Notify(file, message, file.GetSummaryWithLineInfo(lineNumber), notifications,
                                 file.GetSuppressMessageInfo());
                         }

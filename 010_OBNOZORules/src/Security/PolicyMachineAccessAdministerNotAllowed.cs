@@ -38,7 +38,7 @@ namespace OBNOZO.Rules.Security
                       t.Name == "Machine" && t.Attributes["access"] != null &&
                       t.Attributes["access"].Value.Equals("Administer")).Any())
             {
-                var message = string.Format(MessageTemplate(), target.PermissionSet.ReadableElementName, target.Parent.ReadableElementName);
+                var message = string.Format(this.MessageTemplate(), target.PermissionSet.ReadableElementName, target.Parent.ReadableElementName);
                 // The notification points at the permission set, while suppression info comes from
                 // the policy item itself.
                 Notify(target.PermissionSet, message, notifications, target.GetSuppressMessageInfo());

@@ -33,7 +33,7 @@ namespace OBNOZO.Rules.Security
                 if (pset.ContainsPermission("Impersonate", "true") && pset.ContainsClass("Microsoft.SharePoint.Security.SharePointPermission"))
                 {
 
-                    var message = string.Format(MessageTemplate(), target.PermissionSet.ReadableElementName, target.Parent.ReadableElementName);
+                    var message = string.Format(this.MessageTemplate(), target.PermissionSet.ReadableElementName, target.Parent.ReadableElementName);
                     // The location is the item's permission set, but suppression info is read from
                     // the individual matching set.
                     Notify(target.PermissionSet, message, notifications,

@@ -95,7 +95,7 @@ namespace OBNOZO.Rules.Supportability
     {
       int[] dummy = null;
       // The ref array starts as null and is not read afterwards; only the boolean result matters.
-      if (KnownDependenciesProvider.IsSharePointSystemFolder(path, ref dummy))
+      if (KnownDependenciesProvider.IsSharePointSystemFolder(path, out dummy))
       {
         var name = Path.GetFileName(location);
         // Stop here if files are deployed into root of CONFIG. This is an exception, because "STSADMCommands.*.xml" has to be deployed into root of CONFIG

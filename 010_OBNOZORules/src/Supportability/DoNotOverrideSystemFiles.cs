@@ -86,7 +86,7 @@ namespace OBNOZO.Rules.Supportability
       int[] dummy = null;
       // The ref array is passed in as null and is not read afterwards; only the boolean answer
       // decides.
-      if (filepath != null && KnownDependenciesProvider.IsSharePointSystemFile(filepath, ref dummy))
+      if (filepath != null && KnownDependenciesProvider.IsSharePointSystemFile(filepath, out dummy))
       {
         // Do not warn about web templates in context of sites, because in context of sites (not the site definitions) this is valid 
         if (filepath.IndexOf(@"\Template\1033\XML\WEBTEMP", StringComparison.OrdinalIgnoreCase) >= 0)
