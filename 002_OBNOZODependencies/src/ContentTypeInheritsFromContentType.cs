@@ -30,7 +30,7 @@ namespace OBNOZO.Dependencies
             // Unlike the assembly and feature rules, no lookup call is built here; the helper does
             // the matching. It yields a single parent, so each content type produces zero or one
             // notification.
-            var res = contentType.GetReferencedParentContentType(contentType.ParentApplication);
+            var res = ContentTypeHelper.GetReferencedParentContentType(contentType, contentType.ParentApplication);
             // A null result means no parent was matched, and nothing is added to the collection.
             if (res != null)
             {

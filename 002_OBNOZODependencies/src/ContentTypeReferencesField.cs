@@ -30,7 +30,7 @@ namespace OBNOZO.Dependencies
             if (target.Parent is ListDefinition) return; // A list content type can't define a new field.
             // The helper returns the resolved fields themselves, so there is no per-item null
             // check. The foreach does require the returned sequence itself to be non-null.
-            var referencedFields = target.GetReferencedFieldsForContentType(target.ParentApplication);
+            var referencedFields = ContentTypeHelper.GetReferencedFieldsForContentType(target, target.ParentApplication);
             foreach (var referenceField in referencedFields)
             {
                 // There is one notification per returned field, in the helper's order. The loop

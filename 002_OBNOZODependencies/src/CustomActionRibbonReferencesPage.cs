@@ -52,7 +52,7 @@ namespace OBNOZO.Dependencies
                                     return;
                                 }
                                 // remove the site collection if existing as the templates contain Path
-                                commandAction = commandAction.ConvertUrlToPath();
+                                commandAction = CustomActionExtensions.ConvertUrlToPath(commandAction);
 
                                 // The converted path is used as both lookup values.
                                 var dependency = parentApp.FindTargetDependency(typeof(TemplateFileReference), commandAction, commandAction, new KnownDependenciesProvider());

@@ -64,7 +64,7 @@ namespace OBNOZO.Rules.BestPractice
                 var message = string.Format(this.MessageTemplate(), target.Name);
                 // The message uses the template's Name. The summary highlights the list
                 // definition's MetaData element, where the missing ContentTypeRef would go.
-                this.Notify(target, message, target.ListDefinition.GetSummary("MetaData", errorHighlightingEnabled: true), notifications);
+                this.Notify(target, message, target.ListDefinition.GetSummary("MetaData"), notifications);
             }
         }
     }

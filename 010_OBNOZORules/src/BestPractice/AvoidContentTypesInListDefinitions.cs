@@ -72,7 +72,7 @@ namespace OBNOZO.Rules.BestPractice
                 // from the content type, so one inline content type can be suppressed without
                 // hiding the others. Two inline content types give two notifications, both naming
                 // the same template as {1}.
-                this.Notify(contentType, message, contentType.GetSummary("Name", errorHighlightingEnabled: true), notifications, contentType.GetSuppressMessageInfo());
+                this.Notify(contentType, message, contentType.GetSummary("Name"), notifications, contentType.GetSuppressMessageInfo());
             }
         }
     }

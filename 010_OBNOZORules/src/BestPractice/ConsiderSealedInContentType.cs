@@ -44,7 +44,7 @@ namespace OBNOZO.Rules.BestPractice
                 // No attribute selector is passed. Instead, the element summary, expanded one
                 // level with error highlighting, is attached, and suppression info comes from the
                 // content type.
-                this.Notify(target, message, target.GetSummary(elementExpansionLevel: 1, errorHighlightingEnabled: true), notifications, target.GetSuppressMessageInfo());
+                this.Notify(target, message, target.GetSummary(string.Empty), notifications, target.GetSuppressMessageInfo());
             }
         }
     }

@@ -40,7 +40,7 @@ namespace OBNOZO.Rules.Deployment
                 return;
             }
 
-            string imagePath = target.ImageUrl.ConvertUrlToPath();
+            string imagePath = CustomActionExtensions.ConvertUrlToPath(target.ImageUrl);
 
             int[] supportedSPVersions;
 

@@ -38,7 +38,7 @@ namespace OBNOZO.Rules.Deployment
             if (IsAssemblyDebugBuild(assembly.AssemblyDefinition))
             {
                 var message = string.Format(this.MessageTemplate(), assembly.ReadableElementName);
-                this.Notify(assembly, message, assembly.GetSummary(elementExpansionLevel: 1, errorHighlightingEnabled: true), notifications, assembly.AssemblyDefinition.GetSuppressMessageInfo());
+                this.Notify(assembly, message, assembly.GetSummary(), notifications, assembly.AssemblyDefinition.GetSuppressMessageInfo());
             }
         }
 

@@ -64,7 +64,7 @@ namespace OBNOZO.Rules.Deployment
                     // Suppression info comes from the instruction, so each call site can be
                     // suppressed on its own instead of for the whole assembly.
                     this.Notify(assembly, message,
-                                instruction.ImproveSummary(assembly.GetSummary(elementExpansionLevel: 1, errorHighlightingEnabled: true)),
+                                instruction.ImproveSummary(assembly.GetSummary()),
                                 notifications, instruction.GetSuppressMessageInfo());
                 }
             }
@@ -79,7 +79,7 @@ namespace OBNOZO.Rules.Deployment
                     var message = string.Format(this.MessageTemplate(), assembly.ReadableElementName,
                                                 instruction.MethodDefinition.DeclaringType.Name);
                     this.Notify(assembly, message,
-                                instruction.ImproveSummary(assembly.GetSummary(elementExpansionLevel: 1, errorHighlightingEnabled: true)),
+                                instruction.ImproveSummary(assembly.GetSummary()),
                                 notifications, instruction.GetSuppressMessageInfo());
                 }
             }

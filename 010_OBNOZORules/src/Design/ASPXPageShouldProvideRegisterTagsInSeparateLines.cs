@@ -39,7 +39,7 @@ namespace OBNOZO.Rules.Design
                     {
                         string message = string.Format(this.MessageTemplate(), file.ReadableElementName);
 
-                        this.Notify(file, message, file.GetSummaryWithLineInfo(lineNumber), notifications, file.GetSuppressMessageInfo());
+                        this.Notify(file, message, file.GetSummaryWithLineInfo(lineNumber, 0), notifications, file.GetSuppressMessageInfo());
                     }
 
                     lineNumber++;

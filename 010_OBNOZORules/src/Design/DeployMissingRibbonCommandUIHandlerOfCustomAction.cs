@@ -69,7 +69,7 @@ namespace OBNOZO.Rules.Design
                             if (url.Trim().StartsWith("javascript", StringComparison.InvariantCultureIgnoreCase))
                                 return;
 
-                            url = url.ConvertUrlToPath();
+                            url = CustomActionExtensions.ConvertUrlToPath(url);
                             // A null result means the URL could not be turned into a path.
                             if (url == null) return;
 

@@ -55,7 +55,7 @@ namespace OBNOZO.Rules.MemoryDisposal
 
                 // Both annotated and plain messages go through the same Notify call, with a
                 // summary narrowed to the line and the instruction's suppression info.
-                this.Notify(target, message, codeInstruction.ImproveSummary(target.GetSummary(includeLine: true)), notifications, codeInstruction.GetSuppressMessageInfo());
+                this.Notify(target, message, codeInstruction.ImproveSummary(target.GetSummary(withLineInfo: true)), notifications, codeInstruction.GetSuppressMessageInfo());
             }
         }
     }

@@ -46,7 +46,7 @@ namespace OBNOZO.Rules.MemoryDisposal
                 // The assembly summary, taken with line numbers, is narrowed by the instruction to
                 // the offending call, and the suppression info travels with the warning for the
                 // ignore attribute the Remarks describe.
-                this.Notify(target, message, codeInstruction.ImproveSummary(target.GetSummary(includeLine: true)), notifications, codeInstruction.GetSuppressMessageInfo());
+                this.Notify(target, message, codeInstruction.ImproveSummary(target.GetSummary(withLineInfo: true)), notifications, codeInstruction.GetSuppressMessageInfo());
             }
         }
     }

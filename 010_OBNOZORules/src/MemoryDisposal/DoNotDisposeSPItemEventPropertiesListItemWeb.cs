@@ -45,7 +45,7 @@ namespace OBNOZO.Rules.MemoryDisposal
                 var message = String.Format(this.MessageTemplate(), codeInstruction.FormattedForMessage);
                 // The summary from the assembly, with line numbers, is narrowed to the
                 // instruction, and the suppression info is passed along for the ignore attribute.
-                this.Notify(target, message, codeInstruction.ImproveSummary(target.GetSummary(includeLine: true)), notifications, codeInstruction.GetSuppressMessageInfo());
+                this.Notify(target, message, codeInstruction.ImproveSummary(target.GetSummary(withLineInfo: true)), notifications, codeInstruction.GetSuppressMessageInfo());
             }
         }
 

@@ -47,7 +47,7 @@ namespace OBNOZO.Rules.MemoryDisposal
                 var message = String.Format(this.MessageTemplate(), codeInstruction.FormattedForMessage);
                 // The summary carries line numbers and is narrowed to this instruction, and the
                 // suppression details go along with each notification.
-                this.Notify(target, message, codeInstruction.ImproveSummary(target.GetSummary(includeLine: true)), notifications, codeInstruction.GetSuppressMessageInfo());
+                this.Notify(target, message, codeInstruction.ImproveSummary(target.GetSummary(withLineInfo: true)), notifications, codeInstruction.GetSuppressMessageInfo());
             }
         }
 

@@ -39,7 +39,7 @@ namespace OBNOZO.Rules.MemoryDisposal
                 var message = String.Format(this.MessageTemplate(), codeInstruction.FormattedForMessage);
                 // The summary includes line numbers and is narrowed to this instruction, and the
                 // suppression details are attached to the notification.
-                this.Notify(target, message, codeInstruction.ImproveSummary(target.GetSummary(includeLine: true)), notifications, codeInstruction.GetSuppressMessageInfo());
+                this.Notify(target, message, codeInstruction.ImproveSummary(target.GetSummary(withLineInfo: true)), notifications, codeInstruction.GetSuppressMessageInfo());
             }
         }
     }

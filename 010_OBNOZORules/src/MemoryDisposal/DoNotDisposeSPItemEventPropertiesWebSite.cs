@@ -43,7 +43,7 @@ namespace OBNOZO.Rules.MemoryDisposal
                 var message = String.Format(this.MessageTemplate(), codeInstruction.FormattedForMessage);
                 // Each finding is reported against the same assembly target, with a summary
                 // narrowed to its line and suppression information attached.
-                this.Notify(target, message, codeInstruction.ImproveSummary(target.GetSummary(includeLine: true)), notifications, codeInstruction.GetSuppressMessageInfo());
+                this.Notify(target, message, codeInstruction.ImproveSummary(target.GetSummary(withLineInfo: true)), notifications, codeInstruction.GetSuppressMessageInfo());
             }
         }
     }

@@ -41,7 +41,7 @@ namespace OBNOZO.Rules.MemoryDisposal
                 var message = String.Format(this.MessageTemplate(), codeInstruction.FormattedForMessage);
                 // The warning targets the assembly, with a summary narrowed to the instruction's
                 // line and its suppression info attached.
-                this.Notify(target, message, codeInstruction.ImproveSummary(target.GetSummary(includeLine: true)), notifications, codeInstruction.GetSuppressMessageInfo());
+                this.Notify(target, message, codeInstruction.ImproveSummary(target.GetSummary(withLineInfo: true)), notifications, codeInstruction.GetSuppressMessageInfo());
             }
         }
     }

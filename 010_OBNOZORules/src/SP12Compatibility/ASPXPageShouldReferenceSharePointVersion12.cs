@@ -67,7 +67,7 @@ namespace OBNOZO.Rules.SP12Compatibility
                                                         versionGroup.Value, match.Groups["assembly"].Value,
                                                         namespaceMatch.Groups["namespace"].Value);
                             // The notification is located at the current line.
-                            Notify(file, message, file.GetSummaryWithLineInfo(lineNumber), notifications, file.GetSuppressMessageInfo());
+                            Notify(file, message, file.GetSummaryWithLineInfo(lineNumber, 0), notifications, file.GetSuppressMessageInfo());
                         }
                     }
                     // The counter advances after all matches on the line are handled.

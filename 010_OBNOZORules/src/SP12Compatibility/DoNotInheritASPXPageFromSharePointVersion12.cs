@@ -62,7 +62,7 @@ namespace OBNOZO.Rules.SP12Compatibility
                                                         namespaceMatch.Groups["class"].Value);
                             // Each hit is reported at the current line, with the page's
                             // suppression info.
-                            Notify(file, message, file.GetSummaryWithLineInfo(lineNumber), notifications,
+                            Notify(file, message, file.GetSummaryWithLineInfo(lineNumber, 0), notifications,
                                    file.GetSuppressMessageInfo());
                         }
                     }

@@ -37,7 +37,7 @@ namespace OBNOZO.Rules.SP14Compatibility
                 // The page name fills {0}, the current version fills {1} and the assembly name
                 // fills {2}.
                 var message = string.Format(this.MessageTemplate(), pageReference.HTMLParsableFile.ReadableElementName, pageReference.AssemblyVersion, pageReference.AssemblyName);
-                Notify(target, message, target.GetSummaryWithLineInfo(pageReference.LineNumber), notifications, target.GetSuppressMessageInfo());
+                Notify(target, message, target.GetSummaryWithLineInfo(pageReference.LineNumber, 0), notifications, target.GetSuppressMessageInfo());
             }
         }
     }

@@ -45,7 +45,7 @@ namespace OBNOZO.Rules.SP15Compatibility
                 string message = string.Format(this.MessageTemplate(), target.ReadableElementName, assemblyTag.AssemblyVersion, assemblyTag.AssemblyName);
                 // Several offending tags in one control each produce a notification at their own
                 // line.
-                this.Notify(target, message, target.GetSummaryWithLineInfo(assemblyTag.LineNumber), notifications, target.GetSuppressMessageInfo());
+                this.Notify(target, message, target.GetSummaryWithLineInfo(assemblyTag.LineNumber, 0), notifications, target.GetSuppressMessageInfo());
             }
         }
     }

@@ -45,7 +45,7 @@ namespace OBNOZO.Rules.SP15Compatibility
                 var message = string.Format(this.MessageTemplate(), target.ReadableElementName, tag.AssemblyVersion, tag.AssemblyName);
                 // GetSummaryWithLineInfo ties the notification to the tag's LineNumber.
                 // Suppression is read from the control file as a whole.
-                this.Notify(target, message, target.GetSummaryWithLineInfo(tag.LineNumber), notifications, target.GetSuppressMessageInfo());
+                this.Notify(target, message, target.GetSummaryWithLineInfo(tag.LineNumber, 0), notifications, target.GetSuppressMessageInfo());
             }
         }
     }

@@ -44,7 +44,7 @@ namespace OBNOZO.Rules.SP15Compatibility
                 var message = string.Format(this.MessageTemplate(), target.ReadableElementName, pageTag.AssemblyVersion, pageTag.AssemblyName);
                 // GetSummaryWithLineInfo attaches the Page tag's LineNumber so the notification
                 // points at the directive itself.
-                this.Notify(target, message, target.GetSummaryWithLineInfo(pageTag.LineNumber), notifications, target.GetSuppressMessageInfo());
+                this.Notify(target, message, target.GetSummaryWithLineInfo(pageTag.LineNumber, 0), notifications, target.GetSuppressMessageInfo());
             }
         }
     }

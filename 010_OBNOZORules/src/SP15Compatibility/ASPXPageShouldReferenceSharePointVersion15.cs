@@ -45,7 +45,7 @@ namespace OBNOZO.Rules.SP15Compatibility
                 var message = string.Format(this.MessageTemplate(), target.ReadableElementName, assemblyTag.AssemblyVersion, assemblyTag.AssemblyName);
                 // The summary carries the tag's line number, so each offending tag is reported at
                 // its own position in the page.
-                this.Notify(target, message, target.GetSummaryWithLineInfo(assemblyTag.LineNumber), notifications, target.GetSuppressMessageInfo());
+                this.Notify(target, message, target.GetSummaryWithLineInfo(assemblyTag.LineNumber, 0), notifications, target.GetSuppressMessageInfo());
             }
         
         }

@@ -46,7 +46,7 @@ namespace OBNOZO.Rules.SP15Compatibility
                 // The notification is raised against HTMLParsableFile, with its line information
                 // and its suppression information, so a suppression on that file applies to this
                 // tag.
-                this.Notify(tag.HTMLParsableFile, message, tag.HTMLParsableFile.GetSummaryWithLineInfo(tag.LineNumber), notifications, tag.HTMLParsableFile.GetSuppressMessageInfo());
+                this.Notify(tag.HTMLParsableFile, message, tag.HTMLParsableFile.GetSummaryWithLineInfo(tag.LineNumber, 0), notifications, tag.HTMLParsableFile.GetSuppressMessageInfo());
             }
         }
     }

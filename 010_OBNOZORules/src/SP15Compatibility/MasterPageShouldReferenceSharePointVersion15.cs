@@ -44,7 +44,7 @@ namespace OBNOZO.Rules.SP15Compatibility
                     // Unlike the Register-tag rule, this notification is attached to the visited
                     // file itself. The line number comes from the tag, and the format arguments
                     // fill the template as file name, current version, then assembly name.
-                    Notify(target, message, target.GetSummaryWithLineInfo(tag.LineNumber), notifications, target.GetSuppressMessageInfo());
+                    Notify(target, message, target.GetSummaryWithLineInfo(tag.LineNumber, 0), notifications, target.GetSuppressMessageInfo());
                 }
             }
         }

@@ -47,7 +47,7 @@ namespace OBNOZO.Rules.SP15Compatibility
                     // produce two notifications on their own lines. The message reads file name,
                     // then current version, then assembly name, to fit the template's placeholder
                     // order.
-                    Notify(tag.HTMLParsableFile, message, tag.HTMLParsableFile.GetSummaryWithLineInfo(tag.LineNumber), notifications, tag.HTMLParsableFile.GetSuppressMessageInfo());
+                    Notify(tag.HTMLParsableFile, message, tag.HTMLParsableFile.GetSummaryWithLineInfo(tag.LineNumber, 0), notifications, tag.HTMLParsableFile.GetSuppressMessageInfo());
                 }
             }
         }

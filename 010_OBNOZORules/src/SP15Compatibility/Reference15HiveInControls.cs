@@ -44,7 +44,7 @@ namespace OBNOZO.Rules.SP15Compatibility
                         !line.ToLower().Contains(SP15CompatibilityHelper.searchStringAndExpectedString[key]))
                     {
                         string message = string.Format(this.MessageTemplate(), key, file.ReadableElementName, key, SP15CompatibilityHelper.searchStringAndExpectedString[key]);
-                        Notify(file, message, file.GetSummaryWithLineInfo(l), notifications, file.GetSuppressMessageInfo());
+                        Notify(file, message, file.GetSummaryWithLineInfo(l, 0), notifications, file.GetSuppressMessageInfo());
                         // Leaving the key loop here keeps the output to one notification per line.
                         break;
                     }

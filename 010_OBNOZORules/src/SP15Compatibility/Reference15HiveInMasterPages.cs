@@ -47,7 +47,7 @@ namespace OBNOZO.Rules.SP15Compatibility
                         !line.ToLower().Contains(SP15CompatibilityHelper.searchStringAndExpectedString[key]))
                     {
                         string message = string.Format(this.MessageTemplate(), key, file.ReadableElementName, key, SP15CompatibilityHelper.searchStringAndExpectedString[key]);
-                        Notify(file, message, file.GetSummaryWithLineInfo(l), notifications, file.GetSuppressMessageInfo());
+                        Notify(file, message, file.GetSummaryWithLineInfo(l, 0), notifications, file.GetSuppressMessageInfo());
                         // Stop at the first matching key, so each line is reported once.
                         break;
                     }

@@ -52,7 +52,7 @@ namespace OBNOZO.Rules.SP15Compatibility
                     if (line.ToLower().Contains(searchString) && !line.ToLower().Contains(SP15CompatibilityHelper.searchStringAndExpectedString[searchString]))
                     {
                         var message = string.Format(this.MessageTemplate(), searchString, file.ReadableElementName, searchString, SP15CompatibilityHelper.searchStringAndExpectedString[searchString]);
-                        Notify(file, message, file.GetSummaryWithLineInfo(i), notifications, file.GetSuppressMessageInfo());
+                        Notify(file, message, file.GetSummaryWithLineInfo(i, 0), notifications, file.GetSuppressMessageInfo());
                         // After the first matching key the inner loop stops, so a line holding
                         // several old paths yields just one notification.
                         break;

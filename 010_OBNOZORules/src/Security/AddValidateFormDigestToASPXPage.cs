@@ -39,7 +39,7 @@ namespace OBNOZO.Rules.Security
                 {
                     var message = string.Format(this.MessageTemplate(), file.ReadableElementName);
                     Notify(file, message,
-                        file.GetSummaryWithLineInfo(1), notifications,
+                        file.GetSummaryWithLineInfo(1, 0), notifications,
                         file.GetSuppressMessageInfo()
                         );
                 }

@@ -60,7 +60,7 @@ namespace OBNOZO.Rules.Security
                     {
                         var message = string.Format(this.MessageTemplate(), file.ReadableElementName);
                         Notify(file, message,
-                            file.GetSummaryWithLineInfo(lineNumber), notifications,
+                            file.GetSummaryWithLineInfo(lineNumber, 0), notifications,
                             file.GetSuppressMessageInfo()
                             );
                     }
@@ -75,7 +75,7 @@ namespace OBNOZO.Rules.Security
                         if (!match.Value.Replace(" ", "").StartsWith("<%$") && !match.Value.StartsWith("<%--"))
                         {
                             var message = string.Format(this.MessageTemplate(), file.ReadableElementName);
-                            Notify(file, message, file.GetSummaryWithLineInfo(lineNumber), notifications,
+                            Notify(file, message, file.GetSummaryWithLineInfo(lineNumber, 0), notifications,
                                 file.GetSuppressMessageInfo());
                         }
                     }

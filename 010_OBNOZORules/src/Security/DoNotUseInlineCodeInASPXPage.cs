@@ -59,7 +59,7 @@ namespace OBNOZO.Rules.Security
                     {
                         var message = string.Format(this.MessageTemplate(), file.ReadableElementName, scriptMatch.Value);
                         Notify(file, message,
-                            file.GetSummaryWithLineInfo(lineNumber), notifications,
+                            file.GetSummaryWithLineInfo(lineNumber, 0), notifications,
                             file.GetSuppressMessageInfo()
                             );
                     }
@@ -74,7 +74,7 @@ namespace OBNOZO.Rules.Security
                         if (!match.Value.Replace(" ", "").StartsWith("<%$") && !match.Value.StartsWith("<%--"))
                         {
                             var message = string.Format(this.MessageTemplate(), file.ReadableElementName, match.Value);
-                            Notify(file, message, file.GetSummaryWithLineInfo(lineNumber), notifications,
+                            Notify(file, message, file.GetSummaryWithLineInfo(lineNumber, 0), notifications,
                                 file.GetSuppressMessageInfo());
                         }
                     }
