@@ -57,12 +57,12 @@ namespace OBNOZO.Rules.SP12Compatibility
                                                            RegexOptions.RightToLeft);
                             Match namespaceMatch = namespaceRegex.Match(match.Value);
 
-                            var message = string.Format(MessageTemplate(), file.ReadableElementName, versionGroup.Value,
+                            var message = string.Format(this.MessageTemplate(), file.ReadableElementName, versionGroup.Value,
                                                         match.Groups["assembly"].Value,
                                                         namespaceMatch.Groups["class"].Value);
                             // Each hit is reported at the current line, with the page's
                             // suppression info.
-                            Notify(file, message, file.GetSummaryWithLineInfo(lineNumber), notifications,
+                            Notify(file, message, file.GetSummaryWithLineInfo(lineNumber, 0), notifications,
                                    file.GetSuppressMessageInfo());
                         }
                     }

@@ -37,9 +37,9 @@ namespace OBNOZO.Rules.Security
 
                 if (formDigestRegEx.IsMatch(content) == false)
                 {
-                    var message = string.Format(MessageTemplate(), file.ReadableElementName);
+                    var message = string.Format(this.MessageTemplate(), file.ReadableElementName);
                     Notify(file, message,
-                        file.GetSummaryWithLineInfo(1), notifications,
+                        file.GetSummaryWithLineInfo(1, 0), notifications,
                         file.GetSuppressMessageInfo()
                         );
                 }
