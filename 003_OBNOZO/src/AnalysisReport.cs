@@ -1005,6 +1005,7 @@ internal sealed class AnalysisReport : IEnumerable<Notification>, IEnumerable, I
         // None.
         switch (severity)
         {
+            case "Information":
             case "Informational":
                 return SerializedNotificationSeverity.Informational;
             case "Warning":
@@ -1134,6 +1135,7 @@ internal sealed class AnalysisReport : IEnumerable<Notification>, IEnumerable, I
 
     private void SerializeNotification(SerializedNotification serializedRuleNotification, NotificationViewModel notification)
     {
+        serializedRuleNotification.CheckId = notification.CheckId;
         serializedRuleNotification.Name = notification.Name;
         serializedRuleNotification.FullName = notification.FullName;
         serializedRuleNotification.Message = notification.Message;

@@ -21,7 +21,7 @@ internal class ReportPaths : AnalysisNotifierBase<IAnalysisReport, IAnalysisRepo
     }
 
     /// <summary>
-    /// Folder of the output file, e.g. "/out" for "/out/result.xml".
+    /// Folder of the output file, e.g. "/out" for "/out/result.xml" (and for an existing folder "/out").
     /// </summary>
     internal static string GetOutputDirectory(string outputFile)
     {
@@ -29,16 +29,21 @@ internal class ReportPaths : AnalysisNotifierBase<IAnalysisReport, IAnalysisRepo
     }
 
     /// <summary>
-    /// File name of the output file without its extension, e.g. "result" for "/out/result.xml".
+    /// File name of the output file without its extension, e.g. "result" for "/out/result.xml" (and
+    /// "out" for an existing folder "/out").
     /// </summary>
     internal static string GetOutputFileName(string outputFile)
     {
-        return Path.GetFileNameWithoutExtension(outputFile);
+        return Path.GetFileNameWithoutExtension(Path.GetFullPath(outputFile).TrimEnd(Path.DirectorySeparatorChar));
     }
 
+    /// <summary>
+    /// Folder of a file, or the path itself when it names an existing folder (OBNOZORunner passes
+    /// the folder it reads the results from).
+    /// </summary>
     internal static string GetPathFromFile(string file)
     {
-        return Path.GetDirectoryName(Path.GetFullPath(file));
+        return Directory.Exists(file) ? Path.GetFullPath(file) : Path.GetDirectoryName(Path.GetFullPath(file));
     }
 
     protected virtual List<ReportToGenerate> LoadReports()
@@ -69,6 +74,7 @@ internal class ReportPaths : AnalysisNotifierBase<IAnalysisReport, IAnalysisRepo
         }
         catch (Exception ex)
         {
+            Logger.Error(ex);
             RaiseFailure(new ExceptionWrapper(ex));
         }
         RaiseLog(this, 100, EncodedStringLoader.DecryptString(2070525406));

@@ -93,7 +93,7 @@ internal sealed class XmlDocumentDeserializer : IDeserializer
                         serial.UnreferencedObject += serial_UnreferencedObject;
                         serial.UnknownNode += serial_UnknownNode;
                         serial.UnknownElement += serial_UnknownElement;
-                        using (var sr = new StringReader(streamReader.ReadToEnd().Trim().Replace("", string.Format("xmlns=\"{0}\"", strNS))))
+                        using (var sr = new StringReader(streamReader.ReadToEnd().Trim().Replace("xmlns=\"http://schemas.microsoft.com/sharepoint/\"", string.Format("xmlns=\"{0}\"", strNS))))
                         {
                             try
                             {
