@@ -20,6 +20,11 @@ namespace OBNOZO.Tests.Run
     /// </summary>
     internal sealed class AnalysisRun
     {
+        /// <summary>
+        /// The model pipeline keeps the files it has loaded in static lists: runs in this process go one at a time.
+        /// </summary>
+        internal const string Collection = "Analysis runs";
+
         private const string SharePoint = @"
 namespace Microsoft.SharePoint.Administration
 {

@@ -16,6 +16,7 @@ namespace OBNOZO.Tests.Run
     /// assembly: the container runs the visitors of its own kind, over both inputs and the assembly
     /// inside the package.
     /// </summary>
+    [Collection(AnalysisRun.Collection)]
     public class ContainerRunTests : IDisposable
     {
         private readonly AnalysisRun run = new AnalysisRun();

@@ -13,6 +13,7 @@ namespace OBNOZO.Tests.Run
     /// The project file a full run writes beside its output file, read back from its extracted
     /// entries.
     /// </summary>
+    [Collection(AnalysisRun.Collection)]
     public class ProjectFileTests : IDisposable
     {
         private readonly AnalysisRun run = new AnalysisRun();

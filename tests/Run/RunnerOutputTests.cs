@@ -12,6 +12,7 @@ namespace OBNOZO.Tests.Run
     /// restricted analysis): the runner counts the findings of the JSON lines it reads, and finds
     /// the project file in the output folder it gave.
     /// </summary>
+    [Collection(AnalysisRun.Collection)]
     public class RunnerOutputTests : IDisposable
     {
         private readonly AnalysisRun run = new AnalysisRun();

@@ -12,6 +12,7 @@ namespace OBNOZO.Tests.Run
     /// disabled rule do not run, a rule gets its property, and input files matching the skip
     /// pattern are not analysed.
     /// </summary>
+    [Collection(AnalysisRun.Collection)]
     public class SettingsRunTests : IDisposable
     {
         private readonly AnalysisRun run = new AnalysisRun();
