@@ -162,6 +162,13 @@ namespace OBNOZO.Sdk.Model
         public System.Collections.Generic.IEnumerable<object> Enumerated { get; set; }
 
         /// <summary>
+        /// One wrapper for each TRUEFALSE attribute of the objects of this solution, made at the end
+        /// of build-up; the rules that judge Boolean attributes visit them.
+        /// </summary>
+        [XmlIgnore]
+        public List<BooleanProperty> BooleanProperties { get; private set; }
+
+        /// <summary>
         /// Order matters here. ManifestFile and ManifestLocation are set before any child is built
         /// up. ConvertSiteDefinitions follows the template-file build-up and reads those files'
         /// ManifestFile paths. The version check runs last because it inspects the
@@ -212,6 +219,10 @@ namespace OBNOZO.Sdk.Model
             this.ConvertSiteDefinitions(serviceProvider);
             // Replaces the constructor's default of 12.
             this.TargetSharePointVersion = this.DetectHighestSharePointVersion();
+            this.BooleanProperties = new ObjectIterator(this).GetEnumerator().Distinct()
+                .SelectMany(element => element.GetType().GetProperties().Where(p => p.PropertyType == typeof(TRUEFALSE))
+                    .Select(p => new BooleanProperty(element, p)))
+                .ToList();
         }
 
         [XmlAttribute(AttributeName="SolutionId")]
