@@ -18,7 +18,7 @@ namespace OBNOZO.Tests.Apps
     /// </summary>
     internal static class AppPackages
     {
-        private static readonly string DataFolder = Path.Combine(Path.GetDirectoryName(typeof(AppPackages).Assembly.Location), "Data", "Apps");
+        private static readonly string DataFolder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "Apps");
 
         /// <summary>
         /// Zips the files of the given data folders (later folders replace files of earlier ones) into
