@@ -133,6 +133,13 @@ namespace OBNOZO.Sdk.Model
         [XmlIgnore]
         public string ManifestLocation { get; private set; }
 
+        /// <summary>Gets the location of the feature manifest in the solution package, as the solution manifest names it.</summary>
+        [XmlIgnore]
+        public string Location
+        {
+            get { return this.Parent.Location; }
+        }
+
         /// <summary>Gets the summary.</summary>
         /// <param name="affectedProperty">The affected property.</param>
         /// <param name="withLineInfo">if set to <c>true</c> [with line info].</param>
@@ -145,7 +152,7 @@ namespace OBNOZO.Sdk.Model
                 WspRelativeFileName = this.Parent.Location,
                 WspRelativeSourceCodeFilename = this.ManifestFile.Substring(this.ParentApplication.AnalysisLocation.Length + 1),
                 HiveRelativeFileName = string.Format(LocationTemplate, this.Parent.Location),
-                LineInfo = withLineInfo ? Location.Find(this.ManifestFile, XPathLocator, affectedProperty) : new NulloXmlElementInfo(),
+                LineInfo = withLineInfo ? Engine.Location.Find(this.ManifestFile, XPathLocator, affectedProperty) : new NulloXmlElementInfo(),
                 TempFileName = this.ManifestFile
             };
 

@@ -61,7 +61,7 @@ namespace OBNOZO.Sdk.Model.Extensions {
         /// /_layouts/images/a.png, then /images/a.png, and finally images\a.png. url must not be
         /// null.
         /// </summary>
-        public static string ConvertUrlToPath(string url) {
+        public static string ConvertUrlToPath(this string url) {
             if (url.StartsWith("http://", StringComparison.InvariantCultureIgnoreCase) || url.StartsWith("https://", StringComparison.InvariantCultureIgnoreCase)) {
                 return url;
             }

@@ -16,7 +16,7 @@ using OBNOZO.Sdk.Model.Extensions;
 
 namespace OBNOZO.Sdk.Helpers
 {
-    public class ContentTypeHelper
+    public static class ContentTypeHelper
     {
         /// <summary>
         /// The cache is keyed by the content type object itself and is never cleared.
@@ -28,7 +28,7 @@ namespace OBNOZO.Sdk.Helpers
         /// </summary>
         /// <param name="target">Target Content Type</param>
         /// <returns></returns>
-        public static IEnumerable<IDependencyInformationProvider> GetReferencedFieldsForContentType(ContentTypeDefinition target, ISharePointApplication parentApplication)
+        public static IEnumerable<IDependencyInformationProvider> GetReferencedFieldsForContentType(this ContentTypeDefinition target, ISharePointApplication parentApplication)
         {
             // The cache key ignores parentApplication, so a second call for the same target
             // returns the first call's result even when a different application is passed.
@@ -83,7 +83,7 @@ namespace OBNOZO.Sdk.Helpers
         /// <param name="contentType"></param>
         /// <param name="parentApplication">Must be the SharePointPackage</param>
         /// <returns></returns>
-        public static IDependencyInformationProvider GetReferencedParentContentType(ContentTypeDefinition contentType, ISharePointApplication parentApplication)
+        public static IDependencyInformationProvider GetReferencedParentContentType(this ContentTypeDefinition contentType, ISharePointApplication parentApplication)
         {
             // An id without "00" returns null here, even though GetParentContentTypeId can strip
             // two digits from such an id.

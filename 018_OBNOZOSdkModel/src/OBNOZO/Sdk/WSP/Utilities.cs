@@ -21,7 +21,7 @@ namespace OBNOZO.Sdk.WSP
 		/// <param name="feature">The feature.</param>
 		/// <param name="type">The type.</param>
 		/// <returns></returns>
-		public static int CountElementManifestOfTypeInFeature(FeatureDefinition feature,Type type)
+		public static int CountElementManifestOfTypeInFeature(this FeatureDefinition feature,Type type)
 		{
 			lock ( counterlock )
 			{
