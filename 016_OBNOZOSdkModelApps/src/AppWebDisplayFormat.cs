@@ -36,5 +36,8 @@ namespace OBNOZO.Sdk.Model.Apps {
         
         /// <remarks/>
         EventList,
+        
+        /// <remarks/>
+        TimeOnly,
     }
 }

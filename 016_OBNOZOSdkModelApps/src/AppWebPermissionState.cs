@@ -9,5 +9,14 @@ namespace OBNOZO.Sdk.Model.Apps {
         
         /// <remarks/>
         required,
+        
+        /// <remarks/>
+        prohibited,
+        
+        /// <remarks/>
+        Required,
+        
+        /// <remarks/>
+        Prohibited,
     }
 }

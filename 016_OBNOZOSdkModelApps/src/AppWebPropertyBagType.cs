@@ -27,5 +27,11 @@ namespace OBNOZO.Sdk.Model.Apps {
         
         /// <remarks/>
         DateTime,
+        
+        /// <remarks/>
+        boolean,
+        
+        /// <remarks/>
+        Guid,
     }
 }

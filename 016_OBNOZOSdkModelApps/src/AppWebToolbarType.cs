@@ -18,5 +18,8 @@ namespace OBNOZO.Sdk.Model.Apps {
         
         /// <remarks/>
         None,
+        
+        /// <remarks/>
+        Freeform,
     }
 }

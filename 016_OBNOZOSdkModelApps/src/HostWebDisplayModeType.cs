@@ -27,5 +27,8 @@ namespace OBNOZO.Sdk.Model.Apps {
         
         /// <remarks/>
         Text,
+        
+        /// <remarks/>
+        Default,
     }
 }

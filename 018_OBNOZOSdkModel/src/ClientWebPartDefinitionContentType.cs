@@ -6,5 +6,6 @@ namespace OBNOZO.Sdk.Model {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.microsoft.com/sharepoint/")]
     public enum ClientWebPartDefinitionContentType {
         html,
+        url,
     }
 }

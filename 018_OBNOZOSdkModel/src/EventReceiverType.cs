@@ -80,5 +80,6 @@ namespace OBNOZO.Sdk.Model {
         AppUninstalling,
         EmailReceived,
         ContextEvent,
+        WebRestored,
     }
 }

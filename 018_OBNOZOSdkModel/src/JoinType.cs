@@ -8,5 +8,9 @@ namespace OBNOZO.Sdk.Model {
         LEFT,
         INNER,
         RIGHT,
+        [System.Xml.Serialization.XmlEnumAttribute("LEFT OUTER")]
+        LEFTOUTER,
+        [System.Xml.Serialization.XmlEnumAttribute("RIGHT OUTER")]
+        RIGHTOUTER,
     }
 }

@@ -13,5 +13,6 @@ namespace OBNOZO.Sdk.Model {
         boolean,
         DateTime,
         Guid,
+        @float,
     }
 }

@@ -7,5 +7,7 @@ namespace OBNOZO.Sdk.Model {
     public enum WebPartPersonalizationScope {
         user,
         shared,
+        Shared,
+        User,
     }
 }
