@@ -60,6 +60,9 @@ namespace OBNOZO.Tests.Wsp
             Assert.Equal(FeatureScope.Web, feature.Scope);
             var elements = feature.ElementManifests.Items.Single().ElementDefinitions.Items;
             Assert.Equal(new[] { typeof(FieldDefinition), typeof(ContentTypeDefinition), typeof(ListInstanceDefinition) }, elements.Select(e => e.GetType()));
+            // The one Boolean attribute written in the package (Hidden="True") is the one declared wrapper the Boolean rule judges.
+            var declared = solution.BooleanProperties.Single(b => b.IsDeclared);
+            Assert.Equal(new object[] { "Hidden", TRUEFALSE.True }, new object[] { declared.PropertyName, declared.PropertyValue });
             var assembly = solution.Assemblies.Single();
             Assert.Equal(SolutionDeploymentTargetType.GlobalAssemblyCache, assembly.DeploymentTarget);
             string extracted = assembly.GetSummary(null).TempFileName;
