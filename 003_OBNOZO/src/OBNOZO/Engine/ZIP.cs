@@ -332,7 +332,8 @@ namespace OBNOZO.Engine
                     EnsureEntryStaysInFolder(fileName);
                     buffer = new byte[4096]; // 4K is optimum
                     Stream zipStream = zipFile.GetInputStream(ze);
-                    using (FileStream streamWriter = new FileStream(LongFilenameHelper.OpenFileHandle(Path.Combine(folder, fileName), FileAccess.ReadWrite, FileShare.None, FileMode.OpenOrCreate), FileAccess.ReadWrite))
+                    // Opened by path: under Mono a FileStream built on a given handle leaves the file open.
+                    using (FileStream streamWriter = LongFilenameHelper.OpenWrite(Path.Combine(folder, fileName)))
                     {
                         StreamUtils.Copy(zipStream, streamWriter, buffer);
                     }

@@ -14,6 +14,7 @@ using System.Xml.Serialization;
 using OBNOZO.Engine.ProjectSaver;
 using OBNOZO.Engine.PortableSerializer.Comparison;
 using OBNOZO.Sdk.Utilities;
+using OBNOZO.Sdk.Runtime;
 using System.Runtime.InteropServices;
 
 namespace OBNOZO.Engine.Compare

@@ -14,6 +14,7 @@ using OBNOZO.Engine.Tillstand;
 using System;
 using OBNOZO.Sdk.Utilities;
 using System.Resources;
+using OBNOZO.Sdk.Runtime;
 
 namespace OBNOZO.Engine.Compare
 {

@@ -39,7 +39,7 @@ namespace OBNOZO.Engine.Compare
                 previousResult = ar;
             }
             // ToArray runs each comparison once, in the same order as the results.
-            result.ComparedAnalysisResults = comparers.Select(u => u.CompareResults()).ToArray();
+            result.ComparedAnalysisResults = comparers.Select(u => u.CompareBoth()).ToArray();
             return result; 
         } 
      

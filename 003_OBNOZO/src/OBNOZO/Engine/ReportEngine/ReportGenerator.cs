@@ -150,7 +150,7 @@ namespace OBNOZO.Engine.ReportEngine
                 DirectoryWithReports, AnalysisRunType);
 
             // Inför sammanfattningssidor för varje delsystem
-            allReports.ForEach(r => { r.Report.BuildSummaryPages(input); });
+            allReports.ForEach(r => { r.Report.BuildSummaryPages(input); r.Model = input; });
 
             // Inför sammanfattnignssidor för applikationer
             var allApplicationReports =
@@ -176,6 +176,9 @@ namespace OBNOZO.Engine.ReportEngine
                     }
                 }
             }
+
+            // Every report is written in the formats this generator was given.
+            allReports.ForEach(r => r.Report.OutputFormats = OutputFormats);
 
             // PLINQ runs GenerateReport for several reports at once, and ToList forces all of them
             // to finish before the log line. An exception rethrown from GenerateReport surfaces
