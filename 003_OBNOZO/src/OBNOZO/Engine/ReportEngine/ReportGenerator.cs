@@ -150,7 +150,7 @@ namespace OBNOZO.Engine.ReportEngine
                 DirectoryWithReports, AnalysisRunType);
 
             // Inför sammanfattningssidor för varje delsystem
-            allReports.ForEach(r => { r.Report.BuildSummaryPages(input); r.Model = input; });
+            allReports.ForEach(r => { r.Report.BuildSummaryPages(input); r.Model = input; r.OutputFileNamePrefix = outputFileNamePrefix; });
 
             // Inför sammanfattnignssidor för applikationer
             var allApplicationReports =
