@@ -5,7 +5,6 @@
  * the licence first, writes its messages to standard output and exits with what Run returns.
  */
 using System;
-using OBNOZO.Engine;
 
 namespace OBNOZO.Engine.Compare
 {

@@ -111,8 +111,8 @@ namespace OBNOZO.Engine.ReportEngine
         public string SettingsFile { get; }
 
         /// <summary>
-        /// Used only to compute ReportsTotal; the formats actually written come from each report's
-        /// own OutputFormats.
+        /// Counts toward ReportsTotal; the formats actually written come from each report's own
+        /// OutputFormats, which the comparison path sets to these.
         /// </summary>
         public IEnumerable<ReportOutputFormat> OutputFormats { get; }
 
