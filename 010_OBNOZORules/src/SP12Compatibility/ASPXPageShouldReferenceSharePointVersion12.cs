@@ -63,11 +63,11 @@ namespace OBNOZO.Rules.SP12Compatibility
                                                            RegexOptions.RightToLeft);
                             Match namespaceMatch = namespaceRegex.Match(match.Value);
 
-                            var message = string.Format(MessageTemplate(), file.ReadableElementName,
+                            var message = string.Format(this.MessageTemplate(), file.ReadableElementName,
                                                         versionGroup.Value, match.Groups["assembly"].Value,
                                                         namespaceMatch.Groups["namespace"].Value);
                             // The notification is located at the current line.
-                            Notify(file, message, file.GetSummaryWithLineInfo(lineNumber), notifications, file.GetSuppressMessageInfo());
+                            Notify(file, message, file.GetSummaryWithLineInfo(lineNumber, 0), notifications, file.GetSuppressMessageInfo());
                         }
                     }
                     // The counter advances after all matches on the line are handled.

@@ -41,13 +41,13 @@ namespace OBNOZO.Rules.SP15Compatibility
                 foreach (var tag in registerTagsThatViolate)
                 {
                     // Notify the error
-                    string message = string.Format(MessageTemplate, tag.HTMLParsableFile.ReadableElementName, tag.AssemblyVersion, tag.AssemblyName);
+                    string message = string.Format(this.MessageTemplate(), tag.HTMLParsableFile.ReadableElementName, tag.AssemblyVersion, tag.AssemblyName);
                     // The notification is attached to the file the tag reports and points at the
                     // tag's own line. Two outdated Register tags in one master page therefore
                     // produce two notifications on their own lines. The message reads file name,
                     // then current version, then assembly name, to fit the template's placeholder
                     // order.
-                    Notify(tag.HTMLParsableFile, message, tag.HTMLParsableFile.GetSummaryWithLineInfo(tag.LineNumber), notifications, tag.HTMLParsableFile.GetSuppressMessageInfo());
+                    Notify(tag.HTMLParsableFile, message, tag.HTMLParsableFile.GetSummaryWithLineInfo(tag.LineNumber, 0), notifications, tag.HTMLParsableFile.GetSuppressMessageInfo());
                 }
             }
         }

@@ -58,9 +58,9 @@ namespace OBNOZO.Rules.Security
                     var scriptMatches = scriptRegEx.IsMatch(line);
                     if (scriptMatches)
                     {
-                        var message = string.Format(MessageTemplate(), file.ReadableElementName);
+                        var message = string.Format(this.MessageTemplate(), file.ReadableElementName);
                         Notify(file, message,
-                            file.GetSummaryWithLineInfo(lineNumber), notifications,
+                            file.GetSummaryWithLineInfo(lineNumber, 0), notifications,
                             file.GetSuppressMessageInfo()
                             );
                     }
@@ -74,8 +74,8 @@ namespace OBNOZO.Rules.Security
                         // reported.
                         if (!match.Value.Replace(" ", "").StartsWith("<%$") && !match.Value.StartsWith("<%--"))
                         {
-                            var message = string.Format(MessageTemplate(), file.ReadableElementName);
-                            Notify(file, message, file.GetSummaryWithLineInfo(lineNumber), notifications,
+                            var message = string.Format(this.MessageTemplate(), file.ReadableElementName);
+                            Notify(file, message, file.GetSummaryWithLineInfo(lineNumber, 0), notifications,
                                 file.GetSuppressMessageInfo());
                         }
                     }
