@@ -219,9 +219,6 @@ namespace OBNOZO.Engine.ReportEngine
                 return true;
             if (assemblyName.StartsWith("Microsoft.CodeAnalysis", StringComparison.InvariantCultureIgnoreCase) == true)
                 return true;
-            // Shipped with SharpCompress (009); Mono overflows its stack checking its types.
-            if (assemblyName.StartsWith("ZstdSharp", StringComparison.InvariantCultureIgnoreCase) == true)
-                return true;
 
             if (assemblyName.StartsWith("System", StringComparison.InvariantCultureIgnoreCase) == true)
                 return true;
