@@ -58,7 +58,7 @@ namespace OBNOZO.Tests.Apps
         /// </summary>
         private sealed class EngineServices : IServiceProvider
         {
-            private static readonly Assembly Engine = Assembly.Load("OBNOZO");
+            private static readonly System.Reflection.Assembly Engine = System.Reflection.Assembly.Load("OBNOZO");
 
             private readonly Dictionary<Type, object> services = new Dictionary<Type, object>
             {
