@@ -112,7 +112,7 @@ namespace OBNOZO.Engine.ReportEngine
 
         /// <summary>
         /// Counts toward ReportsTotal; the formats actually written come from each report's own
-        /// OutputFormats, which the comparison path sets to these.
+        /// OutputFormats, which a comparison sets to these.
         /// </summary>
         public IEnumerable<ReportOutputFormat> OutputFormats { get; }
 
