@@ -286,6 +286,9 @@ namespace OBNOZO.Reports.Engine
 		}
 
 		public static string AnonymizeCompanyNames(string company) {
+			// A field a finding leaves unset (e.g. the suppression message) comes back as it is.
+			if (company == null)
+				return company;
 			company.Contains("(C)");
 
 			return company;

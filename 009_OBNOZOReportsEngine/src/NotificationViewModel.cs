@@ -143,7 +143,7 @@ namespace OBNOZO.Reports.Engine
 
         private bool HotfixExists()
         {
-            if (this._notification.PackageName.Equals("hotfix", StringComparison.InvariantCultureIgnoreCase))
+            if (string.Equals(this._notification.PackageName, "hotfix", StringComparison.InvariantCultureIgnoreCase))
             {
                 return true;
             }
