@@ -419,7 +419,7 @@ namespace OBNOZO.Reports.Engine
 					// With statistics present, the counts of all records are added up; otherwise
 					// only the first notification's own count is used, not the number of
 					// notifications.
-					return StatisticsData.Sum(i => i.NumberOfNotifications);
+					return StatisticsData.Sum(i => i.Count);
 				}
 				else
 				{

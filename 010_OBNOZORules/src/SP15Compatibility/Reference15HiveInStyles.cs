@@ -17,7 +17,7 @@ namespace OBNOZO.Rules.SP15Compatibility
         DisplayName = "Reference 15 hive within all Styles (.css)",
         Description = "Paths in Styles to '/_controltemplates/', '/_layouts/' and '/_layouts/images/' should point to 15 hive.",
         DefaultSeverity = Severity.ErrorShouldBeFixed,
-        SharePointVersion = SP15andSP16,
+        SharePointVersion = new[] { AllVersions.v15, AllVersions.v16 },
         Message = "The path '{0}' in file '{1}' should point to 15 hive. Replace '{2}' with '{3}'",
         Resolution =
             "Replace all paths which contain '/_controltemplates/', '/_layouts/' or '/_layouts/images/' with the paths to 15 hive ('/_controltemplates/15/', '/_layouts/15/' and '/_layouts/15/images/'." +
@@ -54,7 +54,7 @@ namespace OBNOZO.Rules.SP15Compatibility
                         if (line.ToLower().Contains(key) &&
                             !line.ToLower().Contains(SP15CompatibilityHelper.searchStringAndExpectedString[key]))
                         {
-                            string message = string.Format(MessageTemplate, key, file.ReadableElementName, key, SP15CompatibilityHelper.searchStringAndExpectedString[key]);
+                            string message = string.Format(this.MessageTemplate(), key, file.ReadableElementName, key, SP15CompatibilityHelper.searchStringAndExpectedString[key]);
                             Notify(file, message, file.GetSummaryWithLineInfo(l), notifications, file.GetSuppressMessageInfo());
                             // This keeps one notification per line; later keys on the same line
                             // are not checked.

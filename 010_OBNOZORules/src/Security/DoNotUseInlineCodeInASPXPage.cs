@@ -57,9 +57,9 @@ namespace OBNOZO.Rules.Security
                     var scriptMatches = scriptRegEx.Matches(line);
                     foreach (Match scriptMatch in scriptMatches)
                     {
-                        var message = string.Format(MessageTemplate(), file.ReadableElementName, scriptMatch.Value);
+                        var message = string.Format(this.MessageTemplate(), file.ReadableElementName, scriptMatch.Value);
                         Notify(file, message,
-                            file.GetSummaryWithLineInfo(lineNumber), notifications,
+                            file.GetSummaryWithLineInfo(lineNumber, 0), notifications,
                             file.GetSuppressMessageInfo()
                             );
                     }
@@ -73,8 +73,8 @@ namespace OBNOZO.Rules.Security
                         // is skipped. Everything else, including <%= and <%# blocks, is reported.
                         if (!match.Value.Replace(" ", "").StartsWith("<%$") && !match.Value.StartsWith("<%--"))
                         {
-                            var message = string.Format(MessageTemplate(), file.ReadableElementName, match.Value);
-                            Notify(file, message, file.GetSummaryWithLineInfo(lineNumber), notifications,
+                            var message = string.Format(this.MessageTemplate(), file.ReadableElementName, match.Value);
+                            Notify(file, message, file.GetSummaryWithLineInfo(lineNumber, 0), notifications,
                                 file.GetSuppressMessageInfo());
                         }
                     }

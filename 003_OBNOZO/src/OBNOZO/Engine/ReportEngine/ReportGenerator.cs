@@ -111,8 +111,8 @@ namespace OBNOZO.Engine.ReportEngine
         public string SettingsFile { get; }
 
         /// <summary>
-        /// Used only to compute ReportsTotal; the formats actually written come from each report's
-        /// own OutputFormats.
+        /// Counts toward ReportsTotal; the formats actually written come from each report's own
+        /// OutputFormats, which a comparison sets to these.
         /// </summary>
         public IEnumerable<ReportOutputFormat> OutputFormats { get; }
 
@@ -150,7 +150,7 @@ namespace OBNOZO.Engine.ReportEngine
                 DirectoryWithReports, AnalysisRunType);
 
             // Inför sammanfattningssidor för varje delsystem
-            allReports.ForEach(r => { r.Report.BuildSummaryPages(input); });
+            allReports.ForEach(r => { r.Report.BuildSummaryPages(input); r.Model = input; r.OutputFileNamePrefix = outputFileNamePrefix; });
 
             // Inför sammanfattnignssidor för applikationer
             var allApplicationReports =
@@ -176,6 +176,9 @@ namespace OBNOZO.Engine.ReportEngine
                     }
                 }
             }
+
+            // Every report is written in the formats this generator was given.
+            allReports.ForEach(r => r.Report.OutputFormats = OutputFormats);
 
             // PLINQ runs GenerateReport for several reports at once, and ToList forces all of them
             // to finish before the log line. An exception rethrown from GenerateReport surfaces
@@ -321,6 +324,11 @@ namespace OBNOZO.Engine.ReportEngine
             // Post-processing runs one report at a time and is finished before the parallel
             // rendering below starts.
             reportsActive.ForEach(x => x.Report.PostProcessModel(analysisResult));
+
+            // A report with filters renders the filtered model computed above for its key; any
+            // other report renders the whole result.
+            object filteredModelForReport;
+            reportsActive.ForEach(x => x.Model = filteredResults.TryGetValue(GetReportKey(x.Report.NotificationFilter, x.Report.ExclusionNotificationFilter), out filteredModelForReport) ? filteredModelForReport : analysisResult);
 
             sw.Restart();
             var generatedReports = new List<GeneratedReport>();
