@@ -27,6 +27,7 @@ namespace OBNOZO.Sdk.Web {
 		private IPackage _parentPackage;
 		private ISharePointApplication _ParentApplication;
 
+		[DoNotIterate]
 		public IElementSummaryProvider SummaryProvider {
 			get;
 			private set;
@@ -34,6 +35,7 @@ namespace OBNOZO.Sdk.Web {
 
 		public string SourceFilePath { get; set; }
 
+		[DoNotIterate]
 		public IDependencyInformationProvider DependencyInformationProvider { get; set; }
 
 		public InternalSourceFile() {

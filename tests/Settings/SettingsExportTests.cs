@@ -51,7 +51,7 @@ namespace OBNOZO.Tests.Settings
 
             Assert.Equal("Settings used for the source code analysis with Localization rules", document.DocumentNode.SelectSingleNode("//title").InnerText);
             Assert.Equal(new[] { "OBNOZO.Rules.Apps" }, document.DocumentNode.SelectNodes("//h2").Select(h => h.InnerText));
-            Assert.Equal(new[] { "Localization", "Deployment", "Correctness", "AppStore Compatibility" }, document.DocumentNode.SelectNodes("//h3").Select(h => h.InnerText));
+            Assert.Equal(new[] { "Localization", "Deployment", "Correctness", "Best Practice", "AppStore Compatibility" }, document.DocumentNode.SelectNodes("//h3").Select(h => h.InnerText));
             // SPC071012 is disabled by the settings.
             Assert.Equal(new[] { "SPC071013", "SPC071011", "SPC071021" }, ChecksOf(document, "Localization"));
             Assert.Equal(new[] { "SPC062152", "SPC062182", "SPC062161", "SPC062191" }, ChecksOf(document, "Deployment"));
