@@ -55,7 +55,7 @@ namespace OBNOZO.CodeAnalyzer
         private string[] _reports;
         private string _logFile;
         private string _outputFile;
-        private string _verbosity = "Warning";
+        private string _verbosity = "normal";
         private string _tempDirectory;
         private bool _skipProjectCreation;
         private int _timeOut = int.MaxValue;

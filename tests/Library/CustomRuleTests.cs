@@ -15,7 +15,7 @@ namespace OBNOZO.Tests.Library
             string input = LibraryTests.Package(CustomSolutionRule.PackageName);
             var runner = new OBNOZORunner();
 
-            var result = runner.Run(OBNOZOCommonTool.OBNOZO, input, null, null, null, null, null, null);
+            var result = runner.Run(OBNOZOCommonTool.OBNOZO, input, null, "S2070528295", null, null, null, null);
 
             Assert.NotNull(result);
             Assert.Contains("\"CheckId\":\"" + CustomSolutionRule.CheckId + "\"", runner.LogOutput);

@@ -1,9 +1,11 @@
+using System.ComponentModel;
 using OBNOZO.Sdk;
 using OBNOZO.Sdk.Model;
 using OBNOZO.Sdk.Rules;
 
 namespace OBNOZO.Tests.Library
 {
+    [Category("Custom")]
     [VisitorGroupMetadata(Category = "Custom", Description = "Rules of the custom rule test.")]
     public class CustomRuleGroup : IVisitorGroup
     {

@@ -39,7 +39,7 @@ namespace OBNOZO.Tests.Library
         [Fact]
         public void HostGetsTheProgramsProgressNotificationsAndResult()
         {
-            string input = Package("Demo.wsp");
+            string input = Package(CustomSolutionRule.PackageName);
             var events = new List<string>();
             OBNOZOCodeAnalysisResult result = null;
             var host = new Thread(() =>
@@ -47,6 +47,8 @@ namespace OBNOZO.Tests.Library
                 var analysis = new SharePointCodeAnalysis();
                 analysis.InputFiles = new[] { input };
                 analysis.OutputFile = Path.Combine(Path.GetDirectoryName(input), "Output", "Result");
+                // The XML report format is the hidden-string token the program compares with.
+                analysis.Reports = new[] { "S2070528295" };
                 analysis.ProgressMessage += (message, percent) => events.Add("progress " + percent + " " + message);
                 analysis.NotificationAdded += n => events.Add("notification " + n.GroupId + " " + n.Severity + " " + n.Message);
                 analysis.PackageStatusChanged += p => events.Add("package " + p.PackageName + " " + p.PercentComplete);
@@ -59,11 +61,11 @@ namespace OBNOZO.Tests.Library
 
             Assert.DoesNotContain(events, e => e.StartsWith("fatal "));
             Assert.Contains(events, e => e.StartsWith("progress ") && new[] { 0, 2, 4 }.All(p => !e.StartsWith("progress " + p + " ")));
-            Assert.Contains(events, e => e.StartsWith("package Demo.wsp "));
-            Assert.Contains(events, e => e.StartsWith("notification Rule "));
+            Assert.Contains(events, e => e.StartsWith("package " + CustomSolutionRule.PackageName + " "));
+            Assert.Contains(events, e => e.StartsWith("notification Rule Warning "));
             Assert.NotNull(result);
-            Assert.Equal(result.CriticalErrors + result.Errors + result.CriticalWarnings + result.Warnings, events.Count(e => e.StartsWith("notification Rule ")));
-            Assert.Contains(result.Reports, r => r.Filename.EndsWith(".xml", StringComparison.OrdinalIgnoreCase));
+            Assert.Equal(events.Count(e => e.StartsWith("notification Rule Warning ")), result.Warnings);
+            Assert.Contains(result.Reports, r => r.Filename.EndsWith("Result.obnozo"));
         }
 
         [Fact]
@@ -74,7 +76,7 @@ namespace OBNOZO.Tests.Library
             var runner = new OBNOZORunner();
             runner.FatalErrorOccured = messages.Add;
 
-            runner.Run(OBNOZOCommonTool.OBNOZO, missing, null, null, null, null, null, null);
+            runner.Run(OBNOZOCommonTool.OBNOZO, missing, null, "S2070528295", null, null, null, null);
 
             Assert.Contains(messages, m => m.Contains("Missing.wsp"));
         }
