@@ -109,7 +109,7 @@ namespace OBNOZO.Engine
                         // Unzip file in buffered chunks. This is just as fast as unpacking
                         // to a buffer the full size of the file, but does not waste memory
                         // Open the output file
-                        using (FileStream streamWriter = new FileStream(LongFilenameHelper.OpenFileHandle(fullZipToPathDirectory, FileAccess.ReadWrite, FileShare.None, FileMode.OpenOrCreate), FileAccess.ReadWrite))
+                        using (FileStream streamWriter = LongFilenameHelper.OpenWrite(fullZipToPathDirectory))
                         {
                             StreamUtils.Copy(zipStream, streamWriter, buffer);
                         }
