@@ -151,9 +151,9 @@ namespace OBNOZO.Engine
             }
             catch(Exception exception2)
             {
-				ConsoleLogger.LogMessage("OUT-1", exception2.Message);
-                // Any failure in setup, in worker creation or in the first delete is logged as
-                // OUT-1 and sets exit code 2.
+				ConsoleLogger.LogException(exception2.InnerException ?? exception2);
+                // Any failure in setup, in worker creation or in the first delete is reported as a
+                // fatal error (the worker's own exception, not the invocation wrapper) and sets exit code 2.
                 SetExitCode(2);
             }
         }
