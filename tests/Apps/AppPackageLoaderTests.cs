@@ -18,7 +18,7 @@ namespace OBNOZO.Tests.Apps
     /// </summary>
     internal static class AppPackages
     {
-        private static readonly string DataFolder = Path.Combine(Path.GetDirectoryName(typeof(AppPackages).Assembly.Location), "Data", "Apps");
+        private static readonly string DataFolder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "Apps");
 
         /// <summary>
         /// Zips the files of the given data folders (later folders replace files of earlier ones) into
@@ -58,7 +58,7 @@ namespace OBNOZO.Tests.Apps
         /// </summary>
         private sealed class EngineServices : IServiceProvider
         {
-            private static readonly Assembly Engine = Assembly.Load("OBNOZO");
+            private static readonly System.Reflection.Assembly Engine = System.Reflection.Assembly.Load("OBNOZO");
 
             private readonly Dictionary<Type, object> services = new Dictionary<Type, object>
             {
