@@ -118,6 +118,11 @@ internal sealed partial class AnalysisProgressTracker2 : EventSourceBase<IAnalys
 
     private void progress_details(Object sender, int progress, string message)
     {
+        int sum;
+        // The analysis stage reports from the threads of its parallel visits: the update and the
+        // sum are taken under one lock, as a sum over a dictionary written meanwhile throws.
+        lock (current_progresses)
+        {
         if (max_progresses.ContainsKey(sender))
         {
             // Scales the stage percentage by its weight and truncates it. For example, analysis at
@@ -130,10 +135,12 @@ internal sealed partial class AnalysisProgressTracker2 : EventSourceBase<IAnalys
                 current_progresses[sender] = progress_overall;
             }
         }
+        sum = current_progresses.Values.Sum();
+        }
 
         // Always raised, even for unknown senders or unchanged values, so every message is passed
         // on with the current total.
-        RaiseLog(this, current_progresses.Values.Sum(), message);
+        RaiseLog(this, sum, message);
     }
 
 	public override void Publish(IAnalysisRequest request)

@@ -14,15 +14,21 @@ using Xunit;
 namespace OBNOZO.Tests.Run
 {
     /// <summary>
+    /// The engine keeps state of a run in statics (the model pipeline's loaded files, the SDK cache that
+    /// a run's last step clears, the log): these runs go one at a time, apart from other tests.
+    /// </summary>
+    [CollectionDefinition(AnalysisRun.Collection, DisableParallelization = true)]
+    public class AnalysisRunCollection
+    {
+    }
+
+    /// <summary>
     /// The inputs of a run (a solution package with an assembly, and an assembly of its own) and a
     /// container's chain of steps run behind the licence check: the request goes to the step after
     /// the licence step, as a passed check leaves it.
     /// </summary>
     internal sealed class AnalysisRun
     {
-        /// <summary>
-        /// The model pipeline keeps the files it has loaded in static lists: runs in this process go one at a time.
-        /// </summary>
         internal const string Collection = "Analysis runs";
 
         private const string SharePoint = @"
