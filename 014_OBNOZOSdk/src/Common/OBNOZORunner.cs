@@ -562,6 +562,8 @@ namespace OBNOZO.Sdk.Common
                         }
                     }
                 }
+                // Only the argument-less wait returns once the redirected output has been read to its end.
+                OBNOZOProcess.WaitForExit();
 
                 if (errorOccured)
                 {
