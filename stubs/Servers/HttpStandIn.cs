@@ -16,6 +16,8 @@ namespace StandInServers
     public abstract class HttpStandIn : IDisposable
     {
         private readonly HttpListener listener = new HttpListener();
+        private readonly ManualResetEvent stopped = new ManualResetEvent(false);
+        private readonly Thread server;
 
         /// <summary>
         /// Path with query, a blank, then the body, one entry a request.
@@ -26,7 +28,8 @@ namespace StandInServers
         {
             listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
             listener.Start();
-            new Thread(Serve) { IsBackground = true }.Start();
+            server = new Thread(Serve) { IsBackground = true };
+            server.Start();
         }
 
         protected abstract string Answer(string pathAndQuery, string body);
@@ -57,7 +60,13 @@ namespace StandInServers
             {
                 try
                 {
-                    HttpListenerContext context = listener.GetContext();
+                    // Waits for a request or for Dispose: a blocked GetContext outlives Close on Mono.
+                    IAsyncResult next = listener.BeginGetContext(null, null);
+                    if (WaitHandle.WaitAny(new[] { next.AsyncWaitHandle, stopped }) == 1)
+                    {
+                        return;
+                    }
+                    HttpListenerContext context = listener.EndGetContext(next);
                     string body = ReadBody(context.Request);
                     string pathAndQuery = context.Request.Url.PathAndQuery;
                     string answer;
@@ -96,6 +105,8 @@ namespace StandInServers
 
         public void Dispose()
         {
+            stopped.Set();
+            server.Join();
             listener.Close();
         }
     }
