@@ -1,59 +1,20 @@
 /*
  * Base for jobs with two result channels, as IEventHub describes them: the item (TOut) that goes
  * on to the next stage and a second result (TSecond), such as validation errors or the
- * notifications found while the job runs. Like AnalysisNotifierBase it also carries failures,
- * status messages, percentage progress and plain text messages. Subclasses implement Publish and
- * call the protected Raise methods; a failure is announced as a status message first.
+ * notifications found while the job runs. Failures, status messages, progress and the item come
+ * from AnalysisNotifierBase; this class adds the second result and plain text messages.
  */
 using System;
-using log4net;
 using OBNOZO.Engine.Ebc;
 using OBNOZO.Sdk.Utilities;
 
-internal abstract class EventSourceBase<TIn, TOut, TSecond> : IEventHub<TIn, TOut, TSecond>
+internal abstract class EventSourceBase<TIn, TOut, TSecond> : AnalysisNotifierBase<TIn, TOut>, IEventHub<TIn, TOut, TSecond>
+    where TIn : class
+    where TOut : class
 {
-    #region Static Fields
-    protected static readonly ILog Logger = LogManager.GetLogger(EncodedStringLoader.DecryptString(2070541130));
-    #endregion
-    #region Events
-
-    private event Action<ProcessingException> JobFailed;
-
-    private event Action<TOut> ItemCompleted;
-
     private event Action<TSecond> ResultCompleted;
 
     private event Action<string> MessageSent;
-
-    private event Action<ExecutionStatusMessage> JobProgressUpdate;
-
-    private event Action<object, int, string> RunningJobProgressUpdate;
-
-    #endregion
-
-    #region Public Methods
-
-    public abstract void Publish(TIn input);
-
-    public void Subscribe(Action<ProcessingException> handler)
-    {
-        this.JobFailed += handler;
-    }
-
-    public void Unsubscribe(Action<ProcessingException> handler)
-    {
-        this.JobFailed -= handler;
-    }
-
-    public void Subscribe(Action<TOut> handler)
-    {
-        this.ItemCompleted += handler;
-    }
-
-    public void Unsubscribe(Action<TOut> handler)
-    {
-        this.ItemCompleted -= handler;
-    }
 
     public void SubscribeSecond(Action<TSecond> handler)
     {
@@ -75,41 +36,9 @@ internal abstract class EventSourceBase<TIn, TOut, TSecond> : IEventHub<TIn, TOu
         this.MessageSent -= handler;
     }
 
-    public void Subscribe(Action<ExecutionStatusMessage> handler)
-    {
-        this.JobProgressUpdate += handler;
-    }
-
-    public void Unsubscribe(Action<ExecutionStatusMessage> handler)
-    {
-        this.JobProgressUpdate -= handler;
-    }
-
-    public void Subscribe(Action<object, int, string> handler)
-    {
-        this.RunningJobProgressUpdate += handler;
-    }
-
-    public void Unsubscribe(Action<object, int, string> handler)
-    {
-        this.RunningJobProgressUpdate -= handler;
-    }
-
-    #endregion
-
-    #region Methods
-
     protected void RaisePayload(ProcessingException failure)
     {
-        Contract.RequiresArgumentNonNull(() => failure, failure);
-        this.JobProgressUpdate.Raise(new ExecutionStatusMessage(EncodedStringLoader.DecryptString(2070535793), failure.Message));
-        this.JobFailed.Raise(failure);
-    }
-
-    protected void RaiseStatus(ExecutionStatusMessage status)
-    {
-        Contract.RequiresArgumentNonNull(() => status, status);
-        this.JobProgressUpdate.Raise(status);
+        this.RaiseFailure(failure);
     }
 
     protected void RaiseMessage(string message)
@@ -117,23 +46,13 @@ internal abstract class EventSourceBase<TIn, TOut, TSecond> : IEventHub<TIn, TOu
         this.MessageSent.Raise(message);
     }
 
-    protected void RaiseLog(object source, int percentage, string statusMessage)
-    {
-        if (this.RunningJobProgressUpdate != null)
-        {
-            this.RunningJobProgressUpdate.Raise(this, percentage, statusMessage);
-        }
-    }
-
     protected void RaiseItem(TOut item)
     {
-        this.ItemCompleted.Raise(item);
+        base.RaiseResult(item);
     }
 
     protected void RaiseResult(TSecond result)
     {
         this.ResultCompleted.Raise(result);
     }
-
-    #endregion
 }
