@@ -2,7 +2,10 @@ namespace OBNOZO.Sdk.Model.Apps {
     using System.Xml.Serialization;
     
     
-    /// <remarks/>
+    /// <summary>
+    /// The UrlAction element of a host web feature. It has the content of AppWebUrlActionDefinition;
+    /// only its XML namespace (HostWeb) differs.
+    /// </summary>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("OBNOZO.XsdGenerator", "1.0.0.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -10,19 +13,6 @@ namespace OBNOZO.Sdk.Model.Apps {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.microsoft.com/sharepoint/HostWeb")]
     [global::OBNOZO.Sdk.SchemaUrl("http://msdn.microsoft.com/en-us/library/jj997124.aspx", Title="UrlAction element (CustomActionDefinition complexType) (AppHostWebFeatures)")]
     [global::OBNOZO.Sdk.XPath("/Elements/CustomAction/UrlAction", Namespace="http://schemas.microsoft.com/sharepoint/")]
-    public class HostWebUrlActionDefinition {
-        
-        private string urlField;
-        
-        /// <remarks/>
-        [System.Xml.Serialization.XmlAttributeAttribute()]
-        public string Url {
-            get {
-                return this.urlField;
-            }
-            set {
-                this.urlField = value;
-            }
-        }
+    public class HostWebUrlActionDefinition : AppWebUrlActionDefinition {
     }
 }
