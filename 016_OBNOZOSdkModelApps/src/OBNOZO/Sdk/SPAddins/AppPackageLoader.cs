@@ -74,9 +74,10 @@ namespace OBNOZO.Sdk.SPAddins
         private void WriteElementList(string folder, string manifest)
         {
             var modules = new List<XElement>();
+            var iconName = GetIconName(manifest);
             foreach (var file in LongFilenameHelper.GetFiles(folder, SearchOption.AllDirectories))
             {
-                var type = GetModuleType(file, manifest);
+                var type = GetModuleType(file, iconName);
                 if (type == null)
                 {
                     continue;
@@ -101,7 +102,7 @@ namespace OBNOZO.Sdk.SPAddins
         /// <summary>
         /// Returns the Module type of a file of the package, or null for a file the app model does not load.
         /// </summary>
-        private static string GetModuleType(string file, string manifest)
+        private static string GetModuleType(string file, string iconName)
         {
             var name = Path.GetFileName(file);
             switch (Path.GetExtension(file).ToLowerInvariant())
@@ -116,7 +117,7 @@ namespace OBNOZO.Sdk.SPAddins
                     return IsFeature(file) ? "HostWeb" : null;
             }
 
-            return name.Equals(GetIconName(manifest), StringComparison.InvariantCultureIgnoreCase) ? "RootSite" : null;
+            return name.Equals(iconName, StringComparison.InvariantCultureIgnoreCase) ? "RootSite" : null;
         }
 
         /// <summary>
