@@ -12,13 +12,6 @@ namespace OBNOZO.Sdk.SPAddins.Extensions {
     public static class AppWebTRUEFALSEExtensions {
 
         /// <summary>
-        /// Return if the value represent is false
-        /// </summary>
-        public static Boolean IsFalse(this AppWebTRUEFALSE truefalse) {
-            return !IsTrue(truefalse);
-        }
-
-        /// <summary>
         /// Return if the value represent is true
         /// </summary>
         public static Boolean IsTrue(this AppWebTRUEFALSE trueFalse) {
