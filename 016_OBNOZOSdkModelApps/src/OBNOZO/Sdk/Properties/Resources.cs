@@ -1,7 +1,8 @@
 /*
  * Data and texts of the app model, shipped as embedded files beside this class: the built-in
- * SharePoint items that SPAddinsKnownDependenciesProvider registers (one list per SharePoint
- * version), the built-in resource file names, and the labels of the display properties.
+ * SharePoint items that SPAddinsKnownDependenciesProvider registers (a short list written for this
+ * build, Known_SharePoint_Fields.xml, served for every SharePoint version), the built-in resource
+ * file names, and the labels of the display properties.
  */
 namespace OBNOZO.Sdk.Properties
 {
@@ -10,7 +11,7 @@ namespace OBNOZO.Sdk.Properties
     public static class Resources
     {
         /// <summary>
-        /// Built-in fields, content types, features, list templates and site templates of SharePoint 2010.
+        /// Built-in fields, content types, features, list templates and site templates of SharePoint 2010 (a short list).
         /// </summary>
         public static string Known_SharePoint_2010_Fields
         {
