@@ -3,8 +3,6 @@
  * case, against the regular expression in the appSettings key "IgnoredJavaScriptFiles" of the
  * configuration, or by default against minified files (*.min.js).
  */
-using System.Text.RegularExpressions;
-
 namespace OBNOZO.Sdk.Helpers
 {
 	public static class JavaScriptHelper
@@ -13,7 +11,7 @@ namespace OBNOZO.Sdk.Helpers
 
 		public static bool IsGloballyIgnoredJavaScriptFile(string fileName)
 		{
-			return Regex.IsMatch(fileName, IgnoredFilesPattern, RegexOptions.IgnoreCase);
+			return SettingsHelper.IsIgnoredFileName(fileName, IgnoredFilesPattern);
 		}
 	}
 }
