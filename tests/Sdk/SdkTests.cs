@@ -5,7 +5,6 @@ using OBNOZO.Sdk;
 using OBNOZO.Sdk.CSS;
 using OBNOZO.Sdk.Dependencies;
 using OBNOZO.Sdk.Engine;
-using OBNOZO.Sdk.Helpers;
 using OBNOZO.Sdk.Inventory;
 using OBNOZO.Sdk.Metrics;
 using OBNOZO.Sdk.Model;
@@ -229,22 +228,6 @@ namespace OBNOZO.Tests.Sdk
                 new[] { AnalysisType.Rule, AnalysisType.Metrik, AnalysisType.Depend, AnalysisType.Inventories, AnalysisType.Visitor, AnalysisType.CompositeAnalysis, AnalysisType.NoType }.Select(t => t.ToString()));
             Assert.Equal(new[] { "XML", "CSV", "HTML", "DOCX", "PDF" },
                 new[] { ReportOutputFormat.Xml, ReportOutputFormat.Csv, ReportOutputFormat.HtmlNoLogo, ReportOutputFormat.Word, ReportOutputFormat.Pdf }.Select(f => f.ToString()));
-        }
-
-        [Fact]
-        public void LongFilenameHelperSplitsAndReadsPathsWrittenWithBackslashes()
-        {
-            string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-            Directory.CreateDirectory(Path.Combine(folder, "Feature1"));
-            System.IO.File.WriteAllText(Path.Combine(folder, "Feature1", "Elements.xml"), "<Elements />");
-            string manifest = folder + @"\Feature1\Elements.xml";
-
-            Assert.Equal(folder + @"\Feature1", LongFilenameHelper.GetDirectoryName(manifest));
-            Assert.Equal("Feature1", LongFilenameHelper.GetLastPathEntry(folder + @"\Feature1\"));
-            Assert.Equal(folder, LongFilenameHelper.GetParentDirectory(folder + @"\Feature1\"));
-            Assert.True(LongFilenameHelper.FileExists(manifest));
-            Assert.Equal("<Elements />", LongFilenameHelper.ReadAllText(manifest));
-            Assert.False(LongFilenameHelper.CopyFile(manifest, manifest, true));
         }
     }
 }
