@@ -510,15 +510,15 @@ namespace OBNOZO.Sdk.Model
         }
 
         /// <summary>
-        /// Keeps the text after the last backslash and strips a ".dll" suffix in any case. For
-        /// example, "C:\x\Foo.Bar.DLL" gives "Foo.Bar". An ".exe" suffix and forward-slash paths
-        /// are left as they are.
+        /// Keeps the text after the last backslash or slash and strips a ".dll" suffix in any case.
+        /// For example, "C:\x\Foo.Bar.DLL" or "/x/Foo.Bar.DLL" gives "Foo.Bar". An ".exe" suffix
+        /// is left as it is.
         /// </summary>
         private string GetAssemblyNameForLocation(string location)
         {
             var name = location;
-            if (name.Contains("\\"))
-                name = name.Substring(name.LastIndexOf("\\", StringComparison.Ordinal) + 1);
+            if (name.Contains("\\") || name.Contains("/"))
+                name = name.Substring(name.LastIndexOfAny(new[] { '\\', '/' }) + 1);
 
             if (name.EndsWith(".dll", StringComparison.InvariantCultureIgnoreCase))
                 name = name.Substring(0, name.Length - 4);

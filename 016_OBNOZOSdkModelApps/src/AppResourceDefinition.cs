@@ -93,9 +93,9 @@ namespace OBNOZO.Sdk.Model.Apps
 
         public string ReadableElementName {
             get {
-                // When the path has no backslash, LastIndexOf returns -1, so the whole
+                // When the path has no backslash or slash, LastIndexOfAny returns -1, so the whole
                 // ManifestFile is returned.
-                return this.ManifestFile.Substring(this.ManifestFile.LastIndexOf('\\') + 1);
+                return this.ManifestFile.Substring(this.ManifestFile.LastIndexOfAny(new[] { '\\', '/' }) + 1);
             }
         }
 

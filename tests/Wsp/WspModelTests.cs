@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Text;
+using OBNOZO.Sdk;
 using OBNOZO.Sdk.Engine;
 using OBNOZO.Sdk.Model;
 using OBNOZO.Sdk.WSP;
@@ -68,6 +69,20 @@ namespace OBNOZO.Tests.Wsp
             string extracted = assembly.GetSummary(null).TempFileName;
             Assert.Equal(File.ReadAllBytes(typeof(SolutionDefinition).Assembly.Location), File.ReadAllBytes(extracted));
             Assert.Empty(application.SchemaErrors);
+        }
+
+        [Fact]
+        public void FilesOfAListedFeatureFolderAreNotReportedAsUnused()
+        {
+            SharePointApplication application;
+            var solution = Load(out application);
+            var rule = new OBNOZO.Rules.Correctness.RemoveUnusedFilesFromPackage();
+            rule.Initialize();
+            var notifications = new NotificationCollection(null, 100, 100, 100, 100, 1000);
+
+            rule.Visit(solution, notifications);
+
+            Assert.Empty(notifications);
         }
 
         [Fact]

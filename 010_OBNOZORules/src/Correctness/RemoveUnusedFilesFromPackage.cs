@@ -38,9 +38,9 @@ namespace OBNOZO.Rules.Correctness
             foreach (var file in LongFilenameHelper.GetFiles(packageRootDirectory, System.IO.SearchOption.AllDirectories))
             {
                 // Adding one to the root length also drops the separator, so root "C:\pkg" and
-                // file "C:\pkg\Feat\a.xml" give "Feat\a.xml", which is the form the model's
-                // Location values are compared against.
-                var relativeFilename = file.Substring(packageRootDirectory.Length + 1);
+                // file "C:\pkg\Feat\a.xml" (or "/pkg/Feat/a.xml") give "Feat\a.xml", which is the
+                // form the model's Location values are compared against.
+                var relativeFilename = file.Substring(packageRootDirectory.Length + 1).Replace('/', '\\');
 
                 this.CheckFile(target, notifications, relativeFilename);
             }

@@ -168,11 +168,12 @@ namespace OBNOZO.Sdk.Web.Model
                                 pathRelativ = path.path;
                                 // Keeps the manifest path from its first backslash on, so
                                 // C:\inetpub\site becomes \inetpub\site, which is then matched as
-                                // a suffix of a folder under Content.
+                                // a suffix of a folder under Content, its separators read as
+                                // backslashes.
                                 pathRelativ = pathRelativ.Substring(pathRelativ.IndexOf("\\"));
                                 foreach (string directory in LongFilenameHelper.GetDirectoriesRecursively(contentDir, "*.*", SearchOption.AllDirectories))
                                 {
-                                    if (directory.EndsWith(pathRelativ))
+                                    if (directory.Replace('/', '\\').EndsWith(pathRelativ))
                                     {
                                         // The first content path with a matching folder wins, and
                                         // among several matching folders the enumeration order of

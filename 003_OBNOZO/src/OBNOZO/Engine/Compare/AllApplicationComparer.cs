@@ -288,15 +288,15 @@ namespace OBNOZO.Engine.Compare
 
         private string GetFolderAtPosFromPath(string path, int posToCheck)
         {
-            // Splits only on backslashes; posToCheck must be below the segment count or the index
-            // falls out of range.
-            var sections = path.Split('\\');
+            // Splits on backslashes and slashes; posToCheck must be below the segment count or the
+            // index falls out of range.
+            var sections = path.Split('\\', '/');
             return sections[(sections.Length - 1 - posToCheck)];
         }
         private int GetPosInPath(string path)
         {
-            // The number of backslash-separated segments, file name included.
-            return path.Split('\\').Count();
+            // The number of backslash- or slash-separated segments, file name included.
+            return path.Split('\\', '/').Count();
         }
 
         /// <summary>
