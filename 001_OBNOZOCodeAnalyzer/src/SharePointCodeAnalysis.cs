@@ -705,7 +705,8 @@ namespace OBNOZO.CodeAnalyzer
                         File.Copy(fileSrc, target);
 
                         // Also scan the license directory, and copy and supporting files found
-                        foreach (string fileSupport in Directory.GetFiles(LongFilenameHelper.GetDirectoryName(fileSrc), "*.lic.*"))
+                        // (the pattern also matches "*.lic" itself, which is no supporting file)
+                        foreach (string fileSupport in Directory.GetFiles(LongFilenameHelper.GetDirectoryName(fileSrc), "*.lic.*").Where(f => !f.EndsWith(".lic", StringComparison.OrdinalIgnoreCase)))
                         {
                             // Copy the support file to the root of the temp directory                          
                             string targetSupportFile = Path.Combine(tempDir, Path.GetFileName(fileSupport));
@@ -728,7 +729,8 @@ namespace OBNOZO.CodeAnalyzer
                     File.Copy(fileSrc, target);
 
                     // Also scan the license directory, and copy and supporting files found
-                    foreach (string fileSupport in Directory.GetFiles(LongFilenameHelper.GetDirectoryName(fileSrc), "*.lic.*"))
+                    // (the pattern also matches "*.lic" itself, which is no supporting file)
+                    foreach (string fileSupport in Directory.GetFiles(LongFilenameHelper.GetDirectoryName(fileSrc), "*.lic.*").Where(f => !f.EndsWith(".lic", StringComparison.OrdinalIgnoreCase)))
                     {
                         // Copy the support file to the root of the temp directory                          
                         string targetSupportFile = Path.Combine(tempDir, Path.GetFileName(fileSupport));

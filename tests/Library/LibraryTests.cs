@@ -34,12 +34,15 @@ namespace OBNOZO.Tests.Library
         /// <summary>
         /// Runs the analysis as a host does. It runs on a thread of its own, whose synchronization
         /// context the library sets; Mono's WinForms binds that context to the first thread that
-        /// makes one, so this is the only test that does, and it needs a display (xvfb-run).
+        /// makes one, so this is the only test that does, and it needs a display (xvfb-run). A
+        /// licence file lies beside the program, as README tells users to place one.
         /// </summary>
         [Fact]
         public void HostGetsTheProgramsProgressNotificationsAndResult()
         {
             string input = Package(CustomSolutionRule.PackageName);
+            string license = Path.Combine(Path.GetDirectoryName(typeof(SharePointCodeAnalysis).Assembly.Location), "MadeUp.lic");
+            File.WriteAllText(license, "-----BEGIN CERTIFICATE-----not a licence");
             var events = new List<string>();
             OBNOZOCodeAnalysisResult result = null;
             var host = new Thread(() =>
@@ -58,6 +61,7 @@ namespace OBNOZO.Tests.Library
             });
             host.Start();
             host.Join();
+            File.Delete(license);
 
             Assert.DoesNotContain(events, e => e.StartsWith("fatal "));
             Assert.Contains(events, e => e.StartsWith("progress ") && new[] { 0, 2, 4 }.All(p => !e.StartsWith("progress " + p + " ")));
