@@ -516,9 +516,7 @@ namespace OBNOZO.Sdk.Model
         /// </summary>
         private string GetAssemblyNameForLocation(string location)
         {
-            var name = location;
-            if (name.Contains("\\") || name.Contains("/"))
-                name = name.Substring(name.LastIndexOfAny(new[] { '\\', '/' }) + 1);
+            var name = LongFilenameHelper.GetFileName(location);
 
             if (name.EndsWith(".dll", StringComparison.InvariantCultureIgnoreCase))
                 name = name.Substring(0, name.Length - 4);

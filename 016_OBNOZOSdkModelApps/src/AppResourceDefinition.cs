@@ -93,9 +93,8 @@ namespace OBNOZO.Sdk.Model.Apps
 
         public string ReadableElementName {
             get {
-                // When the path has no backslash or slash, LastIndexOfAny returns -1, so the whole
-                // ManifestFile is returned.
-                return this.ManifestFile.Substring(this.ManifestFile.LastIndexOfAny(new[] { '\\', '/' }) + 1);
+                // When the path has no backslash or slash, the whole ManifestFile is returned.
+                return LongFilenameHelper.GetFileName(this.ManifestFile);
             }
         }
 
