@@ -318,6 +318,8 @@ namespace OBNOZO.CodeAnalyzer
             // e.Result stays null and no AnalysisFinished is raised.
             OBNOZOCommonSummary summary;
             string tempDir = null;
+            _errorOccured = false;
+            _lastErrorMessage = string.Empty;
 
             try
             {
@@ -492,7 +494,7 @@ namespace OBNOZO.CodeAnalyzer
             }
             catch (Exception ex)
             {
-                ErrorTrace(ex.ToString());
+                RecordErrorOccured(ex.ToString());
             }
             finally
             {
