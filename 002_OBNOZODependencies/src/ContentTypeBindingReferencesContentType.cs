@@ -34,13 +34,12 @@ namespace OBNOZO.Dependencies
         private void NotifyReferencedContentType(ISharePointApplication parentApplication,
             ContentTypeBindingDefinition contentTypeBinding, NotificationCollection notifications)
         {
-            // Key and name come from different members. ContentTypeId is the lookup key, while the
-            // binding's own ReadableElementName is passed as the display name. The ListInstance
-            // rule instead passes ListUrl in both places.
+            // Key and name come from the same member. ContentTypeId is both the lookup key and
+            // the display name, as the ListInstance rule passes ListUrl in both places.
             var retVal =
                 parentApplication.FindTargetDependency(
                     typeof(ContentTypeDefinition),
-                    contentTypeBinding.ContentTypeId, contentTypeBinding.ReadableElementName,
+                    contentTypeBinding.ContentTypeId, contentTypeBinding.ContentTypeId,
                     new KnownDependenciesProvider());
             // A binding whose ContentTypeId resolves to nothing gets no notification, and each
             // binding yields at most one.
