@@ -49,7 +49,7 @@ namespace OBNOZO.Dependencies
                             {
                                 if (commandAction.StartsWith("javascript:",StringComparison.InvariantCultureIgnoreCase))
                                 {
-                                    return;
+                                    continue;
                                 }
                                 // remove the site collection if existing as the templates contain Path
                                 commandAction = CustomActionExtensions.ConvertUrlToPath(commandAction);
