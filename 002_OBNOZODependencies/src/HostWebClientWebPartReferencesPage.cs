@@ -18,7 +18,7 @@ namespace OBNOZO.Dependencies
         CheckId = "SPD016421",
         DisplayName = "HostWeb ClientWebPart references Page",
         Description = "HostWeb ClientWebPart references a Page in attribute 'Src'",
-        Message = "HostWeb ClientWebPart '{0}' references Assembly '{1}'",
+        Message = "HostWeb ClientWebPart '{0}' references Page '{1}'",
         SharePointVersion = new[] { "12", "14", "15", "16" })]
     public class HostWebClientWebPartReferencesPage : Dependency<HostWebClientWebPartDefinition>
     {
