@@ -192,7 +192,7 @@ internal abstract class AnalysisNotifierBase<T0, T1> : IStatusChannel<T0, T1>
                 percentage = 1;
             }
 
-            this.RunningJobProgressUpdate.Raise(this, percentage, statusMessage);
+            this.RunningJobProgressUpdate.Raise(source, percentage, statusMessage);
         }
     }
 
