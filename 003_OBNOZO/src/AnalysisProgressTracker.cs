@@ -119,6 +119,11 @@ internal sealed class AnalysisProgressTracker : IReportEvents {
     /// </summary>
     public void Submit(IAnalysisRequest input) {
         input.SetStartTime();
+
+        lock(_lock) {
+            foreach(var stage in _currentSteps.Keys)
+                _currentSteps[stage] = 0;
+        }
         
         _validate.Publish(input);
     }
