@@ -267,10 +267,10 @@ internal sealed class AnalysisReport : IEnumerable<Notification>, IEnumerable, I
             if (filename != null)
             {
                 var filetargetpath = Path.Combine(targetFolder, filename);
-                // Overwrite is false, so copying into a folder that already contains a file with
-                // the same name throws an IOException. A second Save with saveApp into the same
-                // output location therefore fails here.
-                File.Copy(filepath, filetargetpath, false);
+                // Overwrite is true, so copying into a folder that already contains a file with
+                // the same name replaces it. A second Save with saveApp into the same output
+                // location therefore succeeds.
+                File.Copy(filepath, filetargetpath, true);
                 // Copied files keep their source attributes; this resets them to Normal so the
                 // copies can later be changed or deleted.
                 File.SetAttributes(filetargetpath, FileAttributes.Normal);
@@ -502,6 +502,7 @@ internal sealed class AnalysisReport : IEnumerable<Notification>, IEnumerable, I
             .Select(
                 notification =>
                     SerializeMetricNotification(new MetricNotificationViewModel(notification)))
+            .Where(x => x != null)
             .ToArray();
         log.Debug("Fill metric notifications: done");
     }
@@ -535,6 +536,7 @@ internal sealed class AnalysisReport : IEnumerable<Notification>, IEnumerable, I
             .Select(
                 notification =>
                     SerializeInventoryNotification(new InventoryNotificationViewModel(notification)))
+            .Where(x => x != null)
             .ToArray();
         log.Debug("Fill inventory notifications: done");
     }
@@ -558,6 +560,7 @@ internal sealed class AnalysisReport : IEnumerable<Notification>, IEnumerable, I
             .Select(
                 notification =>
                     SerializeMetricNotification(new MetricNotificationViewModel(notification)))
+            .Where(x => x != null)
             .ToArray();
         result.SuppressedDependencyNotifications = notificationCollection.SuppressedNotifications.OfType<DependencyNotification>()
             .Select(
@@ -569,6 +572,7 @@ internal sealed class AnalysisReport : IEnumerable<Notification>, IEnumerable, I
             .Select(
                 notification =>
                     SerializeInventoryNotification(new InventoryNotificationViewModel(notification)))
+            .Where(x => x != null)
             .ToArray();
 
         log.Debug("Fill suppressed notifications: done");
@@ -839,6 +843,10 @@ internal sealed class AnalysisReport : IEnumerable<Notification>, IEnumerable, I
             // with no parent passes null to Path.Combine, which throws.
             string outputDirInTempDir = Path.Combine(new DirectoryInfo(tempDir).Parent?.FullName, "Output");
 
+            if (Directory.Exists(outputDirInTempDir))
+            {
+                Directory.Delete(outputDirInTempDir, true);
+            }
             Directory.CreateDirectory(outputDirInTempDir);
 
             string inputResultPath = Path.Combine(outputDirInTempDir, "Input.zip");
@@ -1331,7 +1339,7 @@ internal sealed class AnalysisReport : IEnumerable<Notification>, IEnumerable, I
         {
             // Only one level of inner exception is kept, appended after four spaces, for example
             // Outer message    Inner message.
-            serialiazedException.Message = serialiazedException.Message + "    " + executionSummary.Exception.InnerException.Message;
+            serialiazedException.Message = serialiazedException.Message + "    " + XmlTextSanitizer.StripControlCharacters(executionSummary.Exception.InnerException.Message);
 
             if (executionSummary.Exception.InnerException.StackTrace != null)
             {
