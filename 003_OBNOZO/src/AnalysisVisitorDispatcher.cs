@@ -50,6 +50,7 @@ internal sealed class AnalysisVisitorDispatcher
         Contract.RequiresArgumentNonNull(() => notifications, notifications);
 
         this.visitor = visitor;
+        this.visitors = new[] { visitor };
         this.notifications = notifications;
         this.request = request;
         // The fallback is ten minutes in milliseconds, which is 600000.
@@ -73,7 +74,7 @@ internal sealed class AnalysisVisitorDispatcher
         Contract.RequiresArgumentNonNull(() => visitorArray, visitorArray);
         Contract.RequiresArgumentNonNull(() => notifications, notifications);
 
-        // VisitCurrentItem reads only this collection, and only this constructor sets it.
+        // VisitCurrentItem reads only this collection, and both constructors set it.
         this.visitors = visitorArray;
         this.notifications = notifications;
         this.request = request;
