@@ -44,6 +44,14 @@ internal sealed class AssemblyReferenceResolver : IReferenceResolver
     {
         // The method is an iterator, so the loaded assemblies are read lazily each time the result
         // is enumerated, not when the method is called.
+        if (references != null)
+        {
+            foreach (var reference in references)
+            {
+                yield return reference;
+            }
+        }
+
         foreach (var assembly in AppDomain.CurrentDomain.GetAssemblies())
         {
             // Dynamic or in-memory assemblies have no file to reference, so entries with an empty
