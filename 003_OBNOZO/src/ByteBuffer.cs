@@ -406,7 +406,7 @@ internal sealed class ByteBuffer : IDisposable
 				throw new ArgumentException();
 		}
 
-		return position;
+		return position - origin;
 	}
 
 	/// <summary>
