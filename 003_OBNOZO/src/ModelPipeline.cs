@@ -32,6 +32,7 @@ internal static class ModelPipeline
     /// </summary>
     static ConcurrentBag<string> ProceededFiles = new ConcurrentBag<string>();
     static ConcurrentBag<string> ProceededFilesHashes = new ConcurrentBag<string>();
+    private static readonly object ProceededLock = new object();
     private static void LoadFolder(
         String searchFolder,
         string fullSourceFolder, string rootSearchFolder,
@@ -92,20 +93,21 @@ internal static class ModelPipeline
             // A file is skipped if its path or its content hash has already been seen.
             if (ProceededFiles.Contains(inputFilePath)) return;
             string cs = CalculateMD5Hash(inputFilePath);
-            if (ProceededFilesHashes.Contains(cs)) return;
-            foreach (var loader in loaders)
+            lock (ProceededLock)
             {
-                // The file is recorded as processed only when there is at least one loader, before
-                // any loader runs, and it is added again for each further loader.
+                if (ProceededFiles.Contains(inputFilePath) || ProceededFilesHashes.Contains(cs)) return;
                 ProceededFiles.Add(inputFilePath);
                 ProceededFilesHashes.Add(cs);
+            }
+            foreach (var loader in loaders)
+            {
                 var loadableExtensions = loader.LoadableExtensions();
                 Boolean isLoadable = false;
-                // The extension is compared without its dot and with case preserved. For example,
-                // "Feature.XML" gives "XML", which does not match a loader listing only "xml".
+                // The extension is compared without its dot and ignoring case. For example,
+                // "Feature.XML" gives "XML", which matches a loader listing only "xml".
                 // Here every matching loader runs, not only the first.
                 var extension = Path.GetExtension(inputFilePath)?.Replace(".", String.Empty);
-                if (loadableExtensions.Contains(extension))
+                if (loadableExtensions.Any(e => string.Equals(e, extension, StringComparison.OrdinalIgnoreCase)))
                 {
                     isLoadable = true;
                 }
@@ -115,7 +117,7 @@ internal static class ModelPipeline
                     Loader.Start();
                     Log.DebugFormat("Loading File {0} for Application {1} for Element {2}", inputFilePath, appName, parent.GetType().Name);
                     var FileContent = loader.LoadModelFromFile(inputFilePath, rootSearchFolder, appName, provider, parent);
-                    Log.DebugFormat("In {1}ms by {2} - {0}", inputFilePath, loader.GetType().ToString(), Loader.ElapsedMilliseconds, FileContent.Count);
+                    Log.DebugFormat("In {2}ms by {1} - {0}", inputFilePath, loader.GetType().ToString(), Loader.ElapsedMilliseconds, FileContent.Count);
                     // The models loaded from the file get the same parent as the file itself, and
                     // their referenced files are loaded in turn.
                     LoadFolder(FileContent, fullSourceFolder, rootSearchFolder, result, loaders, provider, appName, parent);
@@ -144,13 +146,16 @@ internal static class ModelPipeline
         {
             try
             {
-                if (parent.Models == null)
+                lock (parent)
                 {
-                    parent.Models = new List<IModel>();
+                    if (parent.Models == null)
+                    {
+                        parent.Models = new List<IModel>();
+                    }
+                    // The updated sequence is assigned back, so parent.Models grows by one model each
+                    // time.
+                    parent.Models = LINQExtensions.Append(parent.Models, new IModel[] { model });
                 }
-                // The updated sequence is assigned back, so parent.Models grows by one model each
-                // time.
-                parent.Models = LINQExtensions.Append(parent.Models, new IModel[] { model });
                 var EnumeratedSubElements = new ObjectIterator(model, false).GetEnumerator();
                 Analyze(EnumeratedSubElements);
                 foreach (var obj in EnumeratedSubElements)
@@ -390,10 +395,10 @@ internal static class ModelPipeline
     /// <returns></returns>
     private static int GetPluginExecutionOrder(IInputData data, List<IModelLoader> loaders)
     {
-        // Unlike in LoadFile, the extension is compared in lower case on both sides. The first
-        // matching loader in list order decides the result, not the lowest order. A path without
-        // an extension gives an empty string, which rarely matches, so such inputs, including most
-        // folders, sort last with int.MaxValue.
+        // As in LoadFile, the extension is compared ignoring case. The first matching loader in list
+        // order decides the result, not the lowest order. A path without an extension gives an empty
+        // string, which rarely matches, so such inputs, including most folders, sort last with
+        // int.MaxValue.
         var extension = Path.GetExtension(data.FullSourcePath).Replace(".", string.Empty).ToLower();
 
         foreach (var P in loaders.OfType<IModelPartLoader>())
