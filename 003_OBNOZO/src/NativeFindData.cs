@@ -13,9 +13,9 @@ internal struct NativeFindData
     public uint Reserved0;
     public uint Reserved1;
 
-    [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 520)]
+    [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 260)]
     public string FileName;
 
-    [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 28)]
+    [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 14)]
     public string AlternateFileName;
 }
