@@ -1,6 +1,6 @@
 /*
  * Extends XmlTextReader to record, while reading, one ConfigNode per element along with the
- * attributes visited on it. Read stores a node for the element the reader is on before it
+ * attributes visited on it. Read stores a node for the element the reader lands on after it
  * advances, and each attribute move adds the name and value to the most recent node.
  * MyXmlSerializer only passes CreateReader on to its base.
  */
@@ -33,9 +33,10 @@ namespace OBNOZO.Engine.Analysis.ModelLoader.AppContext
 
         public override bool Read()
         {
-            // This check runs before base.Read, so the node recorded is the element being left,
-            // named from the current position.
-            if (this.NodeType == XmlNodeType.Element)
+            // This check runs after base.Read, so the node recorded is the element just reached,
+            // named from the new position.
+            var ret = base.Read();
+            if (ret && this.NodeType == XmlNodeType.Element)
             {
                 var appContext = new ConfigNode();
                 appContext.Name(this.Name);
@@ -43,13 +44,16 @@ namespace OBNOZO.Engine.Analysis.ModelLoader.AppContext
                 lastContext = appContext;
             }
 
-            return base.Read();
+            return ret;
         }
 
         public override bool MoveToFirstAttribute()
         {
             var ret = base.MoveToFirstAttribute();
-            GetAttributes();
+            if (ret)
+            {
+                GetAttributes();
+            }
             
             return ret;
         }
@@ -57,7 +61,10 @@ namespace OBNOZO.Engine.Analysis.ModelLoader.AppContext
         public override bool MoveToNextAttribute()
         {
             var ret = base.MoveToNextAttribute();
-            GetAttributes();
+            if (ret)
+            {
+                GetAttributes();
+            }
 
             return ret;
         }
