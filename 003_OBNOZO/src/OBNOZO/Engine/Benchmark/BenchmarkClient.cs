@@ -179,13 +179,13 @@ namespace OBNOZO.Engine.Benchmark
              * we also compute the combined hashes of all solution members and store a hash of this numer as the first one in the list
              */
             IList<string> fileHashes = ProjectSerializer.GetHashCodesOfApplication(Path.Combine(folderWithExtractedProjectContents, OBNOZO.Engine.Constants.CONTENT_FOLDER_NAME));
-            // Aggregate has no seed, so an empty content hash list throws
-            // InvalidOperationException here. A single hash gives that hash's own code.
-            int sumHashesProject= fileHashes.Select(p => p.GetHashCode()).Aggregate((m, n) => m ^ n);
-            // An empty name list, including a null SourceFiles, throws the same way.
+            // Aggregate is seeded with 0, so an empty content hash list gives 0.
+            // A single hash gives that hash's own code.
+            int sumHashesProject= fileHashes.Select(p => p.GetHashCode()).Aggregate(0, (m, n) => m ^ n);
+            // An empty name list, including a null SourceFiles, gives 0 the same way.
             // int.GetHashCode returns the int itself, so this is the plain sum of the name hashes,
             // which wraps on overflow in the default unchecked context.
-            int sumHashesSolution= solutionHashes.Select(p => p.GetHashCode()).Aggregate((m, n) => m + n);
+            int sumHashesSolution= solutionHashes.Select(p => p.GetHashCode()).Aggregate(0, (m, n) => m + n);
 
 
             // Inserting the solution sum first and the project value second leaves the project
