@@ -16,6 +16,7 @@ using OBNOZO.Engine.PortableSerializer.Comparison;
 using OBNOZO.Sdk.Utilities;
 using OBNOZO.Sdk.Runtime;
 using System.Runtime.InteropServices;
+using System.Threading;
 
 namespace OBNOZO.Engine.Compare
 {
@@ -147,9 +148,10 @@ namespace OBNOZO.Engine.Compare
         {
             OBNOZOAnalysisResult analysisResult = null;
             bool failed = false;
+            string directoryName = null;
             try
             {
-                var directoryName = Path.Combine(_tempFolder, "map_" + Guid.NewGuid());
+                directoryName = Path.Combine(_tempFolder, "map_" + Guid.NewGuid());
                 Directory.CreateDirectory(directoryName);
                 ProjectSerializer.ExtractProjectToFolder(sourceFile, directoryName, true);
                 analysisResult = ProjectSerializer.ReadResultFromExtractedProject(directoryName);
@@ -158,7 +160,7 @@ namespace OBNOZO.Engine.Compare
                     Directory.Delete(directoryName, true);
 
                 } catch (Exception) { }
-                _count++;
+                Interlocked.Increment(ref _count);
                 RaiseStatusMessage(string.Format("Loaded {0}", Path.GetFileName(sourceFile)));
             }
             catch (Exception ex)
@@ -167,7 +169,12 @@ namespace OBNOZO.Engine.Compare
                 // AnalysisResult and LoadingFailed set, so callers get one entry for every file
                 // found.
                 failed = true;
-                _count++;
+                try
+                {
+                    if (directoryName != null && Directory.Exists(directoryName))
+                        Directory.Delete(directoryName, true);
+                } catch (Exception) { }
+                Interlocked.Increment(ref _count);
                 RaiseStatusMessage(string.Format("Failed to load {0}: {1}", sourceFile, ex.Message));
             }
 
