@@ -121,7 +121,7 @@ namespace OBNOZO.Engine.Compare
             var curNode  = tree;
             while (!cont)
             {
-                if(curNode.Count() > 1)
+                if(curNode.Count() != 1)
                     cont = true;
                 else if(curNode.ContainedResults.Any())
                     cont = true;
@@ -137,7 +137,7 @@ namespace OBNOZO.Engine.Compare
                 foreach (var c in curNode)
                 {
                     Cluster cluster = new Cluster() { Name = c.Value, Results = c.ContainedResults };
-                    if (c.Any() || c.ContainedResults.Any())
+                    if (c.Any())
                     {
                         cluster.SubClusters = Cluster(c);
                         if (cluster.SubClusters.Count() == 1)
