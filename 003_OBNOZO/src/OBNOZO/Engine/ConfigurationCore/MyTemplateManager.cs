@@ -54,10 +54,11 @@ namespace OBNOZO.Engine.ConfigurationCore
                     // first hit in dictionary enumeration order wins.
                     if (a.EndsWith(key, StringComparison.InvariantCultureIgnoreCase))
                     {
-                        Stream stream = dll.GetManifestResourceStream(a);
-
-                        StreamReader sr = new StreamReader(stream);
-                        return sr.ReadToEnd();
+                        using (Stream stream = dll.GetManifestResourceStream(a))
+                        using (StreamReader sr = new StreamReader(stream))
+                        {
+                            return sr.ReadToEnd();
+                        }
                     }
                 }
             }
