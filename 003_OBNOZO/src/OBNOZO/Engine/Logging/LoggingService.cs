@@ -46,7 +46,10 @@ namespace OBNOZO.Engine.Logging
 
         public void Error(string source, string message, params object[] args)
         {
-            log.Error(message);
+            if (args != null && args.Length > 0)
+                log.ErrorFormat(message, args);
+            else
+                log.Error(message);
         }
 
         /// <summary>
