@@ -70,15 +70,16 @@ namespace OBNOZO.Engine
                     .OfType<IDependencyInformationProvider>()
                     .Select(a => new HierarchyNode(a))
                     .Where(a => a != null)
-                    .Where(a => a.IsValid == true)
                     .ToList();
 
                 // 2. Error
-                foreach (var g in list.GroupBy(a => a.Type).ToList().Where(a => a != null))
+                foreach (var g in list.Where(a => a.IsValid != true).GroupBy(a => a.Type).ToList().Where(a => a != null))
                 {
-                    // Logs one line for each distinct node type in the valid list.
+                    // Logs one line for each distinct node type among the invalid nodes.
                     LogMessage("Error: " + g.Key);
                 }
+
+                list = list.Where(a => a.IsValid == true).ToList();
 
                 // 3. One node per unique id
                 list = list.GroupBy(a => a.DependencyUniqueIdentifier).Select(g => g.First()).ToList();
@@ -127,6 +128,7 @@ namespace OBNOZO.Engine
                 {
                     Name = g.Key
                 };
+                bool groupHasAddedTree = false;
 
                 foreach (var ge in g.ToList())
                 {
@@ -157,11 +159,11 @@ namespace OBNOZO.Engine
                     {
                         t.Nodes.Add(ge);
                         hasAddedTree = true;
+                        groupHasAddedTree = true;
                     }
                 }
-                // A group's Tree is kept once a node of this group or of an earlier group at this
-                // level has been added.
-                if (hasAddedTree)
+                // A group's Tree is kept once a node of this group has been added.
+                if (groupHasAddedTree)
                 {
                     trees.Add(t);
                 }
