@@ -304,8 +304,8 @@ namespace OBNOZO.Engine.ProjectSaver
         /// </summary>
         public static List<string> GetHashCodesOfApplication(string pathToApplication)
         {
-            SHA1 sha1 = SHA1.Create();
             var hashes = new List<string>();
+            using (SHA1 sha1 = SHA1.Create())
             if (DirectoryHelper.DirectoryExists(pathToApplication))
             {
                 foreach (string file in DirectoryHelper.GetFiles(pathToApplication, EncodedStringLoader.DecryptString(2070533070), SearchOption.AllDirectories))
