@@ -1,6 +1,6 @@
 /*
  * Passes report content through as CSV without building a document. ConvertReport returns the
- * content as ASCII bytes and ignores header, footer and the cache, while TryUseCache always
+ * content as UTF-8 bytes and ignores header, footer and the cache, while TryUseCache always
  * returns null, so every request is converted afresh.
  */
 using System;
@@ -33,8 +33,8 @@ namespace OBNOZO.Engine.ReportEngine
         public byte[] ConvertReport(string header, string footer, string content, ref List<object> cachedreports)
         {
             _logger.Raise("Converting to CSV");
-            // Each character becomes one byte, and no byte-order mark is written.
-            return Encoding.ASCII.GetBytes(content);
+            // Content is encoded as UTF-8, and no byte-order mark is written.
+            return Encoding.UTF8.GetBytes(content);
         }
 
         public byte[] TryUseCache(List<object> cachedreports)
