@@ -37,14 +37,14 @@ namespace OBNOZO.Engine.ReportEngine
         private List<string> Licenses;
 
         /// <summary>
-        /// Expected number of files, sent with every ReportGenerated event. It is set only in
-        /// GenerateReportsFromAnalysisResult, as active reports times constructor output formats,
+        /// Expected number of files, sent with every ReportGenerated event. It is set by each
+        /// generation method, as reports times constructor output formats,
         /// for example 4 reports and 2 formats give 8.
         /// </summary>
         private int ReportsTotal;
         /// <summary>
-        /// Incremented with Interlocked because reports finish on parallel threads. It is never
-        /// reset, so it keeps counting across calls on the same instance.
+        /// Incremented with Interlocked because reports finish on parallel threads. It is reset
+        /// at the start of each generation on the same instance.
         /// </summary>
         private int ReportsCounter;
 
@@ -180,6 +180,9 @@ namespace OBNOZO.Engine.ReportEngine
             // Every report is written in the formats this generator was given.
             allReports.ForEach(r => r.Report.OutputFormats = OutputFormats);
 
+            ReportsTotal = allReports.Count * OutputFormats.Count();
+            ReportsCounter = 0;
+
             // PLINQ runs GenerateReport for several reports at once, and ToList forces all of them
             // to finish before the log line. An exception rethrown from GenerateReport surfaces
             // wrapped in an AggregateException.
@@ -289,6 +292,13 @@ namespace OBNOZO.Engine.ReportEngine
 
             // Example: 5 active reports and 3 constructor formats give a total of 15.
             ReportsTotal = reportsActive.Count * OutputFormats.Count();
+            ReportsCounter = 0;
+
+            foreach (var report in reportsActive)
+            {
+                if (string.IsNullOrEmpty(report.OutputFileNamePrefix))
+                    report.OutputFileNamePrefix = outputFileNamePrefix;
+            }
 
             // Fix för att några rapporter kan ha egna filterinställningar, ta fram alla filter, filtrera klassen en gång som sedan körs med alla rapporter.
             RaiseLogMessage("Påbörjar plockning av rapporter per filterinställning.");
@@ -362,15 +372,15 @@ namespace OBNOZO.Engine.ReportEngine
         }
 
         /// <summary>
-        /// Include filters are joined with '-' and the exclude filters appended straight after,
-        /// with no separator between the two groups; ["A","B"] and ["C"] give "A-BC".
+        /// Include filters are joined with '-' and the exclude filters appended after a '|'
+        /// separator between the two groups; ["A","B"] and ["C"] give "A-B|C".
         /// </summary>
         private string GetReportKey(string[] notificationFilter, string[] excludedNotificationFilter)
         {
             var result = string.Empty;
 
             if (ArrayHelpers.HasElements(notificationFilter)) result += string.Join("-", notificationFilter);
-            if (ArrayHelpers.HasElements(excludedNotificationFilter)) result += string.Join("-", excludedNotificationFilter);
+            if (ArrayHelpers.HasElements(excludedNotificationFilter)) result += "|" + string.Join("-", excludedNotificationFilter);
 
             return result;
         }
