@@ -382,7 +382,7 @@ namespace OBNOZO.Engine.Reporting
 								// On the focus line with a known position, a 600-character window
 								// is cut around that position first: position 500 in a
 								// 1000-character line gives start 200 and end 800; if the window
-								// would run past the end, it restarts at 0.
+								// would run past the end, it becomes the last 600 characters.
 								if (num == focusLine && focusPosition > 0)
 								{
 									int start = focusPosition - 300;
@@ -394,7 +394,7 @@ namespace OBNOZO.Engine.Reporting
 									if (end > text2.Length)
 									{
 										end = text2.Length;
-										start = 0;
+										start = text2.Length - 600;
 									}
 									text2 = text2.Substring(start, end - start) + EncodedStringLoader.DecryptString(2070521866);
 								}
