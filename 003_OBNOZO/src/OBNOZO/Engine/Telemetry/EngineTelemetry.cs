@@ -375,7 +375,7 @@ namespace OBNOZO.Engine.Telemetry
         private static List<ITelemetryService> s_providers;
 
         /// <summary>
-        /// Returns the parsed value of the TrackEngine setting; a missing, empty or unparsable
+        /// Returns the negation of the parsed TrackEngine setting; a missing, empty or unparsable
         /// value gives false. bool.TryParse ignores case, so "True" and "true" both parse to true.
         /// </summary>
         private static bool IsTrackingDisabled()
@@ -386,7 +386,7 @@ namespace OBNOZO.Engine.Telemetry
             bool trackValue;
             if (!string.IsNullOrEmpty(trackEngine) && bool.TryParse(trackEngine, out trackValue))
             {
-                ret = trackValue;
+                ret = !trackValue;
             }
 
             return ret;
