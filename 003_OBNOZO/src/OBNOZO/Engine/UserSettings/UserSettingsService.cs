@@ -32,7 +32,7 @@ namespace OBNOZO.Engine.UserSettings
                 }
                 catch (Exception)
                 {
-
+                    return null;
                 }
             }
             if (result == null)
@@ -62,6 +62,7 @@ namespace OBNOZO.Engine.UserSettings
                 if (data != null)
                 {
                     var fileName = GetDataFileName();
+                    Directory.CreateDirectory(Path.GetDirectoryName(fileName));
                     File.Delete(fileName);
                     using (var fs = new FileStream(fileName, FileMode.OpenOrCreate, FileAccess.Write))
                     {                        
@@ -77,6 +78,7 @@ namespace OBNOZO.Engine.UserSettings
         public static void DeleteSetting(string key)
         {
             var settings = LoadSettings();
+            if (settings == null) return;
             var list = settings.UserSettingLists.FirstOrDefault(p => p.Key == key);
             if (list != null)
             {
@@ -92,6 +94,7 @@ namespace OBNOZO.Engine.UserSettings
         public static void SaveSetting(string key, object value)
         {
             var settings = LoadSettings();
+            if (settings == null) return;
 
             var stringArrayValue = value as string[];
             if (stringArrayValue != null)
