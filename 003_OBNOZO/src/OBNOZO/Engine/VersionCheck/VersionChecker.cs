@@ -85,7 +85,7 @@ namespace OBNOZO.Engine.VersionCheck
                 webClient.UseDefaultCredentials = true;
                 webClient.DownloadStringCompleted += DownloadStringCompleted;
                 var url = new Uri(URLCHECKFORUPDATES + InstalledVersion + "&tool=" + HttpUtility.UrlEncode(_sourceTool) 
-                    + "&toolVersion=" + _argumentByUser + "&os=" 
+                    + "&toolVersion=" + HttpUtility.UrlEncode(_argumentByUser) + "&os=" 
 					+ HttpUtility.UrlEncode(GetOSDeviceID()) + "&deviceID=" + GetDeviceDeviceID() + "&licenseID=" + _obfuscated);
                 webClient.DownloadStringAsync(url);
             }catch(Exception e)
@@ -125,7 +125,7 @@ namespace OBNOZO.Engine.VersionCheck
                 string result = String.Empty;
                 foreach (var item in moc.OfType<System.Management.ManagementObject>())
                 {
-                    if (result == String.Empty && (bool)item["IdentifyingNumber"])
+                    if (result == String.Empty && item["IdentifyingNumber"] != null)
                     {
                         result = item["IdentifyingNumber"].ToString();
                     }
@@ -175,6 +175,10 @@ namespace OBNOZO.Engine.VersionCheck
 			        analysisRunning = true;
 			    }
 			    EventExtensions.Raise(GetNewestVersionCompleted, result, analysisRunning);
+			}
+			else
+			{
+			    EventExtensions.Raise(GetNewestVersionFailed, ErrorCodes.ERROR_VERSION_CHECK + e.Result);
 			}
         }
     }
