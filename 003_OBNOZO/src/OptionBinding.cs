@@ -167,7 +167,7 @@ internal sealed class OptionBinding
                 {
                     // The invariant culture makes "1.5" parse with a dot on any machine. Text too
                     // large for the type, such as "9999999999" for an int, throws
-                    // OverflowException, which is not among the caught types.
+                    // OverflowException, which is returned as false.
                     property.SetValue(instance, Convert.ChangeType(value, property.PropertyType, CultureInfo.InvariantCulture), null);
                 }
             }
@@ -181,6 +181,10 @@ internal sealed class OptionBinding
             return false;
         }
         catch (ArgumentException)
+        {
+            return false;
+        }
+        catch (OverflowException)
         {
             return false;
         }
