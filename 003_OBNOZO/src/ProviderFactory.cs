@@ -21,9 +21,10 @@ internal static class ProviderFactory
 
 	private static IByteBuffer TryCreateSecureBuffer()
 	{
+		SecureByteBuffer buffer = null;
 		try
 		{
-			var buffer = new SecureByteBuffer();
+			buffer = new SecureByteBuffer();
 			// A buffer that fails the self-test is disposed before null is returned, so the
 			// fallback is used.
 			if (!IsWorking(buffer))
@@ -35,6 +36,10 @@ internal static class ProviderFactory
 		}
 		catch (Exception exception) when (!IsThreadTermination(exception))
 		{
+			if (buffer != null)
+			{
+				buffer.Dispose();
+			}
 			return null;
 		}
 	}
