@@ -31,6 +31,10 @@ internal sealed class RegistryStore
         {
             return null;
         }
+        finally
+        {
+            rk.Close();
+        }
     }
     
     /// <summary>
@@ -38,7 +42,7 @@ internal sealed class RegistryStore
     /// </summary>
     internal bool DeleteValue(string keyName)
     {
-        RegistryKey rk = BaseRegistryKey.OpenSubKey(SubKey);
+        RegistryKey rk = BaseRegistryKey.OpenSubKey(SubKey, true);
 
         if (rk == null) return false;
         
@@ -51,6 +55,10 @@ internal sealed class RegistryStore
         {
             return false;
         }
+        finally
+        {
+            rk.Close();
+        }
     }
     
     /// <summary>
@@ -61,7 +69,8 @@ internal sealed class RegistryStore
     internal bool SetValue2(string keyName, object value)
     {
         try {
-            BaseRegistryKey.CreateSubKey(SubKey).SetValue(keyName.ToUpper(), value);
+            using (RegistryKey created = BaseRegistryKey.CreateSubKey(SubKey))
+                created.SetValue(keyName.ToUpper(), value);
             return true;
         } catch(System.Exception) {
             return false;
