@@ -46,7 +46,7 @@ internal sealed class StringArrayEnumerator : ArgumentCursor, IDisposable
             {
                 throw new InvalidOperationException();
             }
-            if (_CurrentIndex > _Length)
+            if (_CurrentIndex >= _Length)
             {
                 throw new InvalidOperationException();
             }
