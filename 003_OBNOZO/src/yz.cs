@@ -314,6 +314,7 @@ if(!settings.GetMutuallyExclusive())
 {
 return true;
 }
+exclusiveSetCounts.Clear();
 foreach(OptionBinding option in options.Values)
 {
 if(option.IsSpecified() && option.GetMutuallyExclusiveSet() != null)
