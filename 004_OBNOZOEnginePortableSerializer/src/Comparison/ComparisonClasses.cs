@@ -111,7 +111,7 @@ namespace OBNOZO.Engine.PortableSerializer.Comparison
 
         public bool Equals(ComparableAnalysisResult other)
         {
-            return false;
+            return ReferenceEquals(this, other);
         }
     }
 
