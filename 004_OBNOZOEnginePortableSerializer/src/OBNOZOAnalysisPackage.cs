@@ -67,28 +67,31 @@ namespace OBNOZO.Engine.PortableSerializer
                 LogMessage("Loading Reports");
 
                 LogMessage("Loading Content into Notifications");
-                // One try covers all four lists in this order, so a null list throws at its
-                // foreach, is logged, and leaves the later lists unlinked. For example, a null
-                // MetricNotifications leaves inventory and dependency notifications without a
-                // package. The tree below is linked either way.
+                // One try covers all four lists in this order; a null list is skipped so the
+                // later lists are still linked, and any exception is logged.
+                // The tree below is linked either way.
                 try
                 {
+                    if (AnalysisResult.RuleNotifications != null)
                     foreach (SerializedRuleNotification notification in AnalysisResult.RuleNotifications)
                     {
                         notification.ParentAnalysisPackage = this;
                     }
 
+                    if (AnalysisResult.MetricNotifications != null)
                     foreach (SerializedMetricNotification notification in AnalysisResult.MetricNotifications)
                     {
                         notification.ParentAnalysisPackage = this;
                     }
 
 
+                    if (AnalysisResult.InventoryNotifications != null)
                     foreach (SerializedInventoryNotification notification in AnalysisResult.InventoryNotifications)
                     {
                         notification.ParentAnalysisPackage = this;
                     }
 
+                    if (AnalysisResult.DependencyNotifications != null)
                     foreach (SerializedDependencyNotification notification in AnalysisResult.DependencyNotifications)
                     {
                         notification.ParentAnalysisPackage = this;
