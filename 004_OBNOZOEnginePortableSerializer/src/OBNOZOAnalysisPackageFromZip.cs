@@ -71,7 +71,7 @@ namespace OBNOZO.Engine.PortableSerializer
             // The manifest is the first entry in list order whose Filename equals "manifest.xml"
             // exactly. The comparison is case-sensitive and the entry's Folder is ignored, so a
             // manifest in any folder qualifies.
-            ZipPackageEntry zipPackageEntry = PackageContents.Files.Where(entry => entry.Filename == "manifest.xml").First();
+            ZipPackageEntry zipPackageEntry = PackageContents.Files.Where(entry => entry.Filename == "manifest.xml").FirstOrDefault();
             if (zipPackageEntry == null)
             {
                 throw new Exception("Could not deserialize package: manifest.xml not found");
