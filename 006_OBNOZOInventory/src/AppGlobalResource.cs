@@ -79,12 +79,12 @@ namespace OBNOZO.Inventory
                             allKeys.Add(key);
                         }
 
-                        // A file with a null locale is recorded as "default", which matches the
+                        // A file with a null or empty locale is recorded as "default", which matches the
                         // first column the constructor adds. A key repeated in one file adds a
                         // second translation for that locale, and GetTranslation returns only the
                         // earlier one.
                         var translation = new ResourceKeyTranslation();
-                        translation.Locale = file.Locale ?? "default";
+                        translation.Locale = string.IsNullOrEmpty(file.Locale) ? "default" : file.Locale;
                         translation.Translation = entry.Value;
                         key.Translations.Add(translation);
                     }
