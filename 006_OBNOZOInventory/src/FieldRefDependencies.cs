@@ -47,10 +47,10 @@ namespace OBNOZO.Inventory
                 if (!processedDependencyIDs.Contains(fieldRef.ID))
                 {
                     // The translate call lowercases the configuration's @ID before comparing,
-                    // because XPath 1.0 has no lower-case function. fieldRef.ID is inserted into
-                    // the query as given. A null result means no known field matched, and no row
+                    // because XPath 1.0 has no lower-case function. fieldRef.ID is lowercased before
+                    // it is inserted into the query. A null result means no known field matched, and no row
                     // is added.
-                    var sharePointDependency = SharePointDependencyHelper.FindKnownElementName(String.Format("/SharePointConfiguration/Fields/Field[translate(@ID, 'ABCDEFGHIJKLMNOPQRSTUVWXYZ', 'abcdefghijklmnopqrstuvwxyz')='{0}']", fieldRef.ID), columns);
+                    var sharePointDependency = SharePointDependencyHelper.FindKnownElementName(String.Format("/SharePointConfiguration/Fields/Field[translate(@ID, 'ABCDEFGHIJKLMNOPQRSTUVWXYZ', 'abcdefghijklmnopqrstuvwxyz')='{0}']", (fieldRef.ID ?? String.Empty).ToLowerInvariant()), columns);
 
                     if (sharePointDependency != null)
                     {
