@@ -500,7 +500,7 @@ namespace OBNOZO.Rules.MemoryDisposal
                 }
             }
 
-            if (searchedVariables.Contains(returnVariable))
+            if (returnVariable != null && searchedVariables.Contains(returnVariable))
             {
                 //*** it's returned
                 return true;
@@ -704,12 +704,21 @@ namespace OBNOZO.Rules.MemoryDisposal
                 else if (previous.Operand is FieldReference)
                 {
                     var variableName = previous.Operand as FieldReference;
-                    var variableDefinition = variableName.Resolve();
+                    // A field of an assembly the analyser cannot find does not resolve; it is
+                    // treated like an instance field.
+                    Mono.Cecil.FieldDefinition variableDefinition = null;
+                    try
+                    {
+                        variableDefinition = variableName.Resolve();
+                    }
+                    catch (AssemblyResolutionException)
+                    {
+                    }
 
                     string fullVariableName = variableName.FullName;
 
                     // Only static fields are followed; instance fields fall through to null.
-                    if (variableDefinition.IsStatic)
+                    if (variableDefinition != null && variableDefinition.IsStatic)
                     {
                         var constructors = variableDefinition.DeclaringType.Methods.Where(method => method.IsConstructor && method.IsStatic);
 
@@ -758,10 +767,11 @@ namespace OBNOZO.Rules.MemoryDisposal
 
                     if (int.TryParse(lastnchb, out variableIndex))
                     {
-                        // For example, ldarg.1 maps to Parameters[0], while ldarg.0 gives -1 and
-                        // is rejected. Forms such as ldarg.s have the suffix "s", which does not
-                        // parse, so they return false.
-                        variableIndex = variableIndex - 1;
+                        // For example, in an instance method ldarg.1 maps to Parameters[0], while
+                        // ldarg.0 gives -1 and is rejected. Forms such as ldarg.s have the suffix
+                        // "s", which does not parse, so they return false.
+                        if (method.HasThis)
+                            variableIndex = variableIndex - 1;
 
                         if (variableIndex >= 0 && variableIndex < method.Parameters.Count)
                         {
