@@ -11,7 +11,7 @@ namespace OBNOZO.Reports.Engine
     /// <summary>
     /// View model used to display an analysis report from an IWebAnalysisResult.
     /// </summary>
-    public class AnalysisResultReportViewModel : ReportViewModel
+    public partial class AnalysisResultReportViewModel : ReportViewModel
     {
         /// <summary>
         /// Gets an enumerator on the given serialized node and all serialized nodes below it.
