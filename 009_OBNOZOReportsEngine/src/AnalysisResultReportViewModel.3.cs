@@ -170,7 +170,7 @@ namespace OBNOZO.Reports.Engine
                         ds2.Position = item1.Count;
                         ds1.Entries.Add(ds2);
                     }
-                    byte[] imageData = ChartRenderer.RenderPieChart("Kritische Solutions", chartDataSolution, width, height, false);
+                    byte[] imageData = ChartRenderer.RenderPieChart("Top 5 regelwidrige Elemente", chartDataSolution, width, height, false);
                     string base64 = System.Convert.ToBase64String(imageData);
                     result.Add("data:image/png;base64," + base64);
                     result.Add(width.ToString());
