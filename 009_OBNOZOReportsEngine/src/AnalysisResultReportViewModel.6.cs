@@ -178,10 +178,9 @@ namespace OBNOZO.Reports.Engine
                 subSection.TableGrid.AddDetailProperty("Analyzer", "Analyzer");
                 subSection.TableGrid.AddDetailProperty("Notifications", "Notifications");
                 subSection.TableGrid.ShowMinimalGrids = this.ShowMinimalGrids;
-                // g already holds a single category, so grouping again by that same key always
-                // gives exactly one group. Each inventory subsection therefore has one row
-                // summarising the whole category, with all of its instances in the child grid.
-                var inventoryGroups = g.InventoryNotifications.ToList().GroupBy(x => x.VisitorCategoryName).ToList();
+                // Grouping by display name means a category with two inventory visitors gets two
+                // rows, each with its own child grid.
+                var inventoryGroups = g.InventoryNotifications.ToList().GroupBy(x => x.VisitorDisplayName).ToList();
                 subSection.TableGrid.DetailTitle = "";
                 foreach (var group in inventoryGroups)
                 {
