@@ -238,18 +238,18 @@ namespace OBNOZO.Reports.Engine
         }
 
         /// <summary>
-        /// Returns an empty string for text that starts with "WriteRowFormat" once leading
+        /// Returns an empty string for text that starts with "{" once leading
         /// whitespace is trimmed; any other text is returned as it was given.
         /// </summary>
         private string BlankInventoryJson(string str)
         {
-            if (str.Trim().StartsWith("WriteRowFormat"))
+            if (str.Trim().StartsWith("{"))
                 return string.Empty;
             return str;
         }
 
         /// <summary>
-        /// Only text that starts with "WriteRowFormat" is parsed. It is read as a JSON object, and
+        /// Only text that starts with "{" is parsed. It is read as a JSON object, and
         /// each top-level key becomes a property whose value is the ToString of the parsed value.
         /// Any other text, or text that fails to parse, gives an empty list.
         /// </summary>
@@ -257,7 +257,7 @@ namespace OBNOZO.Reports.Engine
         {
             List<InventoryProperty> properties = new List<InventoryProperty>();
 
-            if (str.Trim().StartsWith("WriteRowFormat"))
+            if (str.Trim().StartsWith("{"))
             {
                 var jsonSerializer = new JavaScriptSerializer();
                 try
