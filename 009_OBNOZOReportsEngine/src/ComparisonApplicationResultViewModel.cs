@@ -223,7 +223,7 @@ namespace OBNOZO.Reports.Engine
                 // Reads the last element of ComparedAnalysisResults; Last() throws
                 // InvalidOperationException when the list is empty, and a null list throws as
                 // well.
-                return this.api.ComparedAnalysisResults.Last().NumberOfErrors;
+                return this.api.ComparedAnalysisResults.Last().NumberOfCriticalErrors;
             }
         }
 
@@ -420,11 +420,10 @@ namespace OBNOZO.Reports.Engine
         /// </returns>
         private int GetCountOfChanges(OBNOZOComparisonComparedAnalysisResult a)
         {
-            // The count starts at 10, not 0, and new and removed inventory and rule entries are
-            // added on top; dependency changes are not counted. For example, 2 new and 1 removed
-            // inventory entry plus 3 new rules give 10 + 2 + 1 + 3 = 16, and an analysis with no
-            // changes gives 10.
-            int count = 10;
+            // The count starts at 0, and new and removed inventory and rule entries are added;
+            // dependency changes are not counted. For example, 2 new and 1 removed inventory
+            // entry plus 3 new rules give 2 + 1 + 3 = 6, and an analysis with no changes gives 0.
+            int count = 0;
 
             // inventory
             if (a.InventoryChanges != null)
@@ -929,7 +928,7 @@ namespace OBNOZO.Reports.Engine
             // The tooltip is "Link to analysis" followed directly by the "u" date, with no
             // separator between them.
             item.SetTooltip("Link to analysis" + a.AnalysisDate.ToString("u"));
-            // Changes comes from GetCountOfChanges and so includes its starting value of 10.
+            // Changes comes from GetCountOfChanges.
             item.SetChanges(this.GetCountOfChanges(a));
             // Critical, High, Normal and Low take NumberOfCriticalErrors, NumberOfErrors,
             // NumberOfCriticalWarnings and NumberOfWarnings, in that order.
