@@ -1,9 +1,11 @@
 /*
  * Stand-in for the LZMA SDK's encoder (SevenZip.Compression.LZMA.Encoder), which no served package
  * holds: only the members SevenZipHelper calls, handing the work on to SharpCompress's LZMA
- * encoder. WriteCoderProperties writes the 5-byte properties header of the LZMA-alone layout,
- * Code the raw LZMA stream with no end marker.
+ * encoder. SetCoderProperties takes the dictionary size, fast bytes and end marker (SharpCompress
+ * sets the other properties to the values SevenZipHelper gives them). WriteCoderProperties writes
+ * the 5-byte properties header of the LZMA-alone layout, Code the raw LZMA stream.
  */
+using System;
 using System.IO;
 using SharpCompress.Compressors.LZMA;
 
@@ -11,7 +13,15 @@ namespace SevenZip.Compression.LZMA
 {
     public class Encoder
     {
-        private readonly LzmaEncoderProperties properties = new LzmaEncoderProperties();
+        private LzmaEncoderProperties properties = new LzmaEncoderProperties();
+
+        public void SetCoderProperties(CoderPropID[] propIDs, object[] properties)
+        {
+            this.properties = new LzmaEncoderProperties(
+                (bool)properties[Array.IndexOf(propIDs, CoderPropID.EndMarker)],
+                (int)properties[Array.IndexOf(propIDs, CoderPropID.DictionarySize)],
+                (int)properties[Array.IndexOf(propIDs, CoderPropID.NumFastBytes)]);
+        }
 
         public void WriteCoderProperties(Stream outStream)
         {

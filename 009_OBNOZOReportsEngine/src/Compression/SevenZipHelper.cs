@@ -51,6 +51,7 @@ namespace OBNOZO.Reports.Engine.Compression
         static void Compress(string inFile, string outFile)
         {
             SevenZip.Compression.LZMA.Encoder encoder = new SevenZip.Compression.LZMA.Encoder();
+            encoder.SetCoderProperties(propIDs, properties);
             FileStream fileStreamSource = new FileStream(inFile, FileMode.Open);
             FileStream fileStreamDestination = new FileStream(outFile, FileMode.Create);
             encoder.WriteCoderProperties(fileStreamDestination);
