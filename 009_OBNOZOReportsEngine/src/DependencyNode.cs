@@ -151,7 +151,7 @@ namespace OBNOZO.Reports.Engine
                 // Falls back to "n/a" when the parent package has no readable name.
                 if (parentNode.DependencyReadableElementName != null)
                 {
-                    return parentNode.DependencyReadableElementName;
+                    return ReportHelper.MakeHTMLSafe(parentNode.DependencyReadableElementName);
                 } else
                 {
                     return "n/a";
