@@ -17,7 +17,7 @@ namespace OBNOZO.Reports.Engine.DiagramGenerator
         public double[,] Matrix;
     
         /// <summary>
-        /// Matrix size (square matrix with size = 3).
+        /// Matrix size (square matrix with the size given to the constructor).
         /// </summary>
         public int MatrixSize = 3;
 
@@ -37,13 +37,13 @@ namespace OBNOZO.Reports.Engine.DiagramGenerator
         /// <param name="size">Matrix size.</param>
         public ConvolutionMatrix( int size )
         {
-            MatrixSize = 3;
+            MatrixSize = size;
             Matrix = new double[size, size];
         }
 
         /// <summary>
         /// Writes value into every cell whose row and column are below MatrixSize, which the
-        /// constructor sets to 3; for a 3 by 3 matrix, all nine cells get it.
+        /// constructor sets to the requested size; for a 3 by 3 matrix, all nine cells get it.
         /// </summary>
         public void SetAll( double value )
         {
