@@ -67,7 +67,10 @@ namespace OBNOZO.Reports.Engine.ImageProcessing
                 }
             }
 
-            return MedianFilter(resultBuffer.GetImage(sourceBitmap.Width, sourceBitmap.Height), 3); ;
+            using (Bitmap distortedBitmap = resultBuffer.GetImage(sourceBitmap.Width, sourceBitmap.Height))
+            {
+                return MedianFilter(distortedBitmap, 3);
+            }
         }
 
 
@@ -114,7 +117,7 @@ namespace OBNOZO.Reports.Engine.ImageProcessing
 
                 neighbourPixels.Sort();
 
-                newBytes = BitConverter.GetBytes(neighbourPixels[filterOffset]);
+                newBytes = BitConverter.GetBytes(neighbourPixels[neighbourPixels.Count / 2]);
 
                 pixelBuffer[position] = newBytes[0];
                 pixelBuffer[position + 1] = newBytes[1];
