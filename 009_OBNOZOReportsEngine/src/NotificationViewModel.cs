@@ -382,8 +382,8 @@ namespace OBNOZO.Reports.Engine
             {
                 string str = this.SourceCode;
                 str = str.Replace("<CDATA>", "");
-                str = EncodeNonAsciiCharacters(str);
                 str = str.Replace("</CDATA>", "");
+                str = EncodeNonAsciiCharacters(str);
                 return str;
             }
         }
@@ -429,15 +429,17 @@ namespace OBNOZO.Reports.Engine
                 }
 
                 var start = this.SourceCodeLineNumberStart;
-                str = str.Replace("\t", "&nbsp;&nbsp;&nbsp;&nbsp;");
                 str = str.Replace(@"\<wbr>", @"\");
                 str = str.Replace(@"_<wbr>", @"_");
-                str = str.Replace("\n", "<br/>");
-                str = str.Replace("(?<![;\">])(?# match [;\">] )\r", "<br/>");
+                str = str.Replace("<CDATA>", "");
+                str = str.Replace("</CDATA>", "");
+                str = EncodeNonAsciiCharacters(str);
+                str = str.Replace("\t", "&nbsp;&nbsp;&nbsp;&nbsp;");
+                str = str.Replace("\r\n", "\n");
+                str = str.Replace("\r", "\n");
                 str = str.Replace("  ", "&nbsp;&nbsp;");
                 str = str.Replace("<br/><br/>", "<br/>");
                 str = str.Replace(" s.", " SPWeb.");
-                str = str.Replace("<CDATA>", "");
 
                 if (this.SourceCodeLineNumber > 0)
                 {
@@ -467,11 +469,11 @@ namespace OBNOZO.Reports.Engine
                             outputbuilder += "<span>";
                         }
                         outputbuilder += origline;
-                        outputbuilder += "</span>";
+                        outputbuilder += "</span></span>";
                         i++;
                     }
 
-                    outputbuilder += "</span></div>";
+                    outputbuilder += "</span>";
                     str =  outputheader + outputbuilder;
                 }
                 else
