@@ -62,7 +62,7 @@ namespace OBNOZO.Reports.Engine.RazorEngine
             var templateTypeArgs = template.TemplateType.BaseType.GetGenericArguments();
             if (templateTypeArgs.Length != 0 && GetModelTypeKey(templateTypeArgs[0]) != key)
             {
-                CacheTemplateWithKey(template, templateKey, templateTypeArgs[0]);
+                CacheTemplateWithKey(template, templateKey, GetModelTypeKey(templateTypeArgs[0]));
             }
         }
 
