@@ -31,7 +31,10 @@ namespace  OBNOZO.Reports.Engine.RazorEngine
                 {
                     if (res.EndsWith(endsWith, StringComparison.InvariantCultureIgnoreCase))
                     {
-                        return new StreamReader(assem.GetManifestResourceStream(res)).ReadToEnd();
+                        using (var reader = new StreamReader(assem.GetManifestResourceStream(res)))
+                        {
+                            return reader.ReadToEnd();
+                        }
                     }
                 }
             }
