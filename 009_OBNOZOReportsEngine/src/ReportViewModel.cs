@@ -399,12 +399,14 @@ namespace OBNOZO.Reports.Engine
                 // would Reports.BarFooSection.png.
                 if (res.EndsWith(resourceName, StringComparison.InvariantCultureIgnoreCase))
                 {
-                    System.IO.Stream stream = asm.GetManifestResourceStream(res);
-                    // The buffer is sized from the stream's full length and handed to
-                    // GetImageForByteArray, which encodes it as a PNG data URI.
-                    var data = new byte[stream.Length];
-                    stream.Read(data, 0, data.Length);
-                    return ResourceManager.GetImageForByteArray(data);
+                    using (System.IO.Stream stream = asm.GetManifestResourceStream(res))
+                    {
+                        // The buffer is sized from the stream's full length and handed to
+                        // GetImageForByteArray, which encodes it as a PNG data URI.
+                        var data = new byte[stream.Length];
+                        stream.Read(data, 0, data.Length);
+                        return ResourceManager.GetImageForByteArray(data);
+                    }
                 }
             }
 
