@@ -93,9 +93,8 @@ namespace OBNOZO.Reports.Engine
                     serializer.MaxJsonLength = int.MaxValue;
                     // The outer Select and the "cols" entries are both lazy, so every row's
                     // GetRowData, nested ones included, runs while Serialize enumerates them.
-                    // Because GetRowData adds keys to each row's own dictionary, reading this
-                    // property a second time throws an ArgumentException for the keys already
-                    // present.
+                    // GetRowData adds its keys to a copy of each row's dictionary, so this
+                    // property can be read more than once.
                     return serializer.Serialize(TableGrid.Rows.Select(r => r.GetRowData()));
                 }
                 return string.Empty;
@@ -293,7 +292,7 @@ namespace OBNOZO.Reports.Engine
         private readonly TableGrid _parentGrid;
         /// <summary>
         /// Keys are the row's field names. GetRowData adds "cols", "detailprops", "detailrowgroup"
-        /// and "detailtemplateid" to this same dictionary, so cell values must not use those keys.
+        /// and "detailtemplateid" to a copy of this dictionary, so cell values must not use those keys.
         /// </summary>
         public Dictionary<string, object> RowData = new Dictionary<string, object>();
         private TableGrid _childTableGrid;
@@ -326,9 +325,9 @@ namespace OBNOZO.Reports.Engine
 
         public Dictionary<string, object> GetRowData() 
         {
-            // This is the row's own dictionary, not a copy, so the keys added below remain in
+            // This is a copy of the row's dictionary, so the keys added below do not remain in
             // RowData after the call.
-            Dictionary<string, object> rowData = this.RowData;            
+            Dictionary<string, object> rowData = new Dictionary<string, object>(this.RowData);
             if (ChildTableGrid != null)
             {
                 rowData.Add("cols", ChildTableGrid.Rows.Select(r => r.GetRowData()));
