@@ -98,9 +98,9 @@ namespace OBNOZO.Reports.Engine.ViewModel
 
         public string AnalysisDate
         {
-            // hh is the 12-hour clock with no AM/PM marker, so 14:05:09 prints as 02:05:09. The
+            // HH is the 24-hour clock, so 14:05:09 prints as 14:05:09. The
             // "/" is replaced by the current culture's date separator.
-            get { return this._analysisResult.AnalysisDate.ToString("MM/dd/yyyy hh:mm:ss"); }
+            get { return this._analysisResult.AnalysisDate.ToString("MM/dd/yyyy HH:mm:ss"); }
         }
 
         public int Index
