@@ -1,14 +1,13 @@
 /*
- * Reports template and root files of a solution whose target folder path contains a space. Both
+ * Reports template and root files of a solution whose target path contains a space. Both
  * loops build the deployed path from the file's Location, prefixed with \TEMPLATE\ or just a
- * backslash. They test only the folder part and raise one notification per offending file, pointed
+ * backslash. They test the whole path and raise one notification per offending file, pointed
  * at its Location member.
  */
 using OBNOZO.Sdk;
 using OBNOZO.Sdk.Model;
 using OBNOZO.Sdk.Model.Extensions;
 using OBNOZO.Sdk.Rules;
-using System.IO;
 
 namespace OBNOZO.Rules.BestPractice
 {
@@ -28,21 +27,21 @@ namespace OBNOZO.Rules.BestPractice
             foreach(var templateFileReference in solution.TemplateFiles.Enum()) {
             	string path = string.Format("\\TEMPLATE\\{0}", templateFileReference.Location);
 
- 				// Only the folder part is tested. 'Layouts\My App\a.aspx' gives
- 				// '\TEMPLATE\Layouts\My App' and is reported, while 'Layouts\MyApp\a b.aspx' gives
- 				// '\TEMPLATE\Layouts\MyApp' and passes.
- 				if (Path.GetDirectoryName(path).Contains(" ")) {	            	
+ 				// The whole path, folder and file name, is tested. 'Layouts\My App\a.aspx' and
+ 				// 'Layouts\MyApp\a b.aspx' are both reported, since each path contains
+ 				// a space.
+ 				if (path.Contains(" ")) {	            	
 	                var message = string.Format(this.MessageTemplate(), path);
    				    this.Notify(templateFileReference, message, notifications, t => t.Location, templateFileReference.GetSuppressMessageInfo());
  				}
             }
             
             foreach(var rootFileReference in solution.RootFiles.Enum()) {
-            	// Root files get only a leading backslash, so the same folder test applies
+            	// Root files get only a leading backslash, so the same path test applies
             	// relative to the root.
             	string path = string.Format("\\{0}", rootFileReference.Location);
 
- 				if (Path.GetDirectoryName(path).Contains(" ")) {	            	
+ 				if (path.Contains(" ")) {	            	
 
 	                var message = string.Format(this.MessageTemplate(), path);
    				    this.Notify(rootFileReference, message, notifications, r => r.Location, rootFileReference.GetSuppressMessageInfo());
