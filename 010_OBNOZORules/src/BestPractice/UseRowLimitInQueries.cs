@@ -74,7 +74,7 @@ namespace OBNOZO.Rules.BestPractice
                  // Sometimes GetSourceCode fails because source code is less synchronized to analyzed assembly
                  // The method sets Line to -1 in this case; in this case the method should be tried once again to get line of code
                  if (summary.SourceCodeLineNumber <= 0) {
-                 	objectWhichDoNotHaveExpectedMethodsCalls.ImproveSummary(target.GetSummary());
+                 	summary = objectWhichDoNotHaveExpectedMethodsCalls.ImproveSummary(target.GetSummary());
                  }
                  
                  // Suppression is looked up on the SPQuery creation itself, not on the whole
