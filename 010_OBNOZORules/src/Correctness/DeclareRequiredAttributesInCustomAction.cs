@@ -35,7 +35,7 @@ namespace OBNOZO.Rules.Correctness
         {
             // The comparison is an exact, case-sensitive match, so a Location written as
             // "scriptlink" is not exempt and its Title is still checked.
-            if (target.Location.Equals("ScriptLink"))
+            if (string.Equals(target.Location, "ScriptLink"))
             {
                 return;
             }
