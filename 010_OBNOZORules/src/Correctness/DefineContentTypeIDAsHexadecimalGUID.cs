@@ -61,11 +61,10 @@ namespace OBNOZO.Rules.Correctness
             }
         }
 
-        // Checks every character for membership in the allowed set, accepting both letter cases;
-        // the set also admits a newline character.
+        // Checks every character for membership in the allowed set, accepting both letter cases.
         public bool IsHex(string text)
         {
-            return (text.All(c =>( "0123456789abcdefABCDEF\n").Contains(c)));
+            return (text.All(c =>( "0123456789abcdefABCDEF").Contains(c)));
         }
     }
 }
