@@ -5,6 +5,7 @@
  */
 namespace OBNOZO.Rules.Correctness
 {
+    using System;
     using OBNOZO.Sdk;
     using OBNOZO.Sdk.Model;
     using OBNOZO.Sdk.Rules;
@@ -49,16 +50,27 @@ namespace OBNOZO.Rules.Correctness
             // expected value.
             var solution = feature.Parent.Parent;
 
-            // This is ordinary string equality, ordinal and case-sensitive, so the same GUID
-            // written in different letter case or with braces on only one side counts as a
-            // mismatch.
-            if (!(feature.SolutionId == solution.SolutionId))
+            // Values that parse as GUIDs are compared as GUIDs, so letter case and braces do not
+            // matter; other values fall back to ordinary ordinal string equality.
+            if (!SameId(feature.SolutionId, solution.SolutionId))
             {
                 // Template arguments are the feature's readable name, its current SolutionId and
                 // the solution's SolutionId, in that order.
                 var message = string.Format(this.MessageTemplate(), feature.ReadableElementName, feature.SolutionId, solution.SolutionId);
                 this.Notify(feature, message, notifications, f => f.SolutionId, feature.GetSuppressMessageInfo());
             }
+        }
+
+        private static bool SameId(string first, string second)
+        {
+            Guid firstGuid;
+            Guid secondGuid;
+            if (Guid.TryParse(first, out firstGuid) && Guid.TryParse(second, out secondGuid))
+            {
+                return firstGuid == secondGuid;
+            }
+
+            return first == second;
         }
 
         #endregion
