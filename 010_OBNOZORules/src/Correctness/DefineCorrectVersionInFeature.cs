@@ -30,7 +30,7 @@ namespace OBNOZO.Rules.Correctness
             if (!String.IsNullOrEmpty(target.Version) && !Version.TryParse(target.Version, out v))
             {
                 var message = string.Format(this.MessageTemplate(), target.ReadableElementName, target.Version);
-                Notify<FeatureDefinition, string>(target, message, notifications, t=>t.ReceiverAssembly, target.GetSuppressMessageInfo());
+                Notify<FeatureDefinition, string>(target, message, notifications, t=>t.Version, target.GetSuppressMessageInfo());
             }
         }
     }
