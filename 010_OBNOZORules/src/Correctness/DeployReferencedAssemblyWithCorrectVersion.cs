@@ -47,12 +47,14 @@ namespace OBNOZO.Rules.Correctness
                 }
 
                 // The search covers the whole parent application, not just this package, and takes
-                // only the first assembly whose simple name matches. An assembly that references a
-                // library of its own name will therefore be compared with itself.
+                // an assembly whose full identity matches if one exists, else the first whose
+                // simple name matches. An assembly that references a library of its own name will
+                // therefore be compared with itself.
                 var otherAssemblyInSolutionTheSameName =
                     target.ParentApplication.ChildsOfType<AssemblyFile>()
                     .Where(assembly => assembly.AssemblyDefinition != null)
                     .Where(assembly => assembly.AssemblyDefinition.Name.Name == reference.Name)
+                    .OrderBy(assembly => assembly.AssemblyDefinition.FullName == reference.FullName ? 0 : 1)
                     .FirstOrDefault();
 
                 if (otherAssemblyInSolutionTheSameName != null)
