@@ -49,8 +49,9 @@ namespace OBNOZO.Rules.Correctness
 
             // Only Farm and WebApplication scopes are flagged. A ListInstance in a Web-scoped or
             // Site-scoped Feature passes.
-            if (feature.Scope.Equals(FeatureScope.Farm) ||
-                feature.Scope.Equals(FeatureScope.WebApplication))
+            if (feature != null &&
+                (feature.Scope.Equals(FeatureScope.Farm) ||
+                feature.Scope.Equals(FeatureScope.WebApplication)))
             {
                 // The scope is passed as a third format argument, but the template has no {2}, so
                 // it is not shown in the message.
