@@ -86,7 +86,8 @@ namespace OBNOZO.Rules.Correctness
         }
 
         // Maps a numeric version to the year label shown in messages, e.g. 12 gives "2007", 14
-        // gives "2010" and 15 gives "2013"; any other number takes the default branch.
+        // gives "2010", 15 gives "2013" and 16 gives "2016"; any other number takes the
+        // default branch.
         private string GetSPVersionFromInt(int spversionInt)
         {
             switch (spversionInt)
@@ -97,6 +98,8 @@ namespace OBNOZO.Rules.Correctness
                     return "2010";
                 case 15:
                     return "2013";
+                case 16:
+                    return "2016";
                 default:
                     return "2007";
             }
