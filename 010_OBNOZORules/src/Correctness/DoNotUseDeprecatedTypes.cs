@@ -88,6 +88,8 @@ namespace OBNOZO.Rules.Correctness
                     return "2010";
                 case 15:
                     return "2013";
+                case 16:
+                    return "2016";
                 default:
                     return "2007";
             }
