@@ -68,12 +68,12 @@ namespace OBNOZO.Rules.Deployment
                             {
                                 // Type is DebuggableAttribute+DebuggingModes!
                                 var mode = (DebuggableAttribute.DebuggingModes)caattr.ConstructorArguments[0].Value;
-                                // Default is bit value 1 of DebuggingModes. A typical debug build
-                                // emits Default | DisableOptimizations |
+                                // DisableOptimizations is bit value 256 of DebuggingModes. A
+                                // typical debug build emits Default | DisableOptimizations |
                                 // IgnoreSymbolStoreSequencePoints (1 + 256 + 2 = 263), so
-                                // HasFlag(Default) is true. A release build emits only
-                                // IgnoreSymbolStoreSequencePoints (2), so it is false.
-                                if (mode.HasFlag(DebuggableAttribute.DebuggingModes.Default))
+                                // HasFlag(DisableOptimizations) is true. An optimized build does
+                                // not emit DisableOptimizations, so it is false.
+                                if (mode.HasFlag(DebuggableAttribute.DebuggingModes.DisableOptimizations))
                                     return true;
                             }
                         }
