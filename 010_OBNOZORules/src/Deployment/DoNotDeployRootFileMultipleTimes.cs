@@ -41,6 +41,10 @@ namespace OBNOZO.Rules.Deployment
                 // Only the first copy from a different manifest file is named, so with three
                 // copies each still gets just one warning.
                 var otherFile = multipleFiles.Where(@file => @file.ManifestFile != target.ManifestFile).FirstOrDefault();
+                if (otherFile == null)
+                {
+                    return;
+                }
                 
                 // The second placeholder is the readable name of that copy's parent, which the
                 // message calls its solution.
