@@ -48,6 +48,7 @@ namespace OBNOZO.Rules.Deployment
                 // Takes the first match from a different manifest file, and its parent's readable
                 // name goes into the message as the other solution.
                 var fileOtherSolution = filereferences.Where(file => file.ManifestFile != target.ManifestFile).FirstOrDefault();
+                if (fileOtherSolution == null) return;
                 var msg = string.Format(this.MessageTemplate(), target.Location, fileOtherSolution.Parent.ReadableElementName);
                 this.Notify(target, msg, notifications, target.GetSuppressMessageInfo());
             }
