@@ -1,6 +1,6 @@
 /*
  * Visits each FieldType and compares it with every FieldType found under its grandparent node. The
- * visited FieldType is reported once for each other FieldType that lives in a different manifest
+ * visited FieldType is reported once if any other FieldType lives in a different manifest
  * file.
  */
 using OBNOZO.Sdk;
@@ -32,9 +32,10 @@ namespace OBNOZO.Rules.Design
                 if (fieldType.TypeName == target.TypeName) continue; //exclude myself
                 if (fieldType.ManifestFile == target.ManifestFile) continue;
                 String message = string.Format(this.MessageTemplate(), target.ReadableElementName);
-                // Example: FieldTypes A and B in one file and C in another give A and B one
-                // notification each, and C two.
+                // Example: FieldTypes A and B in one file and C in another give A, B and C one
+                // notification each.
                 this.Notify(target, message, notifications, target.GetSuppressMessageInfo());
+                break;
             }
         }
     }
