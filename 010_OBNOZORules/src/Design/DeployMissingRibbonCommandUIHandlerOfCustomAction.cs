@@ -67,20 +67,20 @@ namespace OBNOZO.Rules.Design
                         if( url.Contains("_layouts") || url.Contains("_admin") || url.Contains("_images"))                       
                         { 
                             if (url.Trim().StartsWith("javascript", StringComparison.InvariantCultureIgnoreCase))
-                                return;
+                                continue;
 
                             url = CustomActionExtensions.ConvertUrlToPath(url);
                             // A null result means the URL could not be turned into a path.
-                            if (url == null) return;
+                            if (url == null) continue;
 
                             // KnownDependenciesProvider.IsSharePointTemplateFile() needs a path, not an url
                             int[] layouts = null;
                             if (KnownDependenciesProvider.IsSharePointTemplateFile(url, out layouts))
-                                return;
+                                continue;
 
                             // A file the solution deploys as a template file counts as present.
                             if(TemplateFileHelper.IsTemplateFileInSolution(target.ParentApplication, url))
-                                return;
+                                continue;
 
                             // Rule cannot check additional dependencies from CommandUIDefinition
                             // If such a file e.g. a script is not deployed an error:
