@@ -59,13 +59,13 @@ namespace OBNOZO.Rules.Design
             {
                 int[] layouts = null;
                 if (KnownDependenciesProvider.IsSharePointTemplateFile(refImage.TemplateFileLocation, out layouts))
-                    return;
+                    continue;
                 if (TemplateFileHelper.IsTemplateFileInSolution(target.ParentApplication, refImage.TemplateFileLocation))
-                    return;
+                    continue;
                 // Unlike the two template checks, this one is compared by the image URL as written
                 // rather than by the template location.
                 if (FeatureHelper.IsFileDefinition(target.ParentApplication, refImage.ImageUrl))
-                    return;
+                    continue;
 
                 string message = string.Format(this.MessageTemplate(), refImage.ImageUrl, refImage.CommandType, refImage.ObjectId, refImage.Attribute, target.ReadableElementName);
                 ElementSummary summary = target.GetSummary();
