@@ -48,7 +48,11 @@ namespace OBNOZO.Rules.Design
             // The feature name is everything before the first backslash. A location of
             // 'FEATURENAME\WebParts.xml' yields 'FEATURENAME', and deeper paths still use only
             // that first segment.
-            String featureNameOfResource = locationOfResource.Substring(0, locationOfResource.IndexOf("\\"));
+            int separatorIndex = locationOfResource.IndexOf("\\");
+            if (separatorIndex < 0) {
+                return;
+            }
+            String featureNameOfResource = locationOfResource.Substring(0, separatorIndex);
 
             // The match ignores case, so 'myfeature' and 'MyFeature' are treated as the same
             // Feature. Only the first matching manifest is used, even if several share the name.
