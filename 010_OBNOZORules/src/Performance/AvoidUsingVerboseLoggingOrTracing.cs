@@ -50,18 +50,19 @@ namespace OBNOZO.Rules.Performance
                         // parameter, so it can be reported more than once.
                         foreach (ParameterDefinition p in met.Parameters.Where(x => x.ParameterType.FullName == "Microsoft.SharePoint.Administration.TraceSeverity"))
                         {
-                            // The call instruction is stepped back Sequence times. For a Sequence
-                            // of 2, loadCount ends on the instruction two before the call.
-                            int number = p.Sequence;
-                            Instruction loadCount = invocation;
-                            while (number > 0)
+                            // Walking back from the call, the arguments after this parameter are
+                            // passed over whole, however many instructions build each of them, so
+                            // loadCount ends on the last instruction of this parameter's argument.
+                            int number = met.Parameters.Count - 1 - p.Index;
+                            Instruction loadCount = invocation.Previous;
+                            while (number > 0 && loadCount != null)
                             {
+                                number -= StackDelta(loadCount);
                                 loadCount = loadCount.Previous;
-                                number--;
                             }
                             // Only the short form Ldc_I4_S is matched, so a constant loaded with
                             // any other opcode is not reported.
-                            if (loadCount.OpCode.Value == OpCodes.Ldc_I4_S.Value && loadCount.Operand != null)
+                            if (loadCount != null && loadCount.OpCode.Value == OpCodes.Ldc_I4_S.Value && loadCount.Operand != null)
                             {
                                 // The operand is converted to sbyte and compared with the sbyte
                                 // constant 100, and only an exact match raises a notification.
@@ -76,6 +77,20 @@ namespace OBNOZO.Rules.Performance
                     }
                 }
             }
+        }
+
+        // Values an instruction leaves on the stack less those it takes; each part of a
+        // behaviour's name stands for one value (Popi_popi takes two). A call takes its
+        // arguments, and its instance unless it creates it, and leaves its result, if any.
+        private static int StackDelta(Instruction instruction)
+        {
+            var method = instruction.Operand as IMethodSignature;
+            StackBehaviour pop = instruction.OpCode.StackBehaviourPop, push = instruction.OpCode.StackBehaviourPush;
+            int taken = pop == StackBehaviour.Varpop ? (method == null ? 0 : method.Parameters.Count + (method.HasThis && instruction.OpCode.Code != Code.Newobj ? 1 : 0))
+                : pop == StackBehaviour.Pop0 || pop == StackBehaviour.PopAll ? 0 : pop.ToString().Split('_').Length;
+            int left = push == StackBehaviour.Varpush ? (method == null || method.ReturnType.FullName == "System.Void" ? 0 : 1)
+                : push == StackBehaviour.Push0 ? 0 : push.ToString().Split('_').Length;
+            return left - taken;
         }
     }
 }
