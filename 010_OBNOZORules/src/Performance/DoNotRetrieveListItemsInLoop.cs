@@ -37,12 +37,19 @@ namespace OBNOZO.Rules.Performance
             instructions.AddRange(assembly.MethodInvocationInstructions("Microsoft.SharePoint.SPList", "GetItems").ToList());
 
             // These are the opcode values of the branch forms treated as loop back-jumps. Brfalse
-            // and the comparison branches are not in the set.
+            // is not in the set.
             List<int> loops = new List<int>();
             loops.Add(Mono.Cecil.Cil.OpCodes.Br.Value);
             loops.Add(Mono.Cecil.Cil.OpCodes.Br_S.Value);
             loops.Add(Mono.Cecil.Cil.OpCodes.Brtrue_S.Value);
             loops.Add(Mono.Cecil.Cil.OpCodes.Brtrue.Value);
+            loops.AddRange(new OpCode[] {
+                Mono.Cecil.Cil.OpCodes.Beq, Mono.Cecil.Cil.OpCodes.Beq_S, Mono.Cecil.Cil.OpCodes.Bne_Un, Mono.Cecil.Cil.OpCodes.Bne_Un_S,
+                Mono.Cecil.Cil.OpCodes.Bge, Mono.Cecil.Cil.OpCodes.Bge_S, Mono.Cecil.Cil.OpCodes.Bge_Un, Mono.Cecil.Cil.OpCodes.Bge_Un_S,
+                Mono.Cecil.Cil.OpCodes.Bgt, Mono.Cecil.Cil.OpCodes.Bgt_S, Mono.Cecil.Cil.OpCodes.Bgt_Un, Mono.Cecil.Cil.OpCodes.Bgt_Un_S,
+                Mono.Cecil.Cil.OpCodes.Ble, Mono.Cecil.Cil.OpCodes.Ble_S, Mono.Cecil.Cil.OpCodes.Ble_Un, Mono.Cecil.Cil.OpCodes.Ble_Un_S,
+                Mono.Cecil.Cil.OpCodes.Blt, Mono.Cecil.Cil.OpCodes.Blt_S, Mono.Cecil.Cil.OpCodes.Blt_Un, Mono.Cecil.Cil.OpCodes.Blt_Un_S
+            }.Select(o => (int)o.Value));
 
             foreach (var i in instructions)
             {
