@@ -220,8 +220,11 @@ namespace OBNOZO.Rules {
                 if (dictionary.ContainsKey(methodRefName))
                 {
                     var dep = dictionary[methodRefName];
-                    alternativeMessage = dep.Message;
-                    return true;
+                    if (!dep.IsMethodOrTypeExcluded(methodRefName))
+                    {
+                        alternativeMessage = dep.Message;
+                        return true;
+                    }
                 }
             }
             alternativeMessage = "";
