@@ -3,7 +3,7 @@
  * constant string mentioning PageParserPaths. Visit skips assemblies without a SharePoint
  * reference and collects every constructor invocation of that type. For each one it scans the
  * fixed strings of all methods in the type that declares the instruction's MethodDefinition. Each
- * hit produces a notification located at the constructor call.
+ * constructor call with a hit produces one notification located at that call.
  */
 using System.Linq;
 using OBNOZO.Sdk;
@@ -46,19 +46,20 @@ namespace OBNOZO.Rules.Security
 
             foreach (var ctor in ctors)
             {
+                var reported = false;
                 // The whole declaring type is scanned, not just the calling method, so the string
                 // may sit in any method of that type.
                 foreach (var method in ctor.MethodDefinition.DeclaringType.Methods.ToList())
                 {
                     foreach (var str in method.FixedStrings())
                     {
-                        // The substring test is case-sensitive, and there is no break after a hit.
-                        // Each matching string in each method adds its own notification for the
-                        // same constructor call. For example, two constructor calls in a class
+                        // The substring test is case-sensitive, and only the first hit is reported
+                        // for each constructor call. For example, two constructor calls in a class
                         // holding one PageParserPaths string give two notifications, and one call
-                        // with two such strings also gives two.
-                        if (str.Contains("PageParserPaths"))
+                        // with two such strings gives one.
+                        if (!reported && str.Contains("PageParserPaths"))
                         {
+                            reported = true;
                             var message = string.Format(this.MessageTemplate(), ctor.FormattedForMessage);
                             Notify(ctor, message, ctor.ImproveSummary(target.GetSummary(true)), notifications,
                                 ctor.GetSuppressMessageInfo());
