@@ -99,10 +99,10 @@ namespace OBNOZO.Rules.Supportability
       {
         var name = Path.GetFileName(location);
         // Stop here if files are deployed into root of CONFIG. This is an exception, because "STSADMCommands.*.xml" has to be deployed into root of CONFIG
-        if (path.Equals(@"\CONFIG", StringComparison.InvariantCultureIgnoreCase) && name.StartsWith("stsadmcommands."))
+        if (path.Equals(@"\CONFIG", StringComparison.InvariantCultureIgnoreCase) && name.StartsWith("stsadmcommands.", StringComparison.InvariantCultureIgnoreCase))
         {
-          // This prefix test passes no comparison option, so only a lower-case 'stsadmcommands.'
-          // file name is let through.
+          // This prefix test ignores case, so a 'stsadmcommands.' file name in any case
+          // is let through.
           return;
         }
         // Stop here if files are deployed into root of Template/*/XML. This is an exception, because the web template definition has to be deployed into root of XML.
