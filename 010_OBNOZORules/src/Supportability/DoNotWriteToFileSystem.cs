@@ -36,8 +36,8 @@ namespace OBNOZO.Rules.Supportability
             var methods = new[]
                               {
                                   "System.IO.DirectoryInfo System.IO.Directory::CreateDirectory(System.String)",
-                                  "System.Void System.IO.Directory::DeleteDirectory(System.String)",
-                                  "System.Void System.IO.Directory::DeleteDirectory(System.String,System.Boolean)",
+                                  "System.Void System.IO.Directory::Delete(System.String)",
+                                  "System.Void System.IO.Directory::Delete(System.String,System.Boolean)",
                                   "System.IO.FileStream System.IO.File::Create(System.String)",
                                   "System.IO.FileStream System.IO.File::Create(System.String,System.Int32)",
                                   "System.IO.FileStream System.IO.File::Create(System.String,System.Int32,System.IO.FileOptions)",
