@@ -36,7 +36,9 @@ namespace OBNOZO.Rules.Apps.Correctness
                 {
                     // Image.FromStream throws when the data is not a supported image format; that,
                     // and any exception from OpenRead, ends in the catch block below.
-                    System.Drawing.Image img = System.Drawing.Image.FromStream(target.AppIconPath.OpenRead());
+                    using (var iconStream = target.AppIconPath.OpenRead())
+                    using (System.Drawing.Image img = System.Drawing.Image.FromStream(iconStream))
+                    {
                     // RawFormat reflects the encoded data, not the file name, so a file named as
                     // PNG but holding JPEG data is still rejected.
                     if (img.RawFormat.Equals(System.Drawing.Imaging.ImageFormat.Png))
@@ -82,6 +84,7 @@ namespace OBNOZO.Rules.Apps.Correctness
                     Notify(target, message,
                         notifications,
                         target.GetSuppressMessageInfo());
+                    }
                 }
                 catch (Exception ex)
                 {
