@@ -134,8 +134,8 @@ namespace OBNOZO.Rules.JavaScript.BestPractices
     }
 
     /// <summary>
-    /// Reports non-default switch cases whose statements do not end with a statement that leaves
-    /// the case.
+    /// Reports non-default switch cases, other than the switch's last one, whose statements do not
+    /// end with a statement that leaves the case.
     /// </summary>
     [RuleMetadata(typeof(BestPracticesGroup),
         CheckId = "SPC058904",
@@ -164,13 +164,15 @@ namespace OBNOZO.Rules.JavaScript.BestPractices
             var allowList = new List<string> { "throw", "return", "break" };
 
             // Default clauses are skipped by testing whether the clause's source text starts with
-            // 'default'. The last child of each SwitchCase is taken as its statement block. A
-            // block with no statements is reported; otherwise the block's final statement decides
-            // through the allow list.
+            // 'default', and so is the switch's last clause, which has nothing to fall into. The
+            // last child of each SwitchCase is taken as its statement block. A block with no
+            // statements is reported; otherwise the block's final statement decides through the
+            // allow list.
             var nodes = from node in target.AstAsEnumerable
                               where node is SwitchCase
                               select node as SwitchCase into x
                               where x.Context.ToString().StartsWith("default") == false
+                              where x.Parent == null || x.Parent.Children.Last() != x
                               select x into y
                               where y.Children.Last().Children.Any() == false || (y.Children.Last().Children.Any() && allowList.Contains(y.Children.Last().Children.Last().Context.ToString().Split(new[]{' '})[0]) == false)
                               select y;
