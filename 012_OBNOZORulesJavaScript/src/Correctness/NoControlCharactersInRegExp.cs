@@ -1,5 +1,6 @@
 /*
- * Reports regular expression literals whose pattern text contains a two-digit hexadecimal escape.
+ * Reports regular expression literals whose pattern text contains a hexadecimal escape of a
+ * control character (\x00 to \x1f).
  * After globally ignored files are skipped, the raw pattern of every RegExpLiteral node is tested
  * with a .NET regular expression. Each hit produces one notice with line details and suppression
  * info.
@@ -41,10 +42,10 @@ Links = new[] { "Disallow Controls Characters in Regular Expressions (no-control
             // Cast step.
             var regEx = target.AstAsEnumerable.OfType<RegExpLiteral>();
 
-            // The search needs a backslash, a lowercase x and exactly two characters from a-f or
-            // 0-9. No RegexOptions are passed, so it is case-sensitive: /\x1f/ matches while
-            // /\x1F/ does not. Any such value counts, not just 00 to 1f, so /\x21/ matches too.
-            var regExWithControlChars = regEx.Where(re => Regex.Match(re.Pattern, @"\\x[a-f0-9]{2,2}").Success);
+            // The search needs a backslash, a lowercase x and a two-digit hex value from 00 to 1f.
+            // Hex digits match in either case: /\x1f/ and /\x1F/ both match.
+            // Only values 00 to 1f count, so /\x21/ does not match.
+            var regExWithControlChars = regEx.Where(re => Regex.Match(re.Pattern, @"\\x[01][a-fA-F0-9]").Success);
 
             foreach (var rer in regExWithControlChars)
             {
