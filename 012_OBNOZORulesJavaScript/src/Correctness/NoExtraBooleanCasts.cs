@@ -1,6 +1,6 @@
 /*
- * Flags unary operators that sit directly inside another unary operator, the shape a double
- * negation like !!foo produces. Ignored files are skipped. Matching nodes are found by walking all
+ * Flags logical negations that sit directly inside another logical negation, the double
+ * negation !!foo. Ignored files are skipped. Matching nodes are found by walking all
  * of the file's syntax nodes, and each one yields a notice built from its line summary, context
  * text and suppression info.
  */
@@ -44,11 +44,12 @@ Links = new[] { "Disallow Extra Boolean Casts (no-extra-boolean-cast)", "http://
         {
             if (JavaScriptHelper.IsGloballyIgnoredJavaScriptFile(target.FileName)) return;
 
-            // Only node types are compared, not operator tokens, and the inner node is the one
+            // Both operators must be logical negations, and the inner node is the one
             // reported: in !!foo the outer ! is the parent, so !foo becomes the notice. Three
             // stacked operators therefore give two notices.
             var unaryOperators = target.AstAsEnumerable
-                .Where(node => node is UnaryOperator && node.Parent is UnaryOperator);
+                .Where(node => node is UnaryOperator && ((UnaryOperator)node).OperatorToken == JSToken.LogicalNot
+                    && node.Parent is UnaryOperator && ((UnaryOperator)node.Parent).OperatorToken == JSToken.LogicalNot);
 
             foreach (var unaryOperator in unaryOperators)
             {

@@ -10,6 +10,7 @@ namespace OBNOZO.Sdk.JavaScript.AjaxMin
 		Delete,
 		TypeOf,
 		In,
-		Assign
+		Assign,
+		LogicalNot
 	}
 }
