@@ -1,7 +1,7 @@
 /*
- * Flags for loops in which some direct child has a method call or member access as its own second
+ * Flags for loops whose condition has a method call or member access as its own second
  * child, typically a condition like i < foo.length. Visit skips globally ignored files and selects
- * ForNode instances for which IsOfInterest holds on any child. It reports once per loop.
+ * ForNode instances for which IsOfInterest holds on the condition. It reports once per loop.
  * IsOfInterest inspects only the second child of the node it is given.
  */
 using System;
@@ -38,9 +38,8 @@ namespace OBNOZO.Rules.JavaScript.Performance
         {
             if (!OBNOZO.Sdk.Helpers.JavaScriptHelper.IsGloballyIgnoredJavaScriptFile(((InternalJSFile)target).FileName))
             {
-                // Every direct child of the loop is tested, not only the condition. Any stops at
-                // the first hit, so a loop is reported once however many of its children match.
-                var members = from node in target.AstAsEnumerable where node is ForNode select node as ForNode into fn where fn.Children.Any(IsOfInterest) select fn;
+                // Only the loop condition is tested, so a loop is reported at most once.
+                var members = from node in target.AstAsEnumerable where node is ForNode select node as ForNode into fn where IsOfInterest(fn.Condition) select fn;
                 foreach (var member in members)
                 {
                     var summary = target.GetSummaryWithLineNumbers(member);

@@ -11,5 +11,9 @@ namespace OBNOZO.Sdk.JavaScript.AjaxMin
 			: base(node, scriptFile)
 		{
 		}
+
+		public AstNode Condition {
+			get { return ScriptFile.GetNode(((Syntax.ForStatement)Node).Condition); }
+		}
 	}
 }
