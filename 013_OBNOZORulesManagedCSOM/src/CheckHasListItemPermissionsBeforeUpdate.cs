@@ -94,14 +94,14 @@ namespace OBNOZO.Rules.ManagedCSOM
                                           AstNode node = r.CFG.Index.GetNodeById(cfgId);
 
                                           // Walks up one parent per iteration. The loop ends
-                                          // either at the method boundary, where the path is kept,
+                                          // either at the method boundary or the tree root, where the path is kept,
                                           // or at a break, where a guard was recognised and the
                                           // path is discarded.
                                           while (true)
                                           {
                                               node = node.Parent;
 
-                                              if (node is MethodDeclaration || node is AnonymousMethodExpression)
+                                              if (node == null || node is MethodDeclaration || node is AnonymousMethodExpression)
                                               {
                                                   newPaths.Add(path);
                                                   r.Context.MatchingPointsA.Add(point);
