@@ -87,9 +87,10 @@ namespace OBNOZO.Rules.ManagedCSOM
                     {
                         declaringNode = declaringNode.Parent;
 
-                        // Reaching the enclosing method or anonymous method means no guard was
-                        // found on the way up, so the path is kept for reporting.
-                        if (declaringNode is MethodDeclaration || declaringNode is AnonymousMethodExpression)
+                        // Reaching the enclosing method or anonymous method, or the top of the
+                        // tree, means no guard was found on the way up, so the path is kept for
+                        // reporting.
+                        if (declaringNode == null || declaringNode is MethodDeclaration || declaringNode is AnonymousMethodExpression)
                         {
                             //If not, we outta here
                             filteredPaths.Add(setPath);
