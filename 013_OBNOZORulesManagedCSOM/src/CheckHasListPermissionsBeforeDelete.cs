@@ -91,9 +91,9 @@ namespace OBNOZO.Rules.ManagedCSOM
                         // above it are still found.
                         declaringNode = declaringNode.Parent;
 
-                        // The climb stops at the method or anonymous method boundary; no guard was
-                        // met, so the call is reported.
-                        if (declaringNode is MethodDeclaration || declaringNode is AnonymousMethodExpression)
+                        // The climb stops at the method or anonymous method boundary, or at the top
+                        // of the tree; no guard was met, so the call is reported.
+                        if (declaringNode == null || declaringNode is MethodDeclaration || declaringNode is AnonymousMethodExpression)
                         {
                             //If not, we outta here
                             filteredPaths.Add(setPath);
