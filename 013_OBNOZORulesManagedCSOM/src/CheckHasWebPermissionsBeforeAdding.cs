@@ -100,7 +100,7 @@ namespace OBNOZO.Rules.ManagedCSOM
                                           {
                                               node = node.Parent;
 
-                                              if (node is MethodDeclaration || node is AnonymousMethodExpression)
+                                              if (node == null || node is MethodDeclaration || node is AnonymousMethodExpression)
                                               {
                                                   newPaths.Add(path);
                                                   r.Context.MatchingPointsA.Add(point);
