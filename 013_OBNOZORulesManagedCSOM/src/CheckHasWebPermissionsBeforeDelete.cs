@@ -124,9 +124,10 @@ namespace OBNOZO.Rules.ManagedCSOM
                             {
                                 currentNode = currentNode.Parent;
 
-                                // Hitting the declaring method or lambda boundary means no
-                                // qualifying if was found on the way up, so the call is reported.
-                                if (currentNode is MethodDeclaration || currentNode is AnonymousMethodExpression)
+                                // Hitting the declaring method or lambda boundary, or the root,
+                                // means no qualifying if was found on the way up, so the call is
+                                // reported.
+                                if (currentNode == null || currentNode is MethodDeclaration || currentNode is AnonymousMethodExpression)
                                 {
                                     validPaths.Add(path);
                                     r.Context.MatchingPointsA.Add(trailingPoint);
