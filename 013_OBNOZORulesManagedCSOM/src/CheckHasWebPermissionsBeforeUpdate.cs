@@ -136,9 +136,10 @@ namespace OBNOZO.Rules.ManagedCSOM
                             {
                                 currentNode = currentNode.Parent;
 
-                                // Reaching the method or anonymous method boundary means that no
-                                // enclosing if qualified as a guard, so the call is reported.
-                                if (currentNode is MethodDeclaration || currentNode is AnonymousMethodExpression)
+                                // Reaching the method or anonymous method boundary, or the top of
+                                // the tree, means that no enclosing if qualified as a guard, so the
+                                // call is reported.
+                                if (null == currentNode || currentNode is MethodDeclaration || currentNode is AnonymousMethodExpression)
                                 {
                                     validPaths.Add(path);
                                     r.Context.MatchingPointsA.Add(trailingPoint);
