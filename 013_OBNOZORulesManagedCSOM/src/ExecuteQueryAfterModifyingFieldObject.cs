@@ -65,9 +65,9 @@ namespace OBNOZO.Rules.ManagedCSOM
                 var assignment = new CfgRuleBuilder<AstNode>(assemblyFileReference.Cfg)
                         .CalculatePathsA(new CfgAssignmentExpression() { Left = new CfgMemberReferenceExpression() { DeclaringType = declaringType } });
 
-                // This filter passes false as its last argument, while the setter pass below and
-                // the sibling rules pass true. Check that flag when you make the two passes agree.
-                assignment.FilterPathA(RuleDirective.None, new CfgInvocationExpression() { DeclaringType = "Microsoft.SharePoint.Client.ClientRuntimeContext", Name = "ExecuteQuery" }, false)
+                // This filter passes true as its last argument, like the setter pass below and
+                // the sibling rules.
+                assignment.FilterPathA(RuleDirective.None, new CfgInvocationExpression() { DeclaringType = "Microsoft.SharePoint.Client.ClientRuntimeContext", Name = "ExecuteQuery" }, true)
                           .NotifyA(this, assemblyFileReference, notifications)
                           .Execute();
 
