@@ -32,6 +32,7 @@ namespace OBNOZO.Sdk.Cache
         {
             CachedApplication = null;
             CleanUpDictionary(childsOfTypeCache);
+            CleanUpDictionary(childsOfTypeInPackageCache);
             CleanUpDictionary(RegexCache);
             CleanUpDictionary(TargetDependencyCache);
             CleanUpDictionary(SolutionEnumerableCache);
