@@ -191,6 +191,7 @@ namespace OBNOZO.Sdk.Common
         /// </summary>
         internal bool RunProcess(string command, string parameters, int timeout)
         {
+            Process build = null;
             try
             {
                 if (timeout == 0)
@@ -200,7 +201,7 @@ namespace OBNOZO.Sdk.Common
                 var waited = 0;
 
 
-                var build = new Process();
+                build = new Process();
                 if (!File.Exists(command))
                 {
                     throw new Exception("Executable not found at " + command);
@@ -259,6 +260,9 @@ namespace OBNOZO.Sdk.Common
                     }
                 }
 
+                // Waits until the redirected output has been fully read by the handlers.
+                build.WaitForExit();
+
                 if (errorOccured)
                 {
                     OnFatalErrorOccured(errorMessages);
@@ -271,6 +275,13 @@ namespace OBNOZO.Sdk.Common
             {
                 OnFatalErrorOccured(ex.ToString());
                 return false;
+            }
+            finally
+            {
+                if (build != null)
+                {
+                    build.Dispose();
+                }
             }
             return true;
         }
