@@ -23,6 +23,8 @@ namespace OBNOZO.Sdk.Common
 
         bool errorOccured;
 
+        private readonly object logLock = new object();
+
         string errorMessages = "";
         #endregion
 
@@ -484,6 +486,7 @@ namespace OBNOZO.Sdk.Common
 
         internal bool RunProcess(string command, string parameters, int timeout, string caller)
         {
+            Process OBNOZOProcess = null;
             try
             {
                 // The timeout counts polling rounds of about one second each, so 600 allows
@@ -504,7 +507,7 @@ namespace OBNOZO.Sdk.Common
                 errorOccured = false;
                 errorMessages = "";
 
-                Process OBNOZOProcess = new Process();
+                OBNOZOProcess = new Process();
                 OBNOZOProcess.StartInfo.Arguments = parameters;
                 OBNOZOProcess.StartInfo.FileName = command;
                 // This is set only when a caller is given; the child process sees it as the
@@ -576,6 +579,11 @@ namespace OBNOZO.Sdk.Common
                 OnFatalErrorOccured(exp.ToString());
                 return false;
             }
+            finally
+            {
+                if (OBNOZOProcess != null)
+                    OBNOZOProcess.Dispose();
+            }
 
             // This returns true whenever the process exits before the timeout or a cancellation,
             // whatever its exit code.
@@ -592,7 +600,7 @@ namespace OBNOZO.Sdk.Common
                 if (!string.IsNullOrEmpty(data))
                 {
                     // always put on output for debug
-                    this.LogOutput += data + Environment.NewLine;
+                    lock (logLock) this.LogOutput += data + Environment.NewLine;
 
                     // Each line is parsed twice: first as JSONOutput to read Type, then as the
                     // class for that type. A line with an unknown Type is logged and nothing more.
@@ -687,7 +695,7 @@ namespace OBNOZO.Sdk.Common
             {
                 // Lines that are not valid JSON end up here. The line itself is already in
                 // LogOutput, and processing continues with the next line.
-                this.LogOutput += exp.Message + Environment.NewLine;
+                lock (logLock) this.LogOutput += exp.Message + Environment.NewLine;
             }
         }
 
@@ -708,7 +716,7 @@ namespace OBNOZO.Sdk.Common
             if (!string.IsNullOrEmpty(data))
             {
                 // always put on output for debug
-                this.LogOutput += data + Environment.NewLine;
+                lock (logLock) this.LogOutput += data + Environment.NewLine;
                 this.OnStatusMessage(data);
             }
         }
