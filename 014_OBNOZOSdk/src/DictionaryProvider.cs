@@ -24,9 +24,12 @@ namespace OBNOZO.Sdk
             {
                 if (File.Exists(filename))
                 {
-                    var readStream = System.Xml.XmlReader.Create(filename);
-                    var xmls = new System.Xml.Serialization.XmlSerializer(typeof(Dictionary));
-                    var dict = xmls.Deserialize(readStream) as Dictionary;
+                    Dictionary dict;
+                    using (var readStream = System.Xml.XmlReader.Create(filename))
+                    {
+                        var xmls = new System.Xml.Serialization.XmlSerializer(typeof(Dictionary));
+                        dict = xmls.Deserialize(readStream) as Dictionary;
+                    }
 
                     // Keys are matched with ordinal, case-sensitive string equality. Every
                     // matching entry is returned in file order, so a key listed twice yields two
