@@ -51,7 +51,10 @@ namespace OBNOZO.Sdk
             {
                 // DTDs are parsed, but with no XmlResolver, external resources are not fetched.
                 var settings = new XmlReaderSettings { DtdProcessing = DtdProcessing.Parse, XmlResolver = null, IgnoreWhitespace = true };
-                var x = XDocument.Load(XmlReader.Create(LongFilenameHelper.OpenRead(FullPathToResxFile), settings));
+                XDocument x;
+                using (var stream = LongFilenameHelper.OpenRead(FullPathToResxFile))
+                using (var reader = XmlReader.Create(stream, settings))
+                    x = XDocument.Load(reader);
                 // A data element without a name attribute or value child throws a
                 // NullReferenceException, which the catch below handles.
                 var entriesEnumerable = x.Descendants("data").Select(item => new
