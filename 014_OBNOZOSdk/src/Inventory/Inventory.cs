@@ -69,7 +69,7 @@ namespace OBNOZO.Sdk.Inventory
         /// </summary>
         protected void Notify<TElement>(TElement element, String[] inventoryFields, String[] inventoryValues, NotificationCollection collection, string propertyName)
         {
-            this.Notify<TElement>(element, inventoryFields, inventoryValues, propertyName, collection);
+            this.Notify<TElement>(element, inventoryFields, inventoryValues, string.Empty, collection, () => propertyName);
         }
 
         /// <summary>
