@@ -31,6 +31,8 @@ namespace OBNOZO.Sdk
         {
             Number = number;
             IsAggregated = isAggregated;
+            AggregatedSum = number;
+            AggregatedCount = 1;
         }
 
         /// <summary>
@@ -39,6 +41,9 @@ namespace OBNOZO.Sdk
         /// </summary>
         public int Number { get; set; }
         public bool IsAggregated { get; set; }
+
+        internal long AggregatedSum;
+        internal int AggregatedCount;
 
     }
 
@@ -129,10 +134,12 @@ namespace OBNOZO.Sdk
                     {
                         if (metricRule.Aggregation == MetricAggregation.Average)
                         {
-                            // Averages only the running value and the new one, using Math.Round's
+                            // Averages all values merged so far, using Math.Round's
                             // default rounding to even. For example, 2 and 3 give 2.5, which
                             // becomes 2, while 3 and 4 give 3.5, which becomes 4.
-                            existingNotification.Number = (int)Math.Round((existingNotification.Number + number) / 2.0);
+                            existingNotification.AggregatedSum += number;
+                            existingNotification.AggregatedCount++;
+                            existingNotification.Number = (int)Math.Round(existingNotification.AggregatedSum / (double)existingNotification.AggregatedCount);
                         }
                         else if (metricRule.Aggregation == MetricAggregation.Max)
                         {
