@@ -31,8 +31,12 @@ namespace OBNOZO.Sdk.Model.Extensions
             parentPackage = (_element as IChildItem).ParentPackage;
          }
 
-         // The object initializer runs after the constructor, so PackageName always ends up as
-         // this fixed text, whatever package was found.
+         // The object initializer runs after the constructor, so the fixed text is only applied
+         // when no package was found.
+         if (parentPackage != null)
+         {
+            return new ElementSummary(parentPackage, _element.GetType().Name, affectedProperty);
+         }
          return new ElementSummary(parentPackage, _element.GetType().Name, affectedProperty){ PackageName = "SharePointApplication" };
       }
 
