@@ -3,8 +3,8 @@
  * in static dictionaries held by SDKCache, so repeated passes do not walk Enumerated again. Each
  * lookup locks the dictionary it touches, fills a missing entry on first request, then answers
  * from the stored sequence. TargetDependencyCache is shared by FindTargetDependencies,
- * FindElementsOfType and both FindTargetDependency overloads, and it is keyed by type alone, so
- * whichever caller fills an entry first decides its contents for every later caller.
+ * FindElementsOfType and both FindTargetDependency overloads and keyed by type alone; the package
+ * overload only reads it, so an entry always holds the whole application's elements.
  */
 using System;
 using System.Collections.Concurrent;
@@ -104,8 +104,8 @@ namespace OBNOZO.Sdk.Model.Extensions
         }
 
         /// <summary>
-        /// This sequence is not materialized, so once cached, each enumeration filters
-        /// package.Enumerated again.
+        /// This sequence is not materialized, so each enumeration filters package.Enumerated
+        /// again.
         /// </summary>
         private static IEnumerable<IDependencyInformationProvider> InferElementsOfType(this IPackage package, Type type)
         {
@@ -160,9 +160,9 @@ namespace OBNOZO.Sdk.Model.Extensions
         }
 
         /// <summary>
-        /// Returns the first cached element of targetElementType whose IsSameId accepts id. If none
-        /// matches or the lookup throws, the known-dependencies provider is asked with the type, id
-        /// and display name. With no provider, the result is null.
+        /// Returns the first element of targetElementType, cached or else from the package, whose
+        /// IsSameId accepts id. If none matches or the lookup throws, the known-dependencies provider
+        /// is asked with the type, id and display name. With no provider, the result is null.
         /// </summary>
         public static IDependencyInformationProvider FindTargetDependency(this IPackage package,
                                                                           Type targetElementType,
@@ -174,17 +174,20 @@ namespace OBNOZO.Sdk.Model.Extensions
             {
                 lock (SDKCache.TargetDependencyCache)
                 {
-                    if (!SDKCache.TargetDependencyCache.ContainsKey(targetElementType))
+                    IEnumerable<IDependencyInformationProvider> elements;
+                    if (SDKCache.TargetDependencyCache.ContainsKey(targetElementType))
                     {
-                        // If this overload is the first to ask for a type, the entry holds only
-                        // this package's elements, and application-level lookups for that type
-                        // will see only those elements.
-                        SDKCache.TargetDependencyCache.Add(targetElementType, 
-                                                           InferElementsOfType(package, targetElementType));
+                        elements = SDKCache.TargetDependencyCache[targetElementType];
+                    }
+                    else
+                    {
+                        // The package's elements are searched without being stored, so the
+                        // shared entry for a type is only filled from the whole application.
+                        elements = InferElementsOfType(package, targetElementType);
                     }
 
                     IDependencyInformationProvider result
-                        = SDKCache.TargetDependencyCache[targetElementType].FirstOrDefault(element => element.IsSameId(id));
+                        = elements.FirstOrDefault(element => element.IsSameId(id));
 
                     if (result != null)
                     {
