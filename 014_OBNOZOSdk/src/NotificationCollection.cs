@@ -197,7 +197,10 @@ namespace OBNOZO.Sdk
             // A suppressed notification is set aside and skips every later step.
             if (notification.Suppressed)
             {
-                this.SuppressedNotifications.Add(notification);
+                lock (this._notifications)
+                {
+                    this.SuppressedNotifications.Add(notification);
+                }
                 return;
             }
             // Elements are flagged before the cap check, so an element can be marked as having
