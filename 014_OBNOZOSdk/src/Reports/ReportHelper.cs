@@ -99,9 +99,9 @@ namespace OBNOZO.Sdk.Reports
                 plainCode = plainCode.Replace("<" + tag + ">", escape + tag + escape);
                 plainCode = plainCode.Replace("</" + tag + ">", escape + "/" + tag +escape);
             }
-            // Links survive only in this exact shape, <a href= ... target="_new"> ... </a>; angle
-            // brackets anywhere else in the link are encoded with the rest.
-            plainCode = plainCode.Replace("<a href=", escape+"a href=" + escape);
+            // Links survive only in this exact shape, <a href="http(s)://..." target="_new"> ... </a>;
+            // angle brackets anywhere else in the link are encoded with the rest.
+            plainCode = Regex.Replace(plainCode, @"<a href=(""https?://[^""<>]*""|'https?://[^'<>]*')\s+target=""_new"">", escape + "a href=" + escape + "${1} target=\"_new\">");
             plainCode = plainCode.Replace("target=\"_new\">", escape + "target=\"_new\"" + escape);
             plainCode = plainCode.Replace("</a>", escape + "/a" + escape);
 
@@ -170,7 +170,7 @@ namespace OBNOZO.Sdk.Reports
             // From xml spec valid chars: 
             // #x9 | #xA | #xD | [#x20-#xD7FF] | [#xE000-#xFFFD] | [#x10000-#x10FFFF]     
             // any Unicode character, excluding the surrogate blocks, FFFE, and FFFF.
-            string re = @"[^\x09\x10\x0A\x0D\x20-\xD7FF\xE000-\xFFFD\x10000-x10FFFF]";
+            string re = @"[^\x09\x10\x0A\x0D\x20-\uD7FF\uE000-\uFFFD\uD800-\uDFFF]|[\uD800-\uDBFF](?![\uDC00-\uDFFF])|(?<![\uD800-\uDBFF])[\uDC00-\uDFFF]";
             // Characters matching the negated class are deleted first; each listed control
             // character and 0x7F still present is then replaced by a space rather than removed.
             return Regex.Replace(text, re, "").
