@@ -68,8 +68,8 @@ namespace OBNOZO.Sdk.Utilities
                     methodName = methodNameShort + "()";
                 }
 
-                // The check ignores case, so any return type whose text contains void is omitted.
-                if (methodType.ToLower().Contains("void"))
+                // The check ignores case, so a return type whose short name is void is omitted.
+                if (string.Equals(methodType, "void", StringComparison.OrdinalIgnoreCase))
                 {
                     if (string.IsNullOrEmpty(namespaceWithClass))
                     {
