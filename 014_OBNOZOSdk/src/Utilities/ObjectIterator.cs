@@ -15,6 +15,7 @@ namespace OBNOZO.Sdk.Utilities
     using System.Collections.Generic;
     using System.Linq;
     using System.Reflection;
+    using System.Runtime.CompilerServices;
     using Attributes;
     using Model;
 
@@ -143,6 +144,13 @@ namespace OBNOZO.Sdk.Utilities
         }
 
 
+        private sealed class ReferenceComparer : IEqualityComparer<object>
+        {
+            public new bool Equals(object x, object y) { return ReferenceEquals(x, y); }
+            public int GetHashCode(object obj) { return RuntimeHelpers.GetHashCode(obj); }
+        }
+
+
         /// <summary>
         /// Depth-first traversal: each popped object that passes IsAccepted contributes its
         /// properties, its elements and its attribute wrappers to the stack, and rejected objects
@@ -153,11 +161,14 @@ namespace OBNOZO.Sdk.Utilities
             var walkedItems = new ConcurrentBag<object>();
 
             var stack = new Stack<object>();
+            var visited = new HashSet<object>(new ReferenceComparer());
             stack.Push(target);
             while (stack.Count > 0)
             {
                 counter++;
                 var candidate = stack.Pop();
+                if (candidate == null || !visited.Add(candidate))
+                    continue;
                 var candidateType = candidate.GetType();
 
                 LogMessage("Candidate: " + candidate.GetType().Name + ", items in stack: " + stack.Count);
