@@ -101,6 +101,8 @@ namespace OBNOZO.Sdk.Model
             {
                 lock (globalCFGCreationLock)
                 {
+                    if (cfgCreated)
+                        return;
                     try
                     {
                         CFGCreated = true;
@@ -133,9 +135,9 @@ namespace OBNOZO.Sdk.Model
                         cfg = new List<ControlFlowGraph<ICSharpCode.Decompiler.CSharp.Syntax.AstNode>>();
                         this.ParentApplication.AddLoaderException(ex);
                     }
+                    // Set after both success and failure, so a failed build is not tried again.
+                    cfgCreated = true;
                 }
-                // Set after both success and failure, so a failed build is not tried again.
-                cfgCreated = true;
             }
         }
 
