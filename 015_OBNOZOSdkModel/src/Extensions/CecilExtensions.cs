@@ -203,6 +203,8 @@ namespace OBNOZO.Sdk.Model.Extensions
             // before it is stored in WspRelativeSourceCodeFilename.
             string fileNameForSourceCode = null;
 
+            string originalRelativeFilename = summary.WspRelativeFilename;
+
             // A field has no IL of its own, so its file is taken from the first sequence point
             // found in any method of the declaring type.
             var instruction = fieldDefinition.DeclaringType.Methods
@@ -256,7 +258,7 @@ namespace OBNOZO.Sdk.Model.Extensions
                     LongFilenameHelper.WriteAllText(fileForSourceCode, fileContent);
                 }
                 // summary.WspRelativeFilename will be relative to Source dir
-                string tempPathDir = summary.TempFileName.Replace(summary.WspRelativeFilename, "");
+                string tempPathDir = summary.TempFileName.Replace(originalRelativeFilename, "");
                 fileNameForSourceCode = fileForSourceCode.Replace(tempPathDir, "");
 
                 // Only the source-code line is set to 1; unlike the method overload, LineNumber
@@ -287,6 +289,8 @@ namespace OBNOZO.Sdk.Model.Extensions
         public static ElementSummary ImproveSummary(this PropertyDefinition propertyDefinition, ElementSummary summary)
         {
             string fileNameForSourceCode = null;
+
+            string originalRelativeFilename = summary.WspRelativeFilename;
 
             // Like a field, a property is located through the first sequence point among its
             // declaring type's methods, not through its own accessors.
@@ -338,7 +342,7 @@ namespace OBNOZO.Sdk.Model.Extensions
                     LongFilenameHelper.WriteAllText(fileForSourceCode, fileContent);
                 }
                 // summary.WspRelativeFilename will be relative to Source dir
-                string tempPathDir = summary.TempFileName.Replace(summary.WspRelativeFilename, "");
+                string tempPathDir = summary.TempFileName.Replace(originalRelativeFilename, "");
                 // The same root-stripping as in the field overload turns the absolute source path
                 // into a path relative to the folder above the package file.
                 fileNameForSourceCode = fileForSourceCode.Replace(tempPathDir, "");
@@ -1013,9 +1017,9 @@ namespace OBNOZO.Sdk.Model.Extensions
                 return Instruction.Create(instructionToClone.OpCode);
 
             var fieldDefinition = instructionToClone.Operand as FieldDefinition;
-            if (fieldDefinition != null)
+            if (fieldDefinition != null && fieldDefinition.DeclaringType == templateClass)
             {
-                // Any FieldDefinition operand, whichever type declares it, is looked up by name in
+                // A FieldDefinition operand declared by templateClass is looked up by name in
                 // newType. First throws InvalidOperationException when newType lacks that name, so
                 // the target's fields must exist before cloning.
                 return Instruction.Create(instructionToClone.OpCode, newType.Fields.First(f => f.Name == fieldDefinition.Name));
@@ -1053,6 +1057,12 @@ namespace OBNOZO.Sdk.Model.Extensions
             var methodReference = instructionToClone.Operand as MethodReference;
             if (methodReference != null)
             {
+                if (methodReference.DeclaringType == templateClass)
+                {
+                    MethodDefinition calledMethod = methodReference.Resolve();
+                    if (calledMethod != null && calledMethod.HasBody && object.ReferenceEquals(calledMethod.Body.Instructions, sourceInstructions))
+                        return Instruction.Create(instructionToClone.OpCode, newMethod);
+                }
                 return HandleMethodReferenceAsOperand(instructionToClone, newType, methodReference, templateClass);
             }
 
@@ -1083,6 +1093,11 @@ namespace OBNOZO.Sdk.Model.Extensions
             // clone. Calls to any other type keep the original reference.
             if (sourceReference.DeclaringType == templateClass)
             {
+                // A matching method already present in targetClass is reused.
+                MethodDefinition existingMethod = targetClass.Methods.FindSimilar(sourceReference);
+                if (existingMethod != null)
+                    return Instruction.Create(instructionToClone.OpCode, existingMethod);
+
                 MethodDefinition sourceMethod = (sourceReference.Resolve()).CloneMethod(sourceReference.Name, targetClass, templateClass);
                 targetClass.Methods.Add(sourceMethod);
 
@@ -1350,7 +1365,9 @@ namespace OBNOZO.Sdk.Model.Extensions
                 {
                     case OperandType.InlineSwitch:
                         Instruction[] instructionArray = (Instruction[])instruction.Operand;
-                        // A switch adds four bytes for every target in its Instruction[] operand.
+                        // A switch adds four bytes for its target count and four bytes for every
+                        // target in its Instruction[] operand.
+                        offset += Marshal.SizeOf(typeof(uint));
                         offset += Marshal.SizeOf(typeof(uint)) * instructionArray.Length;
                         break;
                     case OperandType.ShortInlineBrTarget:
