@@ -26,7 +26,7 @@ namespace OBNOZO.Sdk.Model.Extensions.ControlFlowGraph.CfgNodes
 		/// </summary>
 		public override bool Equals(SimpleCfgInstruction other)
 		{
-			var o = other as CfgInvocationExpression;
+			var o = other as CfgAnonymousMethodExpression;
 			if (o == null) return false;
 			var result = base.Equals(other);
 			if (o.Name != null)
