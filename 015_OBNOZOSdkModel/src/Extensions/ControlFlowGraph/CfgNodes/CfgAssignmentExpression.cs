@@ -42,6 +42,8 @@ namespace OBNOZO.Sdk.Model.Extensions.ControlFlowGraph.CfgNodes
 				result &= (o.DeclaringType == DeclaringType);
 			if (o.FullName != null)
 				result &= (o.FullName == FullName);
+			if (o.Operator != null)
+				result &= (o.Operator == Operator);
 			if (o.Left != null)
 				result &= (Left.Equals(o.Left));
 			if (o.Right != null)
