@@ -25,8 +25,7 @@ namespace OBNOZO.Sdk.Model.Extensions.ControlFlowGraph.CfgNodes
 				result &= (o.Left == Left);
 			if (o.Right != null)
 				result &= (o.Right == Right);
-			if (o.Right != null)
-				result &= (o.Right == Right);
+			result &= (o.Operator == Operator);
 			return result;
 		}
 	}
