@@ -180,7 +180,7 @@ namespace OBNOZO.Sdk.Model.Extensions.ControlFlowGraph.CfgNodes
                 // never entered.
                 var isEquals = otherCfgIndexerExpression.Arguments.Count() == this.Arguments.Count();
                 returnValue &= isEquals;
-                if (returnValue)
+                if (returnValue && this.Arguments.Count() > 0)
                 {
                     // The loop walks from the last index down to 0 and stops at the first
                     // mismatch. For example, with three arguments it compares index 2, then 1,
