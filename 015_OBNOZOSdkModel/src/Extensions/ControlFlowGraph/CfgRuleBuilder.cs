@@ -213,7 +213,7 @@ namespace OBNOZO.Sdk.Model.Extensions.ControlFlowGraph
 						// end 2, so the segment is A, x, B.
 						int end = string.IsNullOrEmpty(relatedToken)
 							? pointBIndexes.FirstOrDefault(i => i > start)
-							: pointBIndexes.FirstOrDefault(i => i > start && completePath[i + 1].RelatedToken == relatedToken);
+							: pointBIndexes.FirstOrDefault(i => i > start && i + 1 < completePath.Count && completePath[i + 1].RelatedToken == relatedToken);
 
 						List<SimpleCfgInstruction> pathAB = completePath.Skip(start).Take(end - start + 1).ToList();
 
@@ -377,7 +377,7 @@ namespace OBNOZO.Sdk.Model.Extensions.ControlFlowGraph
 				// GetField finds public instance fields only, and it returns null when no such
 				// field exists.
 				var fieldInfo = cfgNode.GetType().GetField(fieldName);
-				Context.PropertyInContext.Add(cfgNode.Id, fieldInfo.GetValue(cfgNode));
+				Context.PropertyInContext[cfgNode.Id] = fieldInfo.GetValue(cfgNode);
 			}
 		}
 
@@ -415,16 +415,25 @@ namespace OBNOZO.Sdk.Model.Extensions.ControlFlowGraph
 				if (listNodes == null)
 				{
 					// Filter with each node in PathsA
-					FilterPaths(directive, (SimpleCfgInstruction) kvp.Value, paths, false);
+					paths = FilterPaths(directive, (SimpleCfgInstruction) kvp.Value, paths, false);
 				}
 				else
 				{
 					// Filter with each node in PathsA
 					foreach (var node in listNodes)
 					{
-						FilterPaths(directive, node, paths, false);
+						paths = FilterPaths(directive, node, paths, false);
 					}
 				}
+			}
+
+			if (_pointB == null)
+			{
+				Context.PathsA = paths;
+			}
+			else
+			{
+				Context.PathsAB = paths;
 			}
 		}
 
