@@ -65,8 +65,8 @@ namespace OBNOZO.Sdk.Model.Extensions.ControlFlowGraph
             new System.Collections.Concurrent.ConcurrentDictionary<int, SimpleCfgInstruction>();
 
         /// <summary>
-        /// Built lazily by SimpleInstructionsList; the method and line-number lookups read this
-        /// field directly, so that property must be read first or they fail on null.
+        /// Built lazily by SimpleInstructionsList; the method and line-number lookups rely on
+        /// that property to build it before this field is read.
         /// </summary>
         private List<SimpleCfgInstruction> _simpleInstructionsList;
 
@@ -120,11 +120,11 @@ namespace OBNOZO.Sdk.Model.Extensions.ControlFlowGraph
 
         public int GetMethodIdBySubNodeId(int nodeId)
         {
-            // Takes the last CfgMethodDeclaration in list order whose Id is below nodeId. With
-            // declarations 10 and 40 listed in that order, node 55 gives 40. Last throws
+            // Takes the CfgMethodDeclaration with the highest Id below nodeId. With
+            // declarations 10 and 40, node 55 gives 40. Max throws
             // InvalidOperationException when no declaration comes before the node.
             return
-                _simpleInstructionsList.OfType<CfgMethodDeclaration>().Last(i => i.Id < nodeId).Id;
+                SimpleInstructionsList.OfType<CfgMethodDeclaration>().Where(i => i.Id < nodeId).Max(i => i.Id);
 
         }
 
