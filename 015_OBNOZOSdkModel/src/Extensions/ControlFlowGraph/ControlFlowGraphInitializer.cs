@@ -47,6 +47,7 @@ namespace OBNOZO.Sdk.Model.Extensions.ControlFlowGraph
 					exception = ex;
 				}
 			});
+			t.IsBackground = true;
 			t.Start();
 			// A timeout is reported even if the thread fails later, because exception is still
 			// null at the moment Join gives up.
