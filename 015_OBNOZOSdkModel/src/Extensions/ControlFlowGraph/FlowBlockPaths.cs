@@ -116,7 +116,7 @@ namespace OBNOZO.Sdk.Model.Extensions.ControlFlowGraph
                         // this will choke on complex paths if fixed amt of memory is allocated :(
                         int successorId = current.Successors.First().Id;
                         if (currentPath.Contains(successorId))
-                            break;
+                            continue;
 
                         currentPath.Add(successorId);
                         workingPaths.Push(currentPath);
