@@ -350,7 +350,7 @@ namespace OBNOZO.Sdk.Model.Extensions.ControlFlowGraph.MonoCecil
                 SimpleInstruction = new CfgCaseLabel
                 {
                     Id = caseLabel.GetId().Value,
-                    NodeType = Enum.GetName(typeof(InstructionTypes), InstructionTypes.CSharpTokenNode),
+                    NodeType = Enum.GetName(typeof(InstructionTypes), InstructionTypes.CaseLabel),
                 }
             };
         }
@@ -366,7 +366,7 @@ namespace OBNOZO.Sdk.Model.Extensions.ControlFlowGraph.MonoCecil
                 SimpleInstruction = new CfgCastExpression()
                 {
                     Id = castExpression.GetId().Value,
-                    NodeType = Enum.GetName(typeof(InstructionTypes), InstructionTypes.CSharpTokenNode),
+                    NodeType = Enum.GetName(typeof(InstructionTypes), InstructionTypes.CastExpression),
                 }
             };
         }
@@ -830,7 +830,7 @@ namespace OBNOZO.Sdk.Model.Extensions.ControlFlowGraph.MonoCecil
                 SimpleInstruction = new CfgGotoCaseStatement()
                 {
                     Id = gotoCaseStatement.GetId().Value,
-                    NodeType = Enum.GetName(typeof(InstructionTypes), InstructionTypes.ForeachStatement),
+                    NodeType = Enum.GetName(typeof(InstructionTypes), InstructionTypes.GotoCaseStatement),
                 }
             };
         }
@@ -984,11 +984,11 @@ namespace OBNOZO.Sdk.Model.Extensions.ControlFlowGraph.MonoCecil
             var fullName = string.Empty;
             var declaringType = string.Empty;
 
-            // Stage one uses the first member-reference child, such as list.Add in list.Add(5). If
+            // Stage one uses the call target when it is a member reference, such as list.Add in list.Add(5). If
             // that child's target is a plain identifier, its name becomes RelatedToken ("list").
             // The method name, full name and declaring type come from the annotation, for example
             // Name "Add".
-            var targetExpression = invocationExpression.Children.OfType<MemberReferenceExpression>().FirstOrDefault();
+            var targetExpression = invocationExpression.Target as MemberReferenceExpression;
             if (targetExpression != null)
             {
                 var targetExpressionIdentifier = targetExpression.Target as IdentifierExpression;
