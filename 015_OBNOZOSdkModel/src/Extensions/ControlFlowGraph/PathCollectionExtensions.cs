@@ -66,10 +66,11 @@ namespace OBNOZO.Sdk.Model.Extensions.ControlFlowGraph
             newList = paths.Where(p => p.Any(pa => pa.Equals(pattern[count]))).ToList();
             count--;
 
-            do
+            while (count >= 0)
             {
-                newList = newList.Where(p => p.Any(pa => pa.Equals(pattern))).ToList();
-            } while (count-- >= 0);
+                newList = paths.Where(p => newList.Contains(p) || p.Any(pa => pa.Equals(pattern[count]))).ToList();
+                count--;
+            }
 
             return newList;
         }
@@ -103,10 +104,11 @@ namespace OBNOZO.Sdk.Model.Extensions.ControlFlowGraph
             newList = paths.Where(p => !p.Any(pa => pa.Equals(pattern[count]))).ToList();
             count--;
 
-            do
+            while (count >= 0)
             {
-                newList = newList.Where(p => !p.Any(pa => pa.Equals(pattern))).ToList();
-            } while (count-- >= 0);
+                newList = newList.Where(p => !p.Any(pa => pa.Equals(pattern[count]))).ToList();
+                count--;
+            }
 
             return newList;
         }
