@@ -73,13 +73,13 @@ namespace OBNOZO.Sdk.Model.Extensions.ControlFlowGraph
             {
                 aRes &= (other.End == this.End);
             }
-            // When both flags are set, the match holds only if both are true; a null on either
+            // When both flags are set, the match holds only if they are equal; a null on either
             // side skips this check.
             if ((other.IsCodeLine.HasValue))
             {
                 if ((this.IsCodeLine.HasValue))
                 {
-                    aRes &= (other.IsCodeLine.Value && this.IsCodeLine.Value);
+                    aRes &= (other.IsCodeLine.Value == this.IsCodeLine.Value);
                 }
             }
             return aRes;
