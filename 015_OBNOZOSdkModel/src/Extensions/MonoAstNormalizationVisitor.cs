@@ -69,11 +69,9 @@ namespace OBNOZO.Sdk.Model.Extensions
 
         public override void VisitTypeDeclaration(TypeDeclaration typeDeclaration)
         {
-            // Descendants come in document order, so TakeWhile keeps only nodes before the first
-            // method, constructor or property. The variable initializers among them are the fields
-            // written above those members, and fields placed after the first member are not
-            // collected.
-            var variableInitializers = typeDeclaration.Descendants.TakeWhile(n => (!(n is MethodDeclaration) && !(n is ConstructorDeclaration) && !(n is PropertyDeclaration))).OfType<VariableInitializer>();
+            // The variable initializers of every field declared directly in the type are
+            // collected, wherever the field is placed among the members.
+            var variableInitializers = typeDeclaration.Members.OfType<FieldDeclaration>().SelectMany(f => f.Variables);
 
             if(variableInitializers.Any())
             {
@@ -234,14 +232,19 @@ namespace OBNOZO.Sdk.Model.Extensions
 
         /// <summary>
         /// Matching is by printed text, in the order PreviousNodes returns them, starting nearest
-        /// the node. The first initializer that prints identically wins; failing that, the first
-        /// assignment whose right side is a member access with the same text. If that assignment
+        /// the node. An expression containing a call or object creation is never matched. The first
+        /// initializer that prints identically and whose variable is not assigned again wins;
+        /// failing that, the first assignment whose right side is a member access with the same
+        /// text. If that assignment
         /// targets something other than a plain identifier, the result is null and the search stops
         /// there.
         /// </summary>
         private string FindExistingVariable(AstNode startNode, Expression expression, IEnumerable<AstNode> previousNodes)
         {
             var initializerText = expression.ToString();
+            if (expression is InvocationExpression || expression is ObjectCreateExpression ||
+                expression.Descendants.Any(d => d is InvocationExpression || d is ObjectCreateExpression))
+                return null;
 
             //Search for matching intiailizers
             var previousInitializers = previousNodes.OfType<VariableInitializer>().ToList();
@@ -249,6 +252,7 @@ namespace OBNOZO.Sdk.Model.Extensions
             {
                 var matchingInitializer = previousInitializers
                     .Where(n => n.Initializer.ToString() == initializerText)
+                    .Where(n => !previousNodes.OfType<AssignmentExpression>().Any(a => a.Left is IdentifierExpression && ((IdentifierExpression)a.Left).Identifier == n.Name))
                     .FirstOrDefault();
 
                 if (matchingInitializer != null)
@@ -345,8 +349,9 @@ namespace OBNOZO.Sdk.Model.Extensions
             return false;
         }
         /// <summary>
-        /// Returns the node and its subtree but does not descend into try, if, loop or delegate
-        /// nodes, so variables declared inside those bodies are never offered for reuse.
+        /// Returns the node and its subtree but does not descend into try, if, loop, delegate,
+        /// lambda, anonymous method, using, lock or switch nodes, so variables declared inside
+        /// those bodies are never offered for reuse.
         /// </summary>
         private IEnumerable<AstNode> CollectNodes(AstNode node)
         {
@@ -358,7 +363,12 @@ namespace OBNOZO.Sdk.Model.Extensions
                 !(node is DoWhileStatement) &&
                 !(node is ForeachStatement) &&
                 !(node is ForStatement) &&
-                !(node is DelegateDeclaration))
+                !(node is DelegateDeclaration) &&
+                !(node is LambdaExpression) &&
+                !(node is AnonymousMethodExpression) &&
+                !(node is UsingStatement) &&
+                !(node is LockStatement) &&
+                !(node is SwitchStatement))
             {
                 foreach (var child in node.Children)
                 {
@@ -399,8 +409,9 @@ namespace OBNOZO.Sdk.Model.Extensions
 
         /// <summary>
         /// Climbs from inputNode to the first statement whose parent is a block, which is where a
-        /// new declaration can go. Reaching a method, constructor or field declaration first
-        /// returns null, so expressions outside a statement list are never hoisted.
+        /// new declaration can go. Reaching a method, constructor or field declaration first, the
+        /// root, a loop, a lambda body, or a conditionally evaluated operand returns null, so such
+        /// expressions are never hoisted.
         /// </summary>
         private static Statement FindPlaceForNewVariable(AstNode inputNode)
         {
@@ -411,16 +422,28 @@ namespace OBNOZO.Sdk.Model.Extensions
                 if (node.Parent is MethodDeclaration)
                 {
                     var comment = new Comment(" Injected comment for automatic normalisation of code") { };
-                    (node as BlockStatement).AddChild(comment, new Role<Comment>("Comment"));
+                    var block = node as BlockStatement;
+                    if (block != null)
+                        block.AddChild(comment, new Role<Comment>("Comment"));
 
-                    Debugger.Break();
+                    if (Debugger.IsAttached)
+                        Debugger.Break();
                     
                     return null;
                 }
-                if (node.Parent is ConstructorDeclaration || node.Parent is FieldDeclaration)
+                if (node.Parent == null || node.Parent is ConstructorDeclaration || node.Parent is FieldDeclaration)
                 {
                     return null;
                 }
+                if (node.Parent is WhileStatement || node.Parent is DoWhileStatement || node.Parent is ForStatement || node.Parent is LambdaExpression)
+                    return null;
+                var conditional = node.Parent as ConditionalExpression;
+                if (conditional != null && node != conditional.Condition)
+                    return null;
+                var binary = node.Parent as BinaryOperatorExpression;
+                if (binary != null && node == binary.Right &&
+                    (binary.Operator == BinaryOperatorType.ConditionalAnd || binary.Operator == BinaryOperatorType.ConditionalOr || binary.Operator == BinaryOperatorType.NullCoalescing))
+                    return null;
 
                 if (node.Parent is BlockStatement && node is Statement)
                     return node as Statement;
