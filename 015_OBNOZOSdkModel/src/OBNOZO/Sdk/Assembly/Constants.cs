@@ -320,7 +320,7 @@ namespace OBNOZO.Sdk.Assembly
                         public static string ChangeLogItemQuery = "ChangeLogItemQuery";
                         public static string ChangePropertyNames = "ChangePropertyNames";
                         public static string ChangeQuery = "ChangeQuery";
-                        public static string ChangeSite = "ChangeQuery";
+                        public static string ChangeSite = "ChangeSite";
                         public static string ChangeToken = "ChangeToken";
                         public static string ChangeUser = "ChangeUser";
                         public static string ChangeUserPropertyNames = "ChangeUserPropertyNames";
@@ -337,7 +337,7 @@ namespace OBNOZO.Sdk.Assembly
                         public static string ClientActionInvokeMethod = "ClientActionInvokeMethod";
                         public static string ClientActionInvokeStaticMethod = "ClientActionInvokeStaticMethod";
                         public static string ClientActionSetProperty = "ClientActionSetProperty";
-                        public static string ClientActionSetStaticProperty = "ClientActionSetProperty";
+                        public static string ClientActionSetStaticProperty = "ClientActionSetStaticProperty";
                         public static string ClientArrayResult = "ClientArrayResult";
                         /// <summary>
                         /// In metadata an attribute's class name always carries the Attribute
@@ -434,7 +434,7 @@ namespace OBNOZO.Sdk.Assembly
                         public static string ContentTypeId = "ContentTypeId";
                         public static string ContentTypeObjectPropertyNames = "ContentTypeObjectPropertyNames";
                         public static string ContentTypePropertyNames = "ContentTypePropertyNames";
-                        public static string CreatableItemInfo = "ContentTypePropertyNames";
+                        public static string CreatableItemInfo = "CreatableItemInfo";
                         public static string CreatableItemInfoCollection = "CreatableItemInfoCollection";
                         public static string CreatablesInfo = "CreatablesInfo";
                         public static string CreatablesInfoPropertyNames = "CreatablesInfoPropertyNames";
@@ -465,7 +465,7 @@ namespace OBNOZO.Sdk.Assembly
                         public static string FieldCalculatedPropertyNames = "FieldCalculatedErrorValue";
                         public static string FieldChoice = "FieldChoice";
                         public static string FieldChoicePropertyNames = "FieldChoicePropertyNames";
-                        public static string FieldCollection = "FieldChoicePropertyNames";
+                        public static string FieldCollection = "FieldCollection";
                         public static string FieldCollectionPropertyNames = "FieldCollectionPropertyNames";
                         public static string FieldComputed = "FieldComputed";
                         public static string FieldComputedPropertyNames = "FieldComputedPropertyNames";
@@ -597,7 +597,7 @@ namespace OBNOZO.Sdk.Assembly
                         public static string OpenBinaryFailedEventArgs = "OpenBinaryFailedEventArgs";
                         public static string OpenBinarySucceededEventArgs = "OpenBinarySucceededEventArgs";
                         public static string ParameterInformation = "ParameterInformation";
-                        public static string Principal = "ParameterInformation";
+                        public static string Principal = "Principal";
                         public static string PrincipalPropertyNames = "PrincipalPropertyNames";
                         public static string PropertyInformation = "PropertyInformation";
                         public static string PropertyOrFieldNotInitializedException = "PropertyOrFieldNotInitializedException";
@@ -612,7 +612,7 @@ namespace OBNOZO.Sdk.Assembly
                         public static string RecycleBinItemCollection = "RecycleBinItemCollection";
                         public static string RecycleBinItemObjectPropertyNames = "RecycleBinItemCollection";
                         public static string RecycleBinItemPropertyNames = "RecycleBinItemPropertyNames";
-                        public static string RegionalSettings = "RecycleBinItemPropertyNames";
+                        public static string RegionalSettings = "RegionalSettings";
                         public static string RegionalSettingsObjectPropertyNames = "RegionalSettingsObjectPropertyNames";
                         public static string RegionalSettingsPropertyNames = "RegionalSettingsPropertyNames";
                         public static string RelatedField = "RelatedField";
@@ -702,7 +702,7 @@ namespace OBNOZO.Sdk.Assembly
                         public static string SubsetCallableTreatAsExternalTypeAttribute = "SubsetCallableTreatAsExternalTypeAttribute";
                         public static string SubsetCallableTypeAttribute = "SubsetCallableTypeAttribute";
                         public static string SubwebQuery = "SubwebQuery";
-                        public static string TenantAppInformation = "SubwebQuery";
+                        public static string TenantAppInformation = "TenantAppInformation";
                         public static string TenantAppUtility = "TenantAppUtility";
                         public static string TenantSettings = "TenantSettings";
                         public static string TenantSettingsPropertyNames = "TenantSettingsPropertyNames";
@@ -725,7 +725,7 @@ namespace OBNOZO.Sdk.Assembly
                         public static string User = "User";
                         public static string UserCollection = "UserCollection";
                         public static string UserCreationInformation = "UserCreationInformation";
-                        public static string UserCustomAction = "UserCreationInformation";
+                        public static string UserCustomAction = "UserCustomAction";
                         public static string UserCustomActionCollection = "UserCustomActionCollection";
                         public static string UserCustomActionPropertyNames = "UserCustomActionPropertyNames";
                         public static string UserIdInfo = "UserIdInfo";
@@ -1371,7 +1371,7 @@ namespace OBNOZO.Sdk.Assembly
                             public static string ContainsConfidentialInfo = "ContainsConfidentialInfo";
                             public static string ContentTypes = "ContentTypes";
                             public static string Context = "Context";
-                            public static string Created = "Context";
+                            public static string Created = "Created";
                             public static string CurrentUser = "CurrentUser";
                             public static string CustomMasterUrl = "CustomMasterUrl";
                             public static string DataLeakagePreventionStatusInfo = "DataLeakagePreventionStatusInfo";
@@ -1387,7 +1387,7 @@ namespace OBNOZO.Sdk.Assembly
                             public static string FirstUniqueAncestorSecurableObject = "FirstUniqueAncestorSecurableObject";
                             public static string Folders = "Folders";
                             public static string HasUniqueRoleAssignments = "HasUniqueRoleAssignments";
-                            public static string Id = "HasUniqueRoleAssignments";
+                            public static string Id = "Id";
                             public static string LastItemModifiedDate = "LastItemModifiedDate";
                             public static string Lists = "Lists";
                             public static string ListTemplates = "ListTemplates";
@@ -1396,7 +1396,7 @@ namespace OBNOZO.Sdk.Assembly
                             public static string ObjectData = "ObjectData";
                             public static string ObjectVersion = "ObjectVersion";
                             public static string ParentWeb = "ParentWeb";
-                            public static string Path = "ParentWeb";
+                            public static string Path = "Path";
                             public static string PushNotificationSubscribers = "PushNotificationSubscribers";
                             public static string QuickLaunchEnabled = "QuickLaunchEnabled";
                             public static string RecycleBin = "RecycleBin";
@@ -1429,7 +1429,7 @@ namespace OBNOZO.Sdk.Assembly
                             public static string Url = "Url";
                             public static string UserCustomActions = "UserCustomActions";
                             public static string Webs = "Webs";
-                            public static string WorkflowAssociations = "WebTemplate";
+                            public static string WorkflowAssociations = "WorkflowAssociations";
                             public static string WorkflowTemplates = "WorkflowTemplates";
                             /// <summary>
                             /// From here to the end of Types the values are type names, the same
@@ -1504,7 +1504,7 @@ namespace OBNOZO.Sdk.Assembly
                             public static string EdmModelProvider = "EdmModelProvider";
                             public static string ErrorCodes = "ErrorCodes";
                             public static string ErrorInformation = "ErrorInformation";
-                            public static string EventReceiverDefinition = "ErrorInformation";
+                            public static string EventReceiverDefinition = "EventReceiverDefinition";
                             public static string EventReceiverDefinitionCollection = "EventReceiverDefinitionCollection";
                             public static string EventReceiverDefinitionCreationInformation = "EventReceiverDefinitionCreationInformation";
                             public static string EventReceiverDefinitionPropertyNames = "EventReceiverDefinitionCreationInformation";
@@ -1578,7 +1578,7 @@ namespace OBNOZO.Sdk.Assembly
                             public static string FormDigestInfo = "FormCollection";
                             public static string FormPropertyNames = "FormPropertyNames";
                             public static string FormsAuthenticationLoginInfo = "FormsAuthenticationLoginInfo";
-                            public static string Group = "FormsAuthenticationLoginInfo";
+                            public static string Group = "Group";
                             public static string GroupCollection = "GroupCollection";
                             public static string GroupCreationInformation = "GroupCreationInformation";
                             public static string GroupObjectPropertyNames = "GroupObjectPropertyNames";
