@@ -193,7 +193,10 @@ namespace OBNOZO.Sdk.Model.Apps {
                 try
                 {
                     var doc = new XmlDocument();
-                    doc.Load(Helpers.LongFilenameHelper.OpenRead(elementsPath));
+                    using (var elementsStream = Helpers.LongFilenameHelper.OpenRead(elementsPath))
+                    {
+                        doc.Load(elementsStream);
+                    }
                     var nsMgr = new XmlNamespaceManager(doc.NameTable);
                     nsMgr.AddNamespace("proto", "http://schemas.microsoft.com/sharepoint/");
 
