@@ -2708,7 +2708,7 @@ namespace OBNOZO.Sdk.Model.Apps {
         /// </summary>
         public string GetXPath()
         {
-            string filter = string.Format(@"@Id='{0}'", this.ID);
+            string filter = string.Format(@"@ID='{0}'", this.ID);
             if (!string.IsNullOrEmpty(this.Name))
                 filter = string.Format(@"@ID='{0}' and @Name='{1}'", this.ID, this.Name);
 
