@@ -862,7 +862,7 @@ namespace OBNOZO.Sdk.Model.Apps
                     = System.IO.Path.Combine(@"TEMPLATE\FEATURES\" + feature.FeatureName, this.ElementFileName);
             }
 
-            this.XPathTemplate = "/a:ListDefinition[@Id='{0}']";
+            this.XPathTemplate = "/ns:List";
         }
         #endregion Events
 
@@ -934,7 +934,9 @@ namespace OBNOZO.Sdk.Model.Apps
         {
             get
             {
-                return base.GetResourceString(this.MetaData.DefaultDescription, this.MetaData.DefaultDescription, true);
+                return this.MetaData == null
+                    ? null
+                    : base.GetResourceString(this.MetaData.DefaultDescription, this.MetaData.DefaultDescription, true);
             }
         }
 
