@@ -27,15 +27,15 @@ namespace OBNOZO.Sdk.Model.Apps {
             // The source code file name is the temp path with the analysis folder and the
             // following separator cut off: AnalysisLocation C:\work with TempFileName
             // C:\work\app\elements.xml gives app\elements.xml. Line info is looked up only when
-            // withLineInfo is true, and the XPath climbs two levels above the matching
-            // RemoveFieldRef, to the Elements root.
+            // withLineInfo is true, and the XPath points at the matching RemoveFieldRef inside
+            // the FieldRefs of its parent content type.
             var data = new ElementSummaryData(ParentPackage)
             {
                 Name = this.Name,
                 WspRelativeFileName = summary.WspRelativeFilename,
                 WspRelativeSourceCodeFilename = summary.TempFileName.Substring(this.ParentApplication.AnalysisLocation.Length + 1),
                 HiveRelativeFileName = summary.HiveRelativeFilename,
-                LineInfo = withLineInfo ? Location.Find(summary.TempFileName, string.Format("/Elements/RemoveFieldRefs/RemoveFieldRef[@ID='{0}']/../..", ID, Parent.ID), affectedProperty) : new NulloXmlElementInfo()
+                LineInfo = withLineInfo ? Location.Find(summary.TempFileName, string.Format("/Elements/ContentType[@ID='{1}']/FieldRefs/RemoveFieldRef[@ID='{0}']", ID, Parent.ID), affectedProperty) : new NulloXmlElementInfo()
             };
 
             // Keeps the full temp path next to the shortened source file name.
