@@ -338,7 +338,7 @@ namespace OBNOZO.Sdk.Model.Apps {
         public string ReadableElementName { get { return string.IsNullOrEmpty(Name) ? ID : Name; } }
 
         public bool IsSameId(string id) {
-            if (Name.EndsWith(id, System.StringComparison.InvariantCultureIgnoreCase)) return true;
+            if ((Name != null && Name.EndsWith(id, System.StringComparison.InvariantCultureIgnoreCase)) || (ID != null && ID.EndsWith(id, System.StringComparison.InvariantCultureIgnoreCase))) return true;
             return false;
         }
     }
