@@ -1139,7 +1139,7 @@ namespace OBNOZO.Sdk.Model.Apps
 
         public override ElementSummary GetSummary(string affectedProperty, bool withLineInfo = true)
         {
-            return BuildSummary("Title", string.Format("Type : {0}", Type), affectedProperty, withLineInfo);
+            return BuildSummary(Name, string.Format("Type : {0}", Type), affectedProperty, withLineInfo);
         }
 
         [System.Xml.Serialization.XmlIgnore]
