@@ -461,7 +461,8 @@ namespace OBNOZO.Sdk.Model.Apps
                     {
                         var doc = new XmlDocument();
                         doc.XmlResolver = null;
-                        doc.Load(LongFilenameHelper.OpenRead(upgradeActionsFile));
+                        using (var upgradeStream = LongFilenameHelper.OpenRead(upgradeActionsFile))
+                            doc.Load(upgradeStream);
                         
                         var mgr = new XmlNamespaceManager(doc.NameTable);
                         mgr.AddNamespace("x", "http://schemas.microsoft.com/sharepoint/HostWeb");
@@ -511,7 +512,10 @@ namespace OBNOZO.Sdk.Model.Apps
 
                 reference.BuildUp(this, a);
             }
-            catch { }
+            catch (Exception exp)
+            {
+                ParentApplication.AddSchemaError(this, "There was a problem analysing the element manifest: " + exp.Message, 0, 0, manifestFile);
+            }
         }
 
         /// <summary>
