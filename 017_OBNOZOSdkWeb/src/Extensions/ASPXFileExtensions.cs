@@ -39,10 +39,9 @@ namespace OBNOZO.Sdk.Web.Extensions
                     var g = m.Groups["assemblyName"];
                     tag.Assembly = g.Value;
                     var reg2 = new Regex("Namespace=\"(?<namespace>.*)\"[\\s]\\b", RegexOptions.IgnoreCase | RegexOptions.IgnorePatternWhitespace | RegexOptions.RightToLeft);
-                    // Namespace gets the whole text that reg2 matches inside the directive, from
-                    // Namespace=" through the whitespace after the closing quote, rather than only
-                    // the named group.
-                    tag.Namespace = reg2.Match(m.Value).Value;
+                    // Namespace gets only the named group from the text that reg2 matches inside
+                    // the directive.
+                    tag.Namespace = reg2.Match(m.Value).Groups["namespace"].Value;
                     tags.Add(tag);
                 }
                 ln++;
@@ -72,7 +71,7 @@ namespace OBNOZO.Sdk.Web.Extensions
                     var reg2 = new Regex("Namespace=\"(?<namespace>.*)\"[\\s]\\b", RegexOptions.IgnoreCase | RegexOptions.IgnorePatternWhitespace | RegexOptions.RightToLeft);
                     // The same namespace lookup as in GetASPXRegisterTags, applied to the Assembly
                     // directive text.
-                    tag.Namespace = reg2.Match(m.Value).Value;
+                    tag.Namespace = reg2.Match(m.Value).Groups["namespace"].Value;
                     tags.Add(tag);
                 }
                 ln++;
