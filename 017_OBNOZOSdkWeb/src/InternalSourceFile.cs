@@ -161,9 +161,9 @@ namespace OBNOZO.Sdk.Web {
 		}
 
 		public bool IsSameId(string id) {
-			// Without a dependency provider, no id matches, not even the file name that
-			// UniqueIdentifier returns.
-			return this.DependencyInformationProvider != null && this.DependencyInformationProvider.IsSameId(id);
+			// Without a dependency provider, only the file name that UniqueIdentifier returns
+			// matches.
+			return this.DependencyInformationProvider == null ? string.Equals(FileName, id) : this.DependencyInformationProvider.IsSameId(id);
 		}
 
 		public Dictionary<string, string> DisplayProperties {
