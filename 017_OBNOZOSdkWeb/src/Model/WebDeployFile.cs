@@ -54,7 +54,7 @@ namespace OBNOZO.Sdk.Web.Model {
 			get {
 				var dict = new Dictionary<string, string>();
 				dict.Add("Filename", this.ReadableElementName);
-				dict.Add("Folder", this.Location);
+				dict.Add("Folder", this.ManifestLocation);
 				return dict;
 			}
 		}
