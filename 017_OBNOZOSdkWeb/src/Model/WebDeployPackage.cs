@@ -139,8 +139,12 @@ namespace OBNOZO.Sdk.Web.Model
                 List<WebDeployFile> namefile = new List<WebDeployFile>();
                 foreach (string file in allFiles)
                 {
-                    // Each file path is expected to start with ContentLocation, and the +1 drops
-                    // the separator, so ...\site\css\a.css becomes css\a.css.
+                    // Files outside ContentLocation are skipped, and the +1 drops the separator,
+                    // so ...\site\css\a.css becomes css\a.css.
+                    if (!file.StartsWith(this.ContentLocation + Path.DirectorySeparatorChar, StringComparison.OrdinalIgnoreCase))
+                    {
+                        continue;
+                    }
                     string relativePath = file.Substring(this.ContentLocation.Length + 1);
                     string fileName = Path.GetFileName(file);
                     var f = new WebDeployFile() { 
@@ -156,7 +160,7 @@ namespace OBNOZO.Sdk.Web.Model
         }
         private string GetContentPath(string contentDir) {
             string pathRelativ = "";
-            if (this.SiteManifest != null) {
+            if (this.SiteManifest != null && this.SiteManifest.iisApp != null) {
                 foreach (sitemanifestIisApp iisapp in this.SiteManifest.iisApp)
                 {
                     if (iisapp.contentPath != null)
@@ -167,10 +171,11 @@ namespace OBNOZO.Sdk.Web.Model
                             {
                                 pathRelativ = path.path;
                                 // Keeps the manifest path from its first backslash on, so
-                                // C:\inetpub\site becomes \inetpub\site, which is then matched as
+                                // C:\inetpub\site becomes \inetpub\site (a path without one, such as
+                                // site, becomes \site), which is then matched as
                                 // a suffix of a folder under Content, its separators read as
                                 // backslashes.
-                                pathRelativ = pathRelativ.Substring(pathRelativ.IndexOf("\\"));
+                                pathRelativ = pathRelativ.IndexOf("\\") >= 0 ? pathRelativ.Substring(pathRelativ.IndexOf("\\")) : "\\" + pathRelativ;
                                 foreach (string directory in LongFilenameHelper.GetDirectoriesRecursively(contentDir, "*.*", SearchOption.AllDirectories))
                                 {
                                     if (directory.Replace('/', '\\').EndsWith(pathRelativ))
