@@ -1028,7 +1028,7 @@ namespace OBNOZO.Sdk.Model
         {
             get
             {
-                if (string.IsNullOrEmpty(this.Id))
+                if (!string.IsNullOrEmpty(this.Id))
                 {
                     return this.Id;
                 }
