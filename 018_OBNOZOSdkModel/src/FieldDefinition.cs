@@ -509,7 +509,7 @@ namespace OBNOZO.Sdk.Model {
 {"Description", this.LocalizedDescription}, 
 {"Group", this.LocalizedGroup}, 
 {"Type", this.Type}, 
-{"Hidden", this.HiddenSpecified ? this.Hidden.ToBoolean().ToString() : "FALSE"}, 
+{"Hidden", this.HiddenSpecified ? this.Hidden.ToBoolean().ToString().ToUpperInvariant() : "FALSE"}, 
                            };
             }
         }
