@@ -196,7 +196,8 @@ namespace OBNOZO.Sdk.Model
 		[XmlIgnore]
 		public string LocalizedDefaultDescription {
 			get {
-				return GetResourceString(MetaData.DefaultDescription, MetaData.DefaultDescription, true);
+				string description = MetaData != null ? MetaData.DefaultDescription : null;
+				return GetResourceString(description, description, true);
 			}
 		}
 		#endregion
