@@ -181,7 +181,7 @@ namespace OBNOZO.Sdk.Model
     [OBNOZO.Sdk.SchemaUrlAttribute("http://msdn.microsoft.com/en-us/library/aa544569.aspx", Title = "PolicyItem Element (Solution)")]
     public partial class PolicyItemDefinition : ChildItem<SolutionDefinition>, IElementSummaryProvider, IDependencyInformationProvider
     {
-        private const string XPathLocator = "/ns:Solution/ns:CodeAccessSecurity/ns:PolicyItem/ns:PermissionSet";
+        private const string XPathLocator = "/ns:Solution/ns:CodeAccessSecurity/ns:PolicyItem[{0}]/ns:PermissionSet";
 
         public ElementSummary GetSummary(string affectedProperty, bool withLineInfo = true)
         {
@@ -192,7 +192,7 @@ namespace OBNOZO.Sdk.Model
                                       WspRelativeFileName = "manifest.xml",
                                       WspRelativeSourceCodeFilename = Parent.ManifestFile.Substring(ParentApplication.AnalysisLocation.Length + 1),
                                       HiveRelativeFileName = ReadableElementName,
-                                      LineInfo = withLineInfo ? Engine.Location.Find(Parent.ManifestFile, XPathLocator, affectedProperty) : new NulloXmlElementInfo(),
+                                      LineInfo = withLineInfo ? Engine.Location.Find(Parent.ManifestFile, String.Format(XPathLocator, Array.IndexOf(Parent.CodeAccessSecurity, this) + 1), affectedProperty) : new NulloXmlElementInfo(),
                                       TempFileName = Parent.ManifestFile,
                                       SourceCodeLocation = Parent.ManifestFile
                                   };
