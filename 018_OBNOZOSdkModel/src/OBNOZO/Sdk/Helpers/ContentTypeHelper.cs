@@ -85,10 +85,9 @@ namespace OBNOZO.Sdk.Helpers
         /// <returns></returns>
         public static IDependencyInformationProvider GetReferencedParentContentType(this ContentTypeDefinition contentType, ISharePointApplication parentApplication)
         {
-            // An id without "00" returns null here, even though GetParentContentTypeId can strip
-            // two digits from such an id.
-            if (!contentType.ID.Contains("00")) return null;
+            // A root id, for which no parent id can be derived, returns null here.
             string parentContentTypeId = GetParentContentTypeId(contentType.ID);
+            if (parentContentTypeId == null) return null;
             return GetReferencedParentContentType(parentContentTypeId, parentApplication);
         }
 
@@ -100,8 +99,8 @@ namespace OBNOZO.Sdk.Helpers
         /// <returns></returns>
         public static IDependencyInformationProvider GetReferencedParentContentType(ContentTypeDefinition contentType, IChildItem childItem)
         {
-            if (!contentType.ID.Contains("00")) return null;
             string parentContentTypeId = GetParentContentTypeId(contentType.ID);
+            if (parentContentTypeId == null) return null;
             return childItem.ParentApplication.FindTargetDependency(typeof(ContentTypeDefinition), parentContentTypeId, parentContentTypeId, new KnownDependenciesProvider());
         }
 
