@@ -22,13 +22,24 @@ namespace OBNOZO.Sdk.Helpers
         /// </summary>
         public static List<List<FeatureDefinition>> GetFeatureDependencyChains(FeatureActivationDependencyDefinition target, string startFeatureId)
         {
-            if (target.FeatureId.Equals(startFeatureId, StringComparison.InvariantCultureIgnoreCase))
+            return GetFeatureDependencyChains(target, startFeatureId, new List<string>());
+        }
+
+        private static List<List<FeatureDefinition>> GetFeatureDependencyChains(FeatureActivationDependencyDefinition target, string startFeatureId, List<string> path)
+        {
+            if (IsSameFeatureId(target.FeatureId, startFeatureId))
             {
                 // This is thrown as soon as any dependency along the recursion points back to the
                 // start feature, which aborts the whole expansion.
                 throw new ArgumentOutOfRangeException("Circular dependency detected. Rule could not be applied");
             }
             List<List<FeatureDefinition>> result = new List<List<FeatureDefinition>>();
+            // A feature already on the current path closes a circle that leaves out the start
+            // feature; that path ends here without a chain.
+            if (path.Any(p => IsSameFeatureId(p, target.FeatureId)))
+            {
+                return result;
+            }
             var feature = target.ParentApplication.FindTargetDependency(typeof(FeatureDefinition), target.FeatureId, target.FeatureId) as FeatureDefinition;
             // A dependency that resolves to no FeatureDefinition contributes no chains, so paths
             // through it disappear from the result.
@@ -36,9 +47,10 @@ namespace OBNOZO.Sdk.Helpers
             {
                 if (feature.ActivationDependencies.Enum().Count() > 0)
                 {
+                    path.Add(target.FeatureId);
                     foreach (var item in feature.ActivationDependencies.Enum())
                     {
-                        foreach (var chain in GetFeatureDependencyChains(item, startFeatureId))
+                        foreach (var chain in GetFeatureDependencyChains(item, startFeatureId, path))
                         {
                             List<FeatureDefinition> currentresult = new List<FeatureDefinition>();
                             currentresult.Add(feature);
@@ -49,6 +61,7 @@ namespace OBNOZO.Sdk.Helpers
                             result.Add(currentresult);
                         }
                     }
+                    path.RemoveAt(path.Count - 1);
                 }
                 else
                 {
