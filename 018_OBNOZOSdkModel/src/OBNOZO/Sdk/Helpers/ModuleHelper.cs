@@ -34,7 +34,7 @@ namespace OBNOZO.Sdk.Helpers
 			// The module part is null when the module has neither Url nor Path.
 			string urlOfModule = GetUrlOfModule(fileDefinition.ParentModule);
 
-			string filedefinitionurl = fileDefinition.Url.Replace("\\","/");
+			string filedefinitionurl = fileDefinition.Url != null ? fileDefinition.Url.Replace("\\","/") : null;
 			if(string.IsNullOrEmpty(filedefinitionurl))
 			{
 				filedefinitionurl = fileDefinition.Path.Replace("\\","/");	
