@@ -581,11 +581,14 @@ namespace OBNOZO.Sdk.Model
                         // A null resolver stops the loader from fetching DTDs or other external
                         // resources while it reads the file.
                         doc.XmlResolver = null;
-                        doc.Load(LongFilenameHelper.OpenRead(wt.ManifestFile));
+                        using (var webTempStream = LongFilenameHelper.OpenRead(wt.ManifestFile))
+                        {
+                            doc.Load(webTempStream);
+                        }
                         // translate lowercases only the letters A to Z of the Name attribute, and
                         // the folder name is lowercased too, so Name="MYSITE" matches folder
                         // MySite. One or more matching Template elements add the file only once.
-                        if (doc.SelectNodes("//Template[translate(@Name, 'ABCDEFGHIJKLMNOPQRSTUVWXYZ', 'abcdefghijklmnopqrstuvwxyz')='" + folderName.ToLower() + "']").Count > 0)
+                        if (doc.SelectNodes("//Template").Cast<XmlNode>().Any(n => (string)n.CreateNavigator().Evaluate("translate(@Name, 'ABCDEFGHIJKLMNOPQRSTUVWXYZ', 'abcdefghijklmnopqrstuvwxyz')") == folderName.ToLower()))
                         {
                             WebTempFileDefinition wf = new WebTempFileDefinition();
                             wf.Location = wt.Location;
