@@ -63,7 +63,7 @@ namespace OBNOZO.Sdk.Model {
                 WspRelativeFileName = containerSummary.WspRelativeFilename,
                 WspRelativeSourceCodeFilename = containerSummary.TempFileName.Substring(ParentApplication.AnalysisLocation.Length + 1),
                 HiveRelativeFileName = containerSummary.HiveRelativeFilename,
-                LineInfo = withLineInfo ? Engine.Location.Find(containerSummary.TempFileName, String.Format(XPathTemplate, this.ID, Parent.ID), affectedProperty) : new Engine.NulloXmlElementInfo(),
+                LineInfo = withLineInfo ? Engine.Location.Find(containerSummary.TempFileName, String.Format(XPathTemplate, this.Name, Parent.ID), affectedProperty) : new Engine.NulloXmlElementInfo(),
                 TempFileName = containerSummary.TempFileName,
             };
             var summary = new ElementSummary(data);
@@ -798,7 +798,7 @@ namespace OBNOZO.Sdk.Model {
         public string ManifestLocation { get; private set; }
 
         protected override void OnBuildUp(IServiceProvider serviceProvider) {
-            ManifestFile = Path.Combine(Parent.Location, Parent.Location);
+            ManifestFile = Parent.GetSummary(null).TempFileName;
             ManifestLocation = Helpers.LongFilenameHelper.GetDirectoryName(ManifestFile);
             FolderName = Helpers.LongFilenameHelper.GetLastPathEntry(ManifestLocation);
         }
@@ -808,7 +808,9 @@ namespace OBNOZO.Sdk.Model {
                 try {
                     var doc = new System.Xml.XmlDocument();
                     doc.XmlResolver = null;
-                    doc.Load(Helpers.LongFilenameHelper.OpenRead(ManifestFile));
+                    using (var stream = Helpers.LongFilenameHelper.OpenRead(ManifestFile)) {
+                        doc.Load(stream);
+                    }
                     foreach (System.Xml.XmlNode node in doc.SelectNodes(@"//FieldTypes/FieldType/Field[@Name='TypeName']")) {
                         if (node.InnerText == TypeName && null != node.ParentNode.SelectSingleNode("PropertySchema")) {
                             return true;
