@@ -853,8 +853,8 @@ namespace OBNOZO.Sdk.Model {
         {
             get
             {
-                if (!string.IsNullOrEmpty(Parent.ReadableElementName))
-                    return Parent.ReadableElementName;
+                if (!string.IsNullOrEmpty(SolutionName))
+                    return SolutionName;
                 return SolutionId;
             }
         }
