@@ -18,7 +18,7 @@ namespace OBNOZO.Dependencies
         CheckId = "SPD016411",
         DisplayName = "AppWeb ClientWebPart references Page",
         Description = "AppWeb ClientWebPart references a Page in attribute 'Src'",
-        Message = "AppWeb ClientWebPart '{0}' references Assembly '{1}'",
+        Message = "AppWeb ClientWebPart '{0}' references Page '{1}'",
         SharePointVersion = new[] { "12", "14", "15", "16" })]
     public class AppWebClientWebPartReferencesPage : Dependency<AppWebClientWebPartDefinition>
     {
