@@ -124,6 +124,24 @@ namespace OBNOZO.Tests.Start
             Assert.True(File.Exists(Path.Combine(folder, "out", "result.obnozo")));
         }
 
+        /// <summary>
+        /// An input is loaded by the loader of its extension whatever the extension's letter case.
+        /// </summary>
+        [Fact]
+        public void AnInputWithItsExtensionInCapitalsIsAnalysed()
+        {
+            string data = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "Wsp");
+            string solution = Path.Combine(folder, "capitals.WSP");
+            CabWriter.Write(solution, Directory.GetFiles(data, "*", SearchOption.AllDirectories)
+                .Select(f => new KeyValuePair<string, byte[]>(f.Substring(data.Length + 1).Replace(Path.DirectorySeparatorChar, '\\'), File.ReadAllBytes(f)))
+                .ToList(), false);
+
+            var run = RunProgram("-i", solution, "-o", Path.Combine(folder, "out", "result.xml"), "-t", folder);
+
+            Assert.Equal(ExitCodes.DefectsWhereFound, run.Item1);
+            Assert.Contains("\"Type\":\"Notification\"", run.Item2);
+        }
+
         [Fact]
         public void OptionsReachTheAnalysisRequestUnderTheirOwnNames()
         {
