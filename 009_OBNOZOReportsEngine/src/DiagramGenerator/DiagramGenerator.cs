@@ -99,7 +99,8 @@ namespace OBNOZO.Reports.Engine.DiagramGenerator
             }
 
             if (isFreeVersion)
-                bitmap = bitmap.DistortionBlurFilter(3);
+                using (Bitmap drawn = bitmap)
+                    bitmap = drawn.DistortionBlurFilter(3);
 
             using (MemoryStream stream = new MemoryStream())
             {
