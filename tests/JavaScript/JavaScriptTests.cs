@@ -7,6 +7,8 @@ using System;
 using System.IO;
 using System.Linq;
 using OBNOZO.Rules.JavaScript.BestPractices;
+using OBNOZO.Rules.JavaScript.Correctness;
+using OBNOZO.Rules.JavaScript.Performance;
 using OBNOZO.Rules.JavaScript.Security;
 using OBNOZO.Sdk;
 using OBNOZO.Sdk.JavaScript;
@@ -76,6 +78,20 @@ namespace OBNOZO.Tests.JavaScript
             Assert.Equal(4, with.ElementSummary.LineNumber);
             Assert.Empty(Visit(new Undeclaredvariable(), Load("clean.js")));
             Assert.Empty(Visit(new Withnotrecommended(), Load("clean.js")));
+        }
+
+        [Fact]
+        public void PatternRulesReportOnlyWhatTheirNamesSay()
+        {
+            var file = Load("lookalikes.js");
+
+            // The last case has nothing to fall into; - -n casts nothing to a boolean; \x21 is
+            // printable while \x1F is a control character; a call in a loop body is no lookup in
+            // the loop's sequence.
+            Assert.Empty(Visit(new DisallowCaseStatementFallthrough(), file));
+            Assert.Contains("'!foo'", Visit(new NoExtraBooleanCasts(), file).Single().Message);
+            Assert.Contains(@"'/\x1F/'", Visit(new NoControlCharactersInRegExp(), file).Single().Message);
+            Assert.Equal(16, Visit(new NoObjectLookupOrMethodCallsInsideForLoops(), file).Single().ElementSummary.LineNumber);
         }
     }
 }
