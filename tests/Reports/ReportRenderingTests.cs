@@ -94,6 +94,21 @@ namespace OBNOZO.Tests.Reports
         }
 
         [Fact]
+        public void InventoryResultsHaveARowForEachVisitorOfACategory()
+        {
+            var result = Result();
+            result.InventoryVisitors = new[] { "Features", "Lists" }.Select(name => new SerializedInventoryVisitor { CheckId = "SPC" + name, Category = "Elements", Name = name, FullName = "Inventory." + name, DisplayName = name + " inventory", NumberOfNotifications = 1 }).ToArray();
+            result.InventoryNotifications = result.InventoryVisitors.Select(v => new SerializedInventoryNotification { Name = v.Name, FullName = v.FullName, Message = v.Name, PackageName = "Sample.wsp", ElementName = "Feature1", InventoryFields = new string[0], InventoryValues = new string[0], Properties = new List<SerializedProperty>() }).ToArray();
+            result.UpdateReferences();
+            var generated = new ReportToGenerate(new OBNOZO.Reports.Inventory.InventoryReport(), AnalysisType.InventoryReport) { Model = result };
+
+            var html = new OBNOZO.Reports.Inventory.AnalysisResults().GenerateContent(result, ReportOutputFormat.HTML, generated, message => { });
+
+            Assert.Contains("<td>Features inventory</td>", html);
+            Assert.Contains("<td>Lists inventory</td>", html);
+        }
+
+        [Fact]
         public void XmlListsTheFinding()
         {
             var document = new XmlDocument();
