@@ -83,8 +83,8 @@ namespace OBNOZO.Rules.Correctness
             }
         }
 
-        // Maps a major version number to the name used in messages. 12, 14 and 15 map to their
-        // names, and any other value falls back to the same string as 12.
+        // Maps a major version number to the name used in messages. 12, 14, 15 and 16 map to
+        // their names, and any other value falls back to the same string as 12.
         private string GetSPVersionFromInt(int spversionInt)
         {
             switch (spversionInt)
@@ -95,6 +95,8 @@ namespace OBNOZO.Rules.Correctness
                     return "2010";
                 case 15:
                     return "2013";
+                case 16:
+                    return "2016";
             }
 
             return "2007";
