@@ -86,6 +86,21 @@ namespace OBNOZO.Tests.Wsp
         }
 
         [Fact]
+        public void ACustomActionWithoutLocationIsReportedForItsMissingTitle()
+        {
+            SharePointApplication application;
+            var solution = Load(out application, @"Feature1\Elements.xml", "<Elements xmlns=\"http://schemas.microsoft.com/sharepoint/\">\n  <CustomAction Id=\"Demo.Action\" />\n</Elements>");
+            var customAction = solution.FeatureManifests.Single().FeatureDefinition.ElementManifests.Items.Single().ElementDefinitions.Items.OfType<CustomActionDefinition>().Single();
+            var rule = new OBNOZO.Rules.Correctness.DeclareRequiredAttributesInCustomAction();
+            rule.Initialize();
+            var notifications = new NotificationCollection(null, 100, 100, 100, 100, 1000);
+
+            rule.Visit(customAction, notifications);
+
+            Assert.Equal("SPC015701", notifications.Single().VisitorMetadata.CheckId);
+        }
+
+        [Fact]
         public void ReportsAMalformedElementManifestAsModelLoaderError()
         {
             SharePointApplication application;
