@@ -69,6 +69,20 @@ namespace Contoso.Tools
     }
 }";
 
+        private const string FolderCleaner = @"using Microsoft.SharePoint.Client;
+namespace Contoso.Tools
+{
+    public class FolderCleaner
+    {
+        public void Clean(ClientContext context, string folder)
+        {
+            System.IO.Directory.Delete(folder);
+            System.IO.Directory.Delete(folder, true);
+            context.ExecuteQuery();
+        }
+    }
+}";
+
         private class Services : IServiceProvider
         {
             public object GetService(Type serviceType)
@@ -164,6 +178,14 @@ namespace Contoso.Tools
 
             Assert.Empty(Run(Load("Contoso.Tools", ListUpdater, true), new UpdateAfterModifyingListObject(), new ExecuteQueryAfterModifyingListObject()));
             Assert.Empty(Run(Load("Contoso.Tools", ListUpdater, false), new UpdateAfterModifyingListObject(), new ExecuteQueryAfterModifyingListObject()));
+        }
+
+        [Fact]
+        public void DirectoryDeletionsAreReportedAsWritesToTheFileSystem()
+        {
+            var notifications = Run(Load("Contoso.Tools", FolderCleaner, true), new OBNOZO.Rules.Supportability.DoNotWriteToFileSystem());
+
+            Assert.Equal(2, notifications.Count(n => n.Message.Contains("System.IO.Directory::Delete(")));
         }
     }
 }
