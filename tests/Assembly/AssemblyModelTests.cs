@@ -29,9 +29,12 @@ namespace Microsoft.SharePoint.Client
 {
     public class ClientRuntimeContext { public void ExecuteQuery() { } }
     public class ClientContext : ClientRuntimeContext { public ClientContext(string url) { } public Web Web { get { return new Web(); } } }
-    public class Web { public ListCollection Lists { get { return new ListCollection(); } } }
-    public class ListCollection { public List GetByTitle(string title) { return new List(); } }
-    public class List { public string Description { get; set; } public void Update() { } }
+    public class Web { public ListCollection Lists { get { return new ListCollection(); } } public WebCollection Webs { get { return new WebCollection(); } } public void Update() { } public void DeleteObject() { } }
+    public class WebCollection { public Web Add() { return new Web(); } }
+    public class ListCollection { public List GetByTitle(string title) { return new List(); } public List Add() { return new List(); } }
+    public class List { public string Description { get; set; } public void Update() { } public void DeleteObject() { } public ListItem AddItem() { return new ListItem(); } }
+    public class ListItem { public void Update() { } public void DeleteObject() { } }
+    public class BasePermissions { public void Set() { } }
 }";
 
         /// <summary>
@@ -79,6 +82,30 @@ namespace Contoso.Tools
             System.IO.Directory.Delete(folder);
             System.IO.Directory.Delete(folder, true);
             context.ExecuteQuery();
+        }
+    }
+}";
+
+        /// <summary>
+        /// Changes a site in a constructor, after a permission set is built but with no check of it.
+        /// </summary>
+        private const string SiteCleaner = @"using Microsoft.SharePoint.Client;
+namespace Contoso.Tools
+{
+    public class SiteCleaner
+    {
+        public SiteCleaner(Web web, List list, ListItem item)
+        {
+            new BasePermissions().Set();
+            list.AddItem();
+            item.Update();
+            item.DeleteObject();
+            web.Lists.Add();
+            list.Update();
+            list.DeleteObject();
+            web.Webs.Add();
+            web.Update();
+            web.DeleteObject();
         }
     }
 }";
@@ -186,6 +213,16 @@ namespace Contoso.Tools
             var notifications = Run(Load("Contoso.Tools", FolderCleaner, true), new OBNOZO.Rules.Supportability.DoNotWriteToFileSystem());
 
             Assert.Equal(2, notifications.Count(n => n.Message.Contains("System.IO.Directory::Delete(")));
+        }
+
+        [Fact]
+        public void PermissionRulesReportUncheckedChangesInAConstructor()
+        {
+            var file = Load("Contoso.Tools", SiteCleaner, true);
+            var checkIds = Run(file, new CheckHasListItemPermissionsBeforeAdding(), new CheckHasListItemPermissionsBeforeUpdate(), new CheckHasListItemPermissionsBeforeDelete(),
+                new CheckHasListPermissionsBeforeAdding(), new CheckHasListPermissionsBeforeUpdate(), new CheckHasListPermissionsBeforeDelete(),
+                new CheckHasWebPermissionsBeforeAdding(), new CheckHasWebPermissionsBeforeUpdate(), new CheckHasWebPermissionsBeforeDelete()).Select(n => n.VisitorMetadata.CheckId);
+            Assert.Equal(new[] { "SPC059011", "SPC059009", "SPC059010", "SPC059012", "SPC059007", "SPC059008", "SPC059013", "SPC059005", "SPC059006" }, checkIds);
         }
     }
 }
