@@ -148,7 +148,7 @@ namespace OBNOZO.Sdk.Model
                 char c = invalidFileNameChars[i];
                 text = text.Replace(c.ToString(), "");
             }
-            string re = @"[^\x09\x0A\x0D\x20-\xD7FF\xE000-\xFFFD\x10000-x10FFFF]";
+            string re = @"[^\x09\x0A\x0D\x20-\uD7FF\uE000-\uFFFD\uD800-\uDFFF]";
             return System.Text.RegularExpressions.Regex.Replace(text, re, "");
         }
 
