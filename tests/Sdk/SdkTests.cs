@@ -133,6 +133,33 @@ namespace OBNOZO.Tests.Sdk
             Assert.Equal("ShopWeb", controlTag.Assembly);
         }
 
+        /// <summary>
+        /// A manifest that names its content by the site's name, and one with no application,
+        /// over the same content: the site folder is the content root, and a file in a folder
+        /// beside it is not part of the package.
+        /// </summary>
+        [Fact]
+        public void AWebDeployPackageLoadsTheFilesOfItsContentFolderWhateverItsManifestNames()
+        {
+            foreach (string manifest in new[] { "<sitemanifest><iisApp path=\"site\"><contentPath path=\"site\" /></iisApp></sitemanifest>", "<sitemanifest />" })
+            {
+                string analysis = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+                string folder = Path.Combine(analysis, "site");
+                Directory.CreateDirectory(Path.Combine(folder, "Content", "site", "Controls"));
+                Directory.CreateDirectory(Path.Combine(folder, "Content", "other"));
+                System.IO.File.WriteAllText(Path.Combine(folder, "archive.xml"), manifest);
+                System.IO.File.WriteAllText(Path.Combine(folder, "Content", "site", "Default.aspx"), "<html></html>");
+                System.IO.File.WriteAllText(Path.Combine(folder, "Content", "site", "Controls", "Welcome.ascx"), "<div></div>");
+                System.IO.File.WriteAllText(Path.Combine(folder, "Content", "other", "notes.txt"), "notes");
+                string zip = Path.Combine(analysis, "site.zip");
+                Zip.CreateZip(folder, zip);
+
+                var package = (WebDeployPackage)new ZIPWebFileLoader().LoadModelFromFile(zip, analysis, analysis, new EngineServices(), new SharePointApplication(analysis)).Single();
+
+                Assert.Equal(new[] { Path.Combine("Controls", "Welcome.ascx"), "Default.aspx" }, package.WebDeployFiles.Select(f => f.Location).OrderBy(l => l));
+            }
+        }
+
         [Fact]
         public void CSSFileLoaderLoadsAStylesheetGivenOnItsOwn()
         {
