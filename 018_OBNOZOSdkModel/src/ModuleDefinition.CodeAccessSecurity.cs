@@ -23,7 +23,7 @@ namespace OBNOZO.Sdk.Model
     [OBNOZO.Sdk.SchemaUrlAttribute("http://msdn.microsoft.com/en-us/library/aa543757.aspx", Title = "PermissionSet Element (Solution)")]
     public partial class PermissionSetDefinition : ChildItem<SolutionDefinition>, IElementSummaryProvider
     {
-        private const string XPathLocator = "/ns:Solution/ns:CodeAccessSecurity/ns:PolicyItem/ns:PermissionSet[@class='{0}']";
+        private const string XPathLocator = "/ns:Solution/ns:CodeAccessSecurity/ns:PolicyItem[{0}]/ns:PermissionSet";
 
         [XmlIgnore]
         public IEnumerable<PermissionSet> PermissionSets
@@ -55,7 +55,7 @@ namespace OBNOZO.Sdk.Model
         {
             var parentSummary = this.Parent.GetSummary(affectedProperty, withLineInfo);
             var lineInfo = withLineInfo
-                       ? Location.Find(parentSummary.TempFileName, String.Format(XPathLocator, @class), affectedProperty)
+                       ? Location.Find(parentSummary.TempFileName, String.Format(XPathLocator, Array.FindIndex(this.Parent.CodeAccessSecurity, policyItem => policyItem.PermissionSet == this) + 1), affectedProperty)
                        : new NulloXmlElementInfo();
 
             parentSummary.LineNumber = lineInfo.LineNumber;
