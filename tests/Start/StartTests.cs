@@ -143,6 +143,26 @@ namespace OBNOZO.Tests.Start
         }
 
         [Fact]
+        public void AFeatureDependingOnItselfIsReportedAsACircularDependency()
+        {
+            string data = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "Wsp");
+            string feature = File.ReadAllText(Path.Combine(data, "Feature1", "Feature.xml")).Replace("<ElementManifests>",
+                "<ActivationDependencies><ActivationDependency FeatureId=\"{2f5c3f7e-1d2b-4c3a-9f8e-7a6b5c4d3e2f}\" /></ActivationDependencies><ElementManifests>");
+            string solution = Path.Combine(folder, "circular.wsp");
+            CabWriter.Write(solution, new List<KeyValuePair<string, byte[]>>
+            {
+                new KeyValuePair<string, byte[]>("manifest.xml", File.ReadAllBytes(Path.Combine(data, "manifest.xml"))),
+                new KeyValuePair<string, byte[]>(@"Feature1\Feature.xml", System.Text.Encoding.UTF8.GetBytes(feature)),
+                new KeyValuePair<string, byte[]>(@"Feature1\Elements.xml", File.ReadAllBytes(Path.Combine(data, "Feature1", "Elements.xml")))
+            }, false);
+
+            var run = RunProgram("-i", solution, "-o", Path.Combine(folder, "out", "result.xml"), "-t", folder, "-p");
+
+            Assert.Contains("\"CheckId\":\"SPC017415\"", run.Item2);
+            Assert.Contains("\"Type\":\"SUMMARY\"", run.Item2);
+        }
+
+        [Fact]
         public void OptionsReachTheAnalysisRequestUnderTheirOwnNames()
         {
             string library = Path.Combine(folder, "library.dll");
