@@ -95,7 +95,7 @@ namespace OBNOZO.Sdk.Model {
         }
 
         public bool IsSameId(string id) {
-            if (Name.EndsWith(id, StringComparison.InvariantCultureIgnoreCase)) {
+            if ((Name != null && Name.EndsWith(id, StringComparison.InvariantCultureIgnoreCase)) || (ID != null && ID.EndsWith(id, StringComparison.InvariantCultureIgnoreCase))) {
                 return true;
             }
             return false;
