@@ -35,7 +35,7 @@ namespace OBNOZO.Sdk.Model {
 
         public override ElementSummary GetSummary(string affectedProperty, bool withLineInfo = true)
         {
-            return base.BuildSummary("ReceiverDefinition", string.Format(XPathTemplate, Name), affectedProperty, withLineInfo);
+            return base.BuildSummary(Name, string.Format(XPathTemplate, Name), affectedProperty, withLineInfo);
         }
 
         #region IDependencyInformationProvider
