@@ -385,7 +385,7 @@ namespace OBNOZO.Sdk.Model.Apps {
     [SchemaUrlAttribute("http://msdn.microsoft.com/en-us/library/aa543225.aspx")]
     public class AppWebFieldRefInCTDefinition :  AppWebCTFieldRefDefinition, IDependencyInformationProvider, IElementSummaryProvider {
         public ElementSummary GetSummary(string affectedProperty, bool withLineInfo = true) {
-            string xpath = $"{this.Parent.GetXPath()}/FieldRef[@ID='{{0}}']";
+            string xpath = $"{this.Parent.GetXPath()}/FieldRefs/FieldRef[@ID='{{0}}']";
             var parentSummary = Parent.GetSummary(withLineInfo);
             ElementSummaryData summary = new ElementSummaryData(ParentPackage) {
                 Name = Name,
