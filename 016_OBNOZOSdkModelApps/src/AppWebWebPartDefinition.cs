@@ -118,7 +118,7 @@ namespace OBNOZO.Sdk.Model.Apps {
                 {
                     if (TypeName.Contains("."))
                     {
-                        var theTypeName = TypeName.Substring(TypeName.IndexOf(".", StringComparison.CurrentCultureIgnoreCase) + 1);
+                        var theTypeName = TypeName.Substring(TypeName.LastIndexOf(".", StringComparison.CurrentCultureIgnoreCase) + 1);
                         if (!string.IsNullOrEmpty(WebPartZoneID))
                         {
                             return theTypeName + " in zone " + WebPartZoneID;
@@ -221,28 +221,34 @@ namespace OBNOZO.Sdk.Model.Apps {
                 var fileServices = serviceProvider.GetService<OBNOZO.Sdk.Engine.IFileSystemServices>();
                 var deserializer = serviceProvider.GetService<OBNOZO.Sdk.Engine.IDeserializer>();
                 var filename = Path.GetTempFileName();
-                File.WriteAllText(filename, cdataText);
-                var deserializedWebPart = fileServices.IfFileExistsDo(null, null, filename, deserializer.Deserialize<WebPart>);
-                if (deserializedWebPart.IsSome)
+                try
                 {
-                    var webPart = deserializedWebPart.Value;
-                    Title = webPart.Title;
-                    Description = webPart.Description;
-                    FrameState = webPart.FrameState;
-                    FrameType = webPart.FrameType;
-                    Assembly = webPart.Assembly;
-                    TypeName = webPart.TypeName;
-                    Properties = new Dictionary<string, string>();
-                    foreach (var p in webPart.GetType().GetProperties())
+                    File.WriteAllText(filename, cdataText);
+                    var deserializedWebPart = fileServices.IfFileExistsDo(null, null, filename, deserializer.Deserialize<WebPart>);
+                    if (deserializedWebPart.IsSome)
                     {
-                        var value = p.GetValue(webPart, null);
-                        if (value != null)
+                        var webPart = deserializedWebPart.Value;
+                        Title = webPart.Title;
+                        Description = webPart.Description;
+                        FrameState = webPart.FrameState;
+                        FrameType = webPart.FrameType;
+                        Assembly = webPart.Assembly;
+                        TypeName = webPart.TypeName;
+                        Properties = new Dictionary<string, string>();
+                        foreach (var p in webPart.GetType().GetProperties())
                         {
-                            this.Properties.Add(p.Name, value.ToString());
+                            var value = p.GetValue(webPart, null);
+                            if (value != null)
+                            {
+                                this.Properties.Add(p.Name, value.ToString());
+                            }
                         }
                     }
                 }
-                File.Delete(filename);
+                finally
+                {
+                    File.Delete(filename);
+                }
             }
             catch
             {
@@ -257,28 +263,34 @@ namespace OBNOZO.Sdk.Model.Apps {
                 var fileServices = serviceProvider.GetService<OBNOZO.Sdk.Engine.IFileSystemServices>();
                 var deserializer = serviceProvider.GetService<OBNOZO.Sdk.Engine.IDeserializer>();
                 var filename = Path.GetTempFileName();
-                File.WriteAllText(filename, cdataText);
-                var deserializedWebPart = fileServices.IfFileExistsDo(null, null, filename, deserializer.Deserialize<webParts>);
-                if (deserializedWebPart.IsSome)
+                try
                 {
-                    var webPart = deserializedWebPart.Value.Items;
-                    if (webPart.Length > 0)
+                    File.WriteAllText(filename, cdataText);
+                    var deserializedWebPart = fileServices.IfFileExistsDo(null, null, filename, deserializer.Deserialize<webParts>);
+                    if (deserializedWebPart.IsSome)
                     {
-                        var firstWebPart = webPart[0];
-                        Title = firstWebPart.Title;
-                        Description = firstWebPart.Description;
-                        Assembly = firstWebPart.Assembly;
-                        TypeName = firstWebPart.TypeName;
-                        FrameState = this.GetWebPartProperty(firstWebPart, "ChromeState");
-                        FrameType = this.GetWebPartProperty(firstWebPart, "ChromeType");
-                        Properties = new Dictionary<string, string>();
-                        foreach (var p in firstWebPart.Properties)
+                        var webPart = deserializedWebPart.Value.Items;
+                        if (webPart.Length > 0)
                         {
-                            this.Properties.Add(p.name, p.Value);
+                            var firstWebPart = webPart[0];
+                            Title = firstWebPart.Title;
+                            Description = firstWebPart.Description;
+                            Assembly = firstWebPart.Assembly;
+                            TypeName = firstWebPart.TypeName;
+                            FrameState = this.GetWebPartProperty(firstWebPart, "ChromeState");
+                            FrameType = this.GetWebPartProperty(firstWebPart, "ChromeType");
+                            Properties = new Dictionary<string, string>();
+                            foreach (var p in firstWebPart.Properties)
+                            {
+                                this.Properties.Add(p.name, p.Value);
+                            }
                         }
                     }
                 }
-                File.Delete(filename);
+                finally
+                {
+                    File.Delete(filename);
+                }
             }
             catch
             {
