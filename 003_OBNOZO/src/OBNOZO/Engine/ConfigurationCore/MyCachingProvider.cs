@@ -127,9 +127,9 @@ namespace OBNOZO.Engine.ConfigurationCore
             // ModelType were MyModel, both keys match and it is filed once.
             if (genericArguments.Length != 0 && GetModelTypeKey(genericArguments[0]) != modelKey)
             {
-                // Filed under the argument type as it stands, so a lookup with exactly that model
-                // type finds the same compiled template.
-                AddToCache(template, templateKey, genericArguments[0]);
+                // Filed under the argument type's key, the key a lookup with exactly that model
+                // type uses, so it finds the same compiled template.
+                AddToCache(template, templateKey, GetModelTypeKey(genericArguments[0]));
             }
         }
 
