@@ -783,11 +783,13 @@ namespace OBNOZO.CodeAnalyzer
                 // appears deeper in the path.
                 if (resourcePath.Contains("." + name + "."))
                 {
-                    Stream resource = asm.GetManifestResourceStream(resourcePath);
-                    buffer = new byte[resource.Length];
-                    // A single Read call is assumed to fill the buffer. This relies on embedded
-                    // resource streams returning their full length at once.
-                    resource.Read(buffer, 0, buffer.Length);
+                    using (Stream resource = asm.GetManifestResourceStream(resourcePath))
+                    {
+                        buffer = new byte[resource.Length];
+                        // A single Read call is assumed to fill the buffer. This relies on embedded
+                        // resource streams returning their full length at once.
+                        resource.Read(buffer, 0, buffer.Length);
+                    }
                     string fxcopFile;
                     // The file name is everything after the first occurrence of name plus its dot;
                     // for example, "X.output.report.xsl" with name "output" yields "report.xsl".
