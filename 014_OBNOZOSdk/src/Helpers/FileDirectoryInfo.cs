@@ -22,9 +22,9 @@ namespace OBNOZO.Sdk.Helpers
         public uint nFileSizeLow; //|
         public uint dwReserved0; //|
         public uint dwReserved1; //v
-        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 520)]
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 260)]
         public string cFileName; // not using this
-        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 28)]
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 14)]
         public string cAlternateFileName; // or this
     }
 
