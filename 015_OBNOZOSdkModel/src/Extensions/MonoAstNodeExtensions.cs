@@ -57,9 +57,12 @@ namespace OBNOZO.Sdk.Model.Extensions
             var id = node.GetId();
             AstNode parent = node.Parent;
             // Any while, for, do or foreach ancestor found before reaching the method declaration
-            // makes the node count as inside a loop.
+            // makes the node count as inside a loop; outside a method (a constructor, say) the
+            // climb ends at the root and only the loops count.
             while (!(parent is MethodDeclaration))
             {
+                if (parent == null)
+                    return false;
                 if (parent is WhileStatement || parent is ForStatement || parent is DoWhileStatement || parent is ForeachStatement)
                     return true;
                 parent = parent.Parent;
