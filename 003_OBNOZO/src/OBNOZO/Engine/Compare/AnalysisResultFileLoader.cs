@@ -111,11 +111,12 @@ namespace OBNOZO.Engine.Compare
 
         public ComparableAnalysisResult LoadManifestXml(string sourceFile)
         {
+            string directoryName = null;
             try
             {
                 // A fresh GUID-named folder for each file keeps parallel extractions from writing
                 // into each other.
-                var directoryName = Path.Combine(_tempFolder, "map_" + Guid.NewGuid());
+                directoryName = Path.Combine(_tempFolder, "map_" + Guid.NewGuid());
                 Directory.CreateDirectory(directoryName);
                 ProjectSerializer.ExtractProjectToFolderMinimal(sourceFile, directoryName);
                 var sp = ProjectSerializer.ReadFromFolder(directoryName);
@@ -138,6 +139,11 @@ namespace OBNOZO.Engine.Compare
             }
             catch (Exception ex)
             {
+                try
+                {
+                    if (directoryName != null && Directory.Exists(directoryName))
+                        Directory.Delete(directoryName, true);
+                } catch (Exception) { }
                 RaiseStatusMessage(string.Format("Failed to load {0}: {1}", sourceFile, ex.Message));
                 return null;
             }
