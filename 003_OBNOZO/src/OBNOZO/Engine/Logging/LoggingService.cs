@@ -36,12 +36,15 @@ namespace OBNOZO.Engine.Logging
 
         public void Debug(string source, string message, params object[] args)
         {
-            log.Debug(message);
+            if (args != null && args.Length > 0)
+                log.DebugFormat(message, args);
+            else
+                log.Debug(message);
         }
 
         public void Debug(string source, Exception ex, string message, params object[] args)
         {
-            log.Debug(message, ex);
+            log.Debug(args != null && args.Length > 0 ? string.Format(message, args) : message, ex);
         }
 
         public void Error(string source, string message, params object[] args)
@@ -57,28 +60,34 @@ namespace OBNOZO.Engine.Logging
         /// </summary>
         public void Error(Exception ex, string source, string message, params object[] args)
         {
-            log.Error(message, ex);
+            log.Error(args != null && args.Length > 0 ? string.Format(message, args) : message, ex);
         }
 
         public void Info(string source, string message, params object[] args)
         {
-            log.Info(message);
+            if (args != null && args.Length > 0)
+                log.InfoFormat(message, args);
+            else
+                log.Info(message);
         }
 
         public void Info(Exception ex, string source, string message, params object[] args)
         {
-            log.Info(message, ex);
+            log.Info(args != null && args.Length > 0 ? string.Format(message, args) : message, ex);
 
         }
 
         public void Warning(string source, string message, params object[] args)
         {
-            log.Warn(message);
+            if (args != null && args.Length > 0)
+                log.WarnFormat(message, args);
+            else
+                log.Warn(message);
         }
 
         public void Warning(string source, Exception ex, string message, params object[] args)
         {
-            log.Warn(message, ex);
+            log.Warn(args != null && args.Length > 0 ? string.Format(message, args) : message, ex);
         }
 
         #endregion
