@@ -1,5 +1,5 @@
 /*
- * Stands in for disabled formats: it logs a message and returns the content as ASCII bytes,
+ * Stands in for disabled formats: it logs a message and returns the content as UTF-8 bytes,
  * ignoring the header, footer and cache.
  */
 using OBNOZO.Sdk.Reports;
@@ -27,9 +27,7 @@ namespace OBNOZO.Engine.ReportEngine {
       /// <returns></returns>
       public byte[] ConvertReport(string header,string footer,string content,ref List<object> cachedreports) {
          LogMessage.Raise(EncodedStringLoader.DecryptString(2070527063));
-         // Encoding.ASCII turns every non-ASCII character into '?', so accented text does not
-         // survive.
-         return Encoding.ASCII.GetBytes(content);
+         return Encoding.UTF8.GetBytes(content);
       }
 
       public byte[] TryUseCache(List<object> cachedreports) {
