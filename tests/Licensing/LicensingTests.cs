@@ -90,6 +90,24 @@ namespace OBNOZO.Tests.Licensing
         }
 
         [Fact]
+        public void VersionCheckReportsAFailureWhenTheServerAnswersNoVersion()
+        {
+            using (new VersionCheckServer(StandInServers.Program.VersionCheckPort, "Service unavailable"))
+            {
+                string failure = null;
+                var done = new ManualResetEvent(false);
+                var checker = new VersionChecker(null, true, null);
+                checker.GetNewestVersionCompleted += (version, notify) => done.Set();
+                checker.GetNewestVersionFailed += message => { failure = message; done.Set(); };
+
+                checker.CheckVersion();
+
+                Assert.True(done.WaitOne(Timeout));
+                Assert.Equal("OBNOZO-E003: Version check failed: Service unavailable", failure);
+            }
+        }
+
+        [Fact]
         public void BenchmarkSubmissionCarriesTheStatisticsAndFingerprintOfTheResult()
         {
             // The fingerprint hashes the files of the application's content folder that match a
