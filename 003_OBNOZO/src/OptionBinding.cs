@@ -133,8 +133,12 @@ internal sealed class OptionBinding
             }
             catch (FormatException)
             {
-                // Only FormatException is caught here; any other conversion exception leaves the
-                // method.
+                // FormatException and OverflowException are caught here; any other conversion
+                // exception leaves the method.
+                return false;
+            }
+            catch (OverflowException)
+            {
                 return false;
             }
         }
