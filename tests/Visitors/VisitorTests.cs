@@ -29,6 +29,13 @@ namespace OBNOZO.Tests.Visitors
         /// Stand-in for the members of the SharePoint server object model the assembly below uses.
         /// </summary>
         private const string SharePoint = @"
+namespace Microsoft.SharePoint
+{
+    public class SPQuery
+    {
+        public uint RowLimit { get; set; }
+    }
+}
 namespace Microsoft.SharePoint.Administration
 {
     public class SPService { }
@@ -54,7 +61,20 @@ namespace My.Demo
     {
         public WebApplicationJob(SPWebApplication application) : base(""WebApplicationJob"", application, null, SPJobLockType.Job) { }
     }
+    public class Pager
+    {
+        public void Query()
+        {
+            var query = new Microsoft.SharePoint.SPQuery();
+            query.RowLimit = My.Settings.Paging.PageSize;
+        }
+    }
 }";
+
+        /// <summary>
+        /// A library the assembly above reads a setting from; the package does not hold it.
+        /// </summary>
+        private const string Settings = @"namespace My.Settings { public static class Paging { public static uint PageSize = 100; } }";
 
         private class Services : IServiceProvider
         {
@@ -82,8 +102,10 @@ namespace My.Demo
             Directory.CreateDirectory(analysis);
             string sharePoint = Path.Combine(analysis, "Microsoft.SharePoint.dll");
             string assembly = Path.Combine(analysis, "My.Demo.dll");
-            Compile(SharePoint, sharePoint, null);
-            Compile(Jobs, assembly, sharePoint);
+            string settings = Path.Combine(Directory.CreateDirectory(Path.Combine(analysis, "lib")).FullName, "My.Settings.dll");
+            Compile(SharePoint, sharePoint);
+            Compile(Settings, settings);
+            Compile(Jobs, assembly, sharePoint, settings);
 
             string data = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "Wsp");
             var files = Directory.GetFiles(data, "*", SearchOption.AllDirectories)
@@ -98,13 +120,10 @@ namespace My.Demo
             return ModelPipeline.LoadApplication(analysis, new List<IInputData> { input }, new List<IModelLoader> { new WSPPackageLoader(), new AssemblyLoader() }, new Services());
         }
 
-        private static void Compile(string source, string output, string reference)
+        private static void Compile(string source, string output, params string[] references)
         {
             var parameters = new CompilerParameters { OutputAssembly = output };
-            if (reference != null)
-            {
-                parameters.ReferencedAssemblies.Add(reference);
-            }
+            parameters.ReferencedAssemblies.AddRange(references);
             var results = new CSharpCodeProvider().CompileAssemblyFromSource(parameters, source);
             Assert.False(results.Errors.HasErrors, string.Join(Environment.NewLine, results.Errors.Cast<CompilerError>()));
         }
@@ -139,6 +158,16 @@ namespace My.Demo
             Assert.IsType<AssemblyFile>(timerJob.VisitedElement);
             Assert.StartsWith("My.Demo.dll, type 'My.Demo.FarmJob'", timerJob.ElementSummary.WspRelativeFilename);
             Assert.Equal(notifications.OfType<RuleNotification>().Count(n => n.Severity == Severity.Error), notifications.NumberOfErrors);
+        }
+
+        [Fact]
+        public void RowLimitReadFromALibraryOutsideThePackageIsReportedAsUnknown()
+        {
+            var notifications = Analyse(LoadVisitors());
+
+            var rowLimit = notifications.OfType<RuleNotification>().Single(n => n.VisitorMetadata.CheckId == "SPC050250");
+            Assert.StartsWith("NOTE: The analysis was not able to detect the assigned value to RowLimit.", rowLimit.Message);
+            Assert.Contains("(current value: 'unknown')", rowLimit.Message);
         }
 
         [Fact]
