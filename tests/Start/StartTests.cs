@@ -93,6 +93,15 @@ namespace OBNOZO.Tests.Start
         }
 
         [Fact]
+        public void AnOptionValueTooLargeForItsTypeGivesExitCode2AndTheHelp()
+        {
+            var run = RunProgram("-i", package, "-o", Path.Combine(folder, "out", "result.xml"), "-t", folder, "-v", "9999999999");
+
+            Assert.Equal(ExitCodes.ValidationError, run.Item1);
+            Assert.Contains("-i, --inputfiles", run.Item2);
+        }
+
+        [Fact]
         public void ReportFormatsComeFromTheROptionAndAnUnknownOneIsAValidationError()
         {
             string output = Path.Combine(folder, "out", "result.xml");
