@@ -3,7 +3,7 @@
  * findings are grouped by dependency type and rule findings by category name. Each sub-section
  * gets a fresh hexadecimal ID and a summary TableGrid whose columns and detail properties are
  * declared first. It then gets one row per inner group, with values read from that group's first
- * notification. Every row gets a child grid from a BuildDependencyDetailGrid overload.
+ * notification. Every row gets a child grid from BuildFindingsGrid.
  * FormatHiddenCount is shared by both section builders to flag rows holding fewer notifications
  * than the recorded total.
  */
@@ -112,7 +112,7 @@ namespace OBNOZO.Reports.Engine
                     subSection.TableGrid.Rows.Add(row);
                     // The child grid is attached after the row joins the grid and is built from
                     // the same CheckId group.
-                    row.ChildTableGrid = BuildDependencyDetailGrid((IGrouping<string, NotificationViewModel>)g);
+                    row.ChildTableGrid = BuildFindingsGrid((IGrouping<string, NotificationViewModel>)g);
                 }
             }
             return results;
@@ -122,7 +122,7 @@ namespace OBNOZO.Reports.Engine
         /// Summarizes by target element: one child row per distinct TargetElementDisplayName,
         /// holding the number of notifications aimed at it.
         /// </summary>
-        private TableGrid BuildDependencyDetailGrid(IGrouping<string, SerializedDependencyNotification> g)
+        private TableGrid BuildTargetCountGrid(IGrouping<string, SerializedDependencyNotification> g)
         {
             TableGrid childtabelgrid = new TableGrid();
             childtabelgrid.AddColumn("Element", "Element", "Text", 0, false, string.Empty);
@@ -319,7 +319,7 @@ namespace OBNOZO.Reports.Engine
 
                     subSection.TableGrid.Rows.Add(row);
                     // Attaches the child grid built from this category's per-check notifications.
-                    row.ChildTableGrid = BuildDependencyDetailGrid(g);
+                    row.ChildTableGrid = BuildFindingsGrid(g);
                 }
             }
             return results;

@@ -271,7 +271,7 @@ namespace OBNOZO.Reports.Engine
         /// and its id, title and description are read from the first visitor cast to
         /// SerializedVisitor.
         /// </summary>
-        private CategoryViewModel BuildDependencyDetailGrid(IGrouping<string, SerializedRuleVisitor> c)
+        private CategoryViewModel CreateCategory(IGrouping<string, SerializedRuleVisitor> c)
         {
             return new CategoryViewModel(BuildAnalysisFilters(c.Key, RuleNotifications, c.ToArray()))
             {id= IDStorage.GetID("_categories", ((SerializedVisitor)c.First()).Category),

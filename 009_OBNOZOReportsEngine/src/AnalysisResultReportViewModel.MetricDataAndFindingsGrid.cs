@@ -4,7 +4,7 @@
  * one chart per category, with one value for each pair of visitor and package. MetricGridData
  * makes a flat grid of sections, visitors and notifications that point at each other through IDs
  * from IDStorage.GetID. MetricData and MetricGridData pass their result through ToJSON and
- * SevenZipHelper.Compress on every read, and BuildDependencyDetailGrid turns one group of
+ * SevenZipHelper.Compress on every read, and BuildFindingsGrid turns one group of
  * notifications into a TableGrid whose layout depends on flags and on the notification type.
  */
 using System;
@@ -204,7 +204,7 @@ namespace OBNOZO.Reports.Engine
         /// branches cast every item, so they expect the whole group to share the first item's type;
         /// Cast throws InvalidCastException otherwise.
         /// </summary>
-        private TableGrid BuildDependencyDetailGrid(IGrouping<string, NotificationViewModel> gr)
+        private TableGrid BuildFindingsGrid(IGrouping<string, NotificationViewModel> gr)
         {
             var findings = new TableGrid();
 

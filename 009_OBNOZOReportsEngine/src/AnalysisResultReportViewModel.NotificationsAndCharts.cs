@@ -187,7 +187,7 @@ namespace OBNOZO.Reports.Engine
         /// with a count of zero; the aliases of a value add no entry. Notifications are matched by comparing their severity's name with the enum
         /// name, so if three items are CRITICAL, that key gets 3 and every other key gets 0.
         /// </summary>
-        private IEnumerable<KeyValuePair<string, int>> BuildDependencyDetailGrid(IGrouping<string, SerializedRuleNotification> g)
+        private IEnumerable<KeyValuePair<string, int>> CountBySeverity(IGrouping<string, SerializedRuleNotification> g)
         {
             var result = new Dictionary<string, int>();
             var severities = Enum.GetValues(typeof(Severity)).Cast<Severity>().Distinct().Select(s => s.ToString()).ToArray();
