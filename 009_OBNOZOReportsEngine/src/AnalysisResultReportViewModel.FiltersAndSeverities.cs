@@ -270,7 +270,7 @@ namespace OBNOZO.Reports.Engine
                 switch (this.AnalysisType)
                 {
                     case Sdk.Reports.AnalysisType.Rule:
-                        filters.Add(new ReportFilter() { FilterID="severity", FilterName = "severity", Tooltip = "Severity", FilterValues = GetAnalysisTypeFilterValues() });
+                        filters.Add(new ReportFilter() { FilterID="severity", FilterName = "severity", Tooltip = "Severity", FilterValues = GetSeverityFilterValues() });
                         filters.Add(new ReportFilter() { FilterID = "code", FilterName = "Codes", Tooltip = "Select one or some category type to see relative results.", FilterValues = GetNotificationFilterValues() });
                         break;
                     case Sdk.Reports.AnalysisType.Dependency:
@@ -285,7 +285,7 @@ namespace OBNOZO.Reports.Engine
                         break;
                     case Sdk.Reports.AnalysisType.All:
                         filters.Add(new ReportFilter() { FilterID = "code", FilterName = "Codes", Tooltip = "Select one or some category type to see relative results.", FilterValues = GetNotificationFilterValues() });
-                        filters.Add(new ReportFilter() { FilterID = "severity", FilterName = "severity", Tooltip = "Severity", FilterValues = GetAnalysisTypeFilterValues() });
+                        filters.Add(new ReportFilter() { FilterID = "severity", FilterName = "severity", Tooltip = "Severity", FilterValues = GetSeverityFilterValues() });
                         break;
                     default:
                         break;
@@ -307,7 +307,7 @@ namespace OBNOZO.Reports.Engine
         /// returns an unmaterialized query, which reads the notifications when enumerated. Other
         /// kinds return null.
         /// </summary>
-        internal IEnumerable<FilterValue> GetAnalysisTypeFilterValues()
+        internal IEnumerable<FilterValue> GetSeverityFilterValues()
         {
             OBNOZO.Sdk.Reports.AnalysisType analysisType = this.AnalysisType;
             switch (analysisType)
@@ -353,7 +353,7 @@ namespace OBNOZO.Reports.Engine
         /// values are equal, and the result is sorted by Name. Single kinds return their own values
         /// unsorted.
         /// </summary>
-        IEnumerable<FilterValue> GetSeverityFilterValues()
+        IEnumerable<FilterValue> GetCheckIdFilterValues()
         {
             switch (this.AnalysisType)
             {
