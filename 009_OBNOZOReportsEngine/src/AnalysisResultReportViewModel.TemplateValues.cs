@@ -487,15 +487,15 @@ namespace OBNOZO.Reports.Engine
 		{
 			get
 			{
-				// The first call builds the filtered list, sorted by target element, under ruleLock;
-				// later calls return that same list.
-				lock (ruleLock)
+				// The first call builds the filtered list, sorted by target element, under
+				// sharePointDependencyLock; later calls return that same list.
+				lock (sharePointDependencyLock)
 				{
-					if (dependencyNotificationList == null)
+					if (sharePointDependencyCache == null)
 					{
-						dependencyNotificationList = DependencyNotifications.Where(d => d.IsSharePoint).OrderBy(d => d.TargetElementDisplayName).ToList();
+						sharePointDependencyCache = DependencyNotifications.Where(d => d.IsSharePoint).OrderBy(d => d.TargetElementDisplayName).ToList();
 					}
-					return dependencyNotificationList;
+					return sharePointDependencyCache;
 				}
 			}
 		}
@@ -504,15 +504,15 @@ namespace OBNOZO.Reports.Engine
 		{
 			get
 			{
-				// packageLock is held while SharePointDependencies takes ruleLock, so any code
-				// taking both must take them in this order to avoid deadlock.
-				lock (packageLock)
+				// sharePointGroupLock is held while SharePointDependencies takes sharePointDependencyLock,
+				// so any code taking both must take them in this order to avoid deadlock.
+				lock (sharePointGroupLock)
 				{
-					if (inventoryGroups == null)
+					if (sharePointGroupCache == null)
 					{
 						// Three grouping levels: target category, then source package, then
 						// target solution.
-						inventoryGroups =
+						sharePointGroupCache =
 							SharePointDependencies.
 						GroupByMany(
 							d => d.TargetElementCategory,
@@ -521,7 +521,7 @@ namespace OBNOZO.Reports.Engine
 						).
 						ToList();
 					}
-					return inventoryGroups;
+					return sharePointGroupCache;
 				}
 			}
 		}
@@ -568,9 +568,9 @@ namespace OBNOZO.Reports.Engine
 			{
 				lock (externalSolutionLock)
 				{
-					if (categoryGroups == null)
+					if (externalSolutionGroupCache == null)
 					{
-						categoryGroups =
+						externalSolutionGroupCache =
 							DependencyNotifications.Where(d => !d.IsSharePoint).
 							OrderBy(d => d.TargetElementId).GroupByMany(
 								d => d.TargetElementCategory,
@@ -579,7 +579,7 @@ namespace OBNOZO.Reports.Engine
 							).
 							ToList();
 					}
-					return categoryGroups;
+					return externalSolutionGroupCache;
 				}
 			}
 		}

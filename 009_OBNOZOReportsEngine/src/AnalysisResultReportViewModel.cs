@@ -21,7 +21,7 @@ namespace OBNOZO.Reports.Engine
 {
     public partial class AnalysisResultReportViewModel : ReportViewModel
     {
-        private List<DependencyNotificationViewModel> dependencyNotificationList;
+        private List<DependencyNotificationViewModel> sharePointDependencyCache;
         private OBNOZOAnalysisResult analysisResult;
         private static IEnumerable<DependencyNode> allElementsCache;
         private RuleNotificationViewModel[] ruleNotificationCache;
@@ -53,14 +53,14 @@ namespace OBNOZO.Reports.Engine
             InitializeIdentifiers();
         }
 
-        object ruleLock = new object();
-        object packageLock = new object();
+        object sharePointDependencyLock = new object();
+        object sharePointGroupLock = new object();
         object externalCategoryLock = new object();
         object externalSolutionLock = new object();
 
-        List<GroupResult> inventoryGroups;
+        List<GroupResult> sharePointGroupCache;
         List<GroupResult> externalCategoryGroupCache;
-        List<GroupResult> categoryGroups;
+        List<GroupResult> externalSolutionGroupCache;
 
         /// <summary>
         /// Requests IDs up front with IDStorage.GetID so that these five keys are registered before
