@@ -417,16 +417,16 @@ namespace OBNOZO.Reports.Engine
         private StatisticsDataViewModel CreateStatisticsData(SerializedStatisticData p, SerializedStatisticDataEntry k)
         {
             // PackageName comes from the package p, and every other field is looked up by
-            // k.VisitorName. CheckId is filled from GetVisitorPackage, which GetStatisticsCheckId
+            // k.VisitorName. CheckId is filled from GetVisitorCheckId, which GetStatisticsCheckId
             // later reads through ParseDigits.
             return new StatisticsDataViewModel
             {
                 VisitorName = k.VisitorName,
                 VisitorCategoryName = GetVisitorCategory(k.VisitorName),
                 Count = k.Number,
-                CheckId = GetVisitorPackage(k.VisitorName),
+                CheckId = GetVisitorCheckId(k.VisitorName),
                 PackageName = p.PackageName,
-                ElementType = GetVisitorValue(k.VisitorName),
+                ElementType = GetVisitorTargetType(k.VisitorName),
                 Severity = IDStorage.GetID("_severities",GetFirstSeverityName(k.VisitorName))
             };
         }

@@ -314,7 +314,7 @@ namespace OBNOZO.Reports.Engine
             return analysisResult.RuleVisitors.Where(v => v.RuleId == visitorName)
                                 .Any();
         }
-        private string GetVisitorValue(string visitorName)
+        private string GetVisitorTargetType(string visitorName)
         {
             return analysisResult.RuleVisitors.Where(v => v.RuleId == visitorName)
                         .Select(v => v.VisitorTargetType)
@@ -336,7 +336,7 @@ namespace OBNOZO.Reports.Engine
                                 .FirstOrDefault<string>();
         }
 
-        private string GetVisitorPackage(string visitorName)
+        private string GetVisitorCheckId(string visitorName)
         {
             return analysisResult.RuleVisitors.Where(v => v.RuleId == visitorName)
                                 .Select(v => v.CheckId)
