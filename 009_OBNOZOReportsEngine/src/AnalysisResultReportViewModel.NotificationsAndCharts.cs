@@ -267,11 +267,11 @@ namespace OBNOZO.Reports.Engine
         /// "CHK-1034.2" becomes "10342" and then 10342. A string with no digits, or one whose
         /// digits overflow an int, returns 0. A null argument throws from Regex.Replace.
         /// </summary>
-        private int ParseDigits(string vorzeichennummer)
+        private int ParseDigits(string checkId)
         {
             int result = 0;
-            string element = Regex.Replace(vorzeichennummer, "[^0-9]", string.Empty);
-            if (int.TryParse(element, out result))
+            string digits = Regex.Replace(checkId, "[^0-9]", string.Empty);
+            if (int.TryParse(digits, out result))
             {
                 return result;
             }
