@@ -84,7 +84,7 @@ namespace OBNOZO.Reports.Engine
 				// Any exception while building leaves the report with an empty list instead of
 				// failing.
 				try {
-					List< SSOMHierarchyNode > s = BuildHierarchyNodes((SerializedNode)analysisResult.ModellTree, 0);
+					List< SSOMHierarchyNode > s = BuildHierarchyNodes(analysisResult.ModellTree, 0);
 					// BuildHierarchyNodes already replaces a single root with its children, so
 					// this second unwrap also replaces a lone top-level element with its own
 					// childs.
@@ -247,7 +247,7 @@ namespace OBNOZO.Reports.Engine
 			get {
 				// For example 93784 seconds gives "1.02:03:04"; the escaped separators are
 				// required by TimeSpan custom format strings.
-				var t = TimeSpan.FromSeconds((double)analysisResult.ExecutionDurationInSeconds);
+				var t = TimeSpan.FromSeconds(analysisResult.ExecutionDurationInSeconds);
 				return t.ToString(@"d\.hh\:mm\:ss");
 			}
 		}
@@ -409,7 +409,7 @@ namespace OBNOZO.Reports.Engine
 			{
 				DependencyInspectorData data = new DependencyInspectorData();
 				data.Notifications5 = DependenciesAsJSON;
-				var hier = BuildHierarchy((SerializedNode)analysisResult.ModellTree, 0);
+				var hier = BuildHierarchy(analysisResult.ModellTree, 0);
 				foreach (var i in hier) {
 					// BuildPackageNameFilter runs on each top node before ToJSON, so the
 					// serialized and compressed tree reflects it.
@@ -592,7 +592,7 @@ namespace OBNOZO.Reports.Engine
 				{
 					// The cache holds an unevaluated query, so each enumeration walks the trees
 					// again and creates new DependencyNode objects.
-					allElementsCache = EnumerateModelNodes((SerializedNode)analysisResult.ModellTree).Select( d => new DependencyNode(d) );
+					allElementsCache = EnumerateModelNodes(analysisResult.ModellTree).Select( d => new DependencyNode(d) );
 				}
 
 				return allElementsCache;
