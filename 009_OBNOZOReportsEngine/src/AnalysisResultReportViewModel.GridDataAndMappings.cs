@@ -268,16 +268,15 @@ namespace OBNOZO.Reports.Engine
         /// <summary>
         /// Builds a category view model for one group of rule visitors. Its filters come from
         /// BuildAnalysisFilters with the group key, all RuleNotifications and the group's visitors,
-        /// and its id, title and description are read from the first visitor cast to
-        /// SerializedVisitor.
+        /// and its id, title and description are read from the first visitor.
         /// </summary>
         private CategoryViewModel CreateCategory(IGrouping<string, SerializedRuleVisitor> c)
         {
             return new CategoryViewModel(BuildAnalysisFilters(c.Key, RuleNotifications, c.ToArray()))
-            {id= IDStorage.GetID("_categories", ((SerializedVisitor)c.First()).Category),
-                Title = ((SerializedVisitor)c.First()).Category,
+            {id= IDStorage.GetID("_categories", c.First().Category),
+                Title = c.First().Category,
                 desc =
-                    ((SerializedVisitor) c.First()).CategoryDescription};
+                    c.First().CategoryDescription};
         }
 
         /// <summary>
@@ -287,8 +286,8 @@ namespace OBNOZO.Reports.Engine
         /// </summary>
         private PackageViewModel CreatePackage(IGrouping<string, SerializedRuleNotification> g)
         {
-            return new PackageViewModel(BuildRuleFilters(((SerializedNotification)g.First()).PackageName, RuleNotifications))
-            {Id=IDStorage.GetID("_packages", ((SerializedNotification)g.First()).PackageName), Title=((SerializedNotification)g.First()).PackageDisplayName};
+            return new PackageViewModel(BuildRuleFilters(g.First().PackageName, RuleNotifications))
+            {Id=IDStorage.GetID("_packages", g.First().PackageName), Title=g.First().PackageDisplayName};
         }
 
         private VisitorViewModel CreateVisitor(SerializedRuleVisitor v1)
