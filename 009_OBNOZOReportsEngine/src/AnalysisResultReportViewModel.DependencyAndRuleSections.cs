@@ -112,7 +112,7 @@ namespace OBNOZO.Reports.Engine
                     subSection.TableGrid.Rows.Add(row);
                     // The child grid is attached after the row joins the grid and is built from
                     // the same CheckId group.
-                    row.ChildTableGrid = BuildFindingsGrid((IGrouping<string, NotificationViewModel>)g);
+                    row.ChildTableGrid = BuildFindingsGrid(g);
                 }
             }
             return results;
