@@ -230,7 +230,7 @@ namespace OBNOZO.Reports.Engine
                 {
                     // Same lazy pattern as the rule cache: built once, sorted by check id, and
                     // reused on every later read.
-                    metricNotificationCache = analysisResult.MetricNotifications.Where(r => true).Select(CreateMetricNotification).OrderBy(GetMetricCheckId).ToArray<MetricNotificationViewModel>();
+                    metricNotificationCache = analysisResult.MetricNotifications.Select(CreateMetricNotification).OrderBy(GetMetricCheckId).ToArray<MetricNotificationViewModel>();
                 }
                 return metricNotificationCache;
             }
