@@ -416,19 +416,19 @@ namespace OBNOZO.Reports.Engine
             switch (analysisType)
             {
                 case OBNOZO.Sdk.Reports.AnalysisType.All:
-                    return GroupNotificationFilterValues(this.RuleNotifications.Select(a => a as NotificationViewModel).ToArray())
-                        .Union(GroupNotificationFilterValues(this.DependencyNotifications.Select(a => a as NotificationViewModel).ToArray()), new FilterValueComparer()).Union(
-                        GroupNotificationFilterValues(this.MetricNotifications.Select(a => a as NotificationViewModel).ToArray()), new FilterValueComparer())
+                    return GroupNotificationFilterValues(this.RuleNotifications)
+                        .Union(GroupNotificationFilterValues(this.DependencyNotifications), new FilterValueComparer()).Union(
+                        GroupNotificationFilterValues(this.MetricNotifications), new FilterValueComparer())
                         .Union(
-                        GroupNotificationFilterValues(this.InventoryNotifications.Select(a => a as NotificationViewModel).ToArray()), new FilterValueComparer()).OrderBy(x => x.Name);
+                        GroupNotificationFilterValues(this.InventoryNotifications), new FilterValueComparer()).OrderBy(x => x.Name);
                 case OBNOZO.Sdk.Reports.AnalysisType.Dependency:
-                    return GroupNotificationFilterValues(this.DependencyNotifications.Select(a => a as NotificationViewModel).ToArray());
+                    return GroupNotificationFilterValues(this.DependencyNotifications);
                 case OBNOZO.Sdk.Reports.AnalysisType.Inventory:
-                    return GroupNotificationFilterValues(this.InventoryNotifications.Select(a => a as NotificationViewModel).ToArray());
+                    return GroupNotificationFilterValues(this.InventoryNotifications);
                 case OBNOZO.Sdk.Reports.AnalysisType.Metric:
-                    return GroupNotificationFilterValues(this.MetricNotifications.Select(a => a as NotificationViewModel).ToArray());
+                    return GroupNotificationFilterValues(this.MetricNotifications);
                 case OBNOZO.Sdk.Reports.AnalysisType.Rule:
-                    return GroupNotificationFilterValues(this.RuleNotifications.Select(a => a as NotificationViewModel).ToArray());
+                    return GroupNotificationFilterValues(this.RuleNotifications);
                 default:
                     return null;
             }
@@ -512,7 +512,7 @@ namespace OBNOZO.Reports.Engine
             if (attributes.Length > 0)
                 return attributes[0].Description;
 
-            return name.ToString();
+            return name;
         }
 
 
