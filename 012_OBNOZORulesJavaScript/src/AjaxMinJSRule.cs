@@ -32,12 +32,12 @@ namespace OBNOZO.Rules.JavaScript
                 if (error.ErrorNumber.ToString().Equals(errorCode))
                 {
                     // found an ajax min error
-                    ElementSummary summary = ((InternalJSFile)target).GetSummary(null, true);
+                    ElementSummary summary = target.GetSummary(null, true);
                     // Places the notification at the error's own start and end line and column.
                     summary.SetLineNumbers(error.StartLine, error.StartColumn, error.EndLine, error.EndColumn);
                     string message = error.Message;
                     // Suppression info is read from the whole file, not from a node.
-                    this.Notify(target, message, summary, notifications, ((InternalJSFile)target).GetSuppressMessageInfo());
+                    this.Notify(target, message, summary, notifications, target.GetSuppressMessageInfo());
                 }
             }
         }

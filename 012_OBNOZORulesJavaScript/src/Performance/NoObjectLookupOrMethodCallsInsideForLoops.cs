@@ -36,14 +36,14 @@ namespace OBNOZO.Rules.JavaScript.Performance
         /// <param name="notifications">A notification collector.</param>
         public override void Visit(JavaScriptFile target, NotificationCollection notifications)
         {
-            if (!OBNOZO.Sdk.Helpers.JavaScriptHelper.IsGloballyIgnoredJavaScriptFile(((InternalJSFile)target).FileName))
+            if (!OBNOZO.Sdk.Helpers.JavaScriptHelper.IsGloballyIgnoredJavaScriptFile(target.FileName))
             {
                 // Only the loop condition is tested, so a loop is reported at most once.
                 var members = from node in target.AstAsEnumerable where node is ForNode select node as ForNode into fn where IsOfInterest(fn.Condition) select fn;
                 foreach (var member in members)
                 {
                     var summary = target.GetSummaryWithLineNumbers(member);
-                    string message = string.Format(this.MessageTemplate(), RuleResourceHelper.GetNotificationContext(member), ((InternalJSFile)target).ReadableElementName);
+                    string message = string.Format(this.MessageTemplate(), RuleResourceHelper.GetNotificationContext(member), target.ReadableElementName);
                     this.Notify(target, message, summary, notifications, member.GetSuppressMessageInfo());
                 }
             }

@@ -37,7 +37,7 @@ namespace OBNOZO.Rules.JavaScript.Supportability
         public override void Visit(JavaScriptFile target, NotificationCollection notifications)
         {
             // An ignored file yields no notifications.
-            if (!OBNOZO.Sdk.Helpers.JavaScriptHelper.IsGloballyIgnoredJavaScriptFile(((InternalJSFile)target).FileName))
+            if (!OBNOZO.Sdk.Helpers.JavaScriptHelper.IsGloballyIgnoredJavaScriptFile(target.FileName))
             {
                 // Matching against this list is exact and case-sensitive through the default
                 // string comparer.
@@ -51,7 +51,7 @@ namespace OBNOZO.Rules.JavaScript.Supportability
                     // The location is that of the constant, not of the whole comparison.
                     var summary = target.GetSummaryWithLineNumbers(cw);
                     // {0} is the constant's notification context and {1} the file's readable name.
-                    string message = string.Format(this.MessageTemplate(), RuleResourceHelper.GetNotificationContext(cw), ((InternalJSFile)target).ReadableElementName);
+                    string message = string.Format(this.MessageTemplate(), RuleResourceHelper.GetNotificationContext(cw), target.ReadableElementName);
                     this.Notify(target, message, summary, notifications, cw.GetSuppressMessageInfo());
                 }
             }

@@ -37,7 +37,7 @@ namespace OBNOZO.Rules.JavaScript.Supportability
         public override void Visit(JavaScriptFile target, NotificationCollection notifications)
         {
             // A globally ignored file is skipped entirely.
-            if (!OBNOZO.Sdk.Helpers.JavaScriptHelper.IsGloballyIgnoredJavaScriptFile(((InternalJSFile)target).FileName))
+            if (!OBNOZO.Sdk.Helpers.JavaScriptHelper.IsGloballyIgnoredJavaScriptFile(target.FileName))
             {
 
                 // Example: in var Global = Global || {}; the {} sits under the || BinaryOperator
@@ -46,7 +46,7 @@ namespace OBNOZO.Rules.JavaScript.Supportability
                 foreach (var node in from node in target.AstAsEnumerable where node is ObjectLiteral select node as ObjectLiteral into ol where ol.Context.ToString() == "{}" where IsOfInterest(ol.Parent as AstNode) select ol)
                 {
                     var summary = target.GetSummaryWithLineNumbers(node);
-                    string message = string.Format(this.MessageTemplate(), RuleResourceHelper.GetNotificationContext(node), ((InternalJSFile)target).ReadableElementName);
+                    string message = string.Format(this.MessageTemplate(), RuleResourceHelper.GetNotificationContext(node), target.ReadableElementName);
                     this.Notify(target, message, summary, notifications, node.GetSuppressMessageInfo());
                 }
             }

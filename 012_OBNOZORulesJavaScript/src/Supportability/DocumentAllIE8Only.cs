@@ -35,7 +35,7 @@ namespace OBNOZO.Rules.JavaScript.Supportability
         public override void Visit(JavaScriptFile target, NotificationCollection notifications)
         {
             // A globally ignored file produces no notifications at all.
-            if (!OBNOZO.Sdk.Helpers.JavaScriptHelper.IsGloballyIgnoredJavaScriptFile(((InternalJSFile)target).FileName))
+            if (!OBNOZO.Sdk.Helpers.JavaScriptHelper.IsGloballyIgnoredJavaScriptFile(target.FileName))
             {
 
                 // The comparison uses the node's full context text, so only a Member whose text is
@@ -45,10 +45,10 @@ namespace OBNOZO.Rules.JavaScript.Supportability
                     var summary = target.GetSummaryWithLineNumbers(member);
                     // {0} receives the node's notification context and {1} the file's readable
                     // name, matching the Message template.
-                    string message = string.Format(this.MessageTemplate(), RuleResourceHelper.GetNotificationContext(member), ((InternalJSFile)target).ReadableElementName);
+                    string message = string.Format(this.MessageTemplate(), RuleResourceHelper.GetNotificationContext(member), target.ReadableElementName);
                     // Suppression is read from the file, so this call does not use suppression
                     // info from the member node.
-                    this.Notify(target, message, summary, notifications, ((InternalJSFile)target).GetSuppressMessageInfo());
+                    this.Notify(target, message, summary, notifications, target.GetSuppressMessageInfo());
                 }
             }
         }

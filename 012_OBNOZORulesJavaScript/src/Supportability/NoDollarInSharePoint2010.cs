@@ -35,7 +35,7 @@ namespace OBNOZO.Rules.JavaScript.Supportability
         /// <param name="notifications">A notification collector.</param>
         public override void Visit(JavaScriptFile target, NotificationCollection notifications)
         {
-            if (!OBNOZO.Sdk.Helpers.JavaScriptHelper.IsGloballyIgnoredJavaScriptFile(((InternalJSFile)target).FileName))
+            if (!OBNOZO.Sdk.Helpers.JavaScriptHelper.IsGloballyIgnoredJavaScriptFile(target.FileName))
             {
                 // Names must match exactly, so jQuery, $j or $$ are not reported.
                 List<string> blacklist = new List<string> { "$" };
@@ -48,7 +48,7 @@ namespace OBNOZO.Rules.JavaScript.Supportability
                 {
                     var summary = target.GetSummaryWithLineNumbers(member);
                     // {0} is the lookup's notification context and {1} the file's readable name.
-                    string message = string.Format(this.MessageTemplate(), RuleResourceHelper.GetNotificationContext(member), ((InternalJSFile)target).ReadableElementName);
+                    string message = string.Format(this.MessageTemplate(), RuleResourceHelper.GetNotificationContext(member), target.ReadableElementName);
                     this.Notify(target, message, summary, notifications, member.GetSuppressMessageInfo());
                 }
             }

@@ -35,7 +35,7 @@ namespace OBNOZO.Rules.JavaScript.Supportability
         /// <param name="notifications">A notification collector.</param>
         public override void Visit(JavaScriptFile target, NotificationCollection notifications)
         {
-            if (!OBNOZO.Sdk.Helpers.JavaScriptHelper.IsGloballyIgnoredJavaScriptFile(((InternalJSFile)target).FileName))
+            if (!OBNOZO.Sdk.Helpers.JavaScriptHelper.IsGloballyIgnoredJavaScriptFile(target.FileName))
             {
                 // Adding a name to this list extends the rule. The comparison is exact and
                 // case-sensitive, so Ctx or context are not reported.
@@ -48,7 +48,7 @@ namespace OBNOZO.Rules.JavaScript.Supportability
                 {
                     // The location is that of the binding identifier itself.
                     var summary = target.GetSummaryWithLineNumbers(member);
-                    string message = string.Format(this.MessageTemplate(), RuleResourceHelper.GetNotificationContext(member), ((InternalJSFile)target).ReadableElementName);
+                    string message = string.Format(this.MessageTemplate(), RuleResourceHelper.GetNotificationContext(member), target.ReadableElementName);
                     // Suppression is taken from the identifier node rather than from the file.
                     this.Notify(target, message, summary, notifications, member.GetSuppressMessageInfo());
                 }
