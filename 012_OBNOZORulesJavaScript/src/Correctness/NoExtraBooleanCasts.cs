@@ -8,7 +8,6 @@ using OBNOZO.Sdk;
 using OBNOZO.Sdk.Helpers;
 using OBNOZO.Sdk.JavaScript;
 using OBNOZO.Sdk.JavaScript.AjaxMin;
-using OBNOZO.Sdk.JavaScript.SugarAstNodes;
 using OBNOZO.Sdk.Rules;
 using System.Linq;
 
