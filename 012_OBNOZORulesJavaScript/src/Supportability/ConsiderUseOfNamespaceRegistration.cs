@@ -43,7 +43,7 @@ namespace OBNOZO.Rules.JavaScript.Supportability
                 // Example: in var Global = Global || {}; the {} sits under the || BinaryOperator
                 // and is reported. A non-empty literal such as {a: 1} fails the text test, and
                 // foo({}) fails the parent test.
-                foreach (var node in from node in target.AstAsEnumerable where node is ObjectLiteral select node as ObjectLiteral into ol where ol.Context.ToString() == "{}" where IsOfInterest(ol.Parent as AstNode) select ol)
+                foreach (var node in from node in target.AstAsEnumerable where node is ObjectLiteral select node as ObjectLiteral into ol where ol.Context.ToString() == "{}" where IsOfInterest(ol.Parent) select ol)
                 {
                     var summary = target.GetSummaryWithLineNumbers(node);
                     string message = string.Format(this.MessageTemplate(), RuleResourceHelper.GetNotificationContext(node), target.ReadableElementName);
