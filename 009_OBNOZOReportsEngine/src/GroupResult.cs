@@ -31,15 +31,15 @@ namespace OBNOZO.Reports.Engine
 		/// Each cached list below has its own lock object, so filling one list does not block
 		/// readers of another.
 		/// </summary>
-		object locker1 = new object();
+		object _NotificationsLock = new object();
 		List<NotificationViewModel> _Notifications;
-		object _Locker2 = new object();
+		object _RuleNotificationsLock = new object();
 		IEnumerable<RuleNotificationViewModel> _RuleNotifications;
-		object _Locker3 = new object();
+		object _MetricNotificationsLock = new object();
 		IEnumerable<MetricNotificationViewModel> _MetricNotifications;
-		object _Locker6 = new object();
+		object _DependencyNotificationsLock = new object();
 		IEnumerable<DependencyNotificationViewModel> _DependencyNotifications;
-		object _Locker7 = new object();
+		object _InventoryNotificationsLock = new object();
 		List<InventoryNotificationViewModel> _InventoryNotifications;
 		#endregion
 
@@ -287,7 +287,7 @@ namespace OBNOZO.Reports.Engine
 		{
 			get
 			{
-				lock (locker1)
+				lock (_NotificationsLock)
 				{
 					if (_Notifications == null)
 					{
@@ -304,7 +304,7 @@ namespace OBNOZO.Reports.Engine
 		{
 			get
 			{
-				lock (_Locker2)
+				lock (_RuleNotificationsLock)
 				{
 					if (_RuleNotifications == null)
 					{
@@ -321,7 +321,7 @@ namespace OBNOZO.Reports.Engine
 		{
 			get
 			{
-				lock (_Locker3)
+				lock (_MetricNotificationsLock)
 				{
 					if (_MetricNotifications == null)
 					{
@@ -336,7 +336,7 @@ namespace OBNOZO.Reports.Engine
 		{
 			get
 			{
-				lock (_Locker6)
+				lock (_DependencyNotificationsLock)
 				{
 					if (_DependencyNotifications == null)
 					{
@@ -351,7 +351,7 @@ namespace OBNOZO.Reports.Engine
 		{
 			get
 			{
-				lock (_Locker7)
+				lock (_InventoryNotificationsLock)
 				{
 					if (_InventoryNotifications == null)
 					{
