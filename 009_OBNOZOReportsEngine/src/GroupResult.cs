@@ -279,7 +279,7 @@ namespace OBNOZO.Reports.Engine
 			{
 				// Built fresh on every read, unlike the notification lists, so properties that
 				// test it and then read it enumerate Items twice.
-				return Items.OfType<StatisticsDataViewModel>().Cast<StatisticsDataViewModel>().ToList();
+				return Items.OfType<StatisticsDataViewModel>().ToList();
 			}
 		}
 
@@ -293,7 +293,7 @@ namespace OBNOZO.Reports.Engine
 					{
 						// OfType skips items of other types, such as statistics records; a null
 						// Items makes this throw.
-						_Notifications = Items.OfType<NotificationViewModel>().Cast<NotificationViewModel>().ToList();
+						_Notifications = Items.OfType<NotificationViewModel>().ToList();
 					}
 					return _Notifications;
 				}
