@@ -271,8 +271,7 @@ namespace OBNOZO.Reports.Engine
         {
             get
             {
-                string a = AnalysisResultReportViewModel.AnonymizeCompanyNames(MakeBreakableAfter(HiveLocation));
-                return a;
+                return AnalysisResultReportViewModel.AnonymizeCompanyNames(MakeBreakableAfter(HiveLocation));
             }
         }
 
@@ -288,8 +287,7 @@ namespace OBNOZO.Reports.Engine
         {
             get
             {
-                string a = MakeBreakableAfter(WSPRelativeLocation);
-                return a;
+                return MakeBreakableAfter(WSPRelativeLocation);
             }
         }
 
