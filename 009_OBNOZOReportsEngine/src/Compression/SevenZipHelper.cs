@@ -34,12 +34,12 @@ namespace OBNOZO.Reports.Engine.Compression
         /// dictionary and eos, because static fields are initialised in text order.
         /// </summary>
         static object[] properties = {
-                           (Int32)(dictionary),
-                           (Int32)(2),
-                           (Int32)(3),
-                           (Int32)(0),
-                           (Int32)(2),
-                           (Int32)(128),
+                           dictionary,
+                           2,
+                           3,
+                           0,
+                           2,
+                           128,
                            "bt4",
                            eos
                        };
