@@ -90,24 +90,11 @@ namespace OBNOZO.Reports.Engine.Compression
 
         public static string Compress(string uncompressed)
         {
-            System.Diagnostics.Stopwatch sw = new System.Diagnostics.Stopwatch();
-
-            sw.Start();
             // ASCII encoding turns every non-ASCII character into a question mark, so only ASCII
             // text comes back unchanged after decompression.
             var bytes = Encoding.ASCII.GetBytes(uncompressed);
-            var elapsedtxttobyte = sw.ElapsedMilliseconds;
-
-            sw.Restart();
             byte[] comp = Compress(bytes);
-            var elapsed7zip = sw.ElapsedMilliseconds;
-
-            sw.Restart();
-            string base64 = Convert.ToBase64String(comp);
-            var elapsedbtos = sw.ElapsedMilliseconds;
-
-            sw.Restart();
-            return base64;
+            return Convert.ToBase64String(comp);
         }
 
     }
