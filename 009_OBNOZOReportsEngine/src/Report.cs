@@ -110,7 +110,7 @@ namespace OBNOZO.Reports.Engine
             ReportMetadataAttribute atts = (ReportMetadataAttribute)(CollectionHelpers.FirstOrNull<object>(GetType().GetCustomAttributes(typeof(ReportMetadataAttribute), true)));
             if (atts != null)
                 return atts.AnalysisType;
-            return (AnalysisType)(default(AnalysisType));
+            return default(AnalysisType);
         }
 
         #endregion

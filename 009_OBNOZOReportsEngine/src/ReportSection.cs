@@ -73,7 +73,7 @@ namespace OBNOZO.Reports.Engine
                 if (atts2 != null)
                     return atts2.AnalysisType;
             }
-            return (AnalysisType)(default(AnalysisType));
+            return default(AnalysisType);
         }
 
         #endregion
