@@ -41,9 +41,9 @@ namespace OBNOZO.Sdk.Web
 					case "aspx":
 					case "asp":
 					case "master":
-						var aspiks = new ASPXFile(parent, (IElementSummaryProvider)parent, webFile);
-						aspiks.BuildUp(parent, serviceProvider);
-						ret.Add(aspiks);
+						var aspx = new ASPXFile(parent, (IElementSummaryProvider)parent, webFile);
+						aspx.BuildUp(parent, serviceProvider);
+						ret.Add(aspx);
 						break;
 					case "ascx":
 						var ascx = new ASCXFile(parent, (IElementSummaryProvider)parent, webFile);
