@@ -10,6 +10,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Threading;
+using OBNOZO.Sdk.Assembly;
 using OBNOZO.Sdk.Engine;
 
 namespace OBNOZO.Sdk.Model.Extensions.ControlFlowGraph
@@ -51,12 +52,12 @@ namespace OBNOZO.Sdk.Model.Extensions.ControlFlowGraph
 			t.Start();
 			// A timeout is reported even if the thread fails later, because exception is still
 			// null at the moment Join gives up.
-			if (!t.Join(120000) || exception != null)
+			if (!t.Join(Constants.TIMEOUTFORCFGCREATIONMS) || exception != null)
 			{
 				if (exception == null)
 				{
                     exceptions.Add(new ModelLoaderException(string.Format("Could not create ControlFlowGraph for namespace '{0}': timeout after {1} ms", cfg,
-                        120000)));
+                        Constants.TIMEOUTFORCFGCREATIONMS)));
 				}
 				else
 				{
