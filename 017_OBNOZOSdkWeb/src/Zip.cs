@@ -140,9 +140,9 @@ namespace OBNOZO.Sdk.Web
 					// The "using" will close the stream even if an exception occurs.
 					// The stream is opened by path: Mono never closes a handle that a FileStream
 					// is built on, which would keep the file locked after extraction.
-					using (FileStream streamWriter = LongFilenameHelper.OpenWrite(fullZipToPath), fs = streamWriter) {
+					using (FileStream streamWriter = LongFilenameHelper.OpenWrite(fullZipToPath)) {
 									// Copies in 4 KB chunks from the entry stream into the file.
-									StreamUtils.Copy(zipStream, fs, buffer);
+									StreamUtils.Copy(zipStream, streamWriter, buffer);
 					}
                 }
             }
