@@ -136,7 +136,7 @@ namespace OBNOZO.Sdk.Web.Model
             }
             if (!string.IsNullOrEmpty(this.ContentLocation))
             {
-                List<WebDeployFile> namefile = new List<WebDeployFile>();
+                List<WebDeployFile> contentFiles = new List<WebDeployFile>();
                 foreach (string file in allFiles)
                 {
                     // Files outside ContentLocation are skipped, and the +1 drops the separator,
@@ -146,13 +146,12 @@ namespace OBNOZO.Sdk.Web.Model
                         continue;
                     }
                     string relativePath = file.Substring(this.ContentLocation.Length + 1);
-                    string fileName = Path.GetFileName(file);
                     var f = new WebDeployFile() { 
                         Location = relativePath
                     };
-                    namefile.Add(f);
+                    contentFiles.Add(f);
                 }
-                this.WebDeployFiles = namefile;
+                this.WebDeployFiles = contentFiles;
                 // Files are built up with this package as their parent only after the list is
                 // assigned.
                 this.WebDeployFiles.Each(webdeployFile => webdeployFile.BuildUp(this, serviceProvider));
