@@ -116,9 +116,9 @@ namespace OBNOZO.Sdk.Web.Extensions
                 l = l.Replace("<%@", Environment.NewLine + "<%@");
                 var reg = new Regex(@"<%@.*Page .* Inherits=""(?<assemblyName>.*)"".*%>", RegexOptions.IgnoreCase | RegexOptions.IgnorePatternWhitespace | RegexOptions.RightToLeft);
                 var ms = reg.Matches(l);
-                foreach (var m in ms)
+                foreach (Match m in ms)
                 {
-                    var inherits = ((Match)m).Groups["assemblyName"].Value;
+                    var inherits = m.Groups["assemblyName"].Value;
                     // Only Inherits values with a comma produce a tag. For example,
                     // Inherits="Shop.Cart, ShopWeb" gives Class Shop.Cart and Assembly ShopWeb,
                     // while Inherits="Shop.Cart" gives no tag.
@@ -161,10 +161,10 @@ namespace OBNOZO.Sdk.Web.Extensions
                 l = l.Replace("<%@", Environment.NewLine + "<%@");
                 var reg = new Regex(@"<%@.*Control .* Inherits=""(?<assemblyName>.*)"".*%>", RegexOptions.IgnoreCase | RegexOptions.IgnorePatternWhitespace | RegexOptions.RightToLeft);
                 var ms = reg.Matches(l);
-                foreach (var m in ms)
+                foreach (Match m in ms)
                 {
                     // Unlike page tags, the Inherits value is kept whole, commas included.
-                    var inherits = ((Match)m).Groups["assemblyName"].Value;
+                    var inherits = m.Groups["assemblyName"].Value;
                     var tag = new ASCXControlTag();
                     tag.HTMLParsableFile = sourcefile;
                     tag.LineNumber = ln;
