@@ -77,11 +77,11 @@ namespace OBNOZO.Sdk.Model
             // After 3 of 8 packages this gives 3 / 8 * 100 = 37.5, which Math.Round rounds to
             // even, giving 38. After 1 of 8 it gives 12.5, which becomes 12. With a package count
             // of zero the counter still advances, but nothing is reported.
-            var progess = (int)Math.Round((((double)loadedPackages) / (((double)numberOfPackages)*1d)) * 100);
+            var progress = (int)Math.Round((double)loadedPackages / numberOfPackages * 100);
 
             LogMessage.Raise(this, $"Package '{package.PackageName}' loaded in {duration} ms");
 
-            Progress.Raise(this, progess, $"Package {loadedPackages}:\"{package.PackageName}\" of {numberOfPackages} loaded");
+            Progress.Raise(this, progress, $"Package {loadedPackages}:\"{package.PackageName}\" of {numberOfPackages} loaded");
          }
       }
       #endregion
