@@ -1358,7 +1358,7 @@ namespace OBNOZO.Sdk.Model.Extensions
             long offset = 0x0;
             foreach (Instruction instruction in body.Instructions)
             {
-                instruction.Offset = (int)(offset - 0x0);
+                instruction.Offset = (int)offset;
                 offset += instruction.OpCode.Size;
                 // Operand kinds not listed, such as InlineNone, add nothing beyond the opcode.
                 switch (instruction.OpCode.OperandType)
