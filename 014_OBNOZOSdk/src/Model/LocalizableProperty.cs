@@ -49,7 +49,7 @@ namespace OBNOZO.Sdk.Model
             {
                 if (this.PropertyValue == null) return false;
                 // Surrounding whitespace is ignored, but the prefix must match with this casing.
-                return (this.PropertyValue.Trim().StartsWith("$Resources:"))?true:false;
+                return this.PropertyValue.Trim().StartsWith("$Resources:");
             }
         }
 
