@@ -64,7 +64,7 @@ namespace OBNOZO.Sdk
             DefaultSeverity = data.Severity;
             // A null or zero-length array means the rule applies to all four listed versions, so
             // new string[0] becomes {"12","14","15","16"}.
-            SharePointVersion = data.SharePointVersion != null && data.SharePointVersion.Length > 0 ? data.SharePointVersion : new string[] { "12", "14", "15", "16" };
+            SharePointVersion = data.SharePointVersion != null && data.SharePointVersion.Length > 0 ? data.SharePointVersion : new string[] { AllVersions.v12, AllVersions.v14, AllVersions.v15, AllVersions.v16 };
             Name = data.Name.OrEmptyStringIfNull();
             FullName = data.FullName.OrEmptyStringIfNull();
             UnlimitedNumberOfNotifications = data.UnlimitedNumberOfNotifications;
