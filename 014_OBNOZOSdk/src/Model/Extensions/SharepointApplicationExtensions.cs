@@ -209,11 +209,11 @@ namespace OBNOZO.Sdk.Model.Extensions
         }
 
         /// <summary>
-        /// _counter counts the application overload's cache hits, and _counterOne counts the calls
-        /// it hands to the known-dependencies provider.
+        /// _cacheHits counts the application overload's cache hits, and _knownDependencyLookups
+        /// counts the calls it hands to the known-dependencies provider.
         /// </summary>
-        static int _counter;
-        static int _counterOne;
+        static int _cacheHits;
+        static int _knownDependencyLookups;
         public static IDependencyInformationProvider FindTargetDependency(this ISharePointApplication application,
                                                                           Type targetElementType,
                                                                           string id,
@@ -235,7 +235,7 @@ namespace OBNOZO.Sdk.Model.Extensions
 
                     if (result != null)
                     {
-                        _counter++;
+                        _cacheHits++;
                         return result;
                     }
                 }
@@ -247,7 +247,7 @@ namespace OBNOZO.Sdk.Model.Extensions
 
             if (knownDependenciesProvider != null)
             {
-                _counterOne++;
+                _knownDependencyLookups++;
                 return knownDependenciesProvider.GetKnownDependency(targetElementType, id, targetDisplayName);
             }
 
