@@ -610,14 +610,14 @@ namespace OBNOZO.Sdk.Common
 
                     switch (type)
                     {
-                        case "FatalError":
+                        case JSONOutput.FATALERROR:
                             {
                                 this.OnFatalErrorOccured(output.Message);
 
                                 break;
 
                             }
-                        case "Stage":
+                        case JSONOutput.STAGE:
                             {
                                 JavaScriptSerializer json_serializer_progess = new JavaScriptSerializer();
                                 var progress = json_serializer_progess.Deserialize(data, typeof(JSONStatusProgress)) as JSONStatusProgress;
@@ -633,7 +633,7 @@ namespace OBNOZO.Sdk.Common
                                 }
                                 break;
                             }
-                        case "Notification":
+                        case JSONOutput.NOTIFICATION:
                             {
                                 JavaScriptSerializer json_serializer_notification = new JavaScriptSerializer();
                                 var notification = json_serializer_notification.Deserialize(data, typeof(JSONNotification)) as JSONNotification;
@@ -677,7 +677,7 @@ namespace OBNOZO.Sdk.Common
 
                                 break;
                             }
-                        case "PackageStatus":
+                        case JSONOutput.PACKAGESTATUS:
                             {
                                 // The Kind, PackageName, Message and Progress fields are passed on
                                 // unchanged.
