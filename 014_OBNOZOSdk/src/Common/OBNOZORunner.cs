@@ -76,7 +76,7 @@ namespace OBNOZO.Sdk.Common
         public string LogOutput { get; set; }
 
 
-        private void OnProgess(string message, int progress)
+        private void OnProgress(string message, int progress)
         {
             if (Progress != null)
                 this.Progress(message, progress);
@@ -619,13 +619,13 @@ namespace OBNOZO.Sdk.Common
                             }
                         case JSONOutput.STAGE:
                             {
-                                JavaScriptSerializer json_serializer_progess = new JavaScriptSerializer();
-                                var progress = json_serializer_progess.Deserialize(data, typeof(JSONStatusProgress)) as JSONStatusProgress;
+                                JavaScriptSerializer json_serializer_progress = new JavaScriptSerializer();
+                                var progress = json_serializer_progress.Deserialize(data, typeof(JSONStatusProgress)) as JSONStatusProgress;
                                 // A Stage with Progress above 0 reports progress. A value of 0 or
                                 // less is passed on as a plain status message.
                                 if (progress.Progress > 0)
                                 {
-                                    this.OnProgess(progress.Message, progress.Progress);
+                                    this.OnProgress(progress.Message, progress.Progress);
                                 }
                                 else
                                 {
