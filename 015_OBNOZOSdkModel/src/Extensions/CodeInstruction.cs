@@ -73,26 +73,26 @@ namespace OBNOZO.Sdk.Model.Extensions
 
         private int TryToFindLineNumberWithApproach1()
         {
-            int method = -1;
-            string str = "";
-            string str2 = "[TEMPNAME]";
+            int lineNumber = -1;
+            string source = "";
+            string marker = "[TEMPNAME]";
             if (this.Instruction.OpCode.Code == Code.Ldstr)
             {
-                string str3 = this.Instruction.Operand.ToString();
-                str = Decompiler.DecompileMethod(this.MethodDefinition, true);
-                int num2 = 1;
-                foreach (string str4 in this.GetStringAsLine(str))
+                string literal = this.Instruction.Operand.ToString();
+                source = Decompiler.DecompileMethod(this.MethodDefinition, true);
+                int currentLine = 1;
+                foreach (string line in this.GetStringAsLine(source))
                 {
-                    if (str4.Contains(str3))
+                    if (line.Contains(literal))
                     {
-                        method = num2;
+                        lineNumber = currentLine;
                     }
-                    num2++;
+                    currentLine++;
                 }
-                return method;
+                return lineNumber;
             }
             Instruction instruction = null;
-            int num3 = -1;
+            int replacedIndex = -1;
             try
             {
                 for (int i = 0; i < this.MethodDefinition.Body.Instructions.Count<Instruction>(); i++)
@@ -102,8 +102,8 @@ namespace OBNOZO.Sdk.Model.Extensions
                         // Matches by reference, so only this exact instruction is replaced; the
                         // original and its index are kept so the body can be restored at the end.
                         instruction = this.MethodDefinition.Body.Instructions[i];
-                        num3 = i;
-                        Instruction instr = this.CloneInstruction2(str2, this.MethodDefinition.Body.Instructions[i], this.MethodDefinition.Body, this.MethodDefinition);
+                        replacedIndex = i;
+                        Instruction instr = this.CloneInstruction2(marker, this.MethodDefinition.Body.Instructions[i], this.MethodDefinition.Body, this.MethodDefinition);
                         int offset = this.MethodDefinition.Body.Instructions[i].Offset;
                         this.MethodDefinition.Body.Instructions[i] = instr;
                         // The new clone starts without the original's offset, so the offset is
@@ -112,31 +112,31 @@ namespace OBNOZO.Sdk.Model.Extensions
                         break;
                     }
                 }
-                str = Decompiler.DecompileMethod(this.MethodDefinition, false);
-                int num5 = 1;
-                if (!str.Contains(str2))
+                source = Decompiler.DecompileMethod(this.MethodDefinition, false);
+                int currentLine = 1;
+                if (!source.Contains(marker))
                 {
                     // When the operand is the CodeToRunElevated constructor, the marker is
                     // appended textually after RunWithElevatedPrivileges so the line search below
                     // can still find it.
                     if (this.Instruction.Operand is MemberReference && (this.Instruction.Operand as MemberReference).FullName == "System.Void Microsoft.SharePoint.SPSecurity/CodeToRunElevated::.ctor(System.Object,System.IntPtr)")
                     {
-                        str = str.Replace("SPSecurity.RunWithElevatedPrivileges", "SPSecurity.RunWithElevatedPrivileges" + str2);
+                        source = source.Replace("SPSecurity.RunWithElevatedPrivileges", "SPSecurity.RunWithElevatedPrivileges" + marker);
                     }
-                    if (!str.Contains(str2))
+                    if (!source.Contains(marker))
                     {
                         // Caught below, which turns the result into -1 so ImproveSummary falls
                         // back to approach 2.
                         throw new Exception("Marker not found in source code, instruction not replaced?");
                     }
                 }
-                foreach (string str5 in this.GetStringAsLine(str))
+                foreach (string line in this.GetStringAsLine(source))
                 {
                     // A line counts only if it has both the marker and the member name as it reads
                     // in C#, with constructors as 'new TypeName' and the CodeToRunElevated
                     // constructor as RunWithElevatedPrivileges. Operands that are not member
                     // references never match, leaving -1.
-                    if (str5.Contains(str2) && this.Instruction.Operand is MemberReference)
+                    if (line.Contains(marker) && this.Instruction.Operand is MemberReference)
                     {
                         string name = (this.Instruction.Operand as MemberReference).Name;
                         if ((this.Instruction.Operand as MemberReference).FullName.Equals("System.Void Microsoft.SharePoint.SPSecurity/CodeToRunElevated::.ctor(System.Object,System.IntPtr)"))
@@ -147,38 +147,38 @@ namespace OBNOZO.Sdk.Model.Extensions
                         {
                             name = "new " + (this.Instruction.Operand as MemberReference).DeclaringType.Name;
                         }
-                        if (str5.Contains(name))
+                        if (line.Contains(name))
                         {
                             // A second matching line makes the position ambiguous, so this throws
                             // and the catch sets -1.
-                            if (method > 0)
+                            if (lineNumber > 0)
                             {
-                                throw new Exception("Line exists twice : Marker " + str2 + " Source: " + str);
+                                throw new Exception("Line exists twice : Marker " + marker + " Source: " + source);
                             }
-                            method = num5;
+                            lineNumber = currentLine;
                         }
                     }
-                    num5++;
+                    currentLine++;
                 }
             }
             catch (Exception)
             {
-                method = -1;
+                lineNumber = -1;
             }
-            // Runs after the catch as well, so the original instruction goes back at index num3
-            // whether or not the search succeeded.
+            // Runs after the catch as well, so the original instruction goes back at index
+            // replacedIndex whether or not the search succeeded.
             if (instruction != null)
             {
-                this.MethodDefinition.Body.Instructions[num3] = instruction;
+                this.MethodDefinition.Body.Instructions[replacedIndex] = instruction;
             }
-            return method;
+            return lineNumber;
         }
 
         private int TryToFindLineNumberWithApproach2(ElementSummary summary)
         {
-            int method = -1;
-            Instruction instruction = null;
-            bool flag = true;
+            int lineNumber = -1;
+            Instruction markerCall = null;
+            bool markerPrecedesInstruction = true;
             try
             {
                 // Both helpers scan backwards from the neighbouring instructions to find a point
@@ -197,46 +197,46 @@ namespace OBNOZO.Sdk.Model.Extensions
                     // Imports Console.ResetColor so the operand resolves in this module. A
                     // parameterless void call leaves the evaluation stack unchanged, so the
                     // inserted marker does not alter what the surrounding code computes.
-                    instruction = iLProcessor.Create(OpCodes.Call, ((MemberReference)this.MethodDefinition).Module.Import(typeof(Console).GetMethod("ResetColor")));
+                    markerCall = iLProcessor.Create(OpCodes.Call, ((MemberReference)this.MethodDefinition).Module.Import(typeof(Console).GetMethod("ResetColor")));
                     // When that point directly follows an endfinally, the marker goes before
-                    // instructionAfter instead and flag is cleared, so the line found is later
-                    // reduced by one.
+                    // instructionAfter instead and markerPrecedesInstruction is cleared, so the
+                    // line found is later reduced by one.
                     if ((instructionBefore.Previous != null) && (instructionBefore.Previous.OpCode.Code == Code.Endfinally))
                     {
-                        iLProcessor.InsertBefore(instructionAfter, instruction);
-                        flag = false;
+                        iLProcessor.InsertBefore(instructionAfter, markerCall);
+                        markerPrecedesInstruction = false;
                     }
                     else
                     {
-                        iLProcessor.InsertBefore(instructionBefore, instruction);
+                        iLProcessor.InsertBefore(instructionBefore, markerCall);
                     }
                 }
-                string str = Decompiler.DecompileMethod(this.MethodDefinition, false);
-                int num = 1;
-                string item = "Console.ResetColor()";
+                string source = Decompiler.DecompileMethod(this.MethodDefinition, false);
+                int currentLine = 1;
+                string marker = "Console.ResetColor()";
                 try
                 {
-                    if (!str.Contains(item))
+                    if (!source.Contains(marker))
                     {
-                        if (instruction != null)
+                        if (markerCall != null)
                         {
-                            Code code = instruction.Previous.OpCode.Code;
+                            Code code = markerCall.Previous.OpCode.Code;
                         }
                         if (this.Instruction.Operand is MemberReference && (this.Instruction.Operand as MemberReference).FullName == "System.Void Microsoft.SharePoint.SPSecurity/CodeToRunElevated::.ctor(System.Object,System.IntPtr)")
                         {
-                            str = str.Replace("SPSecurity.RunWithElevatedPrivileges", "SPSecurity.RunWithElevatedPrivileges" + item);
+                            source = source.Replace("SPSecurity.RunWithElevatedPrivileges", "SPSecurity.RunWithElevatedPrivileges" + marker);
                         }
-                        if (!str.Contains(item))
+                        if (!source.Contains(marker))
                         {
                             throw new Exception("Marker not found in source code, instruction not replaced?");
                         }
                     }
-                    // Every line containing the marker sets method, so the last one wins. When
-                    // flag is false the number is moved up one line because the marker was placed
-                    // after the instruction.
-                    foreach (string str2 in this.GetStringAsLine(str))
+                    // Every line containing the marker sets lineNumber, so the last one wins. When
+                    // markerPrecedesInstruction is false the number is moved up one line because
+                    // the marker was placed after the instruction.
+                    foreach (string line in this.GetStringAsLine(source))
                     {
-                        if (str2.Contains(item))
+                        if (line.Contains(marker))
                         {
                             if (this.Instruction.Operand is MemberReference)
                             {
@@ -249,46 +249,46 @@ namespace OBNOZO.Sdk.Model.Extensions
                                 {
                                     name = "new " + (this.Instruction.Operand as MemberReference).DeclaringType.Name;
                                 }
-                                if (str2.Contains(name))
+                                if (line.Contains(name))
                                 {
-                                    if (method > 0)
+                                    if (lineNumber > 0)
                                     {
-                                        throw new Exception("Line exists twice : Marker " + item + " Source: " + str);
+                                        throw new Exception("Line exists twice : Marker " + marker + " Source: " + source);
                                     }
-                                    method = num;
+                                    lineNumber = currentLine;
                                 }
                             }
-                            method = num;
-                            if (!flag)
+                            lineNumber = currentLine;
+                            if (!markerPrecedesInstruction)
                             {
-                                method--;
+                                lineNumber--;
                             }
                         }
-                        num++;
+                        currentLine++;
                     }
-                    // Compares the found line with its neighbours in the source file, and str6
-                    // skips a line holding an opening brace. If method is still -1, the indexing
-                    // throws and the catch returns -1.
-                    string[] strArray = LongFilenameHelper.ReadAllLines(summary.SourceCodeLocation);
-                    string str4 = strArray[method - 1];
-                    string str5 = ((method - 2) >= 0) ? strArray[method - 2] : "";
-                    string str6 = (method < strArray.Length) ? strArray[method] : "";
-                    if (str6.Contains("{"))
+                    // Compares the found line with its neighbours in the source file, and
+                    // nextLine skips a line holding an opening brace. If lineNumber is still -1,
+                    // the indexing throws and the catch returns -1.
+                    string[] sourceLines = LongFilenameHelper.ReadAllLines(summary.SourceCodeLocation);
+                    string foundLine = sourceLines[lineNumber - 1];
+                    string previousLine = ((lineNumber - 2) >= 0) ? sourceLines[lineNumber - 2] : "";
+                    string nextLine = (lineNumber < sourceLines.Length) ? sourceLines[lineNumber] : "";
+                    if (nextLine.Contains("{"))
                     {
-                        str6 = ((method + 1) < strArray.Length) ? strArray[method + 1] : "";
+                        nextLine = ((lineNumber + 1) < sourceLines.Length) ? sourceLines[lineNumber + 1] : "";
                     }
                     if (this.Instruction.OpCode.Code == Code.Callvirt)
                     {
                         string substring = (this.Instruction.Operand as MemberReference).Name;
-                        if (!str4.Contains(substring))
+                        if (!foundLine.Contains(substring))
                         {
-                            if (str5.Contains(substring))
+                            if (previousLine.Contains(substring))
                             {
-                                method--;
+                                lineNumber--;
                             }
-                            else if (str6.Contains(substring))
+                            else if (nextLine.Contains(substring))
                             {
-                                method++;
+                                lineNumber++;
                             }
                         }
                     }
@@ -297,22 +297,22 @@ namespace OBNOZO.Sdk.Model.Extensions
                         // The same one-line adjustment for the CodeToRunElevated constructor,
                         // looking for RunWithElevatedPrivileges; plain call instructions are left
                         // as found.
-                        if (((this.Instruction.OpCode.Code == Code.Newobj) && (this.Instruction.Operand as MemberReference).FullName.Contains("CodeToRunElevated")) && !str4.Contains("RunWithElevatedPrivileges"))
+                        if (((this.Instruction.OpCode.Code == Code.Newobj) && (this.Instruction.Operand as MemberReference).FullName.Contains("CodeToRunElevated")) && !foundLine.Contains("RunWithElevatedPrivileges"))
                         {
-                            if (str5.Contains("RunWithElevatedPrivileges"))
+                            if (previousLine.Contains("RunWithElevatedPrivileges"))
                             {
-                                method--;
+                                lineNumber--;
                             }
-                            else if (str6.Contains("RunWithElevatedPrivileges"))
+                            else if (nextLine.Contains("RunWithElevatedPrivileges"))
                             {
-                                method++;
+                                lineNumber++;
                             }
                         }
                     }
                 }
                 catch (Exception)
                 {
-                    method = -1;
+                    lineNumber = -1;
                 }
             }
             catch (Exception)
@@ -322,12 +322,12 @@ namespace OBNOZO.Sdk.Model.Extensions
             {
                 // The marker call is removed even after an exception, leaving the body as it was
                 // before the insertion.
-                if (instruction != null)
+                if (markerCall != null)
                 {
-                    this.MethodDefinition.Body.GetILProcessor().Remove(instruction);
+                    this.MethodDefinition.Body.GetILProcessor().Remove(markerCall);
                 }
             }
-            return method;
+            return lineNumber;
         }
 
         /// <summary>
@@ -340,14 +340,14 @@ namespace OBNOZO.Sdk.Model.Extensions
         {
             lock (CodeInstructionLock)
             {
-                int num = -1;
+                int sourceLineNumber = -1;
                 try
                 {
                     this.MethodDefinition.ImproveSummary(summary, "");
-                    num = this.TryToFindLineNumberWithApproach1();
-                    if (num < 0)
+                    sourceLineNumber = this.TryToFindLineNumberWithApproach1();
+                    if (sourceLineNumber < 0)
                     {
-                        num = this.TryToFindLineNumberWithApproach2(summary);
+                        sourceLineNumber = this.TryToFindLineNumberWithApproach2(summary);
                     }
                 }
                 catch
@@ -356,7 +356,7 @@ namespace OBNOZO.Sdk.Model.Extensions
                 }
                 summary.LineNumber = LineNumber;
                 summary.LinePosition = ColumnNumber;
-                summary.SourceCodeLineNumber = num;
+                summary.SourceCodeLineNumber = sourceLineNumber;
                 if (Document != null)
                     summary.WspRelativeFilename = Document;
                 return summary;
@@ -370,22 +370,22 @@ namespace OBNOZO.Sdk.Model.Extensions
         /// </summary>
         private Instruction GetInstructionAfter(Instruction instruction)
         {
-            Instruction instruction2 = instruction;
-            while (instruction2 != null)
+            Instruction current = instruction;
+            while (current != null)
             {
-                if ((instruction2.OpCode.Code == Code.Ldarg_0) || (instruction2.OpCode.Code == Code.Ldloc_0))
+                if ((current.OpCode.Code == Code.Ldarg_0) || (current.OpCode.Code == Code.Ldloc_0))
                 {
-                    return instruction2;
+                    return current;
                 }
-                if ((instruction2.OpCode.Code == Code.Callvirt) || (instruction2.OpCode.Code == Code.Call))
+                if ((current.OpCode.Code == Code.Callvirt) || (current.OpCode.Code == Code.Call))
                 {
-                    return instruction2.Previous;
+                    return current.Previous;
                 }
-                if (instruction2.OpCode.Code == Code.Ldstr)
+                if (current.OpCode.Code == Code.Ldstr)
                 {
-                    return instruction2.Previous;
+                    return current.Previous;
                 }
-                instruction2 = instruction2.Previous;
+                current = current.Previous;
             }
             return null;
         }
@@ -396,37 +396,37 @@ namespace OBNOZO.Sdk.Model.Extensions
         /// </summary>
         private Instruction GetInstructionBefore(Instruction instruction)
         {
-            Instruction instruction2 = instruction;
-            while (instruction2 != null)
+            Instruction current = instruction;
+            while (current != null)
             {
-                if ((instruction2.OpCode.Code == Code.Ldarg_0) || (instruction2.OpCode.Code == Code.Ldloc_0) || (instruction2.OpCode.Code == Code.Ldftn))
+                if ((current.OpCode.Code == Code.Ldarg_0) || (current.OpCode.Code == Code.Ldloc_0) || (current.OpCode.Code == Code.Ldftn))
                 {
-                    return instruction2;
+                    return current;
                 }
-                if (instruction2.OpCode.Code == Code.Call)
+                if (current.OpCode.Code == Code.Call)
                 {
-                    return instruction2.Next;
+                    return current.Next;
                 }
-                if (instruction2.OpCode.Code == Code.Pop)
+                if (current.OpCode.Code == Code.Pop)
                 {
-                    return instruction2.Next;
+                    return current.Next;
                 }
-                if (instruction2.OpCode.Code == Code.Ldstr)
+                if (current.OpCode.Code == Code.Ldstr)
                 {
                     // A string stored straight into a local completes a statement, so the point
                     // moves past the stloc as well.
-                    string name = instruction2.Next.OpCode.Name;
+                    string name = current.Next.OpCode.Name;
                     if (name.StartsWith("stloc"))
                     {
-                        return instruction2.Next.Next;
+                        return current.Next.Next;
                     }
-                    return instruction2.Next;
+                    return current.Next;
                 }
-                if (instruction2.OpCode.Code == Code.Endfinally)
+                if (current.OpCode.Code == Code.Endfinally)
                 {
-                    return instruction2.Next;
+                    return current.Next;
                 }
-                instruction2 = instruction2.Previous;
+                current = current.Previous;
             }
             return null;
         }
@@ -440,56 +440,56 @@ namespace OBNOZO.Sdk.Model.Extensions
         /// Builds a new instruction with the same opcode and an equivalent operand, except that
         /// method operands become marked clones. Branch and switch operands are left unset.
         /// </summary>
-        private Instruction CloneInstruction2(string markerOfReferences, Instruction instr, MethodBody nb, MethodDefinition source)
+        private Instruction CloneInstruction2(string markerOfReferences, Instruction instr, MethodBody body, MethodDefinition source)
         {
-            Instruction item = Instruction.Create(OpCodes.Nop);
-            item.OpCode = instr.OpCode;
+            Instruction clone = Instruction.Create(OpCodes.Nop);
+            clone.OpCode = instr.OpCode;
             switch (instr.OpCode.OperandType)
             {
                 case OperandType.InlineArg:
                 case OperandType.ShortInlineArg:
-                if (instr.Operand == nb.ThisParameter)
+                if (instr.Operand == body.ThisParameter)
                 {
-                    item.Operand = nb.ThisParameter;
+                    clone.Operand = body.ThisParameter;
                     break;
                 }
-                // Maps the parameter by position; in the only caller nb is the body of source, so
+                // Maps the parameter by position; in the only caller body is the body of source, so
                 // the same parameter results.
-                int index = nb.Method.Parameters.IndexOf((ParameterDefinition)instr.Operand);
-                item.Operand = source.Parameters[index];
+                int index = body.Method.Parameters.IndexOf((ParameterDefinition)instr.Operand);
+                clone.Operand = source.Parameters[index];
                 break;
 
                 case OperandType.InlineVar:
                 case OperandType.ShortInlineVar:
                 {
-                    int num2 = nb.Variables.IndexOf((VariableDefinition)instr.Operand);
-                    item.Operand = nb.Variables[num2];
+                    int variableIndex = body.Variables.IndexOf((VariableDefinition)instr.Operand);
+                    clone.Operand = body.Variables[variableIndex];
                     break;
                 }
                 case OperandType.InlineField:
-                item.Operand = (FieldReference)instr.Operand;
+                clone.Operand = (FieldReference)instr.Operand;
                 break;
 
                 case OperandType.InlineMethod:
-                item.Operand = CloneMethodReference(instr.Operand as MethodReference, markerOfReferences);
+                clone.Operand = CloneMethodReference(instr.Operand as MethodReference, markerOfReferences);
                 break;
 
                 case OperandType.InlineType:
-                item.Operand = (TypeReference)instr.Operand;
+                clone.Operand = (TypeReference)instr.Operand;
                 break;
 
                 case OperandType.InlineTok:
                 if (instr.Operand is TypeReference)
                 {
-                    item.Operand = instr.Operand as TypeReference;
+                    clone.Operand = instr.Operand as TypeReference;
                 }
                 else if (instr.Operand is FieldReference)
                 {
-                    item.Operand = instr.Operand as FieldReference;
+                    clone.Operand = instr.Operand as FieldReference;
                 }
                 else if (instr.Operand is MethodReference)
                 {
-                    item.Operand = instr.Operand as MethodReference;
+                    clone.Operand = instr.Operand as MethodReference;
                 }
                 break;
 
@@ -499,10 +499,10 @@ namespace OBNOZO.Sdk.Model.Extensions
                     break;
 
                 default:
-                item.Operand = instr.Operand;
+                clone.Operand = instr.Operand;
                 break;
             }
-            return item;
+            return clone;
         }
 
         /// <summary>
@@ -534,9 +534,9 @@ namespace OBNOZO.Sdk.Model.Extensions
             {
                 reference.Parameters.Add(definition);
             }
-            foreach (GenericParameter parameter2 in oldreference.GenericParameters)
+            foreach (GenericParameter genericParameter in oldreference.GenericParameters)
             {
-                reference.GenericParameters.Add(parameter2);
+                reference.GenericParameters.Add(genericParameter);
             }
             return reference;
         }
