@@ -96,9 +96,9 @@ namespace OBNOZO.Sdk.Model.Extensions
             {
                 // Null means there is no statement inside a block to insert before, and the call
                 // is left where it is.
-                var node = FindPlaceForNewVariable(invocationExpression);
+                var insertionPoint = FindPlaceForNewVariable(invocationExpression);
 
-                if (node != null)
+                if (insertionPoint != null)
                 {
                     var type = new SimpleType("var");
                     var varName = GetNewVarName(type, invocationExpression);
@@ -113,12 +113,12 @@ namespace OBNOZO.Sdk.Model.Extensions
                     // declaration: f(g()) turns into var _v = g(); followed by f(_v).
                     invocationExpression.ReplaceWith(newIdNode);
 
-                    var node2 = new VariableDeclarationStatement(type, varName, invocationExpression);
-                    CopyAnnotations(invocationExpression, node2);
-                    ((BlockStatement)node.Parent).Statements.InsertBefore(node, node2);
+                    var declaration = new VariableDeclarationStatement(type, varName, invocationExpression);
+                    CopyAnnotations(invocationExpression, declaration);
+                    ((BlockStatement)insertionPoint.Parent).Statements.InsertBefore(insertionPoint, declaration);
                     // Visiting the new declaration at once lets calls nested inside the moved call
                     // be hoisted too, each placed before this declaration.
-                    VisitVariableDeclarationStatement(node2);
+                    VisitVariableDeclarationStatement(declaration);
                 }
                
             }
@@ -187,43 +187,43 @@ namespace OBNOZO.Sdk.Model.Extensions
             if (memberReferenceExpression.FirstChild is InvocationExpression ||
                 memberReferenceExpression.FirstChild is MemberReferenceExpression)
             {
-                var object1 = (Expression)memberReferenceExpression.FirstChild;
+                var target = (Expression)memberReferenceExpression.FirstChild;
 
                 // The declared type comes from the target's inferred type annotation, falling back
                 // to var.
-                var type2 = GetTypeFromMemberReference(memberReferenceExpression);
+                var type = GetTypeFromMemberReference(memberReferenceExpression);
                 var previousNodes = PreviousNodes(memberReferenceExpression);
 
                 // If an earlier variable in the same member was initialised or assigned with the
                 // same target text, its name replaces the target and no declaration is added.
-                string existingVariableName = FindExistingVariable(memberReferenceExpression, object1, previousNodes);
+                string existingVariableName = FindExistingVariable(memberReferenceExpression, target, previousNodes);
                 if (existingVariableName != null)
                 {
                     var identifierExpression = new IdentifierExpression(existingVariableName);
                     CopyAnnotations(memberReferenceExpression, identifierExpression);
                     CopyAnnotations(memberReferenceExpression.Target, identifierExpression);
-                    object1.ReplaceWith(identifierExpression);
+                    target.ReplaceWith(identifierExpression);
                 }
                 else
                 {
-                    var varName = GetNewVarName(type2, memberReferenceExpression);
+                    var varName = GetNewVarName(type, memberReferenceExpression);
 
-                    var node3 = FindPlaceForNewVariable(memberReferenceExpression);
-                    if (node3 != null)
+                    var insertionPoint = FindPlaceForNewVariable(memberReferenceExpression);
+                    if (insertionPoint != null)
                     {
                         var expression = new IdentifierExpression(varName);
                         CopyAnnotations(memberReferenceExpression, expression);
                         CopyAnnotations(memberReferenceExpression.Target, expression);
-                        object1.ReplaceWith(expression);
+                        target.ReplaceWith(expression);
 
-                        // object1 was detached by ReplaceWith and is reused as the initializer.
-                        var node4 = new VariableDeclarationStatement(type2, varName, object1);
-                        CopyAnnotations(memberReferenceExpression, node4);
-                        CopyAnnotations(memberReferenceExpression.Target, node4);
-                        ((BlockStatement)node3.Parent).Statements.InsertBefore(node3, node4);
+                        // target was detached by ReplaceWith and is reused as the initializer.
+                        var declaration = new VariableDeclarationStatement(type, varName, target);
+                        CopyAnnotations(memberReferenceExpression, declaration);
+                        CopyAnnotations(memberReferenceExpression.Target, declaration);
+                        ((BlockStatement)insertionPoint.Parent).Statements.InsertBefore(insertionPoint, declaration);
 
-                        //Visit node 4
-                        VisitVariableDeclarationStatement(node4);
+                        //Visit the declaration
+                        VisitVariableDeclarationStatement(declaration);
                     }
                 }
             }
