@@ -581,7 +581,7 @@ namespace OBNOZO.Sdk.Model.Extensions.ControlFlowGraph.MonoCecil
                     var block = node1 as BlockStatement;
                     // Roles are compared by Index, so the block matches only when it fills the
                     // Body role of its parent.
-                    if (block != null && block.Role.Index == ((Role)Roles.Body).Index && node1.NextSibling != null)
+                    if (block != null && block.Role.Index == Roles.Body.Index && node1.NextSibling != null)
                     {
                         var successors = new List<AstNode>
                         {
@@ -634,7 +634,7 @@ namespace OBNOZO.Sdk.Model.Extensions.ControlFlowGraph.MonoCecil
                         break;
 
                     var block = node as BlockStatement;
-                    if (block != null && block.Role.Index == ((Role)Roles.Body).Index && node.NextSibling != null)
+                    if (block != null && block.Role.Index == Roles.Body.Index && node.NextSibling != null)
                     {
                         var successors1 = new List<AstNode>
                         {
