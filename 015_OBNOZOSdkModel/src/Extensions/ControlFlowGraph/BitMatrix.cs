@@ -98,8 +98,7 @@ namespace OBNOZO.Sdk.Model.Extensions.ControlFlowGraph
         public void AddRow()
         {
             Y++;
-            var required = Y;
-            AllocateSpace(required);
+            AllocateSpace(Y);
 
             _storage[Y - 1] = new byte[_bytesPerRow];
             System.Array.Clear(_storage[Y - 1], 0, _bytesPerRow);
@@ -112,14 +111,12 @@ namespace OBNOZO.Sdk.Model.Extensions.ControlFlowGraph
         public void SetValues(int[] indexes)
         {
             var i = indexes.Length;
-            int @new;
             do
             {
 
                 this[indexes[i - 1] - 1, Y - 1] = true;
-                @new = i - 1;
-                i = @new;
-            } while (@new > 0);
+                i--;
+            } while (i > 0);
         }
 
         private void AllocateSpace(int requested)
