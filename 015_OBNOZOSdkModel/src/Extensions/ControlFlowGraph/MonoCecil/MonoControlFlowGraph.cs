@@ -101,12 +101,12 @@ namespace OBNOZO.Sdk.Model.Extensions.ControlFlowGraph.MonoCecil
         /// </summary>
         private AstNode GetLastDescendant(AstNode node)
         {
-            var firstChild = node;
+            var lastChild = node;
             while (true)
             {
-                if (!firstChild.Children.Any())
-                    return firstChild;
-                firstChild = firstChild.Children.Last();
+                if (!lastChild.Children.Any())
+                    return lastChild;
+                lastChild = lastChild.Children.Last();
             }
         }
 
