@@ -67,16 +67,16 @@ namespace OBNOZO.Sdk.Model.Extensions
                     return true;
                 parent = parent.Parent;
             }
-            var anc = (MethodDeclaration)parent;
+            var method = (MethodDeclaration)parent;
             // With no loop ancestor, a goto in the same method counts when the goto statement's id
             // is greater than the node's id and its GotoToken's id is at most the node's id; for
             // example node 5, goto statement 8 and token 3 give true.
-            foreach (var sa in anc.Descendants.OfType<GotoStatement>())
+            foreach (var gotoStatement in method.Descendants.OfType<GotoStatement>())
             {
-                var labelId = sa.GetId();
-                var gotoId = sa.GotoToken.GetId();
+                var gotoStatementId = gotoStatement.GetId();
+                var gotoTokenId = gotoStatement.GotoToken.GetId();
 
-                if (labelId > id && gotoId <= id)
+                if (gotoStatementId > id && gotoTokenId <= id)
                     return true;
             }
 
@@ -88,8 +88,7 @@ namespace OBNOZO.Sdk.Model.Extensions
             var summary = assembly.GetSummary(null, true);
             var source = node.GetMethodSourceCode();
             var lines = source.Split(new[] { Environment.NewLine }, StringSplitOptions.None);
-            AstNode n = node;
-            var instructionToReport = n.ToString(GetCSharpFormattingOptions());
+            var instructionToReport = node.ToString(GetCSharpFormattingOptions());
             int line = lines.ToList().FindIndex(s => s.Contains(instructionToReport)) + 1;
             //if node.ToString is part of the source code it's not unique. search for a better result
             if (lines.Count(s => s.Contains(instructionToReport)) > 1)
@@ -111,12 +110,12 @@ namespace OBNOZO.Sdk.Model.Extensions
             // names appended to the file name below.
             var method = node.FindMethodOfAstNode();
             var type = method.DeclaringType.FullName;
-            var methodN = method.Name;
+            var methodName = method.Name;
             summary = method.ImproveSummary(summary, source);
             summary.LineNumber = line;
             summary.SourceCodeLineNumber = line;
             
-            summary.WspRelativeFilename = summary.WspRelativeFilename + ", Type '" + type + "', Method '" + methodN + "'";
+            summary.WspRelativeFilename = summary.WspRelativeFilename + ", Type '" + type + "', Method '" + methodName + "'";
 
             return summary;
         }
