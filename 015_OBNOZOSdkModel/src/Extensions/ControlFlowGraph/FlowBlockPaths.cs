@@ -69,7 +69,7 @@ namespace OBNOZO.Sdk.Model.Extensions.ControlFlowGraph
             Stack<List<int>> workingPaths = null;
 
             // The matrix is sized by the highest block Id.
-            var paths = new FlowBlockPaths(flowBlocks.Select(f => f.Id).Max());
+            var paths = new FlowBlockPaths(maxFlowBlockId);
             FlowBlock<T> current = null;
             var entryPoints =
                 (from f in flowBlocks where f.Role == FlowBlockRoles.Role.Entry select f).ToList();
@@ -85,9 +85,9 @@ namespace OBNOZO.Sdk.Model.Extensions.ControlFlowGraph
             {
                 // Only the entry block's first ICfgMethod instruction is checked, so an entry
                 // without one is always walked.
-                var bodyMethodDeclaretion = entryPoint.SimpleInstructions.OfType<ICfgMethod>().FirstOrDefault();
+                var methodDeclaration = entryPoint.SimpleInstructions.OfType<ICfgMethod>().FirstOrDefault();
 
-                if (bodyMethodDeclaretion != null && bodyMethodDeclaretion.CyclomaticComplexity > CyclomaticComplexityLimit) continue;
+                if (methodDeclaration != null && methodDeclaration.CyclomaticComplexity > CyclomaticComplexityLimit) continue;
 
                 workingPaths.Push(new List<int> { entryPoint.Id });
                 while (workingPaths.Any())
