@@ -1035,19 +1035,19 @@ namespace OBNOZO.Sdk.Model.Extensions
                 return Instruction.Create(instructionToClone.OpCode, fieldReference);
             }
 
-            Instruction isntr = instructionToClone.Operand as Instruction;
-            if (isntr != null)
+            Instruction targetInstruction = instructionToClone.Operand as Instruction;
+            if (targetInstruction != null)
             {
                 // The target is found by its source index: first in the new body at that index,
                 // then among pending clones, and otherwise it is cloned now and recorded as
                 // pending. For a backward branch the first lookup succeeds; for a forward one the
                 // pending path runs.
-                int index = sourceInstructions.IndexOf(isntr);
+                int index = sourceInstructions.IndexOf(targetInstruction);
                 Instruction instruction = newMethod.Body.Instructions.ElementAtOrDefault(index) ?? pendingInstructions.GetValueOrDefault(index);
 
                 if (instruction == null)
                 {
-                    instruction = CloneInstruction(newMethod, newType, sourceInstructions, isntr, pendingInstructions, templateClass);
+                    instruction = CloneInstruction(newMethod, newType, sourceInstructions, targetInstruction, pendingInstructions, templateClass);
                     pendingInstructions[index] = instruction;
                 }
 
