@@ -48,7 +48,7 @@ namespace OBNOZO.Sdk.Model.Extensions.ControlFlowGraph.MonoCecil
             // The definition is dereferenced below without a check (FullName, DeclaringType and
             // the complexity helper), so this visitor expects the annotation to be present on
             // every anonymous method it is given.
-            var methodDefiniton = anonymousMethodExpression.Annotation<MethodDefinition>();
+            var methodDefinition = anonymousMethodExpression.Annotation<MethodDefinition>();
 
             // Descendants reaches calls at any depth, including calls nested in lambdas, argument
             // lists and inner anonymous methods, in tree order. Each call is converted by
@@ -61,9 +61,9 @@ namespace OBNOZO.Sdk.Model.Extensions.ControlFlowGraph.MonoCecil
                 {
                     Id = anonymousMethodExpression.GetId().Value,
                     NodeType = Enum.GetName(typeof(InstructionTypes), InstructionTypes.AnonymousMethodExpression),
-                    CyclomaticComplexity = MonoCfgHelpers.CyclomaticComplexity(methodDefiniton),
-                    Name = methodDefiniton.FullName,
-                    Type = methodDefiniton.DeclaringType.FullName,
+                    CyclomaticComplexity = MonoCfgHelpers.CyclomaticComplexity(methodDefinition),
+                    Name = methodDefinition.FullName,
+                    Type = methodDefinition.DeclaringType.FullName,
                     InvocationExpressions = anonymousMethodExpression.Descendants
                         .OfType<InvocationExpression>()
                         .Select(i => (CfgInvocationExpression) i.AcceptVisitor(_visitors).SimpleInstruction)
@@ -1309,17 +1309,17 @@ namespace OBNOZO.Sdk.Model.Extensions.ControlFlowGraph.MonoCecil
         /// </summary>
         public virtual FlowBlockLinks<AstNode> VisitMethodDeclaration(MethodDeclaration methodDeclaration)
         {
-            var methodDefiniton = methodDeclaration.Annotation<MethodDefinition>();
+            var methodDefinition = methodDeclaration.Annotation<MethodDefinition>();
             return new FlowBlockLinks<AstNode>()
             {
                 SimpleInstruction = new CfgMethodDeclaration()
                 {
                     Id = methodDeclaration.GetId().Value,
                     NodeType = Enum.GetName(typeof(InstructionTypes), InstructionTypes.MethodDeclaration),
-                    CyclomaticComplexity = MonoCfgHelpers.CyclomaticComplexity(methodDefiniton),
-                    Name = methodDefiniton.Name,
-                    Type = methodDefiniton.DeclaringType.Namespace,
-                    FullName = methodDefiniton.FullName,
+                    CyclomaticComplexity = MonoCfgHelpers.CyclomaticComplexity(methodDefinition),
+                    Name = methodDefinition.Name,
+                    Type = methodDefinition.DeclaringType.Namespace,
+                    FullName = methodDefinition.FullName,
                     InvocationExpressions = methodDeclaration.Descendants
                         .OfType<InvocationExpression>()
                         .Select(i => (CfgInvocationExpression) i.AcceptVisitor(_visitors).SimpleInstruction)
@@ -1441,7 +1441,7 @@ namespace OBNOZO.Sdk.Model.Extensions.ControlFlowGraph.MonoCecil
         {
             var methodFullName = string.Empty;
             var methodName = string.Empty;
-            var delcaringType = string.Empty;
+            var declaringType = string.Empty;
             var relatedToken = GetPotentialAssignmentVariableName(objectCreateExpression);
 
             var methodRef = objectCreateExpression.Annotation<MethodReference>();
@@ -1451,7 +1451,7 @@ namespace OBNOZO.Sdk.Model.Extensions.ControlFlowGraph.MonoCecil
             {
                 methodFullName = methodRef.FullName;
                 methodName = methodRef.Name;
-                delcaringType = methodRef.DeclaringType.FullName;
+                declaringType = methodRef.DeclaringType.FullName;
             }
 
             return new FlowBlockLinks<AstNode>()
@@ -1462,7 +1462,7 @@ namespace OBNOZO.Sdk.Model.Extensions.ControlFlowGraph.MonoCecil
                     NodeType = Enum.GetName(typeof(InstructionTypes), InstructionTypes.ObjectCreateExpression),
                     FullName = methodFullName,
                     Name = methodName,
-                    DeclaringType = delcaringType,
+                    DeclaringType = declaringType,
                     RelatedToken = relatedToken
                 }
             };
@@ -1493,9 +1493,9 @@ namespace OBNOZO.Sdk.Model.Extensions.ControlFlowGraph.MonoCecil
         {
             // The non-generic Annotation(Type) lookup followed by an as-cast gives null when no
             // ParameterDefinition is attached, which selects the bare record below.
-            var parameterDefiniton = parameterDeclaration.Annotation(typeof(ParameterDefinition)) as ParameterDefinition;
+            var parameterDefinition = parameterDeclaration.Annotation(typeof(ParameterDefinition)) as ParameterDefinition;
 
-            if (parameterDefiniton != null)
+            if (parameterDefinition != null)
             {
                 return new FlowBlockLinks<AstNode>()
                 {
@@ -1503,8 +1503,8 @@ namespace OBNOZO.Sdk.Model.Extensions.ControlFlowGraph.MonoCecil
                     {
                         Id = parameterDeclaration.GetId().Value,
                         NodeType = Enum.GetName(typeof(InstructionTypes), InstructionTypes.ParameterDeclaration),
-                        Name = parameterDefiniton.Name,
-                        FullType = parameterDefiniton.ParameterType.FullName
+                        Name = parameterDefinition.Name,
+                        FullType = parameterDefinition.ParameterType.FullName
                     }
                 };
             }
