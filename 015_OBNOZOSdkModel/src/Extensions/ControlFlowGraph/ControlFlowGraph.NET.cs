@@ -114,8 +114,8 @@ namespace OBNOZO.Sdk.Model.Extensions.ControlFlowGraph
 
         public T GetMethodBySubNodeId(int nodeId)
         {
-            var mId = GetMethodIdBySubNodeId(nodeId);
-            return GetNodeById(mId);
+            var methodId = GetMethodIdBySubNodeId(nodeId);
+            return GetNodeById(methodId);
         }
 
         public int GetMethodIdBySubNodeId(int nodeId)
@@ -130,10 +130,10 @@ namespace OBNOZO.Sdk.Model.Extensions.ControlFlowGraph
 
         public int GetLineNumberInMethodForNodeId(int nodeId)
         {
-            var mId = GetMethodIdBySubNodeId(nodeId);
+            var methodId = GetMethodIdBySubNodeId(nodeId);
 
             return
-                _simpleInstructionsList.Count(i => i.IsCodeLine != null && (i.Id > mId && i.Id <= nodeId && i.IsCodeLine == true)) +1;
+                _simpleInstructionsList.Count(i => i.IsCodeLine != null && (i.Id > methodId && i.Id <= nodeId && i.IsCodeLine == true)) +1;
         }
 
         public void AddBlockForNode(T node, FlowBlock<T> flowBlock)
