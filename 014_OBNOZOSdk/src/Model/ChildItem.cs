@@ -258,11 +258,10 @@ namespace OBNOZO.Sdk.Model
                if (count > 1)
                {
                   // Each match starts at a '$' and ends at the last ';' before the next '$', and
-                  // GetCodeForTex replaces it. Literal text between tokens is kept. This path
+                  // GetCodeForText replaces it. Literal text between tokens is kept. This path
                   // always includes non-default resx files, whatever includeNonDefaultResxFiles
                   // says.
-                  var translatedTex = Regex.Replace(originalresourceKey, @"\$([^\$]*)\;", new MatchEvaluator(GetCodeForTex));
-                  return translatedTex;
+                  return Regex.Replace(originalresourceKey, @"\$([^\$]*)\;", new MatchEvaluator(GetCodeForText));
                }
             }
             catch { }
@@ -296,7 +295,7 @@ namespace OBNOZO.Sdk.Model
       /// GetAllTranslations parses. A token that cannot be resolved is returned as is, so it stays
       /// visible in the output.
       /// </summary>
-      private string GetCodeForTex(Match match)
+      private string GetCodeForText(Match match)
       {
          var originalresourceKey = match.Groups[0].Value;
 
