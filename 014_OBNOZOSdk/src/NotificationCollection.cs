@@ -384,7 +384,7 @@ namespace OBNOZO.Sdk
         /// limited flag. Visitors marked UnlimitedNumberOfNotifications are never capped, and
         /// notifications of any other kind always pass.
         /// </summary>
-        private bool NumberExceedsLimit(int currentNumberOfNotifictions, Notification notification)
+        private bool NumberExceedsLimit(int currentNumberOfNotifications, Notification notification)
         {
             string visitorName = notification.VisitorMetadata.FullName;
             string category = notification.VisitorMetadata.VisitorGroup.GetVisitorGroupMetadata().Name;
@@ -396,7 +396,7 @@ namespace OBNOZO.Sdk
             {
                 // With a cap of N, counts 0 to N-1 pass, so each visitor keeps at most N
                 // dependency notifications.
-                if (currentNumberOfNotifictions >= maxNotificationsPerDependency)
+                if (currentNumberOfNotifications >= maxNotificationsPerDependency)
                 {
                     IsDependencyNotificationsLimited = true;
                     if (DependencyLimitationOverruns.ContainsKey(visitorName))
@@ -412,7 +412,7 @@ namespace OBNOZO.Sdk
             }
             else if (notification is MetricNotification)
             {
-                if (currentNumberOfNotifictions >= maxNotificationsPerMetric)
+                if (currentNumberOfNotifications >= maxNotificationsPerMetric)
                 {
                     IsMetricNotificationsLimited = true;
                     if (MetricLimitationOverruns.ContainsKey(visitorName))
@@ -429,7 +429,7 @@ namespace OBNOZO.Sdk
             else if (notification is RuleNotification)
             {
                 // Same rule for rule notifications, regardless of their severity.
-                if (currentNumberOfNotifictions >= maxNotificationsPerRule)
+                if (currentNumberOfNotifications >= maxNotificationsPerRule)
                 {
                     IsRuleNotificationsLimited = true;
                     if (RuleLimitationOverruns.ContainsKey(visitorName))
@@ -445,7 +445,7 @@ namespace OBNOZO.Sdk
             }
             else if (notification is InventoryNotification)
             {
-                if (currentNumberOfNotifictions >= maxNotificationsPerInventory)
+                if (currentNumberOfNotifications >= maxNotificationsPerInventory)
                 {
                     IsInventoryNotificationsLimited = true;
                     if (InventoryLimitationOverruns.ContainsKey(visitorName))
