@@ -224,16 +224,16 @@ namespace OBNOZO.Sdk.Model.Apps {
 
         public ElementSummary GetSummary(string affectedProperty, bool withLineInfo = true) {
             if (this.Parent is AppWebElementManifestReference) {
-                var ajsf = (this.Parent as AppWebElementManifestReference);
+                var elementManifestReference = (this.Parent as AppWebElementManifestReference);
 
                 var esd = new ElementSummaryData(ParentPackage) {
                     Name = this.Name,
-                    WspRelativeFileName = ajsf.ElementFileName,
-                    WspRelativeSourceCodeFilename = ajsf.ElementFile.Substring(base.ParentApplication.AnalysisLocation.Length + 1),
-                    HiveRelativeFileName = ajsf.HiveRelativeFileName,
-                    LineInfo = withLineInfo ? Location.Find(ajsf.ElementFile, string.Format(XPathTemplate, Name), affectedProperty) : new NulloXmlElementInfo()
+                    WspRelativeFileName = elementManifestReference.ElementFileName,
+                    WspRelativeSourceCodeFilename = elementManifestReference.ElementFile.Substring(base.ParentApplication.AnalysisLocation.Length + 1),
+                    HiveRelativeFileName = elementManifestReference.HiveRelativeFileName,
+                    LineInfo = withLineInfo ? Location.Find(elementManifestReference.ElementFile, string.Format(XPathTemplate, Name), affectedProperty) : new NulloXmlElementInfo()
                 };
-                esd.TempFileName = ajsf.ElementFile;
+                esd.TempFileName = elementManifestReference.ElementFile;
                 return new ElementSummary(esd);
             }
 

@@ -1076,16 +1076,16 @@ namespace OBNOZO.Sdk.Model.Apps
             }
             else if (Parent is AppWebElementManifestReference)
             {
-                var ementManifestReference = Parent as AppWebElementManifestReference;
+                var elementManifestReference = Parent as AppWebElementManifestReference;
 
                 var data = new ElementSummaryData(this.ParentPackage)
                 {
                     Name = Name,
-                    WspRelativeFileName = ementManifestReference.ElementFileName,
-                    WspRelativeSourceCodeFilename = ementManifestReference.ElementFile.Substring(this.ParentApplication.AnalysisLocation.Length + 1),
-                    HiveRelativeFileName = ementManifestReference.HiveRelativeFileName,
-                    LineInfo = withLineInfo ? OBNOZO.Sdk.Engine.Location.Find(ementManifestReference.ElementFile, string.Format(this.XPathTemplate, this.Name), affectedProperty) : new OBNOZO.Sdk.Engine.NulloXmlElementInfo(),
-                    TempFileName = ementManifestReference.ElementFile
+                    WspRelativeFileName = elementManifestReference.ElementFileName,
+                    WspRelativeSourceCodeFilename = elementManifestReference.ElementFile.Substring(this.ParentApplication.AnalysisLocation.Length + 1),
+                    HiveRelativeFileName = elementManifestReference.HiveRelativeFileName,
+                    LineInfo = withLineInfo ? OBNOZO.Sdk.Engine.Location.Find(elementManifestReference.ElementFile, string.Format(this.XPathTemplate, this.Name), affectedProperty) : new OBNOZO.Sdk.Engine.NulloXmlElementInfo(),
+                    TempFileName = elementManifestReference.ElementFile
                 };
 
                 return new ElementSummary(data);
