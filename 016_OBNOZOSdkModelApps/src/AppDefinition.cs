@@ -207,7 +207,7 @@ namespace OBNOZO.Sdk.Model.Apps {
                         var fullLocation = this.ManifestLocation + location.Replace('/', '\\').Replace('\\', Path.DirectorySeparatorChar);
                         if (type == "RootSite")
                         {
-                            this.ProcessAppPackage(fullLocation);
+                            this.ProcessAppIcon(fullLocation);
                         }
                         else if (type == "SolutionPackage")
                         {
@@ -346,9 +346,9 @@ namespace OBNOZO.Sdk.Model.Apps {
             }
         }
         
-        private void ProcessAppPackage(string strfn)
+        private void ProcessAppIcon(string location)
         {
-            this.AppIconPath = strfn;
+            this.AppIconPath = location;
         }
         
         [XmlIgnore]
