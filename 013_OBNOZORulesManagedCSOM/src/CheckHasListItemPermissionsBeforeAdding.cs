@@ -164,7 +164,7 @@ namespace OBNOZO.Rules.ManagedCSOM
                                         // runs only when the check fails, so this if is skipped
                                         // and outer ifs are tried.
                                         if (condition.Operator == UnaryOperatorType.Not &&
-                                            (currentBlockStatement as AstNode).Role == IfElseStatement.TrueRole)
+                                            currentBlockStatement.Role == IfElseStatement.TrueRole)
                                         {
                                             // this means, the current construct is pointless if (!node.DoesUserHavePermissions)
                                             continue;
@@ -183,7 +183,7 @@ namespace OBNOZO.Rules.ManagedCSOM
                                             break;
                                         }
                                     }
-                                    else if ((currentBlockStatement as AstNode).Role == IfElseStatement.FalseRole)
+                                    else if (currentBlockStatement.Role == IfElseStatement.FalseRole)
                                     {
                                         // reverse logic if the IfElse is different
                                         continue;

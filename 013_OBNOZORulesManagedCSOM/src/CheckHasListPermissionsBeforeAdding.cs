@@ -107,9 +107,9 @@ namespace OBNOZO.Rules.ManagedCSOM
                             // The true block of `if (!x)` and the else block of `if (x)` run when
                             // x is false, so x cannot guard them and the climb moves on to the
                             // next outer if.
-                            if (unaryExpression != null && unaryExpression.Operator == UnaryOperatorType.Not && (declaringNode as AstNode).Role == IfElseStatement.TrueRole)
+                            if (unaryExpression != null && unaryExpression.Operator == UnaryOperatorType.Not && declaringNode.Role == IfElseStatement.TrueRole)
                                 continue;
-                            else if (unaryExpression == null && (declaringNode as AstNode).Role == IfElseStatement.FalseRole)
+                            else if (unaryExpression == null && declaringNode.Role == IfElseStatement.FalseRole)
                                 continue;
 
                             if (unaryExpression != null)

@@ -110,9 +110,9 @@ namespace OBNOZO.Rules.ManagedCSOM
                             // A block entered only when the tested value is false, the true block
                             // of `if (!x)` or the else block of `if (x)`, is not protected by x,
                             // so the search continues outward.
-                            if (unaryExpression != null && unaryExpression.Operator == UnaryOperatorType.Not && (declaringNode as AstNode).Role == IfElseStatement.TrueRole)
+                            if (unaryExpression != null && unaryExpression.Operator == UnaryOperatorType.Not && declaringNode.Role == IfElseStatement.TrueRole)
                                 continue;
-                            else if (unaryExpression == null && (declaringNode as AstNode).Role == IfElseStatement.FalseRole)
+                            else if (unaryExpression == null && declaringNode.Role == IfElseStatement.FalseRole)
                                 continue;
 
                             if (unaryExpression != null)

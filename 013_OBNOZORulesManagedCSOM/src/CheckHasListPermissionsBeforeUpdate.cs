@@ -108,9 +108,9 @@ namespace OBNOZO.Rules.ManagedCSOM
                             // Example: in `if (!ok) { list.Update(); }` the block is the true
                             // branch under !, so ok cannot guard it; the loop skips to the next
                             // enclosing if.
-                            if (unaryExpression != null && unaryExpression.Operator == UnaryOperatorType.Not && (declaringNode as AstNode).Role == IfElseStatement.TrueRole)
+                            if (unaryExpression != null && unaryExpression.Operator == UnaryOperatorType.Not && declaringNode.Role == IfElseStatement.TrueRole)
                                 continue;
-                            else if (unaryExpression == null && (declaringNode as AstNode).Role == IfElseStatement.FalseRole)
+                            else if (unaryExpression == null && declaringNode.Role == IfElseStatement.FalseRole)
                                 continue;
 
                             if (unaryExpression != null)

@@ -157,7 +157,7 @@ namespace OBNOZO.Rules.ManagedCSOM
                                         // false, so this if is no guard and the search continues
                                         // outward.
                                         if (condition.Operator == UnaryOperatorType.Not &&
-                                            (currentBlockStatement as AstNode).Role == IfElseStatement.TrueRole)
+                                            currentBlockStatement.Role == IfElseStatement.TrueRole)
                                         {
                                             // this means, the current construct is pointless if (!node.DoesUserHavePermissions)
                                             continue;
@@ -177,7 +177,7 @@ namespace OBNOZO.Rules.ManagedCSOM
                                             break;
                                         }
                                     }
-                                    else if ((currentBlockStatement as AstNode).Role == IfElseStatement.FalseRole)
+                                    else if (currentBlockStatement.Role == IfElseStatement.FalseRole)
                                     {
                                         // reverse logic if the IfElse is different
                                         continue;

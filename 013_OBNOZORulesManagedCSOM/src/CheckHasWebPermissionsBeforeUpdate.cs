@@ -170,7 +170,7 @@ namespace OBNOZO.Rules.ManagedCSOM
                                         // so this if does not guard the call, and the climb moves
                                         // on to outer ifs.
                                         if (condition.Operator == UnaryOperatorType.Not &&
-                                            (currentBlockStatement as AstNode).Role == IfElseStatement.TrueRole)
+                                            currentBlockStatement.Role == IfElseStatement.TrueRole)
                                         {
                                             // this means, the current construct is pointless if (!node.DoesUserHavePermissions)
                                             continue;
@@ -190,7 +190,7 @@ namespace OBNOZO.Rules.ManagedCSOM
                                             break;
                                         }
                                     }
-                                    else if ((currentBlockStatement as AstNode).Role == IfElseStatement.FalseRole)
+                                    else if (currentBlockStatement.Role == IfElseStatement.FalseRole)
                                     {
                                         // reverse logic if the IfElse is different
                                         continue;
