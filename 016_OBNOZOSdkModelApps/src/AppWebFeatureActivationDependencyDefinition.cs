@@ -50,7 +50,7 @@ namespace OBNOZO.Sdk.Model.Apps
     {
       get
       {
-        var depFeature = ((IPackage)this.Parent.Parent.Parent.Parent).ChildsOfType<AppWebFeatureDefinition>().Where(q => FeatureHelper.IsSameFeatureId(q.Id, this.FeatureId)).FirstOrDefault();
+        var depFeature = this.Parent.Parent.Parent.Parent.ChildsOfType<AppWebFeatureDefinition>().Where(q => FeatureHelper.IsSameFeatureId(q.Id, this.FeatureId)).FirstOrDefault();
         if (depFeature == null)
         {
           return "unknown entity";

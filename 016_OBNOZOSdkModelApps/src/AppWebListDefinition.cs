@@ -843,7 +843,7 @@ namespace OBNOZO.Sdk.Model.Apps
 
                 if (MetaData.Fields != null)
                 {
-                    MetaData.Fields.Field.Each(x => ParentPackage.Register(x as IDependencyInformationProvider));
+                    MetaData.Fields.Field.Each(x => ParentPackage.Register(x));
                 }
             }
 
