@@ -57,7 +57,7 @@ namespace OBNOZO.Sdk.Model {
         private string[] textField;
 
         public ElementSummary GetSummary(string affectedProperty, bool withLineInfo = true) {
-            ElementSummary containerSummary = ((IElementSummaryProvider)Parent).GetSummary(withLineInfo);
+            ElementSummary containerSummary = Parent.GetSummary(withLineInfo);
             ElementSummaryData data = new ElementSummaryData(ParentPackage) {
                 Name = this.Name,
                 WspRelativeFileName = containerSummary.WspRelativeFilename,
