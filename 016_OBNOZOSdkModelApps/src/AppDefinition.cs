@@ -257,7 +257,6 @@ namespace OBNOZO.Sdk.Model.Apps {
 
         private void ProcessHostWeb(System.IServiceProvider serviceProvider, string location)
         {
-            var fileSystemService = serviceProvider.GetService<Engine.IFileSystemServices>();
             var sdk = serviceProvider.GetService<Engine.IDeserializer>();
 
             var packageDef = sdk.Deserialize<HostWebFeatureDefinition>(location);
@@ -409,7 +408,6 @@ namespace OBNOZO.Sdk.Model.Apps {
         
         public static string XAPPathInWSPFromFileName(string wspfilename, string xapFilename)
         {
-            var wspname = Path.GetFileNameWithoutExtension(wspfilename);
             var xapname = Path.GetFileNameWithoutExtension(xapFilename);
             return "app\\" + xapname;
         }

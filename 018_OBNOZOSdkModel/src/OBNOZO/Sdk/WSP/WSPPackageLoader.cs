@@ -59,7 +59,6 @@ namespace OBNOZO.Sdk.WSP
 			// happen first because the manifest is read from that folder.
 			ExtractFile(folder, wspFile);
 
-			var filesystemservices = serviceProvider.GetService<IFileSystemServices>();
 			var solutionParser = serviceProvider.GetService<IDeserializer>();
 
 
