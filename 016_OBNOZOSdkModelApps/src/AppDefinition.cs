@@ -257,9 +257,9 @@ namespace OBNOZO.Sdk.Model.Apps {
 
         private void ProcessHostWeb(System.IServiceProvider serviceProvider, string location)
         {
-            var sdk = serviceProvider.GetService<Engine.IDeserializer>();
+            var deserializer = serviceProvider.GetService<Engine.IDeserializer>();
 
-            var packageDef = sdk.Deserialize<HostWebFeatureDefinition>(location);
+            var packageDef = deserializer.Deserialize<HostWebFeatureDefinition>(location);
 
             this.HostWebFeatureDefinition = packageDef;
             if (this.HostWebFeatureDefinition != null)
