@@ -326,7 +326,6 @@ namespace OBNOZO.Sdk.Model.Apps {
                     throw new Exception("Failed to find extracted element package '" + wspName + "'. Package was not extracted.");
                 }
                 
-                var fileSystemService = serviceProvider.GetService<Engine.IFileSystemServices>();
                 var deserializer = serviceProvider.GetService<Engine.IDeserializer>();
 
                 var manifestPath = Path.Combine(wspName, "manifest.xml");
