@@ -240,20 +240,18 @@ namespace OBNOZO.Sdk.Dependencies
             }
             if (type == typeof(TemplateFileReference))
             {
-                int[] myVers;
                 // The matching versions are discarded; only the yes/no answer decides whether the
                 // dependency is built in.
-                if (KnownDependenciesProvider.IsSharePointTemplateFile(id, out myVers))
+                if (KnownDependenciesProvider.IsSharePointTemplateFile(id, out _))
                 {
                     return new ExternalDependency(type, id, id, true);
                 }
             }
             if (type == typeof(RootFileReference))
             {
-                int[] myVers;
                 // A RootFileReference id is looked up as a path relative to the root, without the
                 // TEMPLATE prefix that template files get.
-                if (KnownDependenciesProvider.IsSharePointSystemFile(id, out myVers))
+                if (KnownDependenciesProvider.IsSharePointSystemFile(id, out _))
                 {
                     return new ExternalDependency(type, id, id, true);
                 }
@@ -477,8 +475,7 @@ namespace OBNOZO.Sdk.Dependencies
             {
                 if (items[i].Length == 4 || items[i].Length == 5)
                 {
-                    int myid = 0;
-                    if (Int32.TryParse(items[i], out myid))
+                    if (Int32.TryParse(items[i], out _))
                     {
                         items[i] = "1033";
                     }
