@@ -39,10 +39,10 @@ namespace OBNOZO.Engine.Telemetry
         {
             try
             {
-                string model = h.GetMachineEnvironmentName();
+                string model = MachineNames.GetUserDomainName();
                 if (!model.StartsWith(g.k5))
                 {
-                    model += g.k6 + h.GetMachineName();
+                    model += g.k6 + MachineNames.GetMachineName();
                 }
                 return model;
             }

@@ -4,9 +4,9 @@
  */
 using System;
 
-internal static class h
+internal static class MachineNames
 {
-    internal static string GetMachineEnvironmentName()
+    internal static string GetUserDomainName()
     {
         return Environment.UserDomainName;
     }
