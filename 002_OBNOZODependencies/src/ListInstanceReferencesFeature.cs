@@ -28,7 +28,7 @@ namespace OBNOZO.Dependencies
             // The feature ID doubles as key and display name; nothing is recorded when the lookup
             // returns null.
             var dependency =
-                ((ISharePointApplication) listInstance.ParentApplication).FindTargetDependency(
+                listInstance.ParentApplication.FindTargetDependency(
                     typeof (FeatureDefinition), listInstance.FeatureId, listInstance.FeatureId,
                     new KnownDependenciesProvider());
             if (dependency != null)

@@ -27,7 +27,7 @@ namespace OBNOZO.Dependencies
 
             // The Id is both key and display name; a null result records nothing.
             var dependency =
-                ((ISharePointApplication) target.ParentApplication).FindTargetDependency(
+                target.ParentApplication.FindTargetDependency(
                     typeof (FeatureDefinition), target.Id, target.Id, new KnownDependenciesProvider());
             if (dependency != null)
             {

@@ -29,7 +29,7 @@ namespace OBNOZO.Dependencies
             // The template name is both lookup key and display name; a null result records
             // nothing.
             var dependency =
-                ((ISharePointApplication) target.ParentApplication).FindTargetDependency(
+                target.ParentApplication.FindTargetDependency(
                     typeof (TemplatesTemplateConfiguration), target.TemplateName, target.TemplateName,
                     new KnownDependenciesProvider());
             if (dependency != null)

@@ -31,7 +31,7 @@ namespace OBNOZO.Dependencies
             // The content type ID is both lookup key and display name; a null result records
             // nothing.
             var dependency =
-                ((ISharePointApplication) target.ParentApplication).FindTargetDependency(
+                target.ParentApplication.FindTargetDependency(
                     typeof (ContentTypeDefinition), target.TaskListContentTypeId, target.TaskListContentTypeId,
                     new KnownDependenciesProvider());
             if (dependency != null)
