@@ -41,12 +41,12 @@ namespace OBNOZO.Dependencies
                 if (!string.IsNullOrEmpty(valueOfAttributeService))
                 {
                     string classname = "";
-                    string aotnes = "";
+                    string assemblySimpleName = "";
                     string assmeblyname = "";
                     // The three values start as empty strings because ref arguments must be
                     // definitely assigned before the call. GetClassAndAssembly fills them from the
                     // attribute value.
-                    AssemblyHelper.GetClassAndAssembly(valueOfAttributeService, ref classname, ref assmeblyname, ref aotnes);
+                    AssemblyHelper.GetClassAndAssembly(valueOfAttributeService, ref classname, ref assmeblyname, ref assemblySimpleName);
 
                     // If either the assembly part or the class part is missing, no lookup is made.
                     if (string.IsNullOrEmpty(assmeblyname))
