@@ -61,7 +61,7 @@ namespace OBNOZO.Rules.MemoryDisposal
 			) {
 			  	// For a method shown as "Pages.Walk()", this gives "Close PublishingWeb created by
 			  	// PublishingWeb.GetPublishingWebs in Pages.Walk().".
-			  	string msg = string.Format(((IVisitor) this).MessageTemplate(), method.FormattedForMessage);
+			  	string msg = string.Format(this.MessageTemplate(), method.FormattedForMessage);
 				// A returned element may be closed by the caller, so the finding is kept but
 				// marked with a leading note.
 				if (InternalDisposeCheck.InstructionIsReturnValue(method)) {

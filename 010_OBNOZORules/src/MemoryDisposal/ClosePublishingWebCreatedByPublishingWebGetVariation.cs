@@ -61,7 +61,7 @@ namespace OBNOZO.Rules.MemoryDisposal
 			  	// For a flagged method shown as "Site.Build()", the message reads "Close
 			  	// PublishingWeb created by PublishingWeb.GetVariation  in Site.Build().". The
 			  	// double space comes from the Message template itself.
-			  	string msg = string.Format(((IVisitor) this).MessageTemplate(), method.FormattedForMessage);
+			  	string msg = string.Format(this.MessageTemplate(), method.FormattedForMessage);
 				if (InternalDisposeCheck.InstructionIsReturnValue(method)) {
 					msg = "NOTE: This disposable object was returned from the method and can likely be ignored as long as the type is disposed in the caller. " + msg;
 				}

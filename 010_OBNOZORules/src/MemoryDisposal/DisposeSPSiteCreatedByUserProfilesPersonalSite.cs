@@ -54,7 +54,7 @@ namespace OBNOZO.Rules.MemoryDisposal
 			) {
 					// With a FormattedForMessage of "Demo.Load()", the template yields "Dispose
 					// created SPSite in Demo.Load().".
-					string msg = string.Format(((IVisitor) this).MessageTemplate(), method.FormattedForMessage);
+					string msg = string.Format(this.MessageTemplate(), method.FormattedForMessage);
 					// The note is added to the front of the message and the finding is kept, so
 					// the user still sees it and decides.
 					if (InternalDisposeCheck.InstructionIsReturnValue(method)) {

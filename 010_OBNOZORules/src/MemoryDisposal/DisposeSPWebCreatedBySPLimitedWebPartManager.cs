@@ -58,7 +58,7 @@ namespace OBNOZO.Rules.MemoryDisposal
 			) {
 			  	// A flagged method shown as "Pages.Copy()" gives "Dispose SPWeb created by
 			  	// SPLimitedWebPartManager in Pages.Copy().".
-			  	string msg = string.Format(((IVisitor) this).MessageTemplate(), method.FormattedForMessage);
+			  	string msg = string.Format(this.MessageTemplate(), method.FormattedForMessage);
 				// A manager returned from the method may have its Web disposed by the caller, so
 				// the finding is kept and the message starts with a note.
 				if (InternalDisposeCheck.InstructionIsReturnValue(method)) {

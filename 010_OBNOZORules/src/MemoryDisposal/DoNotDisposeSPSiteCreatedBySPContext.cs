@@ -54,7 +54,7 @@ namespace OBNOZO.Rules.MemoryDisposal
 			) {
 				// No returned-value note is added, so every finding reads like "Do not dispose
 				// SPSite in Page.Load().".
-				string msg = string.Format(((IVisitor) this).MessageTemplate(), method.FormattedForMessage);
+				string msg = string.Format(this.MessageTemplate(), method.FormattedForMessage);
 				Notify(target, msg, method.ImproveSummary(target.GetSummary()), notifications, method.GetSuppressMessageInfo());
 			}  
 		}

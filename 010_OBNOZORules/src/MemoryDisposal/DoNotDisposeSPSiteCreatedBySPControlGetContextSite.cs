@@ -57,7 +57,7 @@ namespace OBNOZO.Rules.MemoryDisposal
 			) {
 				// The {0} in Message is filled with the flagged method's FormattedForMessage, and
 				// the result is reported without any returned-value note.
-				string msg = string.Format(((IVisitor) this).MessageTemplate(), method.FormattedForMessage);
+				string msg = string.Format(this.MessageTemplate(), method.FormattedForMessage);
 				Notify(target, msg, method.ImproveSummary(target.GetSummary()), notifications, method.GetSuppressMessageInfo());
 			}  
 		}

@@ -53,7 +53,7 @@ namespace OBNOZO.Rules.MemoryDisposal
 			) {
 				// The template is used as it stands, so a finding in "Page.Load()" reads "Do not
 				// dispose SPWeb in Page.Load().".
-				string msg = string.Format(((IVisitor) this).MessageTemplate(), method.FormattedForMessage);
+				string msg = string.Format(this.MessageTemplate(), method.FormattedForMessage);
 				Notify(target, msg, method.ImproveSummary(target.GetSummary()), notifications, method.GetSuppressMessageInfo());
 			}  
 		}

@@ -57,7 +57,7 @@ namespace OBNOZO.Rules.MemoryDisposal
 			) {
 				// A flagged method shown as "Part.Render()" gives "Do not dispose SPWeb in
 				// Part.Render().". No returned-value note applies to this rule.
-				string msg = string.Format(((IVisitor) this).MessageTemplate(), method.FormattedForMessage);
+				string msg = string.Format(this.MessageTemplate(), method.FormattedForMessage);
 				Notify(target, msg, method.ImproveSummary(target.GetSummary()), notifications, method.GetSuppressMessageInfo());
 			}  
 		}

@@ -89,7 +89,7 @@ namespace OBNOZO.Rules.Performance
                     {
                         // Two arguments are passed: {0} gets the first call's location and {1}
                         // gets the list name.
-                        var message = string.Format(((IVisitor)this).MessageTemplate(), listInstructionWait.FormattedForMessage, suspiciousAccess);
+                        var message = string.Format(this.MessageTemplate(), listInstructionWait.FormattedForMessage, suspiciousAccess);
                         Notify(assembly, message, listInstructionWait.ImproveSummary(assembly.GetSummary(true)), notifications, listInstructionWait.GetSuppressMessageInfo());
                     }
                 }

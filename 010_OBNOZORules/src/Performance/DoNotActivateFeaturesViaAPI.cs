@@ -36,7 +36,7 @@ namespace OBNOZO.Rules.Performance
             // template, with its location in {0}.
             foreach (CodeInstruction partSJ in assembly.MethodInvocationInstructions("Microsoft.SharePoint.SPFeatureCollection", "Add").ToList<CodeInstruction>())
             {
-                var strMessage = string.Format(((IVisitor)this).MessageTemplate(), partSJ.FormattedForMessage);
+                var strMessage = string.Format(this.MessageTemplate(), partSJ.FormattedForMessage);
                 Notify(assembly, strMessage, partSJ.ImproveSummary(assembly.GetSummary(true)), notifications, partSJ.GetSuppressMessageInfo());
             }
 
@@ -44,7 +44,7 @@ namespace OBNOZO.Rules.Performance
             // and removes features gets one notification per call.
             foreach (CodeInstruction partSJ in assembly.MethodInvocationInstructions("Microsoft.SharePoint.SPFeatureCollection", "Remove").ToList<CodeInstruction>())
             {
-                var strMessage = string.Format(((IVisitor)this).MessageTemplate(), partSJ.FormattedForMessage);
+                var strMessage = string.Format(this.MessageTemplate(), partSJ.FormattedForMessage);
                 Notify(assembly, strMessage, partSJ.ImproveSummary(assembly.GetSummary(true)), notifications, partSJ.GetSuppressMessageInfo());
             }
         }

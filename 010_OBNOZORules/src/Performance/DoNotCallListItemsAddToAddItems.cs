@@ -34,7 +34,7 @@ namespace OBNOZO.Rules.Performance
             foreach (var partSJ in assembly.MethodInvocationInstructions("Microsoft.SharePoint.SPListItemCollection", "Add"))
             {
                 // {0} in the Message template receives the call's formatted location.
-                var strMessage = string.Format(((IVisitor)this).MessageTemplate(), partSJ.FormattedForMessage);
+                var strMessage = string.Format(this.MessageTemplate(), partSJ.FormattedForMessage);
                 Notify(assembly, strMessage, partSJ.ImproveSummary(assembly.GetSummary(true)), notifications, partSJ.GetSuppressMessageInfo());
             }
         }

@@ -46,7 +46,7 @@ namespace OBNOZO.Rules.Performance
             foreach (CodeInstruction partSJ in assembly.MethodInvocationInstructions("Microsoft.SharePoint.SPItemEventProperties", "OpenWeb").ToList<CodeInstruction>())
             {
                 // The call's formatted location fills {0} in the Message template.
-                var strMessage = string.Format(((IVisitor)this).MessageTemplate(), partSJ.FormattedForMessage);
+                var strMessage = string.Format(this.MessageTemplate(), partSJ.FormattedForMessage);
                 // The summary starts from the assembly summary and passes through ImproveSummary
                 // for this instruction. The blank line inside the loop has no effect.
                 Notify(assembly, strMessage, partSJ.ImproveSummary(assembly.GetSummary(true)), notifications, partSJ.GetSuppressMessageInfo());

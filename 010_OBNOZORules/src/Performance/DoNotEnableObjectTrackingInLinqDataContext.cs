@@ -46,7 +46,7 @@ namespace OBNOZO.Rules.Performance
                     // ldc.i4.0 and writing a variable pushes a local load, so neither is reported.
                     if (partSJ.Instruction.Previous.OpCode.Name == "ldc.i4.1")
                     {
-                        var strMessage = string.Format(((IVisitor)this).MessageTemplate(), partSJ.FormattedForMessage);
+                        var strMessage = string.Format(this.MessageTemplate(), partSJ.FormattedForMessage);
                         Notify(assembly, strMessage, partSJ.ImproveSummary(assembly.GetSummary(true)), notifications, partSJ.GetSuppressMessageInfo());
                     }
                 }

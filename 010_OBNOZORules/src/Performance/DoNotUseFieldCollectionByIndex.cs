@@ -47,7 +47,7 @@ namespace OBNOZO.Rules.Performance
             {
                 // Fills the {0} slot of the template returned by this.MessageTemplate() with the call's
                 // formatted location.
-                var strMessage = string.Format(((IVisitor)this).MessageTemplate(), partSJ.FormattedForMessage);
+                var strMessage = string.Format(this.MessageTemplate(), partSJ.FormattedForMessage);
                 // There is one notification per call instruction, so two lookups in one method
                 // give two notifications. Suppression info is read from the instruction rather
                 // than from the assembly.

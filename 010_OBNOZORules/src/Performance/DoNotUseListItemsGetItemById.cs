@@ -42,7 +42,7 @@ namespace OBNOZO.Rules.Performance
             foreach (CodeInstruction partSJ in assembly.MethodInvocationInstructions("Microsoft.SharePoint.SPListItemCollection", "GetItemById").ToList<CodeInstruction>())
             {
                 // The message fills {0} with the call's formatted location.
-                var strMessage = string.Format(((IVisitor)this).MessageTemplate(), partSJ.FormattedForMessage);
+                var strMessage = string.Format(this.MessageTemplate(), partSJ.FormattedForMessage);
                 // The summary comes from the assembly summary as adjusted by ImproveSummary for
                 // this call, and suppression info is taken from the instruction.
                 Notify(assembly, strMessage, partSJ.ImproveSummary(assembly.GetSummary(true)), notifications, partSJ.GetSuppressMessageInfo());

@@ -41,7 +41,7 @@ namespace OBNOZO.Rules.Performance
             foreach (CodeInstruction partSJ in assembly.MethodInvocationInstructions("Microsoft.SharePoint.SPFileVersion", "Delete").ToList<CodeInstruction>())
             {
                 // The template's {0} receives the call's formatted location.
-                var strMessage = string.Format(((IVisitor)this).MessageTemplate(), partSJ.FormattedForMessage);
+                var strMessage = string.Format(this.MessageTemplate(), partSJ.FormattedForMessage);
                 // The summary is derived from the assembly summary through ImproveSummary for this
                 // call, and suppression info is read from the same instruction.
                 Notify(assembly, strMessage, partSJ.ImproveSummary(assembly.GetSummary(true)), notifications, partSJ.GetSuppressMessageInfo());

@@ -57,7 +57,7 @@ namespace OBNOZO.Rules.Performance
                         {
                             // The message gets one argument, the call's formatted location, for
                             // {0}.
-                            var message = string.Format(((IVisitor) this).MessageTemplate(), ins.FormattedForMessage);
+                            var message = string.Format(this.MessageTemplate(), ins.FormattedForMessage);
                             Notify(assembly, message, ins.ImproveSummary(assembly.GetSummary(true)), notifications,
                                    ins.GetSuppressMessageInfo());
                         }

@@ -42,7 +42,7 @@ namespace OBNOZO.Rules.Performance
             foreach (CodeInstruction partSJ in assembly.MethodInvocationInstructions("Microsoft.SharePoint.SPListItemVersion", "Delete").ToList<CodeInstruction>())
             {
                 // Only {0} is filled, with the formatted location of the Delete call.
-                var strMessage = string.Format(((IVisitor)this).MessageTemplate(), partSJ.FormattedForMessage);
+                var strMessage = string.Format(this.MessageTemplate(), partSJ.FormattedForMessage);
                 // The assembly summary is refined per call by ImproveSummary, and suppression info
                 // comes from the matched instruction.
                 Notify(assembly, strMessage, partSJ.ImproveSummary(assembly.GetSummary(true)), notifications, partSJ.GetSuppressMessageInfo());
