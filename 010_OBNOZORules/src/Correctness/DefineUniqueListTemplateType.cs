@@ -32,11 +32,11 @@ namespace OBNOZO.Rules.Correctness
             if (targetReference != null)
             {
                 //do not apply this rule for Features without Id!
-                if (((ElementManifestReference)target.Parent).Parent.Id == null)
+                if (targetReference.Parent.Id == null)
                     return;
 
 
-                var feature = ((ElementManifestReference)target.Parent).Parent;
+                var feature = targetReference.Parent;
 
                 // Missing manifests or manifest items mean no other template can clash.
                 if (feature.ElementManifests == null)
