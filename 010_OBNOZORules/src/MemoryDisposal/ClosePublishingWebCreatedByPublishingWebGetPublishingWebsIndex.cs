@@ -51,7 +51,7 @@ namespace OBNOZO.Rules.MemoryDisposal
 			// element must receive. Changing the element type or "Close" changes what counts as
 			// released, and SPDisposeCheckID_300 has to match the ID given in Remarks.
 			foreach (var method in InternalDisposeCheck.GetUndisposedMethodsCallsInCollection(
-				InternalSPDisposeCheckID.SPDisposeCheckID_300,
+				SPDisposeCheckIdentifiers.SPDisposeCheckID_300,
 				target,
 				"Microsoft.SharePoint.Publishing.PublishingWebCollection",
 				"Microsoft.SharePoint.Publishing.CollectionBase",

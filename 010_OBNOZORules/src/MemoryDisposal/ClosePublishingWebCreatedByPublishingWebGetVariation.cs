@@ -51,7 +51,7 @@ namespace OBNOZO.Rules.MemoryDisposal
 			// matched as written. The required follow-up is Close rather than Dispose, because
 			// that is how these PublishingWeb objects are released.
 			foreach (var method in InternalDisposeCheck.GetObjectsWhichDoNotHaveExpectedMethodsCalls(
-				InternalSPDisposeCheckID.SPDisposeCheckID_320,
+				SPDisposeCheckIdentifiers.SPDisposeCheckID_320,
 				target,
 				"Microsoft.SharePoint.Publishing.PublishingWeb",
 				"GetVariation",

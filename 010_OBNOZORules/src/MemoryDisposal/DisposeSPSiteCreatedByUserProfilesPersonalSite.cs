@@ -46,7 +46,7 @@ namespace OBNOZO.Rules.MemoryDisposal
 			// PersonalSite is a property, so in compiled code the call to match is its getter,
 			// get_PersonalSite; a search for plain "PersonalSite" would match nothing.
 			foreach (var method in InternalDisposeCheck.GetUndisposedMethodsCalls(
-				InternalSPDisposeCheckID.SPDisposeCheckID_400,
+				SPDisposeCheckIdentifiers.SPDisposeCheckID_400,
 				target,
 				"Microsoft.Office.Server.UserProfiles.UserProfile",
 				"get_PersonalSite"

@@ -49,7 +49,7 @@ namespace OBNOZO.Rules.MemoryDisposal
 			// the manager's Web property, so reading webPartManager.Web is what keeps a method
 			// from being flagged.
 			foreach (var method in InternalDisposeCheck.GetObjectsWhichDoNotHaveExpectedMethodsCalls(
-				InternalSPDisposeCheckID.SPDisposeCheckID_160,
+				SPDisposeCheckIdentifiers.SPDisposeCheckID_160,
 				target, 
 				"Microsoft.SharePoint.SPFile", 
 				"GetLimitedWebPartManager", 

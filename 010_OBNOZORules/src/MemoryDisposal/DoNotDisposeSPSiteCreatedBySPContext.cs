@@ -44,7 +44,7 @@ namespace OBNOZO.Rules.MemoryDisposal
 			// The arguments differ from the SPWeb rule only in the getter name, get_Site. The
 			// final false is passed the same way by all four do-not-dispose rules.
 			foreach (var method in InternalDisposeCheck.GetObjectsWhichHaveUnexpectedMethodsCalls(
-				InternalSPDisposeCheckID.SPDisposeCheckID_220,
+				SPDisposeCheckIdentifiers.SPDisposeCheckID_220,
 				target, 
 				"Microsoft.SharePoint.SPContext", 
 				"get_Site",

@@ -47,7 +47,7 @@ namespace OBNOZO.Rules.MemoryDisposal
 			// GetContextSite. The final false is passed the same way as in the other
 			// do-not-dispose rules.
 			foreach (var method in InternalDisposeCheck.GetObjectsWhichHaveUnexpectedMethodsCalls(
-				InternalSPDisposeCheckID.SPDisposeCheckID_210,
+				SPDisposeCheckIdentifiers.SPDisposeCheckID_210,
 				target, 
 				"Microsoft.SharePoint.WebControls.SPControl", 
 				"GetContextSite", 

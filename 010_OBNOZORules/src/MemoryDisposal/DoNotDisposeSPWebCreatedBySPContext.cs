@@ -43,7 +43,7 @@ namespace OBNOZO.Rules.MemoryDisposal
 			// the compiled getter of the Web property, and check ID 220 is shared with the
 			// SPContext Site rule.
 			foreach (var method in InternalDisposeCheck.GetObjectsWhichHaveUnexpectedMethodsCalls(
-				InternalSPDisposeCheckID.SPDisposeCheckID_220,
+				SPDisposeCheckIdentifiers.SPDisposeCheckID_220,
 				target, 
 				"Microsoft.SharePoint.SPContext", 
 				"get_Web", 

@@ -47,7 +47,7 @@ namespace OBNOZO.Rules.MemoryDisposal
 			// get_Web in the SPContext rule. "Dispose" is the call whose presence triggers a
 			// finding.
 			foreach (var method in InternalDisposeCheck.GetObjectsWhichHaveUnexpectedMethodsCalls(
-				InternalSPDisposeCheckID.SPDisposeCheckID_210,
+				SPDisposeCheckIdentifiers.SPDisposeCheckID_210,
 				target, 
 				"Microsoft.SharePoint.WebControls.SPControl", 
 				"GetContextWeb", 
