@@ -71,7 +71,7 @@ namespace OBNOZO.Rules.MemoryDisposal
             // Matching is by method name, so every SelfServiceCreateSite signature on SPSite
             // counts. The number 600 is the SPDisposeCheckID_600 that Remarks tells users to put
             // in a suppression attribute.
-            foreach (CodeInstruction newInstructionInfo in InternalDisposeCheck.GetUndisposedMethodsCalls(600, target, "Microsoft.SharePoint.SPSite", "SelfServiceCreateSite"))
+            foreach (CodeInstruction newInstructionInfo in InternalDisposeCheck.GetUndisposedMethodsCalls(SPDisposeCheckIdentifiers.SPDisposeCheckID_600, target, "Microsoft.SharePoint.SPSite", "SelfServiceCreateSite"))
             {
                 // Formats the warning by placing the instruction's FormattedForMessage text into
                 // the template's placeholder.
