@@ -56,13 +56,10 @@ namespace OBNOZO.Rules.Correctness
             // reference is kept for the identity comparison below.
             AssemblyNameReference ar = AssemblyNameReference.Parse(target.ReceiverAssembly);
 
-            Stopwatch sw = new Stopwatch();
-            sw.Start();
             // Looking up by simple name finds an assembly even when its version, culture or public
             // key token differ; those differences are reported by the identity check below.
             IDependencyInformationProvider depencencyReference = target
             .ParentApplication.FindTargetDependency(typeof(AssemblyFile), ar.Name, ar.Name);
-            var val = sw.ElapsedMilliseconds;
 
 
             // No assembly with that simple name was found in any analysed package, so the plain
