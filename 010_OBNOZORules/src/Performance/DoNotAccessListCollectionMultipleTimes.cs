@@ -84,7 +84,7 @@ namespace OBNOZO.Rules.Performance
                 // and Docs=1. Only Tasks passes Value > 1, so it yields one notification.
                 foreach(string suspiciousAccess in listItemCount.Where(entry => entry.Value > 1).Select(entry => entry.Key))
                 {
-                    CodeInstruction listInstructionWait = listInstructions[suspiciousAccess] as CodeInstruction;
+                    CodeInstruction listInstructionWait = listInstructions[suspiciousAccess];
                     if (listInstructionWait != null)
                     {
                         // Two arguments are passed: {0} gets the first call's location and {1}
