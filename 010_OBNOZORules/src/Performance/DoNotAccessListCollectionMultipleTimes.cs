@@ -84,13 +84,13 @@ namespace OBNOZO.Rules.Performance
                 // and Docs=1. Only Tasks passes Value > 1, so it yields one notification.
                 foreach(string suspiciousAccess in listItemCount.Where(entry => entry.Value > 1).Select(entry => entry.Key))
                 {
-                    CodeInstruction listInstructionWait = listInstructions[suspiciousAccess];
-                    if (listInstructionWait != null)
+                    CodeInstruction firstListAccess = listInstructions[suspiciousAccess];
+                    if (firstListAccess != null)
                     {
                         // Two arguments are passed: {0} gets the first call's location and {1}
                         // gets the list name.
-                        var message = string.Format(this.MessageTemplate(), listInstructionWait.FormattedForMessage, suspiciousAccess);
-                        Notify(assembly, message, listInstructionWait.ImproveSummary(assembly.GetSummary(true)), notifications, listInstructionWait.GetSuppressMessageInfo());
+                        var message = string.Format(this.MessageTemplate(), firstListAccess.FormattedForMessage, suspiciousAccess);
+                        Notify(assembly, message, firstListAccess.ImproveSummary(assembly.GetSummary(true)), notifications, firstListAccess.GetSuppressMessageInfo());
                     }
                 }
             }
