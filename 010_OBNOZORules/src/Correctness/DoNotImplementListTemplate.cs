@@ -27,9 +27,9 @@ namespace OBNOZO.Rules.Correctness
             // notification.
             if (target.Parent is ElementManifestReference)
             {
-                // The as cast yields null when the manifest's parent is not a FeatureDefinition,
-                // and the null check below then ends the visit without reporting anything.
-                var feature = ((target.Parent as ElementManifestReference).Parent as FeatureDefinition);
+                // A manifest without a parent feature gives null, and the null check below then
+                // ends the visit without reporting anything.
+                var feature = (target.Parent as ElementManifestReference).Parent;
                 if (feature != null)
                 {
                     string message = string.Format(this.MessageTemplate(), target.ReadableElementName, feature.ReadableElementName);
