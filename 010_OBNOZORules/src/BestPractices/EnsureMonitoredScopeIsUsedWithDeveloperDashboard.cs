@@ -5,6 +5,7 @@
  * first, and only then turned into notifications. The scope check is per method, so a scope opened
  * in a caller does not count.
  */
+using Mono.Cecil.Cil;
 using OBNOZO.Sdk;
 using OBNOZO.Sdk.Model;
 using OBNOZO.Sdk.Model.Extensions;
@@ -66,8 +67,8 @@ void GoodExampleOfUsage()
                 var ciArray = displayLevelMethodInvocations as CodeInstruction[] ?? displayLevelMethodInvocations.ToArray();
                 // Only the instruction immediately before the setter call is inspected. A level
                 // passed in a variable or as a computed value is not matched.
-                if (ciArray.Any(x => x.Instruction.Previous.OpCode.Value.Equals(0x17) // Indicates integer 1 => OnDemand
-                                || x.Instruction.Previous.OpCode.Value.Equals(0x18))) // Indicates integer 2 => On + Initial
+                if (ciArray.Any(x => x.Instruction.Previous.OpCode.Value.Equals(OpCodes.Ldc_I4_1.Value) // Indicates integer 1 => OnDemand
+                                || x.Instruction.Previous.OpCode.Value.Equals(OpCodes.Ldc_I4_2.Value))) // Indicates integer 2 => On + Initial
                 {
                     found++;
                 }
