@@ -50,8 +50,8 @@ namespace OBNOZO.Rules.BestPractices
 
                 // One qualifying setter call is enough to raise count, and then all setter calls
                 // of the method are kept.
-                if (displayLevelInstructions.Any(x => x.Instruction.Previous.OpCode.Value.Equals(23)
-                                                      || x.Instruction.Previous.OpCode.Value.Equals(24)))
+                if (displayLevelInstructions.Any(x => x.Instruction.Previous.OpCode.Value.Equals(OpCodes.Ldc_I4_1.Value)
+                                                      || x.Instruction.Previous.OpCode.Value.Equals(OpCodes.Ldc_I4_2.Value)))
                     count++;
 
                 // The position of the Update call relative to the setter is not checked.

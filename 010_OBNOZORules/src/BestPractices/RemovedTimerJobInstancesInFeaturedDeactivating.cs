@@ -55,8 +55,8 @@ namespace OBNOZO.Rules.BestPractices
                 // Only one setter call needs a previous instruction with opcode value 23 or 24,
                 // yet when it has one, every setter call in the method is later reported, not just
                 // that one.
-                if (displayLevelInstructions.Any(x => x.Instruction.Previous.OpCode.Value.Equals(23)
-                                                      || x.Instruction.Previous.OpCode.Value.Equals(24)))
+                if (displayLevelInstructions.Any(x => x.Instruction.Previous.OpCode.Value.Equals(OpCodes.Ldc_I4_1.Value)
+                                                      || x.Instruction.Previous.OpCode.Value.Equals(OpCodes.Ldc_I4_2.Value)))
                     count++;
 
                 // Any Update call on SPPersistedObject counts, whether it comes before or after
