@@ -31,9 +31,9 @@ namespace OBNOZO.Engine.Telemetry
         }
 
         /// <summary>
-        /// Takes the first lookup value and, unless it starts with the given prefix, appends a
-        /// separator and a second value. Any exception returns a fixed fallback, so the constructor
-        /// never fails here.
+        /// Takes the user's domain name and, unless it starts with the given prefix, appends a
+        /// separator and the machine name. Any exception returns a fixed fallback, so the
+        /// constructor never fails here.
         /// </summary>
         private string GetDeviceModel()
         {
