@@ -18,13 +18,13 @@ using OBNOZO.Sdk;
 using OBNOZO.Sdk.Engine;
 using OBNOZO.Sdk.Model;
 
-internal sealed class AnalyzerRunner : AnalysisNotifierBase<AnalysisContext4, IEnumerable<IVisitor>>
+internal sealed class AnalyzerRunner : AnalysisNotifierBase<IAnalysisContext, IEnumerable<IVisitor>>
 {
     public AnalyzerRunner()
     {
     }
 
-    public override void Publish(AnalysisContext4 message)
+    public override void Publish(IAnalysisContext message)
     {
         this.RaiseLog(this, 1, "Collecting input files...");
 

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 using OBNOZO.Engine;
 using OBNOZO.Sdk;
 
-internal interface AnalysisContext4
+internal interface IAnalysisContext
 {
     IEnumerable<IVisitor> GetVisitors();
     OBNOZOSettings GetSettings();

@@ -6,7 +6,7 @@
 using System;
 using OBNOZO.Engine.Analysis.Configuration.Loader;
 
-internal sealed class SettingsLoader : AnalysisNotifierBase<IVisitorRequest, AnalysisContext4>
+internal sealed class SettingsLoader : AnalysisNotifierBase<IVisitorRequest, IAnalysisContext>
 {
     public SettingsLoader()
     {

@@ -10,15 +10,15 @@ using OBNOZO.Sdk;
 
 internal sealed class SettingsVisitorBinder : AnalysisNotifierBase<IVisitorRequest, IEnumerable<IVisitor>>
 {
-    private readonly IStatusChannel<IVisitorRequest, AnalysisContext4> first;
+    private readonly IStatusChannel<IVisitorRequest, IAnalysisContext> first;
 
-    internal SettingsVisitorBinder(IStatusChannel<IVisitorRequest, AnalysisContext4> first, IStatusChannel<AnalysisContext4, IEnumerable<IVisitor>> second)
+    internal SettingsVisitorBinder(IStatusChannel<IVisitorRequest, IAnalysisContext> first, IStatusChannel<IAnalysisContext, IEnumerable<IVisitor>> second)
     {
         OBNOZO.Sdk.Utilities.Contract.RequiresArgumentNonNull(() => first, first);
         OBNOZO.Sdk.Utilities.Contract.RequiresArgumentNonNull(() => second, second);
         this.first = first;
 
-        first.Subscribe(new Action<AnalysisContext4>(second.Publish));
+        first.Subscribe(new Action<IAnalysisContext>(second.Publish));
         second.Subscribe(new Action<IEnumerable<IVisitor>>(RaiseResult));
         first.Subscribe(new Action<ProcessingException>(RaiseFailure));
         second.Subscribe(new Action<ProcessingException>(RaiseFailure));

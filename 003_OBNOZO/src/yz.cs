@@ -120,7 +120,7 @@ public AnalysisFactory()
 internal static IReportEvents CreateStandard()
 {
 return new AnalysisProgressTracker(new LicenseActivationHandler(), new AnalysisRequestValidator(),
-new AnalysisProgressTracker2(new AnalysisPipeline(new RequestInitializer(), new ModelLoaderDiscovery()), new RuleTypeProvider(), new SettingsVisitorBinder(new SettingsLoader(), new AnalyzerRunner()), new AnalysisReportJob()),
+new AnalysisStageProgressTracker(new AnalysisPipeline(new RequestInitializer(), new ModelLoaderDiscovery()), new RuleTypeProvider(), new SettingsVisitorBinder(new SettingsLoader(), new AnalyzerRunner()), new AnalysisReportJob()),
 new ReportPaths(OBNOZO.Sdk.Reports.AnalysisType.CodeAnalysis), new AnalysisReportHandler(), new AnalysisCleanupHandler(), EncodedStringLoader.DecryptString(2070529999));
 }
 /// <summary>
@@ -130,7 +130,7 @@ new ReportPaths(OBNOZO.Sdk.Reports.AnalysisType.CodeAnalysis), new AnalysisRepor
 internal static IReportEvents CreateLite()
 {
 return new AnalysisProgressTracker(new AnalysisRequestFilter(), new AnalysisRequestValidator(),
-new AnalysisProgressTracker2(new AnalysisPipeline(new RequestInitializer(), new ModelLoaderDiscovery()), new RuleTypeProvider(), new SettingsVisitorBinder(new SettingsLoader(), new AnalyzerRunner()), new AnalysisReportJob()),
+new AnalysisStageProgressTracker(new AnalysisPipeline(new RequestInitializer(), new ModelLoaderDiscovery()), new RuleTypeProvider(), new SettingsVisitorBinder(new SettingsLoader(), new AnalyzerRunner()), new AnalysisReportJob()),
 new ReportPaths(OBNOZO.Sdk.Reports.AnalysisType.CodeAnalysis), new AnalysisReportHandler(), new AnalysisCleanupHandler(), null);
 }
 /// <summary>
@@ -139,7 +139,7 @@ new ReportPaths(OBNOZO.Sdk.Reports.AnalysisType.CodeAnalysis), new AnalysisRepor
 internal static IReportEvents CreateDeep()
 {
 return new AnalysisProgressTracker(new LicenseActivationHandler(), new AnalysisRequestValidator(),
-new AnalysisProgressTracker2(new AnalysisPipeline(new RequestInitializer(), new ModelLoaderDiscovery()), new MetricTypeProvider(), new SettingsVisitorBinder(new SettingsLoader(), new AnalyzerRunner()), new AnalysisReportJob()),
+new AnalysisStageProgressTracker(new AnalysisPipeline(new RequestInitializer(), new ModelLoaderDiscovery()), new MetricTypeProvider(), new SettingsVisitorBinder(new SettingsLoader(), new AnalyzerRunner()), new AnalysisReportJob()),
 new ReportPaths(OBNOZO.Sdk.Reports.AnalysisType.Metrics), new AnalysisReportHandler(), new AnalysisCleanupHandler(), EncodedStringLoader.DecryptString(2070530003));
 }
 /// <summary>
@@ -148,7 +148,7 @@ new ReportPaths(OBNOZO.Sdk.Reports.AnalysisType.Metrics), new AnalysisReportHand
 internal static IReportEvents CreateQuick()
 {
 return new AnalysisProgressTracker(new LicenseActivationHandler(), new AnalysisRequestValidator(),
-new AnalysisProgressTracker2(new AnalysisPipeline(new RequestInitializer(), new ModelLoaderDiscovery()), new DependencyTypeProvider(), new SettingsVisitorBinder(new SettingsLoader(), new AnalyzerRunner()), new AnalysisReportJob()),
+new AnalysisStageProgressTracker(new AnalysisPipeline(new RequestInitializer(), new ModelLoaderDiscovery()), new DependencyTypeProvider(), new SettingsVisitorBinder(new SettingsLoader(), new AnalyzerRunner()), new AnalysisReportJob()),
 new ReportPaths(OBNOZO.Sdk.Reports.AnalysisType.Dependencies), new AnalysisReportHandler(), new AnalysisCleanupHandler(), EncodedStringLoader.DecryptString(2070529969));
 }
 /// <summary>
@@ -157,7 +157,7 @@ new ReportPaths(OBNOZO.Sdk.Reports.AnalysisType.Dependencies), new AnalysisRepor
 internal static IReportEvents CreateThorough()
 {
 return new AnalysisProgressTracker(new LicenseActivationHandler(), new AnalysisRequestValidator(),
-new AnalysisProgressTracker2(new AnalysisPipeline(new RequestInitializer(), new ModelLoaderDiscovery()), new InventoryTypeBinding(), new SettingsVisitorBinder(new SettingsLoader(), new AnalyzerRunner()), new AnalysisReportJob()),
+new AnalysisStageProgressTracker(new AnalysisPipeline(new RequestInitializer(), new ModelLoaderDiscovery()), new InventoryTypeBinding(), new SettingsVisitorBinder(new SettingsLoader(), new AnalyzerRunner()), new AnalysisReportJob()),
 new ReportPaths(OBNOZO.Sdk.Reports.AnalysisType.Inventory), new AnalysisReportHandler(), new AnalysisCleanupHandler(), EncodedStringLoader.DecryptString(2070529132));
 }
 /// <summary>
@@ -167,7 +167,7 @@ new ReportPaths(OBNOZO.Sdk.Reports.AnalysisType.Inventory), new AnalysisReportHa
 internal static IReportEvents CreateFull()
 {
 return new AnalysisProgressTracker(new LicenseActivationHandler(), new AnalysisRequestValidator(),
-new AnalysisProgressTracker2(new AnalysisPipeline(new RequestInitializer(), new ModelLoaderDiscovery()), new ServiceBinding(), new SettingsVisitorBinder(new SettingsLoader(), new AnalyzerRunner()), new AnalysisReportJob()),
+new AnalysisStageProgressTracker(new AnalysisPipeline(new RequestInitializer(), new ModelLoaderDiscovery()), new ServiceBinding(), new SettingsVisitorBinder(new SettingsLoader(), new AnalyzerRunner()), new AnalysisReportJob()),
 new ReportPaths(OBNOZO.Sdk.Reports.AnalysisType.Custom), new DetailedReportHandler(), new AnalysisCleanupHandler(), EncodedStringLoader.DecryptString(2070529100));
 }
 /// <summary>
@@ -178,7 +178,7 @@ new ReportPaths(OBNOZO.Sdk.Reports.AnalysisType.Custom), new DetailedReportHandl
 internal static IReportEvents CreateCustom(OBNOZO.Sdk.IVisitor[] visitors, OBNOZO.Sdk.IModelLoader[] modelLoaders, OBNOZO.Sdk.Reports.IReport[] reports, OBNOZO.Sdk.Reports.IReportSection[] sections)
 {
 return new AnalysisProgressTracker(new LicenseActivationHandler(), new AnalysisRequestValidator(),
-new AnalysisProgressTracker2(new AnalysisPipeline(new RequestInitializer(), new ApplicationLoadTask(modelLoaders)), new CustomVisitorProvider(visitors), new SettingsVisitorBinder(new SettingsLoader(), new AnalyzerRunner()), new AnalysisReportJob()),
+new AnalysisStageProgressTracker(new AnalysisPipeline(new RequestInitializer(), new ApplicationLoadTask(modelLoaders)), new CustomVisitorProvider(visitors), new SettingsVisitorBinder(new SettingsLoader(), new AnalyzerRunner()), new AnalysisReportJob()),
 new ReportGenerationStep(OBNOZO.Sdk.Reports.AnalysisType.Custom, reports, sections), new DetailedReportHandler(), new AnalysisCleanupHandler(), EncodedStringLoader.DecryptString(2070529100));
 }
 }
@@ -476,7 +476,7 @@ return copy;
 }
 }
 
-internal sealed class AnalysisContext : AnalysisContext4
+internal sealed class AnalysisContext : IAnalysisContext
 {
 private readonly System.Collections.Generic.IEnumerable<OBNOZO.Sdk.IVisitor> analysisVisitors;
 private readonly OBNOZOSettings analysisSettings;

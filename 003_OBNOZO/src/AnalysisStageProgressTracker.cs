@@ -16,7 +16,7 @@ using OBNOZO.Engine.Ebc;
 using OBNOZO.Sdk;
 using OBNOZO.Sdk.Model;
 
-internal sealed partial class AnalysisProgressTracker2 : EventSourceBase<IAnalysisRequest, IAnalysisReport, Notification>
+internal sealed partial class AnalysisStageProgressTracker : EventSourceBase<IAnalysisRequest, IAnalysisReport, Notification>
 {
 	/// <summary>
 	/// Share of overall progress per stage. They sum to 100 (4 + 4 + 4 + 88), so the summed figure
@@ -41,7 +41,7 @@ internal sealed partial class AnalysisProgressTracker2 : EventSourceBase<IAnalys
 	private Dictionary<Object, int> max_progresses = new Dictionary<Object, int>();
 	private Dictionary<Object, int> current_progresses = new Dictionary<Object, int>();
 
-	internal AnalysisProgressTracker2(IStatusChannel<IAnalysisRequest, ISharePointApplication> fnGetsharePointApplication,
+	internal AnalysisStageProgressTracker(IStatusChannel<IAnalysisRequest, ISharePointApplication> fnGetsharePointApplication,
 			IStatusChannel<IAnalysisRequest, IEnumerable<IVisitor>> fnGetVisitors,
 			IStatusChannel<IVisitorRequest, IEnumerable<IVisitor>> fnGetvisitorsofanalyzer,
 			IEventHub<AnalysisContextBase, IAnalysisReport, Notification> progresser)
