@@ -1,5 +1,5 @@
 /*
- * Produces an IByteBuffer, trying SecureByteBuffer first and falling back to ByteBuffer2 when
+ * Produces an IByteBuffer, trying SecureByteBuffer first and falling back to ListByteBuffer when
  * creating it throws or its self-test fails. The self-test writes three bytes, reads them back and
  * then clears the buffer.
  */
@@ -16,7 +16,7 @@ internal static class ProviderFactory
 	/// </summary>
 	public static IByteBuffer CreateProvider()
 	{
-		return TryCreateSecureBuffer() ?? new ByteBuffer2();
+		return TryCreateSecureBuffer() ?? new ListByteBuffer();
 	}
 
 	private static IByteBuffer TryCreateSecureBuffer()

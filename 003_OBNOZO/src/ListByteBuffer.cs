@@ -3,7 +3,7 @@
  */
 using System.Collections.Generic;
 
-internal sealed class ByteBuffer2 : IByteBuffer
+internal sealed class ListByteBuffer : IByteBuffer
 {
     private readonly List<byte> bytes = new List<byte>();
 
