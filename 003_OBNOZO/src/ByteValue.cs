@@ -149,7 +149,7 @@ internal sealed class ByteValue : ValueNode
             // The date value is boxed and passed to Convert.ToByte, so it is converted and checked
             // rather than cast.
             case 16: this.Value(Convert.ToByte((object)((DateTimeValue)other).GetValue())); break;
-            case 13: this.Value((byte)((DoubleValue2)other).GetValue()); break;
+            case 13: this.Value((byte)((SingleValue)other).GetValue()); break;
             case 20: this.Value((byte)((DoubleValue)other).GetValue()); break;
             // The native value is narrowed to int first and then to byte.
             case 4: this.Value((byte)(int)((IntPtrValue)other).Value); break;

@@ -120,7 +120,7 @@ internal sealed class Int16Variant : ValueNode
 		case 10: (value) = (Int16)((UShortValue)source).GetValue(); break;
 		case 5: (value) = (Int16)((Int32Value)source).GetValue(); break;
 		case 3: (value) = (Int16)((UInt64Value)source).Value(); break;
-		case 13: (value) = (Int16)((DoubleValue2)source).GetValue(); break;
+		case 13: (value) = (Int16)((SingleValue)source).GetValue(); break;
 		case 20: (value) = (Int16)((DoubleValue)source).GetValue(); break;
 		case 4: (value) = (Int16)(int)((IntPtrValue)source).Value; break;
 		case 22: (value) = Convert.ToInt16(((ValueWrapper)source).GetInnerValue()); break;

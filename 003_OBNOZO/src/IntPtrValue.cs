@@ -83,7 +83,7 @@ internal sealed class IntPtrValue : ValueNode {
                 this.Value = new IntPtr(Convert.ToInt64((object)((DateTimeValue)other).GetValue()));
                 break;
             case 13:
-                this.Value = (IntPtr)(long)((DoubleValue2)other).GetValue();
+                this.Value = (IntPtr)(long)((SingleValue)other).GetValue();
                 break;
             // Unlike BooleanValue and IntValue, this accepts kind 1, a MethodBaseHolder, and
             // assigns its Value directly.

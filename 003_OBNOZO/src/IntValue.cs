@@ -111,7 +111,7 @@ internal sealed class IntValue : ValueNode {
                 this.Value = (int)((DoubleValue)other).GetValue();
                 break;
             case 13:
-                this.Value = (int)((DoubleValue2)other).GetValue();
+                this.Value = (int)((SingleValue)other).GetValue();
                 break;
             case 3:
                 this.Value = (int)((UInt64Value)other).Value();

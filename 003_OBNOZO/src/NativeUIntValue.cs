@@ -78,7 +78,7 @@ internal sealed class NativeUIntValue : ValueNode
                 this.SetValue(new System.UIntPtr(System.Convert.ToUInt64(((DateTimeValue)source).GetValue())));
                 break;
             case 13:
-                this.SetValue((System.UIntPtr)(ulong)((DoubleValue2)source).GetValue());
+                this.SetValue((System.UIntPtr)(ulong)((SingleValue)source).GetValue());
                 break;
             default:
                 // Only the eleven kinds listed are accepted; any other, such as 19, throws.

@@ -142,7 +142,7 @@ internal sealed class UInt64Value : ValueNode
             case 4: this.Value((ulong)(long)((IntPtrValue)other).Value); break;
             case 8: this.Value((ulong)((NativeUIntValue)other).GetValue()); break;
             case 20: this.Value((ulong)((DoubleValue)other).GetValue()); break;
-            case 13: this.Value((ulong)((DoubleValue2)other).GetValue()); break;
+            case 13: this.Value((ulong)((SingleValue)other).GetValue()); break;
             // Kind codes without a case throw ArgumentOutOfRangeException.
             default: throw new ArgumentOutOfRangeException();
         }

@@ -575,7 +575,7 @@ return 11;
 }
 /// <summary>
 /// Copies the source's declared type and converts by Kind. A BooleanValue becomes 0 or 1, and integer,
-/// native, DoubleValue and DoubleValue2 values are cast. ValueWrapper and DateTimeValue go through
+/// native, DoubleValue and SingleValue values are cast. ValueWrapper and DateTimeValue go through
 /// Convert.ToInt64, and unknown kinds throw ArgumentOutOfRangeException.
 /// </summary>
 public override ValueNode ConvertFrom(ValueNode source)
@@ -626,7 +626,7 @@ case 20:
 SetValue((long)((DoubleValue)source).GetValue());
 break;
 case 13:
-SetValue((long)((DoubleValue2)source).GetValue());
+SetValue((long)((SingleValue)source).GetValue());
 break;
 default:
 throw new System.ArgumentOutOfRangeException();

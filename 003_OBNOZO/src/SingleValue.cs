@@ -4,10 +4,10 @@
  */
 using System;
 
-internal sealed class DoubleValue2 : ValueNode
+internal sealed class SingleValue : ValueNode
 {
     private float __value;
-    public DoubleValue2()
+    public SingleValue()
     {
     }
     public float GetValue()
@@ -20,7 +20,7 @@ internal sealed class DoubleValue2 : ValueNode
     }
     public override ValueNode Clone()
     {
-        DoubleValue2 duplicate = new DoubleValue2();
+        SingleValue duplicate = new SingleValue();
         duplicate.SetValue(this.__value);
         duplicate.DeclaredType(this.DeclaredType());
         return duplicate;
