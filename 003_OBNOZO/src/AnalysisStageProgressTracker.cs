@@ -28,12 +28,12 @@ internal sealed partial class AnalysisStageProgressTracker : EventSourceBase<IAn
 	private const int WEIGHT_OVERALL_AnalysisProgresser = 88;
 
 	private readonly IEventHub<AnalysisContextBase, IAnalysisReport, Notification> analysisProgresser;
-	private readonly Observable<IAnalysisRequest, IEnumerable<IVisitor>, IVisitorRequest> visitorRuleGroupsProgresser;
+	private readonly Observable<IAnalysisRequest, IEnumerable<IVisitor>, IVisitorRequest> visitorSelectionJoiner;
 	private readonly IStatusChannel<IVisitorRequest, IEnumerable<IVisitor>> analyzerAnalyzingProgresser;
 	private readonly IStatusChannel<IAnalysisRequest, ISharePointApplication> sharePointApplicationProgresser;
 	private readonly IStatusChannel<IAnalysisRequest, IEnumerable<IVisitor>> visitorsProgresser;
-	private readonly ResultBroadcaster<IAnalysisRequest, ISharePointApplication, IEnumerable<IVisitor>, AnalysisContextBase> analysingprogresser;
-	private readonly MultipleExecutionProgresser<IAnalysisRequest, IAnalysisRequest, IAnalysisRequest, IAnalysisRequest, IAnalysisRequest> toExportprogresser;
+	private readonly ResultBroadcaster<IAnalysisRequest, ISharePointApplication, IEnumerable<IVisitor>, AnalysisContextBase> analysisContextJoiner;
+	private readonly MultipleExecutionProgresser<IAnalysisRequest, IAnalysisRequest, IAnalysisRequest, IAnalysisRequest, IAnalysisRequest> requestFanOut;
 	/// <summary>
 	/// Keyed by the stage instance: max_progresses holds its weight and current_progresses holds
 	/// the highest scaled value seen so far.
@@ -49,11 +49,11 @@ internal sealed partial class AnalysisStageProgressTracker : EventSourceBase<IAn
 
 		// The two joiners combine their inputs through CreateAnalyzerSelection and
 		// CreateAnalysisContext before passing the result to their handlers.
-		visitorRuleGroupsProgresser = new Observable<IAnalysisRequest, IEnumerable<IVisitor>, IVisitorRequest>(CreateAnalyzerSelection);
-		analysingprogresser = new ResultBroadcaster<IAnalysisRequest, ISharePointApplication, IEnumerable<IVisitor>, AnalysisContextBase>(CreateAnalysisContext);
+		visitorSelectionJoiner = new Observable<IAnalysisRequest, IEnumerable<IVisitor>, IVisitorRequest>(CreateAnalyzerSelection);
+		analysisContextJoiner = new ResultBroadcaster<IAnalysisRequest, ISharePointApplication, IEnumerable<IVisitor>, AnalysisContextBase>(CreateAnalysisContext);
 		// All four projections return the request unchanged, so each of the four subscribers below
 		// receives the same request object.
-		toExportprogresser = new MultipleExecutionProgresser<IAnalysisRequest, IAnalysisRequest, IAnalysisRequest, IAnalysisRequest, IAnalysisRequest>(info => info, info => info, info => info, info => info);
+		requestFanOut = new MultipleExecutionProgresser<IAnalysisRequest, IAnalysisRequest, IAnalysisRequest, IAnalysisRequest, IAnalysisRequest>(info => info, info => info, info => info, info => info);
 		OBNOZO.Sdk.Utilities.Contract.RequiresArgumentNonNull(() => fnGetsharePointApplication, fnGetsharePointApplication);
 		OBNOZO.Sdk.Utilities.Contract.RequiresArgumentNonNull(() => fnGetVisitors, fnGetVisitors);
 		OBNOZO.Sdk.Utilities.Contract.RequiresArgumentNonNull(() => fnGetvisitorsofanalyzer, fnGetvisitorsofanalyzer);
@@ -73,18 +73,18 @@ internal sealed partial class AnalysisStageProgressTracker : EventSourceBase<IAn
 
 		// The request fans out to the visitor lookup, the selection joiner, the application loader
 		// and the context builder.
-		toExportprogresser.SubscribeFirst(new Action<IAnalysisRequest>(visitorsProgresser.Publish));
-		toExportprogresser.SubscribeSecond(new Action<IAnalysisRequest>(visitorRuleGroupsProgresser.SetFirst));
-		toExportprogresser.SubscribeThird(new Action<IAnalysisRequest>(sharePointApplicationProgresser.Publish));
-		toExportprogresser.SubscribeFourth(new Action<IAnalysisRequest>(analysingprogresser.SetFirstInput));
+		requestFanOut.SubscribeFirst(new Action<IAnalysisRequest>(visitorsProgresser.Publish));
+		requestFanOut.SubscribeSecond(new Action<IAnalysisRequest>(visitorSelectionJoiner.SetFirst));
+		requestFanOut.SubscribeThird(new Action<IAnalysisRequest>(sharePointApplicationProgresser.Publish));
+		requestFanOut.SubscribeFourth(new Action<IAnalysisRequest>(analysisContextJoiner.SetFirstInput));
 
 		// Stage outputs feed the joiners: the application and the analyzer's visitors complete the
 		// context, and the visitors complete the selection that drives the analyzer stage.
-		sharePointApplicationProgresser.Subscribe(new Action<ISharePointApplication>(analysingprogresser.SetSecondInput));
-		visitorsProgresser.Subscribe(new Action<IEnumerable<IVisitor>>(visitorRuleGroupsProgresser.SetSecond));
-		visitorRuleGroupsProgresser.AddHandler(new Action<IVisitorRequest>(analyzerAnalyzingProgresser.Publish));
-		analyzerAnalyzingProgresser.Subscribe(new Action<IEnumerable<IVisitor>>(analysingprogresser.SetThirdInput));
-		analysingprogresser.AddHandler(new Action<AnalysisContextBase>(analysisProgresser.Publish));
+		sharePointApplicationProgresser.Subscribe(new Action<ISharePointApplication>(analysisContextJoiner.SetSecondInput));
+		visitorsProgresser.Subscribe(new Action<IEnumerable<IVisitor>>(visitorSelectionJoiner.SetSecond));
+		visitorSelectionJoiner.AddHandler(new Action<IVisitorRequest>(analyzerAnalyzingProgresser.Publish));
+		analyzerAnalyzingProgresser.Subscribe(new Action<IEnumerable<IVisitor>>(analysisContextJoiner.SetThirdInput));
+		analysisContextJoiner.AddHandler(new Action<AnalysisContextBase>(analysisProgresser.Publish));
 		analysisProgresser.Subscribe(new Action<IAnalysisReport>(RaiseItem));
 		analysisProgresser.SubscribeSecond(new Action<Notification>(RaiseResult));
 
@@ -146,7 +146,7 @@ internal sealed partial class AnalysisStageProgressTracker : EventSourceBase<IAn
 	public override void Publish(IAnalysisRequest request)
 	{
 		// Entry point: finishing the fan-out with the request starts every stage.
-		this.toExportprogresser.Finish(request);
+		this.requestFanOut.Finish(request);
 	}
 
 	private IVisitorRequest CreateAnalyzerSelection(IAnalysisRequest request, IEnumerable<IVisitor> visitors)
