@@ -102,20 +102,20 @@ internal sealed class AnalysisVisitorDispatcher
         {
             // The first lookup for a type builds its registration through CreateCacheEntry, and
             // later lookups reuse it.
-            var CachedType = visitorCache[currentType];
+            var cacheEntry = visitorCache[currentType];
 
             string fileName = currentType.Name;
 
-            IElementSummaryProvider _SummaryProvider = current as IElementSummaryProvider;
+            IElementSummaryProvider summaryProvider = current as IElementSummaryProvider;
 
             // Elements that supply a summary are logged by its WspRelativeFilename, and all others
             // by their type name.
-            if (_SummaryProvider != null)
-                fileName = _SummaryProvider.GetSummary(null, true).WspRelativeFilename;
+            if (summaryProvider != null)
+                fileName = summaryProvider.GetSummary(null, true).WspRelativeFilename;
 
             // Where is lazy: Any, FirstOrDefault and the Select below each run the type test over
             // the array again.
-            var visitors = this.visitors.Where(v => CachedType.GetTargetType().IsInstanceOfType(v));
+            var visitors = this.visitors.Where(v => cacheEntry.GetTargetType().IsInstanceOfType(v));
 
             if (visitors.Any())
             {
@@ -133,7 +133,7 @@ internal sealed class AnalysisVisitorDispatcher
                 // therefore turns the whole call into one Failed summary, and the summaries
                 // already produced are dropped. OnAnalysisFinished runs only after all visitors
                 // succeed.
-                var result = visitors.Select(visitor => CachedType.Invoke(visitor, current, this.notifications)).ToList();
+                var result = visitors.Select(visitor => cacheEntry.Invoke(visitor, current, this.notifications)).ToList();
 
                 if (current is IChildItem)
                 {
