@@ -129,14 +129,14 @@ internal sealed class FileSystemServices : IFileSystemServices
                 message += " " + ex.InnerException.Message;
             }
 
-            XmlException Exception = ex as XmlException;
-            if (Exception != null)
+            XmlException xmlException = ex as XmlException;
+            if (xmlException != null)
             {
-                LineNumber = Exception.LineNumber;
-                LinePosition = Exception.LinePosition;
+                LineNumber = xmlException.LineNumber;
+                LinePosition = xmlException.LinePosition;
                 // For an XmlException the message is reset to its own text, which drops the inner
                 // message appended above; the line and position come from the exception itself.
-                message = ((XmlException)ex).Message;
+                message = xmlException.Message;
             }
             else
             {
