@@ -28,7 +28,7 @@ internal sealed class AnalysisRequestValidator : EventSourceBase<IAnalysisReques
         }
 
         // Abort on validation errors
-        if (validationErrors.Any() == true)
+        if (validationErrors.Any())
         {
             RaiseResult(validationErrors);
             return;
