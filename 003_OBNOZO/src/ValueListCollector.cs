@@ -12,11 +12,10 @@ internal sealed class ValueListCollector
 
     public ValueListCollector(object configuration)
     {
-        var svc = configuration;
-        m_valuesAttribute = ValueListAttribute.FindValueListAttribute(svc);
+        m_valuesAttribute = ValueListAttribute.FindValueListAttribute(configuration);
 
         if (HasAttribute())
-            m_values = ValueListAttribute.GetValueList(svc);
+            m_values = ValueListAttribute.GetValueList(configuration);
     }
 
 
