@@ -8,7 +8,6 @@
  */
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.Linq;
 
 using log4net;
@@ -46,11 +45,8 @@ internal sealed class AnalyzerRunner : AnalysisNotifierBase<IAnalysisContext, IE
         // same message text.
         int visitorCount = message.GetVisitors().Count();
         Logger.Info("Activated analyzers count: " + visitorCount);
-        var stopWatch = new Stopwatch();
-        stopWatch.Start();
 
         var visitors = FilterVisitors(message.GetVisitors(), settings).ToList();
-        stopWatch.Restart();
         logCount(visitors);
 
         // The request is pruned in place before RaiseResult, so anything that handles the result
