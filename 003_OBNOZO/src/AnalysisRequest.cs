@@ -197,9 +197,9 @@ internal sealed class AnalysisRequest : OBNOZO.Engine.IAnalysisRequest
 	/// Replaces the path taken from the options in the constructor, and SettingsFile returns the
 	/// new value from then on.
 	/// </summary>
-	public void OverwriteSettingsFile(string a)
+	public void OverwriteSettingsFile(string settingsFile)
 	{
-		this.SetSettingsFile(a);
+		this.SetSettingsFile(settingsFile);
 	}
 	public bool HasActivationIssue
 	{
@@ -223,21 +223,21 @@ internal sealed class AnalysisRequest : OBNOZO.Engine.IAnalysisRequest
 			this.activationString = value;
 		}
 	}
-	public void OverwriteGeneratorTypes(System.Collections.Generic.List<OBNOZO.Sdk.Reports.ReportOutputFormat> a)
+	public void OverwriteGeneratorTypes(System.Collections.Generic.List<OBNOZO.Sdk.Reports.ReportOutputFormat> generatorTypes)
 	{
-		this.SetGeneratorTypes(a);
+		this.SetGeneratorTypes(generatorTypes);
 	}
-	public void OverwriteInputFiles(System.Collections.Generic.List<OBNOZO.Sdk.IInputData> a)
+	public void OverwriteInputFiles(System.Collections.Generic.List<OBNOZO.Sdk.IInputData> inputFiles)
 	{
-		this.SetInputFiles(a);
+		this.SetInputFiles(inputFiles);
 	}
 	/// <summary>
 	/// Sets the flag and its reason together, so this method never updates one without the other.
 	/// </summary>
-	public void OverwriteIsFreeAnalysis(bool a, string b)
+	public void OverwriteIsFreeAnalysis(bool isFreeAnalysis, string reason)
 	{
-		this.SetIsFreeAnalysis(a);
-		this.SetIsFreeAnalysisReason(b);
+		this.SetIsFreeAnalysis(isFreeAnalysis);
+		this.SetIsFreeAnalysisReason(reason);
 	}
 	public bool IsFreeAnalysis
 	{
@@ -265,9 +265,9 @@ internal sealed class AnalysisRequest : OBNOZO.Engine.IAnalysisRequest
 	/// Both anonymization flags start false and are independent. Nothing here stops both from being
 	/// true at once.
 	/// </summary>
-	public void OverwriteDoPartialAnonymization(bool a)
+	public void OverwriteDoPartialAnonymization(bool doPartialAnonymization)
 	{
-		this.SetDoPartialAnonymization(a);
+		this.SetDoPartialAnonymization(doPartialAnonymization);
 	}
 	public bool DoPartialAnonymization
 	{
@@ -280,9 +280,9 @@ internal sealed class AnalysisRequest : OBNOZO.Engine.IAnalysisRequest
 	{
 		this.doPartialAnonymization = value;
 	}
-	public void OverwriteDoFullAnonymization(bool a)
+	public void OverwriteDoFullAnonymization(bool doFullAnonymization)
 	{
-		this.SetDoFullAnonymization(a);
+		this.SetDoFullAnonymization(doFullAnonymization);
 	}
 	public bool DoFullAnonymization
 	{
