@@ -310,10 +310,10 @@ internal sealed class OptionBinding
         return isSpecified;
     }
 
-    public void MarkSpecified(bool a)
+    public void MarkSpecified(bool specified)
     {
         // This flag changes only through this method; nothing else in the class sets it.
-        isSpecified = a;
+        isSpecified = specified;
     }
 
     public bool HasBothNames()
