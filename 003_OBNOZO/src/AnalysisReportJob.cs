@@ -368,7 +368,7 @@ internal sealed class AnalysisReportJob : EventSourceBase<AnalysisContextBase, I
 		{
 			// Example: 7 of 40 visits gives 17.5, which rounds to 18; RaiseLog fires only when the
 			// rounded value changes.
-			var currentProgress = (int)Math.Round((double)ProcessProgressFinished / (double)TotalNumberOfVisits * 100);
+			var currentProgress = (int)Math.Round((double)ProcessProgressFinished / TotalNumberOfVisits * 100);
 
 			if (currentProgress != _lastLoggedPorgressPercentValue)
 			{
