@@ -29,7 +29,7 @@ internal sealed class AnalysisReportJob : EventSourceBase<AnalysisContextBase, I
 	/// Last overall percentage passed to RaiseLog, so each value is raised only once; Publish
 	/// resets it to 0.
 	/// </summary>
-	private int _lastLoggedPorgressPercentValue;
+	private int _lastLoggedProgressPercentValue;
 	/// <summary>
 	/// Number of enumerated inputs before filtering; it is logged, shown in the start message and
 	/// passed to the report and telemetry.
@@ -101,7 +101,7 @@ internal sealed class AnalysisReportJob : EventSourceBase<AnalysisContextBase, I
 
 			Logger.Info(EncodedStringLoader.DecryptString(2070539715));
 
-			_lastLoggedPorgressPercentValue = 0;
+			_lastLoggedProgressPercentValue = 0;
 
 			// Get the implemented visitors and their created object types
 			var visitorsDictionary = context.GetVisitors().ToDictionary(visitor => visitor, visitor => GetObjectTypeFromVisitor(visitor));
@@ -370,10 +370,10 @@ internal sealed class AnalysisReportJob : EventSourceBase<AnalysisContextBase, I
 			// rounded value changes.
 			var currentProgress = (int)Math.Round((double)ProcessProgressFinished / TotalNumberOfVisits * 100);
 
-			if (currentProgress != _lastLoggedPorgressPercentValue)
+			if (currentProgress != _lastLoggedProgressPercentValue)
 			{
 				RaiseLog(this, currentProgress, EncodedStringLoader.DecryptString(2070537969));
-				_lastLoggedPorgressPercentValue = currentProgress;
+				_lastLoggedProgressPercentValue = currentProgress;
 			}
 		}
 
@@ -392,12 +392,12 @@ internal sealed class AnalysisReportJob : EventSourceBase<AnalysisContextBase, I
 					SPPackageChildItemsProcessedCounter[package]++;
 
 					var _total = SPPackageTotalChildItemsCounter[package];
-					var _proccessed = SPPackageChildItemsProcessedCounter[package];
+					var _processed = SPPackageChildItemsProcessedCounter[package];
 
 					// Example with a total of 25: at the 24th item the check 24 >= 24 holds, so
 					// 100 is printed and the method returns. The same happens at the 25th item,
 					// and the tenth-step logic is skipped for both.
-					if (_proccessed >= _total - 1) // Fix para que siempre llegue al 100%
+					if (_processed >= _total - 1) // Fix para que siempre llegue al 100%
 					{
 						ConsoleLogger.LogPackageStatus(EncodedStringLoader.DecryptString(2070544180), package.PackageName, package.PackageType, 100);
 						return;
@@ -409,7 +409,7 @@ internal sealed class AnalysisReportJob : EventSourceBase<AnalysisContextBase, I
 					// Rounds down to a multiple of 10: 13 of 25 gives 52, then 5.2 after dividing
 					// by 10, floored to 5 and multiplied back to 50. Only a step above the last
 					// printed one is written.
-					var currentProcess = (int)Math.Floor(_proccessed / (double)_total * 100 / 10) * 10;
+					var currentProcess = (int)Math.Floor(_processed / (double)_total * 100 / 10) * 10;
 					if (currentProcess > _lastLogged)
 					{
 						ConsoleLogger.LogPackageStatus(EncodedStringLoader.DecryptString(2070537944), package.PackageName, package.PackageType, currentProcess);
