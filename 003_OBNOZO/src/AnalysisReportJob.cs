@@ -397,7 +397,7 @@ internal sealed class AnalysisReportJob : EventSourceBase<AnalysisContextBase, I
 					// Example with a total of 25: at the 24th item the check 24 >= 24 holds, so
 					// 100 is printed and the method returns. The same happens at the 25th item,
 					// and the tenth-step logic is skipped for both.
-					if (_processed >= _total - 1) // Fix para que siempre llegue al 100%
+					if (_processed >= _total - 1)
 					{
 						ConsoleLogger.LogPackageStatus(EncodedStringLoader.DecryptString(2070544180), package.PackageName, package.PackageType, 100);
 						return;
