@@ -157,7 +157,7 @@ internal static class ModelPipeline
                     parent.Models = LINQExtensions.Append(parent.Models, new IModel[] { model });
                 }
                 var EnumeratedSubElements = new ObjectIterator(model, false).GetEnumerator();
-                Analyze(EnumeratedSubElements);
+                LogTopLevelPackages(EnumeratedSubElements);
                 foreach (var obj in EnumeratedSubElements)
                 {
                     // This label is logged only when the object provides no summary.
@@ -245,7 +245,7 @@ internal static class ModelPipeline
     /// parent is another package that is not the application. If reading the parent throws, the
     /// package is still logged.
     /// </summary>
-    private static void Analyze(ConcurrentBag<object> all)
+    private static void LogTopLevelPackages(ConcurrentBag<object> all)
     {
         foreach (var group in all.OfType<IPackage>())
         {
