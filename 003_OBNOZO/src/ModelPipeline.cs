@@ -113,11 +113,11 @@ internal static class ModelPipeline
                 }
                 if (isLoadable)
                 {
-                    var Loader = new Stopwatch();
-                    Loader.Start();
+                    var stopwatch = new Stopwatch();
+                    stopwatch.Start();
                     Log.DebugFormat("Loading File {0} for Application {1} for Element {2}", inputFilePath, appName, parent.GetType().Name);
                     var FileContent = loader.LoadModelFromFile(inputFilePath, rootSearchFolder, appName, provider, parent);
-                    Log.DebugFormat("In {2}ms by {1} - {0}", inputFilePath, loader.GetType().ToString(), Loader.ElapsedMilliseconds, FileContent.Count);
+                    Log.DebugFormat("In {2}ms by {1} - {0}", inputFilePath, loader.GetType().ToString(), stopwatch.ElapsedMilliseconds, FileContent.Count);
                     // The models loaded from the file get the same parent as the file itself, and
                     // their referenced files are loaded in turn.
                     LoadFolder(FileContent, fullSourceFolder, rootSearchFolder, result, loaders, provider, appName, parent);
@@ -183,11 +183,11 @@ internal static class ModelPipeline
                     Log.DebugFormat("[{0}] : {1} ", S.Key.Name, S.Count());
                 }
 
-                var ElementProfided = from Models in EnumeratedSubElements
-                                      where Models is IElementSummaryProvider
-                                      select Models as IElementSummaryProvider;
+                var summaryProviders = from Models in EnumeratedSubElements
+                                       where Models is IElementSummaryProvider
+                                       select Models as IElementSummaryProvider;
                 var Tasks = new List<Task>();
-                foreach (var AnalysedModel in ElementProfided)
+                foreach (var AnalysedModel in summaryProviders)
                 {
                     // Only elements that are both summary providers and child items start nested
                     // loads, and each such element becomes the parent of the models loaded from
