@@ -30,9 +30,9 @@ internal static class ModelPipeline
     /// These bags are shared by every loading thread. Contains on a ConcurrentBag scans the whole
     /// bag, so each check grows with the number of files processed.
     /// </summary>
-    static ConcurrentBag<string> ProceededFiles = new ConcurrentBag<string>();
-    static ConcurrentBag<string> ProceededFilesHashes = new ConcurrentBag<string>();
-    private static readonly object ProceededLock = new object();
+    static ConcurrentBag<string> ProcessedFiles = new ConcurrentBag<string>();
+    static ConcurrentBag<string> ProcessedFileHashes = new ConcurrentBag<string>();
+    private static readonly object ProcessedLock = new object();
     private static void LoadFolder(
         String searchFolder,
         string fullSourceFolder, string rootSearchFolder,
@@ -91,13 +91,13 @@ internal static class ModelPipeline
         try
         {
             // A file is skipped if its path or its content hash has already been seen.
-            if (ProceededFiles.Contains(inputFilePath)) return;
+            if (ProcessedFiles.Contains(inputFilePath)) return;
             string cs = CalculateMD5Hash(inputFilePath);
-            lock (ProceededLock)
+            lock (ProcessedLock)
             {
-                if (ProceededFiles.Contains(inputFilePath) || ProceededFilesHashes.Contains(cs)) return;
-                ProceededFiles.Add(inputFilePath);
-                ProceededFilesHashes.Add(cs);
+                if (ProcessedFiles.Contains(inputFilePath) || ProcessedFileHashes.Contains(cs)) return;
+                ProcessedFiles.Add(inputFilePath);
+                ProcessedFileHashes.Add(cs);
             }
             foreach (var loader in loaders)
             {
@@ -200,10 +200,10 @@ internal static class ModelPipeline
                             var tempFileName = AnalysedModel.GetSummary(null, true).TempFileName;
                             // Checking before the task starts avoids tasks for files already seen;
                             // LoadFile repeats both checks itself.
-                            if (!ProceededFiles.Contains(tempFileName))
+                            if (!ProcessedFiles.Contains(tempFileName))
                             {
                                 var cs = CalculateMD5Hash(tempFileName);
-                                if (!ProceededFilesHashes.Contains(cs))
+                                if (!ProcessedFileHashes.Contains(cs))
                                 {
                                     Log.DebugFormat("Will Analyze {0}", tempFileName);
                                     // Elt and tempFileName are declared inside the loop body, so
@@ -307,8 +307,8 @@ internal static class ModelPipeline
 
         // The processed-file bags are reset so that each application starts with no files marked
         // as seen.
-        ProceededFiles = new ConcurrentBag<String>();
-        ProceededFilesHashes = new ConcurrentBag<string>();
+        ProcessedFiles = new ConcurrentBag<String>();
+        ProcessedFileHashes = new ConcurrentBag<string>();
 
         var result = new ConcurrentBag<Object>();
         // The application object is itself part of the result, so SPApp.Enumerated also contains
