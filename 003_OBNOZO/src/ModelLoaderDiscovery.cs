@@ -156,9 +156,8 @@ internal sealed class ModelLoaderDiscovery : AnalysisNotifierBase<AnalysisResult
 
             RaiseLog(this, 100, EncodedStringLoader.DecryptString(2070540229));
 
-            // The result is cast to ISharePointApplication before it is raised, and only a
-            // ProcessingException from these notifications is routed to RaiseFailure.
-            RaiseResult((ISharePointApplication)application);
+            // Only a ProcessingException from these notifications is routed to RaiseFailure.
+            RaiseResult(application);
         }
         catch(ProcessingException err)
         {
