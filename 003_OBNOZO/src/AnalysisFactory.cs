@@ -57,7 +57,7 @@ private void DeleteDirectory(string path)
 {
 try
 {
-AnalysisNotifierBase<OBNOZO.Engine.IAnalysisReport, OBNOZO.Engine.IAnalysisReport>.Logger.InfoFormat(EncodedStringLoader.DecryptString(2070530332), path);
+Logger.InfoFormat(EncodedStringLoader.DecryptString(2070530332), path);
 DirectoryHelper.PrepareForDeletion(path, true);
 if(DirectoryHelper.PathExists(path))
 {
@@ -66,7 +66,7 @@ System.IO.Directory.Delete(path, true);
 }
 catch(System.Exception ex)
 {
-AnalysisNotifierBase<OBNOZO.Engine.IAnalysisReport, OBNOZO.Engine.IAnalysisReport>.Logger.WarnFormat(EncodedStringLoader.DecryptString(2070530529), path, ex.Message);
+Logger.WarnFormat(EncodedStringLoader.DecryptString(2070530529), path, ex.Message);
 }
 }
 }
@@ -518,7 +518,7 @@ public CompletionLogger()
 /// </summary>
 public override void Publish(OBNOZO.Engine.IAnalysisReport report)
 {
-AnalysisNotifierBase<OBNOZO.Engine.IAnalysisReport, OBNOZO.Engine.IAnalysisReport>.Logger.InfoFormat(EncodedStringLoader.DecryptString(2070525369), new object[0]);
+Logger.InfoFormat(EncodedStringLoader.DecryptString(2070525369), new object[0]);
 RaiseResult(report);
 }
 }
