@@ -7,19 +7,19 @@ using System;
 
 internal sealed class StringArrayEnumerator : ArgumentCursor, IDisposable
 {
-    private string[] _Folders;
+    private string[] _Items;
     private int _CurrentIndex;
     private int _Length;
 
-    public StringArrayEnumerator(string[] folders)
+    public StringArrayEnumerator(string[] items)
     {
-        ArgumentGuard.RequireNotNull(folders, EncodedStringLoader.DecryptString(2070506236));
+        ArgumentGuard.RequireNotNull(items, EncodedStringLoader.DecryptString(2070506236));
 
-        _Folders = folders;
+        _Items = items;
         // An index of -1 means MoveNext has not yet been called; Current and Next throw in that
         // state.
         _CurrentIndex = -1;
-        _Length = folders.Length;
+        _Length = items.Length;
     }
 
     public String Current
@@ -34,7 +34,7 @@ internal sealed class StringArrayEnumerator : ArgumentCursor, IDisposable
             {
                 throw new InvalidOperationException();
             }
-            return _Folders[_CurrentIndex];
+            return _Items[_CurrentIndex];
         }
     }
 
@@ -55,7 +55,7 @@ internal sealed class StringArrayEnumerator : ArgumentCursor, IDisposable
             {
                 return null;
             }
-            return _Folders[_CurrentIndex+1];
+            return _Items[_CurrentIndex+1];
         }
     }
 
