@@ -71,7 +71,7 @@ internal sealed class BooleanValue : ValueNode {
     }
 
     public override object BoxedValue() {
-        return (object)Flag;
+        return Flag;
     }
 
     public override void BoxedValue(object value) {

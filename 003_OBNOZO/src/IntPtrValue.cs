@@ -24,7 +24,7 @@ internal sealed class IntPtrValue : ValueNode {
     }
 
     public override object BoxedValue() {
-        return (object)Value;
+        return Value;
     }
 
     /// <summary>

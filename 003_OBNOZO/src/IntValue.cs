@@ -18,7 +18,7 @@ internal sealed class IntValue : ValueNode {
     }
 
     public override object BoxedValue() {
-        return (object)Value;
+        return Value;
     }
 
     /// <summary>
