@@ -278,64 +278,59 @@ namespace OBNOZO.Engine.Reporting
 				text = text.Replace(EncodedStringLoader.DecryptString(2070522722), string.Empty);
 				if (this.notification.ElementSummary.SourceCodeLineNumber > 0)
 				{
-					string empty = string.Empty;
-					string[] array = text.Split(new char[1]
+					string excerpt = string.Empty;
+					string[] lines = text.Split(new char[1]
 					{
 					'\n'
 					});
-					int num = 1;
-					int num2 = array.Length;
-					int length = num2.ToString().Length;
-					empty += EncodedStringLoader.DecryptString(2070522746);
-					string[] array2 = array;
-					string text2;
-					string text3;
-					foreach (string text4 in array2)
+					int lineNumber = 1;
+					int numberWidth = lines.Length.ToString().Length;
+					excerpt += EncodedStringLoader.DecryptString(2070522746);
+					string numberText;
+					foreach (string line in lines)
 					{
-						if (num >= this.notification.ElementSummary.SourceCodeLineNumber - 6 && num < this.notification.ElementSummary.SourceCodeLineNumber + 6)
+						if (lineNumber >= this.notification.ElementSummary.SourceCodeLineNumber - 6 && lineNumber < this.notification.ElementSummary.SourceCodeLineNumber + 6)
 						{
-							if (num > 1)
+							if (lineNumber > 1)
 							{
-								empty += System.Environment.NewLine;
+								excerpt += System.Environment.NewLine;
 							}
-							text2 = text4;
 							// The suffix added here is swapped for another fixed string on the
 							// next line, so every number ends with the replacement string.
-							text3 = Convert.ToString(num).PadLeft(length, ' ') + EncodedStringLoader.DecryptString(2070528545);
-							text3 = text3.Replace(EncodedStringLoader.DecryptString(2070528545), EncodedStringLoader.DecryptString(2070522877));
+							numberText = Convert.ToString(lineNumber).PadLeft(numberWidth, ' ') + EncodedStringLoader.DecryptString(2070528545);
+							numberText = numberText.Replace(EncodedStringLoader.DecryptString(2070528545), EncodedStringLoader.DecryptString(2070522877));
 							// The focus line gets its own prefix and separator, which is what
 							// marks it apart from the lines around it; both branches share the
 							// same closing string.
-							if (this.notification.ElementSummary.SourceCodeLineNumber == num)
+							if (this.notification.ElementSummary.SourceCodeLineNumber == lineNumber)
 							{
-								empty = empty + EncodedStringLoader.DecryptString(2070522866) + text3 + EncodedStringLoader.DecryptString(2070522787) + text2 + EncodedStringLoader.DecryptString(2070521965);
+								excerpt = excerpt + EncodedStringLoader.DecryptString(2070522866) + numberText + EncodedStringLoader.DecryptString(2070522787) + line + EncodedStringLoader.DecryptString(2070521965);
 							}
 							else
 							{
-								empty = empty + EncodedStringLoader.DecryptString(2070521982) + text3 + EncodedStringLoader.DecryptString(2070521933) + text2 + EncodedStringLoader.DecryptString(2070521965);
+								excerpt = excerpt + EncodedStringLoader.DecryptString(2070521982) + numberText + EncodedStringLoader.DecryptString(2070521933) + line + EncodedStringLoader.DecryptString(2070521965);
 							}
 						}
-						num++;
+						lineNumber++;
 					}
-					empty += EncodedStringLoader.DecryptString(2070521949);
-					text = empty;
+					excerpt += EncodedStringLoader.DecryptString(2070521949);
+					text = excerpt;
 				}
 				else
 				{
 					// Without a line number every line of the file is kept, each wrapped in a
 					// fixed prefix and suffix, with no numbering and no newline added between
 					// them.
-					string empty2 = string.Empty;
-					string[] array3 = text.Split(new char[1]
+					string wrappedLines = string.Empty;
+					string[] lines = text.Split(new char[1]
 					{
 					'\n'
 					});
-					string[] array4 = array3;
-					foreach (string text5 in array4)
+					foreach (string line in lines)
 					{
-						empty2 = empty2 + EncodedStringLoader.DecryptString(2070521900) + text5 + EncodedStringLoader.DecryptString(2070521894);
+						wrappedLines = wrappedLines + EncodedStringLoader.DecryptString(2070521900) + line + EncodedStringLoader.DecryptString(2070521894);
 					}
-					text = empty2;
+					text = wrappedLines;
 				}
 				return text;
 			}
@@ -366,16 +361,16 @@ namespace OBNOZO.Engine.Reporting
 				EncodedStringLoader.DecryptString(2070521913),
 				EncodedStringLoader.DecryptString(2070521906)
 				}, StringSplitOptions.None);
-				int num = 1;
+				int lineNumber = 1;
 				bool hasOutput = false;
 				foreach (string line in lines)
 				{
-					if (num >= focusLine - 6 && num < focusLine + 6)
+					if (lineNumber >= focusLine - 6 && lineNumber < focusLine + 6)
 					{
-						string text2 = line;
+						string shownLine = line;
 						// Lines over 600 characters are shortened and end with a fixed marker
 						// string.
-						if (text2.Length > 600)
+						if (shownLine.Length > 600)
 						{
 							try
 							{
@@ -383,7 +378,7 @@ namespace OBNOZO.Engine.Reporting
 								// is cut around that position first: position 500 in a
 								// 1000-character line gives start 200 and end 800; if the window
 								// would run past the end, it becomes the last 600 characters.
-								if (num == focusLine && focusPosition > 0)
+								if (lineNumber == focusLine && focusPosition > 0)
 								{
 									int start = focusPosition - 300;
 									if (start < 0)
@@ -391,24 +386,24 @@ namespace OBNOZO.Engine.Reporting
 										start = 0;
 									}
 									int end = start + 600;
-									if (end > text2.Length)
+									if (end > shownLine.Length)
 									{
-										end = text2.Length;
-										start = text2.Length - 600;
+										end = shownLine.Length;
+										start = shownLine.Length - 600;
 									}
-									text2 = text2.Substring(start, end - start) + EncodedStringLoader.DecryptString(2070521866);
+									shownLine = shownLine.Substring(start, end - start) + EncodedStringLoader.DecryptString(2070521866);
 								}
 								// This cut runs for every long line, including a focus line that
 								// was just windowed, and keeps the first 599 characters plus the
 								// marker; in the example above that yields characters 200 to 798
 								// and one marker.
-								text2 = text2.Substring(0, 599) + EncodedStringLoader.DecryptString(2070521866);
+								shownLine = shownLine.Substring(0, 599) + EncodedStringLoader.DecryptString(2070521866);
 							}
 							catch
 							{
 								// Any exception while cutting replaces the whole line with the
 								// marker alone.
-								text2 = EncodedStringLoader.DecryptString(2070521866);
+								shownLine = EncodedStringLoader.DecryptString(2070521866);
 							}
 						}
 						// hasOutput places Environment.NewLine only between kept lines, so the
@@ -417,13 +412,12 @@ namespace OBNOZO.Engine.Reporting
 						{
 							result += System.Environment.NewLine;
 						}
-						result += text2;
+						result += shownLine;
 						hasOutput = true;
 					}
-					num++;
+					lineNumber++;
 				}
-				text = result;
-				return text;
+				return result;
 			}
 		}
 		public string HTMLSafeSourceCode
@@ -449,28 +443,25 @@ namespace OBNOZO.Engine.Reporting
 				sourceCode = sourceCode.Replace(EncodedStringLoader.DecryptString(2070522722), string.Empty);
 				if (this.notification.ElementSummary.SourceCodeLineNumber > 0)
 				{
-					string empty = string.Empty;
-					string[] array = sourceCode.Split(new char[1]
+					string excerpt = string.Empty;
+					string[] lines = sourceCode.Split(new char[1]
 					{
 					'\n'
 					});
-					int num = 1;
-					string[] array2 = array;
-					string text;
-					foreach (string text2 in array2)
+					int lineNumber = 1;
+					foreach (string line in lines)
 					{
-						if (num >= this.notification.ElementSummary.SourceCodeLineNumber - 6 && num < this.notification.ElementSummary.SourceCodeLineNumber + 6)
+						if (lineNumber >= this.notification.ElementSummary.SourceCodeLineNumber - 6 && lineNumber < this.notification.ElementSummary.SourceCodeLineNumber + 6)
 						{
-							if (num > 1)
+							if (lineNumber > 1)
 							{
-								empty += System.Environment.NewLine;
+								excerpt += System.Environment.NewLine;
 							}
-							text = text2;
-							empty += text;
+							excerpt += line;
 						}
-						num++;
+						lineNumber++;
 					}
-					sourceCode = empty;
+					sourceCode = excerpt;
 				}
 				return sourceCode;
 			}
