@@ -83,9 +83,9 @@ namespace OBNOZO.Engine
                 // Short-circuit order matters: when a help switch is present the strict parse
                 // never runs, so options stay unbound; otherwise the strict parse runs once here
                 // and its result decides between help and success.
-                bool argInTheed = CheckArgForHelpOption(args, pair.GetRight())
+                bool showHelp = CheckArgForHelpOption(args, pair.GetRight())
                                   || !InternalParseArgumentsStrict(args, options);
-                if (argInTheed)
+                if (showHelp)
                 {
                     string optionsHelp;
                     HelpOptionAttribute.InvokeHelpMethod(options, pair, out optionsHelp);
@@ -106,9 +106,9 @@ namespace OBNOZO.Engine
 
             // Built from the options object and the settings; its IsValid check after the loop
             // decides whether the whole parse counts as successful.
-            CommandLineOptions tsm = OptionBinding.CreateOptionMap(options, settings);
+            CommandLineOptions optionMap = OptionBinding.CreateOptionMap(options, settings);
 
-            ValueListCollector actionsInfo = new ValueListCollector(options);
+            ValueListCollector valueListCollector = new ValueListCollector(options);
 
             argumentEnumerator = new StringArrayEnumerator(args);
 
@@ -120,13 +120,13 @@ namespace OBNOZO.Engine
                 {
                     // A null result means the argument is not an option and is handled as a free
                     // value.
-                    CommandLineOption partType = CommandLineOption.CreateFromArgument(current);
-                    if (partType != null)
+                    CommandLineOption option = CommandLineOption.CreateFromArgument(current);
+                    if (option != null)
                     {
                         // do actual option parsing
-                        ParserState argumentParserResult = partType.Execute(
+                        ParserState argumentParserResult = option.Execute(
                             argumentEnumerator,
-                            tsm,
+                            optionMap,
                             options);
                         // Stop ends the loop at once and fails the parse, even if later arguments
                         // would be fine.
@@ -150,7 +150,7 @@ namespace OBNOZO.Engine
                         // Free values are kept only when the options object declares a value list;
                         // without one they are ignored, and an item the collector rejects fails
                         // the parse.
-                        if (actionsInfo.HasAttribute() && !actionsInfo.TryAddItem(current))
+                        if (valueListCollector.HasAttribute() && !valueListCollector.TryAddItem(current))
                         {
                             hadOptionErrors = true;
                             break;
@@ -160,7 +160,7 @@ namespace OBNOZO.Engine
             }
 
             // return if everything was assigned correctly to the options object
-            hadOptionErrors |= !tsm.IsValid();
+            hadOptionErrors |= !optionMap.IsValid();
             return !hadOptionErrors;
         }
 
