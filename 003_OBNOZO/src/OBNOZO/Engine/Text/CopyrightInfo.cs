@@ -15,7 +15,7 @@ namespace OBNOZO.Engine.Text
         /// upper-case C rather than ©.
         /// </summary>
         private readonly bool _isSymbolUpper;
-        private readonly int[] inceput;
+        private readonly int[] _years;
         private readonly string _author;
         private StringBuilder _sb;
 
@@ -53,7 +53,7 @@ namespace OBNOZO.Engine.Text
             _isSymbolUpper = isSymbolUpper;
             _author = author;
             // The caller's array is kept by reference, so later changes to it show up in ToString.
-            inceput = years;
+            _years = years;
             // The capacity estimate is nine characters for the prefix, plus the author, plus four
             // per year, plus ten for spaces and separators. For author "Ann" and two years that
             // gives 9+3+8+10 = 30.
@@ -82,7 +82,7 @@ namespace OBNOZO.Engine.Text
             }
 
             _sb.Append(' ');
-            _sb.Append(DateInfoToString(inceput));
+            _sb.Append(DateInfoToString(_years));
             _sb.Append(' ');
             _sb.Append(_author);
 
