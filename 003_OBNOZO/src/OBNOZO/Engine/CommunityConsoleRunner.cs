@@ -29,9 +29,9 @@ namespace OBNOZO.Engine
         /// <summary>
         /// Initializes the runner.
         /// </summary>
-        /// <param name="spcafrunner">The spcafrunner.</param>
+        /// <param name="analyzerContainer">The analyzer container.</param>
         /// <param name="arguments">The arguments.</param>
-        public static void InitializeRunner(AnalyzerContainer spcafrunner, BaseOutputConsoleArguments arguments)
+        public static void InitializeRunner(AnalyzerContainer analyzerContainer, BaseOutputConsoleArguments arguments)
         {
             // When IsHelpArgument returns false, a message is logged, exit code 2 is set and the
             // container is left without handlers or paths.
@@ -44,31 +44,31 @@ namespace OBNOZO.Engine
 
             // Each call adds another subscription, so initialising the same container twice makes
             // every handler run twice per event.
-            spcafrunner.LogMessage += LogInfo;
-            spcafrunner.AnalysisCompleted += ReportAnalysis;
-            spcafrunner.ArgumentValidationFailed += ReportValidationErrors;
-            spcafrunner.NotificationAdded += ReportNotification;
-            spcafrunner.ApplicationLoaded += LogText;
-            spcafrunner.FatalErrorOccured += ReportException;
-            spcafrunner.StatusMessageAdded += ReportStatus;
+            analyzerContainer.LogMessage += LogInfo;
+            analyzerContainer.AnalysisCompleted += ReportAnalysis;
+            analyzerContainer.ArgumentValidationFailed += ReportValidationErrors;
+            analyzerContainer.NotificationAdded += ReportNotification;
+            analyzerContainer.ApplicationLoaded += LogText;
+            analyzerContainer.FatalErrorOccured += ReportException;
+            analyzerContainer.StatusMessageAdded += ReportStatus;
 
-            spcafrunner.OutputFile = arguments.InternalOutputFile;
-            spcafrunner.SourceFiles = arguments.InternalInputFiles;
-            spcafrunner.SettingsFile = arguments.InternalSettingsFile;
-            spcafrunner.TempDirectory = arguments.InternalTempDirectory;
+            analyzerContainer.OutputFile = arguments.InternalOutputFile;
+            analyzerContainer.SourceFiles = arguments.InternalInputFiles;
+            analyzerContainer.SettingsFile = arguments.InternalSettingsFile;
+            analyzerContainer.TempDirectory = arguments.InternalTempDirectory;
 
             // An output file enables only the XML report; without one the list is empty rather
             // than null.
             if (!string.IsNullOrEmpty(arguments.InternalOutputFile))
             {
-                spcafrunner.ReportGeneratorTypes = new List<ReportOutputFormat>
+                analyzerContainer.ReportGeneratorTypes = new List<ReportOutputFormat>
                     {
                          ReportOutputFormat.XmlReport,
                     };
             }
             else
             {
-                spcafrunner.ReportGeneratorTypes = new List<ReportOutputFormat>();
+                analyzerContainer.ReportGeneratorTypes = new List<ReportOutputFormat>();
             }
         }
     }
