@@ -166,15 +166,15 @@ namespace OBNOZO.Engine.VersionCheck
                 DownloadStringCompleted(e.Error);
                 return;
             }
-            var result = InstalledVersion;
-			if (Version.TryParse(e.Result, out result))
+            var newestVersion = InstalledVersion;
+			if (Version.TryParse(e.Result, out newestVersion))
 			{
-			    bool analysisRunning = false;
-			    if (InstalledVersion < result)
+			    bool newerVersionAvailable = false;
+			    if (InstalledVersion < newestVersion)
 			    {
-			        analysisRunning = true;
+			        newerVersionAvailable = true;
 			    }
-			    EventExtensions.Raise(GetNewestVersionCompleted, result, analysisRunning);
+			    EventExtensions.Raise(GetNewestVersionCompleted, newestVersion, newerVersionAvailable);
 			}
 			else
 			{
