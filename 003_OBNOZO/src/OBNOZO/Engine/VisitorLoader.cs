@@ -58,8 +58,7 @@ namespace OBNOZO.Engine
         {
             List<T> items = new List<T>();
 
-            var ass = assembly;
-            foreach (Type type in ass.GetExportedTypes())
+            foreach (Type type in assembly.GetExportedTypes())
             {
                 try
                 {
@@ -68,7 +67,7 @@ namespace OBNOZO.Engine
                 }
                 catch (Exception exception)
                 {
-                    Logger.ErrorFormat(ErrorCodes.ERROR_RULE_VISITOR_LOADING, ass.FullName, exception.ToString());
+                    Logger.ErrorFormat(ErrorCodes.ERROR_RULE_VISITOR_LOADING, assembly.FullName, exception.ToString());
                 }
             }
 
@@ -83,7 +82,7 @@ namespace OBNOZO.Engine
 
             foreach (var assembly in _assemblies)
             {
-                OBNOZO.Engine.VisitorLoader<T>.Logger.DebugFormat("Assembly {0} is looking for {1}", 
+                Logger.DebugFormat("Assembly {0} is looking for {1}", 
                     assembly.FullName, typeOfVisitor.FullName);
 
                 int numberOfExecutions = 0;
@@ -105,7 +104,7 @@ namespace OBNOZO.Engine
                         Logger.ErrorFormat(ErrorCodes.ERROR_RULE_VISITOR_LOADING, assembly.FullName, exception.ToString());
                     }
                 }
-                OBNOZO.Engine.VisitorLoader<T>.Logger.DebugFormat(
+                Logger.DebugFormat(
                     "Number of found matching modules '{0}' out of types inspected: {1} in asssembly: {2}", 
                     numberOfExecutions, numberOfExecuted, assembly.FullName);
             }
