@@ -85,18 +85,18 @@ namespace OBNOZO.Engine
                 Logger.DebugFormat("Assembly {0} is looking for {1}", 
                     assembly.FullName, typeOfVisitor.FullName);
 
-                int numberOfExecutions = 0;
-                int numberOfExecuted = 0;
+                int numberOfMatchingTypes = 0;
+                int numberOfInspectedTypes = 0;
                 foreach (Type type in assembly.GetExportedTypes())
                 {
-                    numberOfExecuted++;
+                    numberOfInspectedTypes++;
                     try
                     {
                         if (IsConcreteAndAssignableTo(type, typeOfVisitor))
                         {
                             var entry = Activator.CreateInstance(type) as T;
                             items.Add(entry);
-                            numberOfExecutions++;
+                            numberOfMatchingTypes++;
                         }
                     }
                     catch (Exception exception)
@@ -106,7 +106,7 @@ namespace OBNOZO.Engine
                 }
                 Logger.DebugFormat(
                     "Number of found matching modules '{0}' out of types inspected: {1} in asssembly: {2}", 
-                    numberOfExecutions, numberOfExecuted, assembly.FullName);
+                    numberOfMatchingTypes, numberOfInspectedTypes, assembly.FullName);
             }
             return items;
         }
