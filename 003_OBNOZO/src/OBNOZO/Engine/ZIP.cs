@@ -179,10 +179,10 @@ namespace OBNOZO.Engine
                 EntryFolder = zipContentName,
                 EntryName = fileName
             };
-            return UpdateZipFileHandle(request);
+            return ReadTextEntryWithRetry(request);
         }
 
-        private static string UpdateZipFile(ZipUpdateRequest request)
+        private static string ReadTextEntryOnce(ZipUpdateRequest request)
         {
             FileStream fileStream = File.Open(request.ArchivePath, FileMode.Open, FileAccess.ReadWrite, FileShare.None);
             using (fileStream)
@@ -197,20 +197,20 @@ namespace OBNOZO.Engine
                     }
 
                     Stream stream = zipFile.GetInputStream(entry);
-                    byte[] oldfile = new byte[entry.Size];
-                    stream.Read(oldfile, 0, oldfile.Length);
-                    return System.Text.Encoding.UTF8.GetString(oldfile);
+                    byte[] content = new byte[entry.Size];
+                    stream.Read(content, 0, content.Length);
+                    return System.Text.Encoding.UTF8.GetString(content);
                 }
             }
         }
 
-        private static string UpdateZipFileHandle(ZipUpdateRequest request)
+        private static string ReadTextEntryWithRetry(ZipUpdateRequest request)
         {
             while (true)
             {
                 try
                 {
-                    return UpdateZipFile(request);
+                    return ReadTextEntryOnce(request);
                 }
                 catch (IOException)
                 {
