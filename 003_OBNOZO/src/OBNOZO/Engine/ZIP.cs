@@ -161,9 +161,9 @@ namespace OBNOZO.Engine
                     Stream zipStream = zf.GetInputStream(ze);
                     using (zipStream)
                     {
-                        byte[] reader = new byte[ze.Size];
-                        zipStream.Read(reader, 0, reader.Length);
-                        newEntry.Data = reader;
+                        byte[] data = new byte[ze.Size];
+                        zipStream.Read(data, 0, data.Length);
+                        newEntry.Data = data;
                     }
                 }
             }
