@@ -89,14 +89,14 @@ namespace OBNOZO.Engine
                     if (this.GetOmitNoNotifications(provider))
                     {
                         // Only child items can have notifications
-                        IChildItem hasObnoZoNotifications = provider as IChildItem;
+                        IChildItem childItem = provider as IChildItem;
                         // AddToParent becomes false only when the provider's type is marked to
                         // omit elements without notifications and the provider is an IChildItem
                         // that reports none; ObjectTree can still add such a node when one of its
                         // descendants is added.
-                        if (hasObnoZoNotifications != null)
+                        if (childItem != null)
                         {
-                            if (!hasObnoZoNotifications.HasNotifications)
+                            if (!childItem.HasNotifications)
                             {
                                 AddToParent = false;
                             }
