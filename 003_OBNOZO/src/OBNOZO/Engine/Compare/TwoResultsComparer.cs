@@ -362,23 +362,23 @@ namespace OBNOZO.Engine.Compare
             if (currentResult.InventoryNotifications != null && previousResult.InventoryNotifications != null)
             {
                 //View report never loads files, so analysis with files are not comparable. So we ignore those items.
-                foreach (var serializedDependencyNotification in
+                foreach (var inventoryNotification in
                     currentResult.InventoryNotifications.Where(this.IsNoLoadingFileInventory))
                 {
                     // The second list is filtered anew for each item of the first, and Any stops
                     // at the first matching DependencyID.
                     if (!previousResult.InventoryNotifications.Where(this.IsNoLoadingFileInventory).Any(
-                            p => p.DependencyID == serializedDependencyNotification.DependencyID))
+                            p => p.DependencyID == inventoryNotification.DependencyID))
                     {
                         // The message embeds the caller's phrase, for example "Inventory
                         // notification for Element X on This inventory was not included in the
                         // last analysis".
                         result.Add(new OBNOZOInventoryViolationResult()
                                        {
-                                           VisitorName = serializedDependencyNotification.Name,
-                                           DisplayName = serializedDependencyNotification.ElementName,
-                                           Package = serializedDependencyNotification.PackageName,
-                                           Message = string.Format("Inventory notification for Element {0} on {1}", serializedDependencyNotification.ElementName, message)
+                                           VisitorName = inventoryNotification.Name,
+                                           DisplayName = inventoryNotification.ElementName,
+                                           Package = inventoryNotification.PackageName,
+                                           Message = string.Format("Inventory notification for Element {0} on {1}", inventoryNotification.ElementName, message)
                                        });
                     }
                 }
