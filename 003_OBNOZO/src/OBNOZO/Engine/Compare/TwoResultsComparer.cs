@@ -499,12 +499,12 @@ namespace OBNOZO.Engine.Compare
         {
             if (previousResult.RuleNotifications != null)
             {
-                if (previousResult.RuleNotifications.Any(e => this.IsSerializedRuleNotitificationExact(currentNotification, e)))
+                if (previousResult.RuleNotifications.Any(e => this.IsSerializedRuleNotificationExact(currentNotification, e)))
                 {
                     return true;
                 }
 
-                if (previousResult.RuleNotifications.Any(e => this.IsSerializedRuleNotitificationAlmostPreciseOnSourceCodeReference(currentNotification, e)))
+                if (previousResult.RuleNotifications.Any(e => this.IsSerializedRuleNotificationAlmostPreciseOnSourceCodeReference(currentNotification, e)))
                 {
                     return true;
                 }
@@ -517,15 +517,15 @@ namespace OBNOZO.Engine.Compare
         /// Exact means same rule, message, element, package and source line number, plus the same
         /// file key from GetFileNameFromCodeReferenceString.
         /// </summary>
-        private bool IsSerializedRuleNotitificationExact(SerializedRuleNotification serializedRuleVisitor, SerializedRuleNotification serializedRuleVisitor2)
+        private bool IsSerializedRuleNotificationExact(SerializedRuleNotification notification, SerializedRuleNotification otherNotification)
         {
-            if (serializedRuleVisitor2.FullName == serializedRuleVisitor.FullName &&
-                serializedRuleVisitor2.Message == serializedRuleVisitor.Message &&
-                (this.GetFileNameFromCodeReferenceString(serializedRuleVisitor2.WSPRelativeSourceCodeLocation) ==
-                this.GetFileNameFromCodeReferenceString(serializedRuleVisitor.WSPRelativeSourceCodeLocation)) &&
-                serializedRuleVisitor2.ElementName == serializedRuleVisitor.ElementName &&
-                serializedRuleVisitor2.PackageName == serializedRuleVisitor.PackageName &&
-                serializedRuleVisitor2.SourceCodeLineNumber == serializedRuleVisitor.SourceCodeLineNumber)
+            if (otherNotification.FullName == notification.FullName &&
+                otherNotification.Message == notification.Message &&
+                (this.GetFileNameFromCodeReferenceString(otherNotification.WSPRelativeSourceCodeLocation) ==
+                this.GetFileNameFromCodeReferenceString(notification.WSPRelativeSourceCodeLocation)) &&
+                otherNotification.ElementName == notification.ElementName &&
+                otherNotification.PackageName == notification.PackageName &&
+                otherNotification.SourceCodeLineNumber == notification.SourceCodeLineNumber)
             {
                 return true;
             }
@@ -568,22 +568,22 @@ namespace OBNOZO.Engine.Compare
             return "FilesContent";
         }
 
-        private bool IsSerializedRuleNotitificationAlmostPreciseOnSourceCodeReference(SerializedRuleNotification serializedRuleVisitor, SerializedRuleNotification serializedRuleVisitor2)
+        private bool IsSerializedRuleNotificationAlmostPreciseOnSourceCodeReference(SerializedRuleNotification notification, SerializedRuleNotification otherNotification)
         {
-            if (serializedRuleVisitor2.FullName == serializedRuleVisitor.FullName &&
-                serializedRuleVisitor2.Message == serializedRuleVisitor.Message &&
-                serializedRuleVisitor2.ElementName == serializedRuleVisitor.ElementName &&
-                serializedRuleVisitor2.PackageName == serializedRuleVisitor.PackageName)
+            if (otherNotification.FullName == notification.FullName &&
+                otherNotification.Message == notification.Message &&
+                otherNotification.ElementName == notification.ElementName &&
+                otherNotification.PackageName == notification.PackageName)
             {
                 return true;
             }
 
-            if (serializedRuleVisitor2.FullName == serializedRuleVisitor.FullName &&
-                (this.GetFileNameFromCodeReferenceString(serializedRuleVisitor2.WSPRelativeSourceCodeLocation) ==
-                this.GetFileNameFromCodeReferenceString(serializedRuleVisitor.WSPRelativeSourceCodeLocation)) &&
-                serializedRuleVisitor2.ElementName == serializedRuleVisitor.ElementName &&
-                serializedRuleVisitor2.PackageName == serializedRuleVisitor.PackageName &&
-            (serializedRuleVisitor2.SourceCodeLineNumber + 30) > serializedRuleVisitor.SourceCodeLineNumber && (serializedRuleVisitor2.SourceCodeLineNumber - 30) < serializedRuleVisitor.SourceCodeLineNumber)
+            if (otherNotification.FullName == notification.FullName &&
+                (this.GetFileNameFromCodeReferenceString(otherNotification.WSPRelativeSourceCodeLocation) ==
+                this.GetFileNameFromCodeReferenceString(notification.WSPRelativeSourceCodeLocation)) &&
+                otherNotification.ElementName == notification.ElementName &&
+                otherNotification.PackageName == notification.PackageName &&
+            (otherNotification.SourceCodeLineNumber + 30) > notification.SourceCodeLineNumber && (otherNotification.SourceCodeLineNumber - 30) < notification.SourceCodeLineNumber)
             {
                 return true;
             }
