@@ -131,19 +131,19 @@ namespace OBNOZO.Engine.Compare
 
                             // A linear lookup by name keeps one ComparableApplication per folder;
                             // names compare case-sensitively.
-                            var ci = identifiedApplications.FirstOrDefault(comparableApplication => comparableApplication.ApplicationName == directory);
-                            if (ci == null)
+                            var application = identifiedApplications.FirstOrDefault(comparableApplication => comparableApplication.ApplicationName == directory);
+                            if (application == null)
                             {
-                                ci = new ComparableApplication()
+                                application = new ComparableApplication()
                                          {
                                              ApplicationName = directory
                                          };
-                                identifiedApplications.Add(ci);
+                                identifiedApplications.Add(application);
                             }
                             // AnalysisName is set on the shared input object, so it remains even
                             // if a later file fails and the catch regroups everything.
                             input.AnalysisName = analysisName;
-                            ci.AnalysisResultsOrdered.Add(input);
+                            application.AnalysisResultsOrdered.Add(input);
                         }
                         else
                         {
@@ -188,16 +188,16 @@ namespace OBNOZO.Engine.Compare
                 // Results whose analysed files share the same leading name parts land in the same
                 // group; the timestamp is left off so the name stays the same across runs.
                 string projectName = CreateProjectNameFromAnalysisFiles(input.AnalysisResult.SourceFiles.Select(sf => sf.FileName).ToList(), false);
-                var obnozoComparisonSummaryResult = possibleProjectNames.FirstOrDefault(result => result.ApplicationName == projectName);
-                if (obnozoComparisonSummaryResult == null)
+                var application = possibleProjectNames.FirstOrDefault(result => result.ApplicationName == projectName);
+                if (application == null)
                 {
-                    obnozoComparisonSummaryResult = new ComparableApplication()
+                    application = new ComparableApplication()
                                                        {
                                                            ApplicationName = projectName
                                                        };
-                    possibleProjectNames.Add(obnozoComparisonSummaryResult);
+                    possibleProjectNames.Add(application);
                 }
-                obnozoComparisonSummaryResult.AnalysisResultsOrdered.Add(input);
+                application.AnalysisResultsOrdered.Add(input);
             }
             foreach (var possibleProjectName in possibleProjectNames)
             {
@@ -215,9 +215,9 @@ namespace OBNOZO.Engine.Compare
             // r2.x.
             if (possibleProjectName.AnalysisResultsOrdered.GroupBy(r => r.Filename).Count() == possibleProjectName.AnalysisResultsOrdered.Count())
             {
-                foreach (var filepath in possibleProjectName.AnalysisResultsOrdered)
+                foreach (var analysisResult in possibleProjectName.AnalysisResultsOrdered)
                 {
-                    filepath.AnalysisName = filepath.Filename;
+                    analysisResult.AnalysisName = analysisResult.Filename;
                 }
             }
             else
@@ -231,9 +231,9 @@ namespace OBNOZO.Engine.Compare
                     // C:\runs\b\r.x clash at 0 but give a and b at 1, which become the names.
                     if (possibleProjectName.AnalysisResultsOrdered.GroupBy(r => GetFolderAtPosFromPath(r.FilePath, posToCheck)).Count() == possibleProjectName.AnalysisResultsOrdered.Count())
                     {
-                        foreach (var filepath in possibleProjectName.AnalysisResultsOrdered)
+                        foreach (var analysisResult in possibleProjectName.AnalysisResultsOrdered)
                         {
-                            filepath.AnalysisName = GetFolderAtPosFromPath(filepath.FilePath, posToCheck);
+                            analysisResult.AnalysisName = GetFolderAtPosFromPath(analysisResult.FilePath, posToCheck);
                         }
                         renamed = true;
                         break;
