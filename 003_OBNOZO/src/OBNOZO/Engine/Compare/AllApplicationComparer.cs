@@ -78,7 +78,7 @@ namespace OBNOZO.Engine.Compare
             double progress = 0;
             if (totalApplications > 0)
             {
-                progress = ((double)comparedApplications / (double)totalApplications);
+                progress = (double)comparedApplications / totalApplications;
             }
             // Called from PLINQ worker threads as well as the caller's thread, so handlers may run
             // concurrently.
