@@ -40,7 +40,7 @@ namespace OBNOZO.Engine.Compare
                 p = (((double)_count) / _totalCount);
 
             }
-            OnStatusMessage.Raise(message, p*1);
+            OnStatusMessage.Raise(message, p);
         }
          
         public event Action<string, double> OnStatusMessage;
