@@ -39,7 +39,7 @@ namespace OBNOZO.Engine.Analysis.Configuration.Loader
             }
             finally
             {
-                ((IDisposable)stream).Dispose();
+                stream.Dispose();
             }
         }
 
@@ -59,7 +59,7 @@ namespace OBNOZO.Engine.Analysis.Configuration.Loader
             }
             finally
             {
-                ((IDisposable)stream).Dispose();
+                stream.Dispose();
             }
         }
 
