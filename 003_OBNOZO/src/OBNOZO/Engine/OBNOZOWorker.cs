@@ -41,13 +41,13 @@ namespace OBNOZO.Engine
         {
             // Handlers are attached before Run so that log, status, notification, error and
             // completion events from the whole run reach the console runner.
-            analyzerContainer.LogMessage += new Action<string>(BaseConsoleRunner.LogInfo);
-            analyzerContainer.AnalysisCompleted += new Action<IAnalysisReport>(BaseConsoleRunner.ReportAnalysis);
-            analyzerContainer.ArgumentValidationFailed += new Action<ValidationErrorCollection>(BaseConsoleRunner.ReportValidationErrors);
-            analyzerContainer.NotificationAdded += new Action<OBNOZO.Sdk.Notification>(BaseConsoleRunner.ReportNotification);
-            analyzerContainer.ApplicationLoaded += new Action<string>(BaseConsoleRunner.LogText);
-            analyzerContainer.FatalErrorOccured += new Action<Exception>(BaseConsoleRunner.ReportException);
-            analyzerContainer.StatusMessageAdded += new Action<ExecutionStatusMessage>(BaseConsoleRunner.ReportStatus);
+            analyzerContainer.LogMessage += BaseConsoleRunner.LogInfo;
+            analyzerContainer.AnalysisCompleted += BaseConsoleRunner.ReportAnalysis;
+            analyzerContainer.ArgumentValidationFailed += BaseConsoleRunner.ReportValidationErrors;
+            analyzerContainer.NotificationAdded += BaseConsoleRunner.ReportNotification;
+            analyzerContainer.ApplicationLoaded += BaseConsoleRunner.LogText;
+            analyzerContainer.FatalErrorOccured += BaseConsoleRunner.ReportException;
+            analyzerContainer.StatusMessageAdded += BaseConsoleRunner.ReportStatus;
             analyzerContainer.OutputFile = arguments.InternalOutputFile;
             analyzerContainer.SourceFiles = arguments.InternalInputFiles;
             analyzerContainer.SettingsFile = arguments.InternalSettingsFile;
