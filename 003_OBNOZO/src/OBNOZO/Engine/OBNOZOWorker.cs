@@ -160,48 +160,48 @@ namespace OBNOZO.Engine
 
         public List<ReportOutputFormat> GetReportGeneratorTypes(List<string> reportTypeStrings)
         {
-            List<OBNOZO.Sdk.Reports.ReportOutputFormat> list = new List<OBNOZO.Sdk.Reports.ReportOutputFormat>();
+            List<OBNOZO.Sdk.Reports.ReportOutputFormat> formats = new List<OBNOZO.Sdk.Reports.ReportOutputFormat>();
             ValidationErrorCollection errors = new ValidationErrorCollection();
             // Each string is upper-cased and compared with six fixed values; a match adds its
             // format, so a repeated string adds the format twice, and a null entry throws on
             // ToUpper.
-            foreach (string str in reportTypeStrings)
+            foreach (string reportTypeString in reportTypeStrings)
             {
-                string text;
-                if (((text = str.ToUpper()) != null))
+                string upperCaseReportType;
+                if (((upperCaseReportType = reportTypeString.ToUpper()) != null))
                 {
-                    if (text == EncodedStringLoader.DecryptString(2070528268))
+                    if (upperCaseReportType == EncodedStringLoader.DecryptString(2070528268))
                     {
-                        list.Add(OBNOZO.Sdk.Reports.ReportOutputFormat.PowerPoint);
+                        formats.Add(OBNOZO.Sdk.Reports.ReportOutputFormat.PowerPoint);
                         continue;
                     }
-                    if (text == EncodedStringLoader.DecryptString(2070523193))
+                    if (upperCaseReportType == EncodedStringLoader.DecryptString(2070523193))
                     {
-                        list.Add(OBNOZO.Sdk.Reports.ReportOutputFormat.Docx);
+                        formats.Add(OBNOZO.Sdk.Reports.ReportOutputFormat.Docx);
                         continue;
                     }
-                    if (text == EncodedStringLoader.DecryptString(2070523187))
+                    if (upperCaseReportType == EncodedStringLoader.DecryptString(2070523187))
                     {
-                        list.Add(OBNOZO.Sdk.Reports.ReportOutputFormat.Txt);
+                        formats.Add(OBNOZO.Sdk.Reports.ReportOutputFormat.Txt);
                         continue;
                     }
-                    if (text == EncodedStringLoader.DecryptString(2070523141))
+                    if (upperCaseReportType == EncodedStringLoader.DecryptString(2070523141))
                     {
-                        list.Add(OBNOZO.Sdk.Reports.ReportOutputFormat.Pdf);
+                        formats.Add(OBNOZO.Sdk.Reports.ReportOutputFormat.Pdf);
                         continue;
                     }
-                    if (text == EncodedStringLoader.DecryptString(2070528313))
+                    if (upperCaseReportType == EncodedStringLoader.DecryptString(2070528313))
                     {
-                        list.Add(OBNOZO.Sdk.Reports.ReportOutputFormat.JSON);
+                        formats.Add(OBNOZO.Sdk.Reports.ReportOutputFormat.JSON);
                         continue;
                     }
-                    if (text == EncodedStringLoader.DecryptString(2070528295))
+                    if (upperCaseReportType == EncodedStringLoader.DecryptString(2070528295))
                     {
-                        list.Add(OBNOZO.Sdk.Reports.ReportOutputFormat.Xml);
+                        formats.Add(OBNOZO.Sdk.Reports.ReportOutputFormat.Xml);
                         continue;
                     }
                 }
-                errors.Add(string.Format(EncodedStringLoader.DecryptString(2070523160), str));
+                errors.Add(string.Format(EncodedStringLoader.DecryptString(2070523160), reportTypeString));
             }
 
             if (errors.Any())
@@ -209,7 +209,7 @@ namespace OBNOZO.Engine
                 BaseConsoleRunner.ReportValidationErrors(errors);
             }
 
-            return list;
+            return formats;
         }
     }
 }
