@@ -324,59 +324,59 @@ namespace OBNOZO.Engine
 
 		private List<IInputData> ValidateAndExpandPaths(IEnumerable<string> paths, string filters, bool recursive)
 		{
-			List<IInputData> list = new List<IInputData>();
+			List<IInputData> inputs = new List<IInputData>();
 			// Each path becomes a file entry or, when it is not a file, a set of file entries from
 			// the folder followed by a folder entry.
-			foreach (string text in paths)
+			foreach (string path in paths)
 			{
-				this.Logger.DebugFormat("directory: {0}", text);
-                if (LongFilenameHelper.IsFile(text))
+				this.Logger.DebugFormat("directory: {0}", path);
+                if (LongFilenameHelper.IsFile(path))
                 {
                     Sdk.InputFile inputFile = new Sdk.InputFile();
-                    inputFile.FullSourcePath = text;
-                    inputFile.FullSourceFolder = LongFilenameHelper.GetDirectoryName(text);
+                    inputFile.FullSourcePath = path;
+                    inputFile.FullSourceFolder = LongFilenameHelper.GetDirectoryName(path);
                     inputFile.RootSearchFolder = inputFile.FullSourceFolder;
-                    list.Add(inputFile);
+                    inputs.Add(inputFile);
 
-                    this.Logger.DebugFormat("file: {0} has extension: {1}", text, InputFolder.Extension);
+                    this.Logger.DebugFormat("file: {0} has extension: {1}", path, InputFolder.Extension);
                     // A file with the InputFolder extension stays in the list as a file and also
                     // adds the folder description read from it; if that cannot be read, the error
                     // is only logged and the file entry remains.
-                    if (text.EndsWith(InputFolder.Extension, System.StringComparison.InvariantCultureIgnoreCase))
+                    if (path.EndsWith(InputFolder.Extension, System.StringComparison.InvariantCultureIgnoreCase))
                     {
-                        this.Logger.DebugFormat("{0} is ifx file", text);
+                        this.Logger.DebugFormat("{0} is ifx file", path);
                         try
                         {
-                            InputFolder newInputFolder = global::OBNOZO.Sdk.InputFolder.ReadFromFolderInfo(text);
-                            list.Add(newInputFolder);
+                            InputFolder newInputFolder = global::OBNOZO.Sdk.InputFolder.ReadFromFolderInfo(path);
+                            inputs.Add(newInputFolder);
 
-                            this.Logger.DebugFormat("File {0} was added to the list of input files ", text);
+                            this.Logger.DebugFormat("File {0} was added to the list of input files ", path);
                         }
                         catch (Exception ex)
                         {
-                            this.Logger.ErrorFormat("Cannot deserialize folder {0}. Exception: {1}", text, ex.Message);
+                            this.Logger.ErrorFormat("Cannot deserialize folder {0}. Exception: {1}", path, ex.Message);
                         }
                     }
                 }
                 else
 				{
                     // folder
-					list.AddRange(this.ValidateAndExpandPaths(text, "*", recursive));
-                    this.Logger.DebugFormat("Directory {0} was added recursively to the list of input files", text);
+					inputs.AddRange(this.ValidateAndExpandPaths(path, "*", recursive));
+                    this.Logger.DebugFormat("Directory {0} was added recursively to the list of input files", path);
 
                     // The folder entry goes after the files found in it, and its root search
                     // folder is the folder itself.
                     InputFolder folder = new InputFolder();
-                    folder.FullSourcePath = text;
-                    folder.FullSourceFolder = text;
+                    folder.FullSourcePath = path;
+                    folder.FullSourceFolder = path;
                     folder.RootSearchFolder = folder.FullSourceFolder;
-                    list.Add(folder);
+                    inputs.Add(folder);
 				}
 			}
 
             List<IInputData> listWithoutDuplicates = new List<IInputData>();
             // remove duplicates
-            foreach (var inputElement in list)
+            foreach (var inputElement in inputs)
             {
                 // Duplicates are judged by the last path entry only, and the first entry wins:
                 // "C:\a\x.wsp" followed by "C:\b\x.wsp" keeps only the first, and a folder whose
