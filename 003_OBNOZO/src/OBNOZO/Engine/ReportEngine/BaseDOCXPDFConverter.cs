@@ -119,12 +119,12 @@ namespace OBNOZO.Engine.ReportEngine
                     // The image's run sits in a paragraph, so the paragraph's parent is the cell
                     // when the image is inside a table.
                     var container = extent.Ancestors<Paragraph>().FirstOrDefault()?.Parent;
-                    var i1 = extent.Cx.Value / 12700.0;
-                    if (i1 > 160 && container is TableCell)
+                    var widthInPoints = extent.Cx.Value / 12700.0;
+                    if (widthInPoints > 160 && container is TableCell)
                     {
                         var c = container as TableCell;
                         var newW = CellWidth(c) - 10;
-                        var factor = newW / i1;
+                        var factor = newW / widthInPoints;
                         var extents = extent.Parent.Descendants<A.Extents>().First();
                         extent.Cx = extents.Cx = (long)(extent.Cx * factor);
                         extent.Cy = extents.Cy = (long)(extent.Cy * factor);
