@@ -404,7 +404,7 @@ namespace OBNOZO.Engine.ReportEngine
             // Shared by all formats of this report, so a converter can reuse what an earlier
             // converter stored in it.
             var tmpCache = new List<object>();
-            var sb = new List<GeneratedReport>();
+            var generatedReports = new List<GeneratedReport>();
 
             try
             {
@@ -518,7 +518,7 @@ namespace OBNOZO.Engine.ReportEngine
                         {
                             DurationInSeconds = DateTime.Now.Subtract(genDateTime).TotalSeconds
                         };
-                        sb.Add(generatedRapport);
+                        generatedReports.Add(generatedRapport);
                         ReportWasGenerated(outputFileName + " är skapad");
                     }
                     catch (Exception ex)
@@ -540,7 +540,7 @@ namespace OBNOZO.Engine.ReportEngine
                 throw;
             }
 
-            return sb;
+            return generatedReports;
         }
 
         private void CreateListener(string message)
