@@ -761,11 +761,11 @@ namespace OBNOZO.Rules.MemoryDisposal
                 try
                 {
                     // *** we have to resolve the parameter
-                    string lastncha = ldInstruction.OpCode.Name;
-                    string lastnchb = lastncha.Substring(lastncha.LastIndexOf(".") + 1);
+                    string opCodeName = ldInstruction.OpCode.Name;
+                    string indexText = opCodeName.Substring(opCodeName.LastIndexOf(".") + 1);
                     int variableIndex = -1;
 
-                    if (int.TryParse(lastnchb, out variableIndex))
+                    if (int.TryParse(indexText, out variableIndex))
                     {
                         // For example, in an instance method ldarg.1 maps to Parameters[0], while
                         // ldarg.0 gives -1 and is rejected. Forms such as ldarg.s have the suffix
