@@ -640,11 +640,11 @@ namespace OBNOZO.Rules.MemoryDisposal
         /// Combines the indexer check (the result of get_Item on collectionTypeForGetItem) with the
         /// foreach-style check. Both are materialised into one list, indexer hits first.
         /// </summary>
-        internal static IEnumerable<CodeInstruction> GetUndisposedMethodsCallsInCollection(int spDisposeCheckId, AssemblyFile target, string collectionTypeForGetItem, string collectionTypeForEnumerator, string typeOfObjectInCollection, string expededMethodCall)
+        internal static IEnumerable<CodeInstruction> GetUndisposedMethodsCallsInCollection(int spDisposeCheckId, AssemblyFile target, string collectionTypeForGetItem, string collectionTypeForEnumerator, string typeOfObjectInCollection, string expectedMethodCall)
         {
             List<CodeInstruction> foundInstructions = new List<CodeInstruction>();
-            foundInstructions.AddRange(GetObjectsWhichDoNotHaveExpectedMethodsCalls(spDisposeCheckId, target, collectionTypeForGetItem, "get_Item", expededMethodCall));
-            foundInstructions.AddRange(GetObjectsWhichDoNotHaveExpectedMethodsCallsInEnumeration(spDisposeCheckId, target, collectionTypeForEnumerator, typeOfObjectInCollection, expededMethodCall));
+            foundInstructions.AddRange(GetObjectsWhichDoNotHaveExpectedMethodsCalls(spDisposeCheckId, target, collectionTypeForGetItem, "get_Item", expectedMethodCall));
+            foundInstructions.AddRange(GetObjectsWhichDoNotHaveExpectedMethodsCallsInEnumeration(spDisposeCheckId, target, collectionTypeForEnumerator, typeOfObjectInCollection, expectedMethodCall));
 
             return foundInstructions;
         }
