@@ -443,13 +443,13 @@ namespace OBNOZO.Rules.MemoryDisposal
                     if (lastInstruction.OpCode.Name == "ret")
                     {
                         // *** check if current instruction is in the end stored into some variable
-                        Instruction followingInstruction = lastInstruction.Previous;
-                        if (followingInstruction != null)
+                        Instruction instructionBeforeReturn = lastInstruction.Previous;
+                        if (instructionBeforeReturn != null)
                         {
-                            if (followingInstruction.OpCode.Name.StartsWith("ldloc."))
+                            if (instructionBeforeReturn.OpCode.Name.StartsWith("ldloc."))
                             {
                                 // the object is returned directly
-                                returnVariable = GetVariableName(followingInstruction);
+                                returnVariable = GetVariableName(instructionBeforeReturn);
                             }
                         }
                     }
@@ -459,12 +459,12 @@ namespace OBNOZO.Rules.MemoryDisposal
             string sharepointVariableName = null;
             // The object is tracked only when the instruction directly after the call stores it
             // into a local; otherwise the tracked name stays null.
-            Instruction followingInstruction3 = problematicCodeInstruction.Instruction.Next;
-            if (followingInstruction3 != null)
+            Instruction instructionAfterCall = problematicCodeInstruction.Instruction.Next;
+            if (instructionAfterCall != null)
             {
-                if (followingInstruction3.OpCode.Name.StartsWith("stloc."))
+                if (instructionAfterCall.OpCode.Name.StartsWith("stloc."))
                 {
-                    sharepointVariableName = GetVariableName(followingInstruction3);
+                    sharepointVariableName = GetVariableName(instructionAfterCall);
                 }
             }
 
