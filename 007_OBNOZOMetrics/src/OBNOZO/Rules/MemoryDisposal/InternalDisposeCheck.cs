@@ -703,24 +703,24 @@ namespace OBNOZO.Rules.MemoryDisposal
                 }
                 else if (previous.Operand is FieldReference)
                 {
-                    var variableName = previous.Operand as FieldReference;
+                    var fieldReference = previous.Operand as FieldReference;
                     // A field of an assembly the analyser cannot find does not resolve; it is
                     // treated like an instance field.
-                    Mono.Cecil.FieldDefinition variableDefinition = null;
+                    Mono.Cecil.FieldDefinition fieldDefinition = null;
                     try
                     {
-                        variableDefinition = variableName.Resolve();
+                        fieldDefinition = fieldReference.Resolve();
                     }
                     catch (AssemblyResolutionException)
                     {
                     }
 
-                    string fullVariableName = variableName.FullName;
+                    string fullFieldName = fieldReference.FullName;
 
                     // Only static fields are followed; instance fields fall through to null.
-                    if (variableDefinition != null && variableDefinition.IsStatic)
+                    if (fieldDefinition != null && fieldDefinition.IsStatic)
                     {
-                        var constructors = variableDefinition.DeclaringType.Methods.Where(method => method.IsConstructor && method.IsStatic);
+                        var constructors = fieldDefinition.DeclaringType.Methods.Where(method => method.IsConstructor && method.IsStatic);
 
                         var initializerMethod = constructors.FirstOrDefault(); // --- static fields are initialized in the static constructor
 
@@ -729,7 +729,7 @@ namespace OBNOZO.Rules.MemoryDisposal
                             // The first instruction in the static constructor that references the
                             // field is taken as its assignment, and its value comes from an ldc
                             // directly before it.
-                            Instruction assignedValue = initializerMethod.Body.Instructions.Where(inst => inst.Operand is FieldReference).Where(inst => (inst.Operand as FieldReference).FullName == fullVariableName).FirstOrDefault();
+                            Instruction assignedValue = initializerMethod.Body.Instructions.Where(inst => inst.Operand is FieldReference).Where(inst => (inst.Operand as FieldReference).FullName == fullFieldName).FirstOrDefault();
                             if (assignedValue != null)
                             {
                                 if (assignedValue.Previous != null)
