@@ -171,8 +171,7 @@ namespace OBNOZO.Engine.PortableSerializer
             {
                 if (GetFilename(entry.Filename) == GetFilename(filename))
                 {
-                    var data = entry.Data;
-                    return data;
+                    return entry.Data;
                 }
             }
             return null;
