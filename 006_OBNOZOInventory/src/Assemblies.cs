@@ -45,7 +45,7 @@ namespace OBNOZO.Inventory
                     return;
 
                 }
-                var content1 = new[] { assembly.ReadableElementName, assemblyFile.AssemblyDefinition.Name.Version.ToString(), this.GetFileVersion(assemblyFile.AssemblyDefinition), this.GetPublicKeyToken(assemblyFile.AssemblyDefinition.Name.PublicKeyToken), assembly.DeploymentTarget.ToString(), this.GetTargetPlattform(assemblyFile.AssemblyDefinition.MainModule), this.GetPlatformDisplayName(assemblyFile.AssemblyDefinition.MainModule), assembly.Parent.ReadableElementName };
+                var content1 = new[] { assembly.ReadableElementName, assemblyFile.AssemblyDefinition.Name.Version.ToString(), this.GetFileVersion(assemblyFile.AssemblyDefinition), this.GetPublicKeyToken(assemblyFile.AssemblyDefinition.Name.PublicKeyToken), assembly.DeploymentTarget.ToString(), this.GetFrameworkDisplayName(assemblyFile.AssemblyDefinition.MainModule), this.GetPlatformDisplayName(assemblyFile.AssemblyDefinition.MainModule), assembly.Parent.ReadableElementName };
                 var message1 = this.MessageTemplate();
                 this.Notify(assembly, headers, content1, message1, notifications);
             }
@@ -53,7 +53,7 @@ namespace OBNOZO.Inventory
 
         // Runtime reflects the CLR version in the metadata, so an assembly built for .NET 3.5
         // shows as .NET 2.0 and one built for 4.5 shows as .NET 4.0.
-        private string GetTargetPlattform(ModuleDefinition moduleDefinition)
+        private string GetFrameworkDisplayName(ModuleDefinition moduleDefinition)
         {
             switch (moduleDefinition.Runtime)
             {
