@@ -6,8 +6,6 @@ namespace OBNOZO.Engine.Analysis.ModelLoader
 {
     #region
 
-    using global::OBNOZO.Sdk;
-
     using OBNOZO.Sdk;
 
     using System.Collections.Generic;

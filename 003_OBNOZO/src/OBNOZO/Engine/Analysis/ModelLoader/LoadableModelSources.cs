@@ -5,8 +5,6 @@ namespace OBNOZO.Engine.Analysis.ModelLoader
 {
     #region
 
-    using global::OBNOZO.Sdk.Interfaces;
-
     using OBNOZO.Sdk;
     using OBNOZO.Sdk.Interfaces;
 
