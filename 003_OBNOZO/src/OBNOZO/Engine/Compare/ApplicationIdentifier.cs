@@ -153,8 +153,8 @@ namespace OBNOZO.Engine.Compare
             {
                 // A node with no children after the walk becomes a single cluster holding its own
                 // results.
-                var cluster2 = new Cluster() { Name = curNode.Value, Results = curNode.ContainedResults };
-                clusters.Add(cluster2);
+                var cluster = new Cluster() { Name = curNode.Value, Results = curNode.ContainedResults };
+                clusters.Add(cluster);
             }
 
             return clusters;
