@@ -187,18 +187,18 @@ namespace OBNOZO.Engine.ConfigurationCore
                     // Settings match when the analyzer Name equals AnalyzerName exactly, case
                     // included; without a match the analyzer gets no configuration and nothing is
                     // looked up for its categories or rules.
-                    var sptAnalyzer = settings.Analyzers.Where(a => a.Name == analyzerInfo.AnalyzerName).FirstOrDefault();
-                    if (sptAnalyzer != null && sptAnalyzer.Properties != null)
+                    var analyzerSettings = settings.Analyzers.Where(a => a.Name == analyzerInfo.AnalyzerName).FirstOrDefault();
+                    if (analyzerSettings != null && analyzerSettings.Properties != null)
                     {
                         // Properties whose value is null or only whitespace are skipped; a
                         // duplicate key among the rest throws, and this analyzer is dropped.
-                        analyzer.SetConfiguration(sptAnalyzer.Properties.Where(p => p.Value != null).Where(p => p.Value.ToString().Trim().Length > 0).ToDictionary(p => p.Key, p => p.Value));
+                        analyzer.SetConfiguration(analyzerSettings.Properties.Where(p => p.Value != null).Where(p => p.Value.ToString().Trim().Length > 0).ToDictionary(p => p.Key, p => p.Value));
                     }
 
 
                     viewModel.Analyzers.Add(analyzer);
 
-                    foreach (var v_g in visitorGroup.GroupBy(v => v.GetVisitorMetadata().VisitorGroup.GetVisitorGroupMetadata().Name))
+                    foreach (var groupVisitors in visitorGroup.GroupBy(v => v.GetVisitorMetadata().VisitorGroup.GetVisitorGroupMetadata().Name))
                     {
                         var category = "";
                         try
@@ -206,34 +206,34 @@ namespace OBNOZO.Engine.ConfigurationCore
 
                             // The category title and description come from the first visitor's
                             // group metadata and are used for every visitor in this group.
-                            var visitorGroupInfo = v_g.First().GetVisitorMetadata().VisitorGroup.GetVisitorGroupMetadata();
+                            var visitorGroupInfo = groupVisitors.First().GetVisitorMetadata().VisitorGroup.GetVisitorGroupMetadata();
                             category = visitorGroupInfo.Category;
-                            var category_visitor = new SettingsExportCategory
+                            var exportCategory = new SettingsExportCategory
                             {
                                 Title = visitorGroupInfo.Category ?? "Not defined",
                                 Description = visitorGroupInfo.Description ?? "Not defined"
                             };
-                            category_visitor.SetComment(v_g.FirstOrDefault().ConfigurationCommentVisitorGroup ?? string.Empty);
-                            analyzer.Categories.Add(category_visitor);
+                            exportCategory.SetComment(groupVisitors.FirstOrDefault().ConfigurationCommentVisitorGroup ?? string.Empty);
+                            analyzer.Categories.Add(exportCategory);
 
                             OBNOZOSettingsAnalyzerRuleGroup selectedGroup = null;
-                            if (sptAnalyzer != null && sptAnalyzer.Groups != null)
+                            if (analyzerSettings != null && analyzerSettings.Groups != null)
                             {
                                 // The rule group is found by comparing its Name with the group
                                 // name, as the analysis does; selectedGroup stays null when there
                                 // are no analyzer settings or no match, and that skips per-rule
                                 // configuration.
-                                selectedGroup = sptAnalyzer.Groups.Where(rg => rg.Name == visitorGroupInfo.Name).FirstOrDefault();
+                                selectedGroup = analyzerSettings.Groups.Where(rg => rg.Name == visitorGroupInfo.Name).FirstOrDefault();
 
                                 if (selectedGroup != null && selectedGroup.Properties != null)
                                 {
-                                    category_visitor.SetConfiguration(selectedGroup.Properties.Where(p => p.Value != null).Where(p => p.Value.ToString().Trim().Length > 0).ToDictionary(p => p.Key, p => p.Value));
+                                    exportCategory.SetConfiguration(selectedGroup.Properties.Where(p => p.Value != null).Where(p => p.Value.ToString().Trim().Length > 0).ToDictionary(p => p.Key, p => p.Value));
                                 }
                             }
 
                             // Each rule has its own try block, so a failing rule is logged under
                             // its display name and left out while its siblings are still exported.
-                            foreach (var element in v_g)
+                            foreach (var element in groupVisitors)
                             {
                                 var checkId = "";
                                 try
@@ -286,7 +286,7 @@ namespace OBNOZO.Engine.ConfigurationCore
                                         }
                                     }
 
-                                    category_visitor.Visitors.Add(visitor);
+                                    exportCategory.Visitors.Add(visitor);
                                 }
                                 catch (Exception ex)
                                 {
