@@ -326,7 +326,7 @@ internal static class ModelPipeline
         }
 
         // Input folders are loaded only after all input files.
-        LoadFolder(filesAndFolders.OfType<InputFolder>(), result, loaders.OfType<IModelFolderLoader>(), elementSummaryProvider, appName, SPApp);
+        LoadFolder(filesAndFolders.OfType<InputFolder>(), result, loaders, elementSummaryProvider, appName, SPApp);
 
         SPApp.Enumerated = result;
 
@@ -372,7 +372,7 @@ internal static class ModelPipeline
     private static void LoadFolder(
        IEnumerable<InputFolder> folders,
        ConcurrentBag<Object> result,
-       IEnumerable<IModelFolderLoader> loaders,
+       IEnumerable<IModelLoader> loaders,
        IServiceProvider serviceProvider,
        String appName,
        SharePointApplication parent)

@@ -61,6 +61,8 @@ namespace {0}
         internal readonly List<Notification> Notifications = new List<Notification>();
         internal readonly List<string> Failures = new List<string>();
         internal IAnalysisReport Report;
+        /// <summary>The inputs of the request; null gives the package and the assembly.</summary>
+        internal List<IInputData> Inputs;
 
         /// <summary>
         /// Demo.wsp: the files of Data/Wsp with My.Demo.dll (a farm timer job); Demo.Jobs.dll: a web
@@ -103,7 +105,7 @@ namespace {0}
         {
             return new AnalysisRequest(new AnalysisOptions
             {
-                InputFiles = new[] { Package, Assembly }.Select(file => (IInputData)new InputFile { FullSourcePath = file, FullSourceFolder = Folder, RootSearchFolder = Folder }).ToList(),
+                InputFiles = Inputs ?? new[] { Package, Assembly }.Select(file => (IInputData)new InputFile { FullSourcePath = file, FullSourceFolder = Folder, RootSearchFolder = Folder }).ToList(),
                 OutputFile = Path.Combine(Folder, "out", "result.xml"),
                 SettingsFile = settingsFile,
                 TempDirectory = Path.Combine(Folder, "temp"),

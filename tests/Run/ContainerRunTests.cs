@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using OBNOZO.Engine;
@@ -65,6 +66,23 @@ namespace OBNOZO.Tests.Run
             Assert.True(new CommandLineParser().ParseArguments(new[] { "-i", run.Package, "-o", Path.Combine(run.Folder, "result.xml") }, arguments));
 
             Assert.ThrowsAny<Exception>(() => new OBNOZOWorker(typeof(RulesAnalyzerCommunity).FullName, arguments));
+        }
+
+        /// <summary>
+        /// An input folder goes to the folder loader beside the engine (CustomFolderLoader), and
+        /// the package its model points to is loaded by the part loaders and analysed.
+        /// </summary>
+        [Fact]
+        public void ThePackageAFolderLoadersModelPointsToIsAnalysed()
+        {
+            string folder = Path.Combine(run.Folder, CustomFolderLoader.FolderName);
+            Directory.CreateDirectory(folder);
+            File.WriteAllText(Path.Combine(folder, "Nested.txt"), run.Package);
+            run.Inputs = new List<IInputData> { new InputFolder { FullSourcePath = folder, FullSourceFolder = folder, RootSearchFolder = folder } };
+
+            run.Analyse(new AnalyzerContainer());
+
+            Assert.NotEmpty(run.OfPackage(run.Package).OfType<RuleNotification>());
         }
     }
 }
