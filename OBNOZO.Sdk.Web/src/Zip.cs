@@ -211,10 +211,10 @@ namespace OBNOZO.Sdk.Web
                         }
                         using (Stream s = zf.GetInputStream(zipEntry))
                         {
-                            // The buffer is sized from the entry's uncompressed Size and filled
-                            // with one Read call.
+                            // The buffer is sized from the entry's uncompressed Size and read
+                            // to its end.
                             byte[] buffer = new byte[zipEntry.Size];
-                            s.Read(buffer, 0, buffer.Length);
+                            StreamUtils.ReadRequestedBytes(s, buffer, 0, buffer.Length);
                             newEntry.Data = buffer;
                         }
                     }
@@ -245,7 +245,7 @@ namespace OBNOZO.Sdk.Web
                 {
                     Stream R = _zipFile.GetInputStream(_entry);
                     resultContent = new byte[_entry.Size];
-                    R.Read(resultContent, 0, resultContent.Length);
+                    StreamUtils.ReadRequestedBytes(R, resultContent, 0, resultContent.Length);
                 }
             }
             finally
