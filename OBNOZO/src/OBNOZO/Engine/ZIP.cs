@@ -162,7 +162,7 @@ namespace OBNOZO.Engine
                     using (zipStream)
                     {
                         byte[] data = new byte[ze.Size];
-                        zipStream.Read(data, 0, data.Length);
+                        StreamUtils.ReadRequestedBytes(zipStream, data, 0, data.Length);
                         newEntry.Data = data;
                     }
                 }
