@@ -198,7 +198,7 @@ namespace OBNOZO.Engine
 
                     Stream stream = zipFile.GetInputStream(entry);
                     byte[] content = new byte[entry.Size];
-                    stream.Read(content, 0, content.Length);
+                    StreamUtils.ReadRequestedBytes(stream, content, 0, content.Length);
                     return System.Text.Encoding.UTF8.GetString(content);
                 }
             }
