@@ -287,7 +287,7 @@ namespace OBNOZO.Engine
             {
                 Stream zipStream = zipFile.GetInputStream(ze);
                 data = new byte[ze.Size];
-                zipStream.Read(data, 0, data.Length);
+                StreamUtils.ReadRequestedBytes(zipStream, data, 0, data.Length);
             }
 
             return data;
