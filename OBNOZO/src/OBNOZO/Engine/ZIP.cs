@@ -190,7 +190,8 @@ namespace OBNOZO.Engine
                 ZipFile zipFile = new ZipFile(fileStream);
                 using (zipFile)
                 {
-                    ZipEntry entry = zipFile.GetEntry(request.EntryFolder + @"\" + request.EntryName);
+                    // ZipFile.Add (ExecuteQueueItem) stores the entry name with '/', as zip names are.
+                    ZipEntry entry = zipFile.GetEntry(request.EntryFolder + "/" + request.EntryName);
                     if (entry == null)
                     {
                         return String.Empty;
