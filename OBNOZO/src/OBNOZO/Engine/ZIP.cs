@@ -213,9 +213,9 @@ namespace OBNOZO.Engine
                 {
                     return ReadTextEntryOnce(request);
                 }
-                catch (IOException)
+                catch (IOException e) when ((e.HResult & 0xFFFF) == 32) // ERROR_SHARING_VIOLATION
                 {
-                    Thread.Sleep(50); // if exists on another thread, try again
+                    Thread.Sleep(50); // if open on another thread, try again
                 }
             }
         }
