@@ -243,8 +243,9 @@ namespace OBNOZO.Engine
                     {
                         ExecuteQueueItem(request);
                     }
-                    catch (IOException)
+                    catch (IOException e) when ((e.HResult & 0xFFFF) == 32) // ERROR_SHARING_VIOLATION
                     {
+                        m_Requests.Enqueue(request); // the archive is open elsewhere: the update waits its turn again
                         Thread.Sleep(50);
                     }
                 }
