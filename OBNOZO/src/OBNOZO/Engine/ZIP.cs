@@ -283,13 +283,15 @@ namespace OBNOZO.Engine
         {
             byte[] data = null;
             ZipFile zipFile = new ZipFile(zipPath);
-
-            var ze = zipFile.GetEntry(fileName);
-            if (ze != null)
+            using (zipFile)
             {
-                Stream zipStream = zipFile.GetInputStream(ze);
-                data = new byte[ze.Size];
-                StreamUtils.ReadRequestedBytes(zipStream, data, 0, data.Length);
+                var ze = zipFile.GetEntry(fileName);
+                if (ze != null)
+                {
+                    Stream zipStream = zipFile.GetInputStream(ze);
+                    data = new byte[ze.Size];
+                    StreamUtils.ReadRequestedBytes(zipStream, data, 0, data.Length);
+                }
             }
 
             return data;
@@ -324,20 +326,22 @@ namespace OBNOZO.Engine
             }
 
             ZipFile zipFile = new ZipFile(zipPath);
-
-            byte[] buffer;
-            foreach (string fileName in fileNames)
+            using (zipFile)
             {
-                var ze = zipFile.GetEntry(fileName);
-                if (ze != null)
+                byte[] buffer;
+                foreach (string fileName in fileNames)
                 {
-                    EnsureEntryStaysInFolder(fileName);
-                    buffer = new byte[4096]; // 4K is optimum
-                    Stream zipStream = zipFile.GetInputStream(ze);
-                    // Opened by path: under Mono a FileStream built on a given handle leaves the file open.
-                    using (FileStream streamWriter = LongFilenameHelper.OpenWrite(Path.Combine(folder, fileName)))
+                    var ze = zipFile.GetEntry(fileName);
+                    if (ze != null)
                     {
-                        StreamUtils.Copy(zipStream, streamWriter, buffer);
+                        EnsureEntryStaysInFolder(fileName);
+                        buffer = new byte[4096]; // 4K is optimum
+                        Stream zipStream = zipFile.GetInputStream(ze);
+                        // Opened by path: under Mono a FileStream built on a given handle leaves the file open.
+                        using (FileStream streamWriter = LongFilenameHelper.OpenWrite(Path.Combine(folder, fileName)))
+                        {
+                            StreamUtils.Copy(zipStream, streamWriter, buffer);
+                        }
                     }
                 }
             }
