@@ -2,8 +2,8 @@
  * Builds the view of an analysed application as nested trees of HierarchyNode objects. GetTree
  * wraps every enumerated dependency provider in a node, drops invalid nodes and duplicate
  * identifiers, and indexes the rest by parent ID in linkTree. BuildTree then walks down from the
- * parentless nodes and groups each level by node type. The finished view is cached in a static
- * field, and OnLogMessage, when set, receives messages prefixed with the class name.
+ * parentless nodes and groups each level by node type. The finished view is cached in a field of
+ * the instance, and OnLogMessage, when set, receives messages prefixed with the class name.
  */
 using System;
 using System.Collections.Generic;
@@ -55,14 +55,14 @@ namespace OBNOZO.Engine
         }
 
         /// <summary>
-        /// Static, so the first view built is returned by every later GetTree call on any
-        /// ObjectTree instance, whatever application that instance was created with.
+        /// The view of this instance's application, built by the first GetTree call and returned
+        /// by the later ones.
         /// </summary>
-        static SharePointApplicationView cachedView;
+        SharePointApplicationView cachedView;
 
         public SharePointApplicationView GetTree()
         {
-            // We check if we have the view - because this is kind of static
+            // We check if we have the view - it is built once per tree
             if (cachedView == null)
             {
                 // 1. Put them in a list
