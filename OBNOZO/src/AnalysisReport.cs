@@ -295,8 +295,8 @@ internal sealed class AnalysisReport : IEnumerable<Notification>, IEnumerable, I
 
 
     /// <summary>
-    /// Cached result package: null until GetResultPackage first builds it, then reused by every
-    /// later call and by SaveToPersistentStorage.
+    /// Cached result package: null until GetResultPackage first builds it without failure, then
+    /// reused by every later call and by SaveToPersistentStorage.
     /// </summary>
     private OBNOZOAnalysisResult result;
 
@@ -316,8 +316,7 @@ internal sealed class AnalysisReport : IEnumerable<Notification>, IEnumerable, I
             if (result == null)
             {
                 // Assigned before the tasks start because every Fill method writes into this
-                // shared instance. If a task fails, the partly filled object stays cached and is
-                // returned.
+                // shared instance. If a task fails, the catch below drops the partly filled object.
                 result = new OBNOZOAnalysisResult();
 
                 // The ten Fill methods run in parallel and each sets its own group of result
@@ -364,10 +363,11 @@ internal sealed class AnalysisReport : IEnumerable<Notification>, IEnumerable, I
                 message += ex.InnerException;
             }
             log.Error("Analysis result: Saving issues " + message);
+            // A partly filled package is not kept, and the caller learns of the failure.
+            result = null;
+            throw;
         }
 
-        // Errors are only logged, so the caller gets the cached result, which may be partly
-        // filled; it is still null only if the OBNOZOAnalysisResult constructor itself failed.
         return result;
     }
 
