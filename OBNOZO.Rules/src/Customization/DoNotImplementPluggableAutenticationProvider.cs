@@ -1,5 +1,5 @@
 /*
- * Reports each type in an assembly that implements System.Web.Security.MembershipProvider, with
+ * Reports each type in an assembly that derives from System.Web.Security.MembershipProvider, with
  * one error per type. All notifications are attached to the assembly.
  */
 using OBNOZO.Sdk.Model.Extensions;
@@ -34,7 +34,7 @@ namespace OBNOZO.Rules.Customization
         {
             // The base name is matched as a full name string. Each returned type yields exactly
             // one notification, and an empty result yields none.
-            var types = assembly.TypesThatImplementInterface("System.Web.Security.MembershipProvider");
+            var types = assembly.TypesThatDerivesFromType("System.Web.Security.MembershipProvider");
             foreach (var type in types)
             {
                 // {0} gets the type's Name, and the assembly name follows as a second argument.
