@@ -1,6 +1,6 @@
 /*
  * Reports deprecated types that method definitions use in a SharePoint-referencing assembly. For
- * each method it enumerates AllUsedTypes and asks RuleResources.IsTypeDeprecatedIn2010 about each
+ * each method it enumerates AllUsedTypes and asks RuleResources.IsTypeDeprecatedIn2013 about each
  * type. Every type that lookup accepts produces one notification, placed at the method and using
  * the method's suppression information.
  */
@@ -36,7 +36,7 @@ namespace OBNOZO.Rules.SP15Compatibility
                 {
                     var messageExtension = "";
                     // The lookup supplies explanatory text that is appended to the message.
-                    if (RuleResources.IsTypeDeprecatedIn2010(type, out messageExtension))
+                    if (RuleResources.IsTypeDeprecatedIn2013(type, out messageExtension))
                     {
                         // Arguments bind by index: {0} is the assembly name, {1} the type's full
                         // name, {2} the method name, {3} the method's declaring type and {4} the
