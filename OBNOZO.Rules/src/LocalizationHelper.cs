@@ -54,11 +54,11 @@ Note: You might see resource expressions that end with a semicolon (;). This del
         {
             if (string.IsNullOrEmpty(localizedAttribute))
             {
-                return true;
+                return false;
             }
             if (localizedAttribute.StartsWith("$Resources:"))
             {
-                return false;
+                return true;
             }
             return false;
         }
