@@ -47,6 +47,15 @@ namespace Microsoft.SharePoint.Administration
         public SPJobDefinition(string name, SPService service, SPServer server, SPJobLockType lockType) { }
         public SPJobDefinition(string name, SPWebApplication webApplication, SPServer server, SPJobLockType lockType) { }
     }
+    public class SPGlobalAdmin { }
+}
+namespace Microsoft.SharePoint.Search.Query
+{
+    public class KeywordQuery { }
+}
+namespace System.Web.Security
+{
+    public abstract class MembershipProvider { }
 }";
 
         private const string Jobs = @"
@@ -76,6 +85,24 @@ namespace My.Demo
         /// </summary>
         private const string Settings = @"namespace My.Settings { public static class Paging { public static uint PageSize = 100; } }";
 
+        /// <summary>
+        /// An assembly with a membership provider and a method that uses a type deprecated in 2013
+        /// (KeywordQuery) and one deprecated in 2010 only (SPGlobalAdmin).
+        /// </summary>
+        private const string Providers = @"
+namespace My.Demo
+{
+    public class DemoMembershipProvider : System.Web.Security.MembershipProvider { }
+    public class Search
+    {
+        public void Query()
+        {
+            new Microsoft.SharePoint.Search.Query.KeywordQuery();
+            new Microsoft.SharePoint.Administration.SPGlobalAdmin();
+        }
+    }
+}";
+
         private class Services : IServiceProvider
         {
             public object GetService(Type serviceType)
@@ -96,7 +123,7 @@ namespace My.Demo
                 .ToList();
         }
 
-        private static SharePointApplication LoadPackage()
+        private static SharePointApplication LoadPackage(string code)
         {
             string analysis = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
             Directory.CreateDirectory(analysis);
@@ -105,7 +132,7 @@ namespace My.Demo
             string settings = Path.Combine(Directory.CreateDirectory(Path.Combine(analysis, "lib")).FullName, "My.Settings.dll");
             Compile(SharePoint, sharePoint);
             Compile(Settings, settings);
-            Compile(Jobs, assembly, sharePoint, settings);
+            Compile(code, assembly, sharePoint, settings);
 
             string data = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "Wsp");
             var files = Directory.GetFiles(data, "*", SearchOption.AllDirectories)
@@ -128,9 +155,9 @@ namespace My.Demo
             Assert.False(results.Errors.HasErrors, string.Join(Environment.NewLine, results.Errors.Cast<CompilerError>()));
         }
 
-        private static NotificationCollection Analyse(IEnumerable<IVisitor> visitors)
+        private static NotificationCollection Analyse(IEnumerable<IVisitor> visitors, string code = Jobs)
         {
-            var application = LoadPackage();
+            var application = LoadPackage(code);
             var notifications = new NotificationCollection(null, 1000, 1000, 1000, 1000, 10000);
             var failures = application.Enumerated.ToList()
                 .SelectMany(element => new AnalysisVisitorDispatcher(null, visitors, notifications).VisitCurrentItem(element))
@@ -168,6 +195,20 @@ namespace My.Demo
             var rowLimit = notifications.OfType<RuleNotification>().Single(n => n.VisitorMetadata.CheckId == "SPC050250");
             Assert.StartsWith("NOTE: The analysis was not able to detect the assigned value to RowLimit.", rowLimit.Message);
             Assert.Contains("(current value: 'unknown')", rowLimit.Message);
+        }
+
+        [Fact]
+        public void RulesReportTheMembershipProviderAndOnlyTheTypeDeprecatedIn2013()
+        {
+            var notifications = Analyse(LoadVisitors(), Providers);
+
+            var provider = notifications.OfType<RuleNotification>().Single(n => n.VisitorMetadata.CheckId == "SPC090207");
+            Assert.Equal("Do not implement interface 'System.Web.Security.MembershipProvider' in type 'DemoMembershipProvider'.", provider.Message);
+
+            // The 2010 rule reports SPGlobalAdmin; the 2013 rule reports KeywordQuery alone.
+            Assert.Contains("'Microsoft.SharePoint.Administration.SPGlobalAdmin'", notifications.OfType<RuleNotification>().Single(n => n.VisitorMetadata.CheckId == "SPC140205").Message);
+            var deprecated = notifications.OfType<RuleNotification>().Single(n => n.VisitorMetadata.CheckId == "SPC150205");
+            Assert.StartsWith("Do not reference deprecated type 'Microsoft.SharePoint.Search.Query.KeywordQuery' in type 'My.Demo.Search'.", deprecated.Message);
         }
 
         [Fact]
