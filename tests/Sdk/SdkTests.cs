@@ -60,6 +60,11 @@ namespace OBNOZO.Tests.Sdk
         }
     }
 
+    public class Shelf
+    {
+        public System.Collections.Generic.List<Shelf> Shelves { get; set; }
+    }
+
     public class SdkTests
     {
         /// <summary>
@@ -240,6 +245,25 @@ namespace OBNOZO.Tests.Sdk
             Assert.True(ignored.IsIgnoreTaskSummary);
             Assert.Same(rule, ignored.Visitor);
             Assert.Contains("Welcome.ascx", ignored.IgnoreMessage);
+        }
+
+        /// <summary>
+        /// The list of shelves is walked for its shelf either way, and is itself in the result
+        /// only when the iterator is asked for arrays and other enumerables.
+        /// </summary>
+        [Fact]
+        public void TheObjectIteratorReturnsCollectionsOnlyWhenAskedToIncludeThem()
+        {
+            var inner = new Shelf();
+            var root = new Shelf { Shelves = new System.Collections.Generic.List<Shelf> { inner } };
+
+            var withCollections = new OBNOZO.Sdk.Utilities.ObjectIterator(root, true, false).GetEnumerator();
+            var withoutCollections = new OBNOZO.Sdk.Utilities.ObjectIterator(root, false).GetEnumerator();
+
+            Assert.Contains((object)root.Shelves, withCollections);
+            Assert.Equal(3, withCollections.Count);
+            Assert.DoesNotContain((object)root.Shelves, withoutCollections);
+            Assert.Equal(2, withoutCollections.Count);
         }
 
         /// <summary>

@@ -4,8 +4,8 @@
  * required or obsolete. Walk drives the traversal with an explicit stack, and IsAccepted with its
  * helpers decides which types are followed at all. Only classes and interfaces outside "System"
  * namespaces, object[], and types that expose IEnumerable<T> of such a type count as accepted.
- * Collections are traversed but not returned themselves. The result is an unordered ConcurrentBag
- * built anew on every GetEnumerator call.
+ * Collections are traversed, but returned themselves only when includeArraysInResult is set. The
+ * result is an unordered ConcurrentBag built anew on every GetEnumerator call.
  */
 namespace OBNOZO.Sdk.Utilities
 {
@@ -47,7 +47,7 @@ namespace OBNOZO.Sdk.Utilities
 
 
         public ObjectIterator(object rootObject, bool includeProperties = true)
-            : this(rootObject, true, includeProperties)
+            : this(rootObject, false, includeProperties)
         {
         }
 
@@ -174,9 +174,9 @@ namespace OBNOZO.Sdk.Utilities
                 LogMessage("Candidate: " + candidate.GetType().Name + ", items in stack: " + stack.Count);
                 if (IsAccepted(candidateType))
                 {
-                    // Arrays and other enumerables are only containers here: their elements are
-                    // pushed below, but the container is not added to the result.
-                    if (!(candidate.GetType().IsArray || candidate is IEnumerable))
+                    // Arrays and other enumerables are containers here: their elements are pushed
+                    // below; the container joins the result only with includeArraysInResult.
+                    if (includeArraysInResult || !(candidate.GetType().IsArray || candidate is IEnumerable))
                         walkedItems.Add(candidate);
 
                     AcceptedProperties(candidate, candidateType).Each(stack.Push);
