@@ -208,6 +208,18 @@ namespace Contoso.Tools
         }
 
         [Fact]
+        public void AMethodDeclarationPatternFindsTheDeclarationOfThatName()
+        {
+            var file = Load("Contoso.Tools", ListRenamer, true);
+
+            var found = new OBNOZO.Sdk.Model.Extensions.ControlFlowGraph.CfgRuleBuilder<ICSharpCode.Decompiler.CSharp.Syntax.AstNode>(file.Cfg)
+                .AstNodes(new OBNOZO.Sdk.Model.Extensions.ControlFlowGraph.CfgNodes.CfgMethodDeclaration { Name = "Rename" })
+                .Execute().AstNodesA;
+
+            Assert.Equal("Rename", ((ICSharpCode.Decompiler.CSharp.Syntax.MethodDeclaration)found.Single()).Name);
+        }
+
+        [Fact]
         public void DirectoryDeletionsAreReportedAsWritesToTheFileSystem()
         {
             var notifications = Run(Load("Contoso.Tools", FolderCleaner, true), new OBNOZO.Rules.Supportability.DoNotWriteToFileSystem());

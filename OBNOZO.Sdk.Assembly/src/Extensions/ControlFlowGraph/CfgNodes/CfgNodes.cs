@@ -444,26 +444,26 @@ namespace OBNOZO.Sdk.Model.Extensions.ControlFlowGraph.CfgNodes
 
         public override bool Equals(SimpleCfgInstruction other)
         {
-            var otherInvocationEx = other as CfgInvocationExpression;
+            var otherMethod = other as CfgMethodDeclaration;
 
-            if (otherInvocationEx == null)
+            if (otherMethod == null)
             {
                 return false;
             }
 
             bool returnValue = base.Equals(other);
 
-            if (otherInvocationEx.Name != null)
+            if (otherMethod.Name != null)
             {
-                returnValue &= otherInvocationEx.Name.Equals(Name);
+                returnValue &= otherMethod.Name.Equals(Name);
             }
-            if (otherInvocationEx.DeclaringType != null)
+            if (otherMethod.DeclaringType != null)
             {
-                returnValue &= otherInvocationEx.DeclaringType.Equals(DeclaringType);
+                returnValue &= otherMethod.DeclaringType.Equals(DeclaringType);
             }
-            if (otherInvocationEx.FullName != null)
+            if (otherMethod.FullName != null)
             {
-                returnValue &= otherInvocationEx.FullName.Equals(FullName);
+                returnValue &= otherMethod.FullName.Equals(FullName);
             }
 
 
