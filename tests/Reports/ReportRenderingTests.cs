@@ -23,12 +23,12 @@ namespace OBNOZO.Tests.Reports
     {
         private const string KnownMessage = "RunWithElevatedPrivileges called in <Feature1> & \"Code\"";
 
-        private static OBNOZOAnalysisResult Result()
+        private static OBNOZOAnalysisResult Result(string message = KnownMessage)
         {
             var visitor = new SerializedRuleVisitor { CheckId = "SPC010101", Category = "Security", Name = "DoNotUseElevation", FullName = "Rules.DoNotUseElevation", DisplayName = "Do not run with elevated privileges", Description = "Elevation", NumberOfNotifications = 1 };
             var notification = new SerializedRuleNotification
             {
-                Name = visitor.Name, FullName = visitor.FullName, CheckId = visitor.CheckId, Message = KnownMessage,
+                Name = visitor.Name, FullName = visitor.FullName, CheckId = visitor.CheckId, Message = message,
                 Severity = SerializedNotificationSeverity.CriticalError, PackageName = "Sample.wsp", PackageDisplayName = "Sample", ElementName = "Feature1",
                 WSPRelativeLocation = "Feature1/Code.cs", WSPRelativeSourceCodeLocation = "Feature1/Code.cs", HiveLocation = "FEATURES/Feature1/Code.cs",
                 FileLocation = "Sample.wsp/Feature1/Code.cs", HTMLSafeDescription = "Elevation", HTMLSafeMessage = "Elevation", SuppressedMessage = "", DependencyID = "d1",
@@ -51,9 +51,9 @@ namespace OBNOZO.Tests.Reports
             return result;
         }
 
-        private static string Render(ReportOutputFormat format)
+        private static string Render(ReportOutputFormat format, string message = KnownMessage)
         {
-            var result = Result();
+            var result = Result(message);
             var report = new RulesReport();
             var generated = new ReportToGenerate(report, AnalysisType.RulesReport) { Model = result };
             generated.Sections = typeof(RulesReport).Assembly.GetTypes()
@@ -79,8 +79,22 @@ namespace OBNOZO.Tests.Reports
             Assert.StartsWith("<!DOCTYPE html>", html);
             Assert.Contains("RunWithElevatedPrivileges called in &lt;Feature1&gt; &amp; &quot;Code&quot;", html);
             Assert.Contains("var LZMA", html);
-            // The packed data of the results section reads back, in the LZMA-alone layout, to
-            // JSON that holds the finding.
+            Assert.Equal(KnownMessage, PackedMessage(html));
+        }
+
+        [Fact]
+        public void PackedDataKeepsAccentedAndNonLatinCharacters()
+        {
+            const string message = "Caf\u00e9 \u00fcber \u041f\u0440\u0438\u0432\u0435\u0442 \u65e5\u672c";
+            Assert.Equal(message, PackedMessage(Render(ReportOutputFormat.HTML, message)));
+        }
+
+        /// <summary>
+        /// The packed data of the results section reads back, in the LZMA-alone layout, to UTF-8
+        /// JSON; returns the message of its first finding.
+        /// </summary>
+        private static object PackedMessage(string html)
+        {
             var packed = Convert.FromBase64String(Regex.Matches(html, "data-lzma=\"([^\"]*)\"").Cast<Match>().Last().Groups[1].Value);
             var length = BitConverter.ToInt64(packed, 5);
             var unpacked = new byte[length];
@@ -89,8 +103,8 @@ namespace OBNOZO.Tests.Reports
                 for (int read = 0; read < length;)
                     read += lzma.Read(unpacked, read, (int)length - read);
             }
-            var data = (Dictionary<string, object>)new JavaScriptSerializer().DeserializeObject(Encoding.ASCII.GetString(unpacked));
-            Assert.Equal(KnownMessage, ((Dictionary<string, object>)((object[])data["Notifications2"])[0])["Message"]);
+            var data = (Dictionary<string, object>)new JavaScriptSerializer().DeserializeObject(Encoding.UTF8.GetString(unpacked));
+            return ((Dictionary<string, object>)((object[])data["Notifications2"])[0])["Message"];
         }
 
         [Fact]

@@ -1,7 +1,7 @@
 /*
  * Compresses data with the LZMA encoder by way of temporary files. The byte overload writes the
  * input to one temp file, encodes it into another and reads the result back. The string overload
- * turns text into ASCII bytes, compresses them and returns Base64 text. The output holds the
+ * turns text into UTF-8 bytes, compresses them and returns Base64 text. The output holds the
  * encoder's property header, then the uncompressed length as 8 bytes, then the encoded stream.
  */
 using System;
@@ -90,9 +90,8 @@ namespace OBNOZO.Reports.Engine.Compression
 
         public static string Compress(string uncompressed)
         {
-            // ASCII encoding turns every non-ASCII character into a question mark, so only ASCII
-            // text comes back unchanged after decompression.
-            var bytes = Encoding.ASCII.GetBytes(uncompressed);
+            // UTF-8 keeps every character; the report page's script decodes the unpacked bytes as UTF-8.
+            var bytes = Encoding.UTF8.GetBytes(uncompressed);
             byte[] comp = Compress(bytes);
             return Convert.ToBase64String(comp);
         }

@@ -13,7 +13,7 @@
         for (var start = 0; start < out.length; start += 8192) {
             parts.push(String.fromCharCode.apply(null, out.subarray(start, start + 8192)));
         }
-        return JSON.parse(parts.join(''));
+        return JSON.parse(decodeURIComponent(escape(parts.join('')))); // the bytes are UTF-8
     }
 
     function element(name, text) {
