@@ -378,7 +378,8 @@ namespace OBNOZO.Reports.Engine
 
         /// <summary>
         /// Only Dependency gets values here: one per distinct source identifier, shown under that
-        /// identifier itself, with the id taken from IDStorage under 'caption'.
+        /// identifier itself, with the id taken from IDStorage under 'caption' (0 for notifications
+        /// without one).
         /// </summary>
         IEnumerable<FilterValue> GetDependencyFilterValues()
         {
@@ -387,7 +388,7 @@ namespace OBNOZO.Reports.Engine
             {
                 return
                         this.DependencyNotifications.GroupBy(x => x.SourceElementId)
-                        .Select(x => new FilterValue() { Name = x.First().SourceElementId, Value = IDStorage.GetID("caption", x.Key.ToString()) });
+                        .Select(x => new FilterValue() { Name = x.First().SourceElementId, Value = IDStorage.GetID("caption", x.Key) });
             }
 
             return null;
