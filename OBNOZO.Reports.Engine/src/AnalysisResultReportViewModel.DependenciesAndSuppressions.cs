@@ -216,7 +216,7 @@ namespace OBNOZO.Reports.Engine
 
                 // ToList materializes the groups into the List type that BuildSubSection takes.
                 var dependencyNotifications = DependencyNotifications.Where(x => x.IsSharePoint).GroupBy(x => x.TargetElementType).ToList();
-                subsections.Add(BuildSubSection("Server Objects", "External Dependencies", dependencyNotifications));
+                subsections.Add(BuildSubSection("SharePoint Server Dependencies", "SharePoint Server Dependencies", dependencyNotifications));
 
                 report.SubSections = subsections;
                 return report;
@@ -234,7 +234,7 @@ namespace OBNOZO.Reports.Engine
                 var subsections = new List<SubSectionWithTable>();
 
                 var dependencyNotifications = DependencyNotifications.Where(x => x.IsExternal).GroupBy(x => x.TargetElementType).ToList();
-                subsections.Add(BuildSubSection("SharePoint Server Dependencies", "SharePoint Server Dependencies", dependencyNotifications));
+                subsections.Add(BuildSubSection("Server Objects", "External Dependencies", dependencyNotifications));
 
                 report.SubSections = subsections;
                 return report;
