@@ -122,6 +122,45 @@ namespace OBNOZO.Tests.Reports
             Assert.Contains("<td>Lists inventory</td>", html);
         }
 
+        /// <summary>
+        /// The dependencies report's view of a result with one SharePoint and one external
+        /// dependency; the external one comes from a result that carries no source identifier.
+        /// </summary>
+        private static OBNOZO.Reports.Engine.AnalysisResultReportViewModel DependenciesViewModel()
+        {
+            var result = Result();
+            var visitor = new SerializedDependencyVisitor { CheckId = "SPD015201", Name = "ContentTypeToField", FullName = "Dependencies.ContentTypeToField", DisplayName = "ContentType to Field" };
+            result.DependencyVisitors = new[] { visitor };
+            result.DependencyNotifications = new[] { true, false }.Select(sharePoint => new SerializedDependencyNotification
+            {
+                Name = visitor.Name, FullName = visitor.FullName, CheckId = visitor.CheckId, PackageName = "Sample.wsp", Properties = new List<SerializedProperty>(),
+                SourceElementId = sharePoint ? "Sample.wsp/Demo Item" : null, SourceElementDisplayName = "Demo Item", SourceElementType = "ContentType",
+                TargetElementId = sharePoint ? "Title" : "Contoso.dll", TargetElementDisplayName = sharePoint ? "Title" : "Contoso.dll", TargetElementType = sharePoint ? "Field" : "Assembly",
+                IsSharePoint = sharePoint, IsExternal = !sharePoint
+            }).ToArray();
+            result.UpdateReferences();
+            var report = new OBNOZO.Reports.Dependencies.DependenciesReport();
+            return new OBNOZO.Reports.Engine.AnalysisResultReportViewModel(result, report, new ReportToGenerate(report, AnalysisType.DependenciesReport) { Model = result });
+        }
+
+        [Fact]
+        public void DependencyViewsAreTitledByTheirKind()
+        {
+            var model = DependenciesViewModel();
+
+            Assert.Equal("SharePoint Server Dependencies", Assert.Single(model.SharePointDependenciesView.SubSections).Title);
+            Assert.Equal("External Dependencies", Assert.Single(model.ExternalDependenciesView.SubSections).Description);
+        }
+
+        [Fact]
+        public void DependencyFiltersListADependencyWithoutSourceIdentifier()
+        {
+            var filters = (object[])new JavaScriptSerializer().DeserializeObject(DependenciesViewModel().ReportFilterAsJSON);
+
+            var captions = (Dictionary<string, object>)filters.Single(f => (string)((Dictionary<string, object>)f)["FilterID"] == "caption");
+            Assert.Equal(2, ((object[])captions["FilterValues"]).Length);
+        }
+
         [Fact]
         public void XmlListsTheFinding()
         {
