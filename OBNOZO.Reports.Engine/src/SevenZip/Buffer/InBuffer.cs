@@ -54,8 +54,9 @@ namespace SevenZip.Buffer
             m_Stream = null;
         }
 
-        public bool ReadByte(byte b)
+        public bool ReadByte(out byte b)
         {
+            b = 0;
             if (m_Pos >= m_Limit)
                 if (!ReadBlock())
                     return false;
