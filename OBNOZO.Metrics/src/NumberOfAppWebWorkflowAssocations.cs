@@ -1,6 +1,6 @@
 /*
- * Counts the workflow elements of one AppWeb feature and reports the number, labelled with the
- * feature's name.
+ * Counts the workflow association elements of one AppWeb feature and reports the number, labelled
+ * with the feature's name.
  */
 namespace OBNOZO.Metrics
 {
@@ -12,10 +12,10 @@ namespace OBNOZO.Metrics
     [MetricMetadata(
         typeof(AppWebFeatureElementsGroup),
         CheckId = "SPM010612",
-        DisplayName = "Workflows",
-        ShortName = "Workflows",
+        DisplayName = "Workflow Associations",
+        ShortName = "WorkflowAssociations",
         Description = "Counts the number of AppWeb WorkflowAssociations in an AppWeb feature.",
-        Message = "AppWeb Feature '{0}' contains {1} Workflows",
+        Message = "AppWeb Feature '{0}' contains {1} WorkflowAssociations",
         SharePointVersion = new[] { "15", "16" },
         Unit = MetricUnit.Integer,
         Aggregation = MetricAggregation.Sum)]
@@ -23,10 +23,10 @@ namespace OBNOZO.Metrics
     {
         public override void Visit(AppWebFeatureDefinition feature, NotificationCollection notifications)
         {
-               // The type passed is AppWebWorkflowDefinition, the same one NumberOfAppWebWorkflows
-               // counts, so both metrics report the same number for any given feature.
+               // AppWebWorkflowAssociationDefinition selects the elements counted; the workflows
+               // themselves are NumberOfAppWebWorkflows' count.
                this.Notify(feature, Utilities.CountElementManifestOfTypeInFeature(
-                    feature, typeof(AppWebWorkflowDefinition)), notifications, t => t.FeatureName);  
+                    feature, typeof(AppWebWorkflowAssociationDefinition)), notifications, t => t.FeatureName);  
         }
     }
 }

@@ -45,5 +45,19 @@ namespace OBNOZO.Tests.Apps
             // locale marker of AppResourceDefinition.Locale is a hidden string (token S-2119107253).
             Assert.Equal(new[] { "SPC071012" }, CheckIds(AppPackages.Load(out application, "TaskApp")));
         }
+
+        [Fact]
+        public void WorkflowAssociationMetricCountsTheAssociationsOfAnAppWebFeature()
+        {
+            SharePointApplication application;
+            var feature = Assert.Single(AppPackages.Load(out application, "TaskApp").Solution.FeatureManifests).FeatureDefinition;
+            var elements = feature.ElementManifests.Items.First(m => !m.IsElementFile).ElementDefinitions;
+            elements.Items = elements.Items.Concat(new object[] { new AppWebWorkflowAssociationDefinition { Name = "Approval" } }).ToArray();
+            var notifications = new NotificationCollection(null, int.MaxValue, int.MaxValue, int.MaxValue, int.MaxValue, int.MaxValue);
+
+            new OBNOZO.Metrics.NumberOfAppWebWorkflowAssocations().Visit(feature, notifications);
+
+            Assert.Equal(1, notifications.OfType<MetricNotification>().Single(n => n.VisitedElement == feature).Number);
+        }
     }
 }
