@@ -436,7 +436,6 @@ namespace OBNOZO.Reports.Engine
                 str = str.Replace("\r\n", "\n");
                 str = str.Replace("\r", "\n");
                 str = str.Replace("  ", "&nbsp;&nbsp;");
-                str = str.Replace("<br/><br/>", "<br/>");
                 str = str.Replace(" s.", " SPWeb.");
 
                 if (this.SourceCodeLineNumber > 0)

@@ -131,9 +131,9 @@ namespace OBNOZO.Rules.ManagedCSOM
                             {
                                 currentNode = currentNode.Parent;
 
-                                // Reaching a member declaration or anonymous method means every enclosing if
+                                // Reaching a method, an anonymous method or the root means every enclosing if
                                 // was rejected, so the AddItem call is kept and reported.
-                                if (currentNode == null || currentNode is EntityDeclaration || currentNode is AnonymousMethodExpression)
+                                if (currentNode == null || currentNode is MethodDeclaration || currentNode is AnonymousMethodExpression)
                                 {
                                     validPaths.Add(path);
                                     r.Context.MatchingPointsA.Add(trailingPoint);

@@ -89,9 +89,9 @@ namespace OBNOZO.Rules.ManagedCSOM
                     {
                         declaringNode = declaringNode.Parent;
 
-                        // A member or anonymous method boundary, or the tree root, ends the climb
+                        // A method or anonymous method boundary, or the tree root, ends the climb
                         // without a guard, so this path is reported.
-                        if (declaringNode == null || declaringNode is MethodDeclaration || declaringNode is ConstructorDeclaration || declaringNode is Accessor || declaringNode is OperatorDeclaration || declaringNode is AnonymousMethodExpression)
+                        if (declaringNode == null || declaringNode is MethodDeclaration || declaringNode is AnonymousMethodExpression)
                         {
                             //If not, we outta here
                             filteredPaths.Add(setPath);

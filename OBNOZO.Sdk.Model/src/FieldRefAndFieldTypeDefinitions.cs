@@ -798,7 +798,7 @@ namespace OBNOZO.Sdk.Model {
         public string ManifestLocation { get; private set; }
 
         protected override void OnBuildUp(IServiceProvider serviceProvider) {
-            ManifestFile = Parent.GetSummary(null).TempFileName;
+            ManifestFile = Parent.ManifestFile;
             ManifestLocation = Helpers.LongFilenameHelper.GetDirectoryName(ManifestFile);
             FolderName = Helpers.LongFilenameHelper.GetLastPathEntry(ManifestLocation);
         }

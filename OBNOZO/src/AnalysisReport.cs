@@ -843,10 +843,7 @@ internal sealed class AnalysisReport : IEnumerable<Notification>, IEnumerable, I
             // with no parent passes null to Path.Combine, which throws.
             string outputDirInTempDir = Path.Combine(new DirectoryInfo(tempDir).Parent?.FullName, "Output");
 
-            if (Directory.Exists(outputDirInTempDir))
-            {
-                Directory.Delete(outputDirInTempDir, true);
-            }
+            DirectoryHelper.DeleteDirectory(outputDirInTempDir, true);
             Directory.CreateDirectory(outputDirInTempDir);
 
             string inputResultPath = Path.Combine(outputDirInTempDir, "Input.zip");

@@ -14,7 +14,6 @@ using OBNOZO.Sdk.Helpers;
 using OBNOZO.Sdk.Model;
 using OBNOZO.Sdk.Model.Extensions;
 using OBNOZO.Sdk.Rules;
-using System.Diagnostics;
 
 namespace OBNOZO.Rules.Correctness
 {

@@ -2,7 +2,7 @@
  * Models an unpacked WebDeploy package folder. Location must be set before BuildUp. OnBuildUp then
  * derives the manifest path and package name, reads archive.xml and parameters.xml through the
  * deserializer service when they exist, finds the content root, and creates a WebDeployFile for
- * each file below Content. Each file builds its full path from ContentLocation, so ContentLocation
+ * each file below ContentLocation. Each file builds its full path from ContentLocation, so ContentLocation
  * is settled before the files are built up. The IPackage members report fixed values for type,
  * version and deployment path.
  */
