@@ -27,15 +27,15 @@ internal sealed class ValueListCollector
     /// <summary>
     /// Call only when HasAttribute is true, because both fields stay null otherwise. A
     /// MaximumElements of 0 refuses every item, and the list counts as full once its count equals
-    /// the maximum. The add runs under a lock on this instance.
+    /// the maximum. The check and the add run under one lock on this instance.
     /// </summary>
     public bool TryAddItem(string value)
     {
-        if (m_valuesAttribute.MaximumElements == 0 || m_values.Count == m_valuesAttribute.MaximumElements)
-            return false;
-
         lock (this)
         {
+            if (m_valuesAttribute.MaximumElements == 0 || m_values.Count == m_valuesAttribute.MaximumElements)
+                return false;
+
             m_values.Add(value);
         }
 
