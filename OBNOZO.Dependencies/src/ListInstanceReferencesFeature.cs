@@ -1,7 +1,6 @@
 /*
  * Records that a list instance needs the feature named in its FeatureId attribute. Visit skips
- * instances with no FeatureId and casts the parent application to ISharePointApplication to reach
- * FindTargetDependency. It looks the ID up as a FeatureDefinition and notifies a Needs
+ * instances with no FeatureId and calls FindTargetDependency on the parent application. It looks the ID up as a FeatureDefinition and notifies a Needs
  * relationship when a dependency is returned.
  */
 using OBNOZO.Sdk;

@@ -1,7 +1,6 @@
 /*
  * Records that a feature site template association needs the feature named by its Id attribute.
- * Visit skips associations with no Id and casts the parent application to ISharePointApplication.
- * It looks the Id up as a FeatureDefinition and notifies a Needs relationship when a dependency is
+ * Visit skips associations with no Id. It looks the Id up as a FeatureDefinition and notifies a Needs relationship when a dependency is
  * returned.
  */
 using OBNOZO.Sdk;

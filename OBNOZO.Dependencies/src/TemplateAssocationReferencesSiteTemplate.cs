@@ -1,7 +1,6 @@
 /*
  * Records that a feature site template association needs the site template named in its
- * TemplateName attribute. Visit skips associations without TemplateName and casts the parent
- * application to ISharePointApplication. It looks the name up as a TemplatesTemplateConfiguration
+ * TemplateName attribute. Visit skips associations without TemplateName. It looks the name up as a TemplatesTemplateConfiguration
  * and notifies a Needs relationship when a dependency is returned.
  */
 using OBNOZO.Sdk;

@@ -1,6 +1,6 @@
 /*
  * Records that a workflow needs the content type given in TaskListContentTypeId. Visit skips
- * workflows without that ID and casts the parent application to ISharePointApplication. It looks
+ * workflows without that ID. It looks
  * the ID up as a ContentTypeDefinition and notifies a Needs relationship when a dependency is
  * returned.
  */

@@ -44,7 +44,7 @@ namespace OBNOZO.Inventory
                 .SelectMany(ct => ct.FieldRefs.Items.Enum().Where(item => item is FieldRefInCTDefinition))
                 .Cast<FieldRefInCTDefinition>())
             {
-                if (!processedDependencyIDs.Contains(fieldRef.ID))
+                if (!processedDependencyIDs.Contains(fieldRef.ID, StringComparer.OrdinalIgnoreCase))
                 {
                     // The translate call lowercases the configuration's @ID before comparing,
                     // because XPath 1.0 has no lower-case function. fieldRef.ID is lowercased before

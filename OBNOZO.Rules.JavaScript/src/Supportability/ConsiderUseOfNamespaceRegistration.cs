@@ -60,7 +60,7 @@ namespace OBNOZO.Rules.JavaScript.Supportability
         /// <returns>Whether the node is of interest for this rule.</returns>
         private bool IsOfInterest(AstNode node)
         {
-            // The parent is null at the tree root, or when the cast to AstNode fails, so such
+            // The parent is null at the tree root, so such
             // literals are never reported.
             if (node == null)
             {

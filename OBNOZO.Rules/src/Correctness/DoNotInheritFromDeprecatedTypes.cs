@@ -74,7 +74,7 @@ namespace OBNOZO.Rules.Correctness
         }
 
         // Same number-to-year mapping used for the message, e.g. 14 gives "2010" and 15 gives
-        // "2013"; any other number takes the default branch.
+        // "2013" and 16 gives "2016"; any other number takes the default branch.
         private string GetSPVersionFromInt(int spversionInt)
         {
             switch (spversionInt)

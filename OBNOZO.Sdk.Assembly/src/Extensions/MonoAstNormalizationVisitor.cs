@@ -242,8 +242,7 @@ namespace OBNOZO.Sdk.Model.Extensions
         private string FindExistingVariable(AstNode startNode, Expression expression, IEnumerable<AstNode> previousNodes)
         {
             var initializerText = expression.ToString();
-            if (expression is InvocationExpression || expression is ObjectCreateExpression ||
-                expression.Descendants.Any(d => d is InvocationExpression || d is ObjectCreateExpression))
+            if (expression.DescendantsAndSelf.Any(d => d is InvocationExpression || d is ObjectCreateExpression))
                 return null;
 
             //Search for matching intiailizers

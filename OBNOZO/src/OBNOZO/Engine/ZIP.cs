@@ -254,11 +254,11 @@ namespace OBNOZO.Engine
 
         private static void ExecuteQueueItem(ZipUpdateRequest request)
         {
-            string fileInTempFolder = Path.GetTempFileName();
-            File.WriteAllText(fileInTempFolder, request.Content);
-
             // create a zip structure for the new file
             FileStream fileStream = File.Open(request.ArchivePath, FileMode.Open, FileAccess.ReadWrite, FileShare.None);
+            // written once the archive is open, so an attempt that finds it open elsewhere leaves no temp file
+            string fileInTempFolder = Path.GetTempFileName();
+            File.WriteAllText(fileInTempFolder, request.Content);
             using (fileStream)
             {
                 ZipFile zipFile = new ZipFile(fileStream);

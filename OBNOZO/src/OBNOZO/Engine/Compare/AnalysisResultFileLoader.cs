@@ -141,8 +141,8 @@ namespace OBNOZO.Engine.Compare
             {
                 try
                 {
-                    if (directoryName != null && Directory.Exists(directoryName))
-                        Directory.Delete(directoryName, true);
+                    if (directoryName != null)
+                        LongFilenameHelper.DeleteDirectory(directoryName, true);
                 } catch (Exception) { }
                 RaiseStatusMessage(string.Format("Failed to load {0}: {1}", sourceFile, ex.Message));
                 return null;
@@ -177,8 +177,8 @@ namespace OBNOZO.Engine.Compare
                 failed = true;
                 try
                 {
-                    if (directoryName != null && Directory.Exists(directoryName))
-                        Directory.Delete(directoryName, true);
+                    if (directoryName != null)
+                        LongFilenameHelper.DeleteDirectory(directoryName, true);
                 } catch (Exception) { }
                 Interlocked.Increment(ref _count);
                 RaiseStatusMessage(string.Format("Failed to load {0}: {1}", sourceFile, ex.Message));
